@@ -1,0 +1,14 @@
+using System;
+using SlotFramework;
+using galdetra.Slot;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+internal class InitSceneManager : MonoBehaviour
+{
+    void Start()
+    {
+		// Single mode unloads this scene when HomeLoading loads.
+		SceneManager.LoadScene (AssetDefine.SCENE_HOMELOADING, LoadSceneMode.Single);
+    }
+}

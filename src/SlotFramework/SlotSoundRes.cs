@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.Purchasing.Security;
+
+namespace SlotFramework
+{
+    //===============================================================================
+    public class SlotSoundRes : SceneSoundRes
+    {
+    }//class SlotSoundRes
+    //===============================================================================
+}//namespace SlotFramework

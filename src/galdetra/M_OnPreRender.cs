@@ -1,0 +1,26 @@
+using UnityEngine;
+
+namespace galdetra
+{
+	/// <summary>
+	/// 0.22 添加MonoBehaviour通用事件默认实现代码
+	/// </summary>
+	public class M_OnPreRender : MonoBehaviour 
+	{
+		public void OnPreRender()
+		{
+			JSComponent[] arrJsCs = GetComponents<JSComponent>();
+			if(arrJsCs == null || arrJsCs.Length == 0)
+			{
+				Destroy(this);
+				return;
+			}
+			
+			foreach(JSComponent jsc in arrJsCs)
+			{
+				jsc.RecvMsg("OnPreRender");
+			}
+		}
+	} //!class
+
+}//!namespace

@@ -1,0 +1,30 @@
+using SlotFramework;
+
+namespace galdetra.Slot
+{
+	/// <summary>
+	/// Registers the SCATTER1 expectation on all five reels. The arguments 2 and 3, with ANYWHERE,
+	/// control when anticipation effects trigger.
+	/// </summary>
+	public class InitExpectationAction_LetsGo : JMLib.JMAction
+	{
+		protected override void onEnter()
+		{
+			int[] array = new int[]
+			{
+				SymbolDefine.SCATTER1
+			};
+			int[] array2 = new int[]
+			{
+				1,
+				1,
+				1,
+				1,
+				1
+			};
+			SlotModel slotModel = dataBox.getData<SlotModel>();
+			slotModel.expectation.addConditionData(array, array2, 2, 3, Expectation.ConditionType.ANYWHERE, 0);
+			finish();
+		}
+	}
+}

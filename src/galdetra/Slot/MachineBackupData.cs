@@ -1,0 +1,6 @@
+namespace galdetra.Slot
+{
+    public class MachineBackupData
+    {
+    }
+}

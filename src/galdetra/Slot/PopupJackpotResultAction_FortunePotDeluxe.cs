@@ -1,0 +1,26 @@
+using UnityEngine;
+using SlotFramework;
+using Telsavex.Dar2.SlotMachine.Jackpot;
+
+using DG.Tweening;
+using DG.Tweening.Core.Enums;
+
+using DG.Tweening.Plugins.Options;
+
+namespace galdetra.Slot
+{
+    /// <summary>
+    /// Adds nothing to the base close behaviour.
+    /// </summary>
+    public class PopupJackpotResultAction_FortunePotDeluxe : PopupJackpotResultAction
+    {
+
+        public PopupJackpotResultAction_FortunePotDeluxe() : base() { }
+
+        protected override void onClosePopup()
+        {
+            base.onClosePopup();
+
+        }
+    }
+}

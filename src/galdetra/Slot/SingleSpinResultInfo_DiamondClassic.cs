@@ -1,0 +1,9 @@
+namespace galdetra.Slot
+{
+	public class SingleSpinResultInfo_DiamondClassic : SingleSpinResultInfo
+	{
+		public SingleSpinResultInfo_DiamondClassic() : base()
+		{
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace galdetra.Slot
+{
+    public class SingleSpinResultInfo_DoubleShot : SingleSpinResultInfo
+    {
+        public int nMultiplier;
+    }
+}

@@ -1,0 +1,306 @@
+// Stand-in for the Unity engine's player loop. Not part of Unity's API: the host (and tests) drive it.
+// Keeps every live GameObject, sends the engine messages in Unity's order (Awake, OnEnable, Start before
+// the first Update, Update, coroutines, LateUpdate, end of frame, OnDisable, OnDestroy), runs a simulated
+// clock (a fixed step a frame) and loads scenes from the root components the host registered per name.
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine.SceneManagement;
+
+namespace UnityEngine
+{
+    public static partial class Engine
+    {
+        internal class Invocation { public string method; public float due; public float rate; }
+
+        static readonly List<GameObject> s_objects = new List<GameObject>();
+        static readonly List<KeyValuePair<Object, float>> s_destroyQueue = new List<KeyValuePair<Object, float>>();
+        static readonly Dictionary<string, Type[]> s_scenes = new Dictionary<string, Type[]>();
+        static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
+        static readonly ConcurrentQueue<Action> s_mainThread = new ConcurrentQueue<Action>();
+        static bool s_suspendMessages;
+        static string s_pendingScene;
+        static AsyncOperation s_pendingOp;
+
+        /// Seconds a frame on the simulated clock.
+        public const float FrameStep = 1f / 30f;
+        internal static int CurrentSceneHandle = 1;
+        internal static string CurrentSceneName = "";
+
+        /// Called once a frame after the behaviours' Update (tweens and other plug-ins tick here).
+        public static event Action AfterUpdate;
+        /// Written for each scene change: the host logs it.
+        public static event Action<string> SceneChanged;
+
+        /// Queues an action for the main loop (answers from other threads arrive through here).
+        public static void RunOnMainThread(Action a) { s_mainThread.Enqueue(a); }
+
+        /// The host's table: the root components that a scene of this name holds.
+        public static void RegisterScene(string sceneName, params Type[] rootComponents) { s_scenes[sceneName] = rootComponents; }
+
+        /// Ends every object and clears the clock: a fresh player (used by tests between runs).
+        public static void Reset()
+        {
+            foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
+            s_objects.Clear(); s_destroyQueue.Clear(); s_pendingScene = null; s_pendingOp = null;
+            while (s_mainThread.TryDequeue(out _)) { }
+            Time.Reset();
+            CurrentSceneName = "";
+            CurrentSceneHandle++;
+        }
+
+        internal static IEnumerable<GameObject> AllGameObjects() { return s_objects.Where(g => !g.m_destroyed).ToArray(); }
+        internal static void Register(GameObject go) { s_objects.Add(go); }
+
+        internal static MethodInfo FindMethod(Type type, string name)
+        {
+            string key = type.FullName + ":" + name;
+            if (!s_methods.TryGetValue(key, out MethodInfo m))
+            {
+                for (Type t = type; t != null && m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                    m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                        .Where(x => x.Name == name && x.GetParameters().Length <= 1).OrderBy(x => x.GetParameters().Length).FirstOrDefault();
+                s_methods[key] = m;
+            }
+            return m;
+        }
+
+        /// Calls a message method if the behaviour has it; a coroutine-returning Start runs as a coroutine.
+        internal static bool CallMessage(MonoBehaviour mb, string name, object arg = null)
+        {
+            MethodInfo m = FindMethod(mb.GetType(), name);
+            if (m == null) return false;
+            try
+            {
+                object r = m.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { arg });
+                if (r is IEnumerator e && mb.gameObject.activeInHierarchy) mb.StartCoroutine(e);
+            }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+            return true;
+        }
+
+        static IEnumerable<MonoBehaviour> Behaviours(GameObject go)
+        {
+            return go.m_components.OfType<MonoBehaviour>().Where(b => !b.m_destroyed).ToArray();
+        }
+
+        static void Awaken(MonoBehaviour mb)
+        {
+            if (!mb.m_awoken) { mb.m_awoken = true; CallMessage(mb, "Awake"); }
+            if (mb.m_enabled && !mb.m_destroyed && mb.gameObject.activeInHierarchy) CallMessage(mb, "OnEnable");
+        }
+
+        internal static void ComponentAdded(Component c)
+        {
+            if (s_suspendMessages || !(c is MonoBehaviour mb) || !c.gameObject.activeInHierarchy) return;
+            Awaken(mb);
+        }
+
+        internal static void EnabledChanged(Behaviour b)
+        {
+            if (!(b is MonoBehaviour mb) || !b.gameObject.activeInHierarchy) return;
+            if (b.m_enabled) Awaken(mb);
+            else if (mb.m_awoken) CallMessage(mb, "OnDisable");
+        }
+
+        internal static void ActiveChanged(GameObject go, bool wasActive)
+        {
+            if (s_suspendMessages || go.m_destroyed) return;
+            bool now = go.activeInHierarchy;
+            if (now == wasActive) return;
+            Propagate(go, now);
+        }
+
+        static void Propagate(GameObject go, bool active)
+        {
+            if (active && !go.m_activeSelf) return;
+            foreach (MonoBehaviour mb in Behaviours(go))
+            {
+                if (active) Awaken(mb);
+                else
+                {
+                    if (mb.m_awoken && mb.m_enabled) CallMessage(mb, "OnDisable");
+                    mb.StopAllCoroutines();
+                }
+            }
+            foreach (Transform ch in go.transform.m_children.ToArray()) Propagate(ch.gameObject, active);
+        }
+
+        internal static void ScheduleDestroy(Object obj, float t) { s_destroyQueue.Add(new KeyValuePair<Object, float>(obj, Time.time + t)); }
+
+        internal static void DestroyNow(Object obj)
+        {
+            if (obj.m_destroyed) return;
+            if (obj is GameObject go)
+            {
+                foreach (Transform ch in go.transform.m_children.ToArray()) DestroyNow(ch.gameObject);
+                bool active = go.activeInHierarchy;
+                foreach (MonoBehaviour mb in Behaviours(go))
+                {
+                    if (active && mb.m_awoken && mb.m_enabled) CallMessage(mb, "OnDisable");
+                    if (mb.m_awoken) CallMessage(mb, "OnDestroy");
+                    mb.StopAllCoroutines(); mb.CancelInvoke();
+                }
+                foreach (Component c in go.m_components) c.m_destroyed = true;
+                if (go.transform.m_parent != null) go.transform.m_parent.m_children.Remove(go.transform);
+                go.m_destroyed = true;
+                s_objects.Remove(go);
+            }
+            else if (obj is Transform tr) DestroyNow(tr.gameObject);
+            else if (obj is Component c)
+            {
+                if (c is MonoBehaviour mb)
+                {
+                    if (mb.gameObject.activeInHierarchy && mb.m_awoken && mb.m_enabled) CallMessage(mb, "OnDisable");
+                    if (mb.m_awoken) CallMessage(mb, "OnDestroy");
+                    mb.StopAllCoroutines(); mb.CancelInvoke();
+                }
+                c.m_destroyed = true;
+                c.gameObject?.m_components.Remove(c);
+            }
+            else obj.m_destroyed = true;
+        }
+
+        /// Instantiate: copies a GameObject's hierarchy (or a component's) with the serialized field values,
+        /// references inside the copied hierarchy pointing at the copies; then wakes the copy.
+        internal static Object Clone(Object original, Transform parent)
+        {
+            GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
+            if (srcGo == null)
+            {
+                Object copy = (Object)Activator.CreateInstance(original.GetType(), true);
+                CopyFields(original, copy, new Dictionary<Object, Object>());
+                copy.name = original.name + "(Clone)";
+                return copy;
+            }
+            var map = new Dictionary<Object, Object>();
+            s_suspendMessages = true;
+            GameObject clone;
+            try
+            {
+                clone = CopyHierarchy(srcGo, map);
+                clone.name = srcGo.name + "(Clone)";
+                foreach (var pair in map) if (pair.Key is Component) CopyFields(pair.Key, pair.Value, map);
+                if (parent != null) clone.transform.SetParent(parent, false);
+                else clone.m_sceneHandle = CurrentSceneHandle;
+            }
+            finally { s_suspendMessages = false; }
+            if (clone.activeInHierarchy) Propagate(clone, true);
+            return original is GameObject ? clone : map[original];
+        }
+
+        static GameObject CopyHierarchy(GameObject src, Dictionary<Object, Object> map)
+        {
+            var go = new GameObject(src.name, src.transform.GetType());
+            go.m_activeSelf = src.m_activeSelf; go.tag = src.tag; go.layer = src.layer;
+            map[src] = go; map[src.transform] = go.transform;
+            foreach (Component c in src.m_components)
+                if (!(c is Transform) && !c.m_destroyed) map[c] = go.AddComponent(c.GetType());
+            foreach (Transform ch in src.transform.m_children)
+            {
+                GameObject cc = CopyHierarchy(ch.gameObject, map);
+                cc.transform.m_parent = go.transform; go.transform.m_children.Add(cc.transform);
+            }
+            return go;
+        }
+
+        static readonly HashSet<string> s_internalFields = new HashSet<string> { "m_gameObject", "m_parent", "m_children", "m_coroutines", "m_invokes", "m_awoken", "m_started", "m_destroyed", "m_components" };
+
+        static void CopyFields(Object from, Object to, Dictionary<Object, Object> map)
+        {
+            for (Type t = from.GetType(); t != null && t != typeof(Object); t = t.BaseType)
+            {
+                bool engineType = t.Namespace != null && t.Namespace.StartsWith("UnityEngine");
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (s_internalFields.Contains(f.Name) || f.IsInitOnly || f.IsNotSerialized) continue;
+                    if (!engineType && !f.IsPublic && !f.GetCustomAttributes(false).Any(a => a.GetType().Name == "SerializeField")) continue;
+                    f.SetValue(to, Remap(f.GetValue(from), map));
+                }
+            }
+        }
+
+        static object Remap(object v, Dictionary<Object, Object> map)
+        {
+            if (v is Object o) return map.TryGetValue(o, out Object c) ? c : o;
+            if (v is Array a && typeof(Object).IsAssignableFrom(a.GetType().GetElementType()))
+            {
+                Array copy = (Array)a.Clone();
+                for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
+                return copy;
+            }
+            if (v is IList list && v.GetType().IsGenericType && typeof(Object).IsAssignableFrom(v.GetType().GetGenericArguments()[0]))
+            {
+                IList copy = (IList)Activator.CreateInstance(v.GetType());
+                foreach (object e in list) copy.Add(Remap(e, map));
+                return copy;
+            }
+            return v;
+        }
+
+        internal static AsyncOperation RequestScene(string sceneName)
+        {
+            s_pendingScene = sceneName;
+            s_pendingOp = new AsyncOperation();
+            return s_pendingOp;
+        }
+
+        static void LoadPendingScene()
+        {
+            string sceneName = s_pendingScene; AsyncOperation op = s_pendingOp;
+            s_pendingScene = null; s_pendingOp = null;
+            foreach (GameObject go in s_objects.ToArray())
+                if (!go.m_destroyed && go.transform.parent == null && !go.m_dontDestroy) DestroyNow(go);
+            CurrentSceneHandle++;
+            CurrentSceneName = sceneName;
+            if (!s_scenes.TryGetValue(sceneName, out Type[] roots))
+            {
+                Debug.Log("[engine] scene '" + sceneName + "' has no registered components: blank scene");
+                roots = new Type[0];
+            }
+            SceneChanged?.Invoke(sceneName);
+            foreach (Type t in roots) new GameObject(t.Name).AddComponent(t);
+            SceneManager.RaiseLoaded(SceneManager.GetActiveScene());
+            op.Complete();
+        }
+
+        /// Loads a scene at once (the host's first scene).
+        public static void LoadFirstScene(string sceneName) { RequestScene(sceneName); LoadPendingScene(); }
+
+        /// One frame of the player loop.
+        public static void RunFrame()
+        {
+            Time.Advance(FrameStep);
+            while (s_mainThread.TryDequeue(out Action a))
+            {
+                try { a(); } catch (Exception e) { Debug.LogException(e); }
+            }
+            if (s_pendingScene != null) LoadPendingScene();
+            MonoBehaviour[] live = s_objects.Where(g => !g.m_destroyed && g.activeInHierarchy)
+                .SelectMany(Behaviours).Where(b => b.m_enabled && b.m_awoken).ToArray();
+            foreach (MonoBehaviour mb in live)
+                if (!mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) { mb.m_started = true; CallMessage(mb, "Start"); }
+            foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "Update");
+            foreach (MonoBehaviour mb in live) if (!mb.m_destroyed && mb.isActiveAndEnabled) RunInvokes(mb);
+            foreach (MonoBehaviour mb in live) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step();
+            try { AfterUpdate?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
+            foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "LateUpdate");
+            foreach (MonoBehaviour mb in live) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step(true);
+            foreach (var d in s_destroyQueue.ToArray())
+                if (d.Value <= Time.time) { s_destroyQueue.Remove(d); DestroyNow(d.Key); }
+        }
+
+        static void RunInvokes(MonoBehaviour mb)
+        {
+            foreach (Invocation inv in mb.m_invokes.ToArray())
+            {
+                if (inv.due > Time.time) continue;
+                if (inv.rate > 0) inv.due += inv.rate; else mb.m_invokes.Remove(inv);
+                CallMessage(mb, inv.method);
+            }
+        }
+    }
+}

@@ -101,5 +101,12 @@ namespace galdetra.Test
 				x = 8;
 			}
 		}
+
+		/// <summary>
+		/// Bound for script (galdetra_Test_Framwork_TestMisc_G); nothing in the code names a member.
+		/// </summary>
+		public class TestMisc
+		{
+		}
 	}
 }

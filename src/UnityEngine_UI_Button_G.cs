@@ -1,0 +1,31 @@
+using System;
+
+/// <summary>
+/// Registers UnityEngine.UI.Button with no members: the engine's script API is the host's, so script sees only the type.
+/// </summary>
+public class UnityEngine_UI_Button_G
+{
+	public static void __Register()
+	{
+		JSMgr.CallbackInfo ci = new JSMgr.CallbackInfo();
+		Type classType = typeof(UnityEngine.UI.Button);
+		ci.type = classType;
+
+		// fields register
+		ci.fields =	new JSMgr.CSCallbackField[]	{};
+
+		// properties register
+		ci.properties = new JSMgr.CSCallbackProperty[]	{};
+
+		// constructors register
+		ci.constructors = new JSMgr.MethodCallBackInfo[]{};
+
+		// methods register
+		ci.methods = new JSMgr.MethodCallBackInfo[] 	{
+		};
+
+		JSMgr.allCallbackInfo.Add(ci);
+
+	}
+
+}

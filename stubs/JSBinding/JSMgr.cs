@@ -312,12 +312,12 @@ public static class JSMgr
         return e != null && e.props.TryGetValue(name, out f) && isFunction(idOf(f));
     }
 
-    // Sets a member of a script object (a function made by newFunction, or any value).
-    public static void setProperty(int jsObjID, string name, object value)
+    // Gives a script object a function member (what a script class defines).
+    public static void setFunction(int jsObjID, string name, Func<object[], object> body)
     {
         Entry e = entry(jsObjID);
         if (e != null)
-            e.props[name] = toScript(value);
+            e.props[name] = new JSRef(newFunction(body));
     }
 
     // ---- playing script calls through the registry ----
@@ -331,10 +331,14 @@ public static class JSMgr
         throw new ArgumentException("JSMgr: " + type + " is not registered");
     }
 
+    // A field/property callback by its member name (callbacks are named Class_Member or Class_Item_Int32).
     static T byName<T>(T[] callbacks, string name) where T : Delegate
     {
         foreach (T cb in callbacks)
             if (cb.Method.Name == name || cb.Method.Name.EndsWith("_" + name))
+                return cb;
+        foreach (T cb in callbacks)
+            if (cb.Method.Name.Contains("_" + name + "_"))
                 return cb;
         throw new ArgumentException("JSMgr: no member " + name);
     }
@@ -400,16 +404,19 @@ public static class JSMgr
         return getCSObj(id);
     }
 
-    public static object playGetProperty(Type type, string name, object csThis)
+    // index: an indexer's arguments, read before the value.
+    public static object playGetProperty(Type type, string name, object csThis, params object[] index)
     {
         CSCallbackProperty p = byName(findCallbackInfo(type).properties, name);
-        return play(csThis, (vc, argc) => { p(vc); return true; }, null, true);
+        return play(csThis, (vc, argc) => { p(vc); return true; }, index, true);
     }
 
-    public static void playSetProperty(Type type, string name, object csThis, object value)
+    public static void playSetProperty(Type type, string name, object csThis, object value, params object[] index)
     {
         CSCallbackProperty p = byName(findCallbackInfo(type).properties, name);
-        play(csThis, (vc, argc) => { p(vc); return true; }, new object[] { value }, false);
+        var args = new List<object>(index);
+        args.Add(value);
+        play(csThis, (vc, argc) => { p(vc); return true; }, args.ToArray(), false);
     }
 
     public static object playGetField(Type type, string name, object csThis)

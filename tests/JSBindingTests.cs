@@ -1,0 +1,132 @@
+// The JS binding layer: script calls played through the registry that the generated *_G files fill.
+using System.Collections.Generic;
+using galdetra.Test.Framwork;
+using SlotFramework;
+using UnityEngine;
+using Xunit;
+
+public class JSBindingTests
+{
+    // CSharp_G.RegisterAll is not in the build yet (it names classes still waiting): register the
+    // bindings these tests use the way it does, each __Register appending its CallbackInfo.
+    static void registerBindings()
+    {
+        JSMgr.InitJSEngine();
+        SlotFramework_SlotCells_G.__Register();
+        SlotFramework_SlotCell_G.__Register();
+        galdetra_Test_Framwork_TestPerformance_G.__Register();
+        galdetra_Test_Framwork_TestGeneric7__7_G.__Register();
+        galdetra_Test_Framwork_TestRF_G.__Register();
+        galdetra_Test_Framwork_TestMisc_G.__Register();
+    }
+
+    [Fact]
+    public void RefAndOutArgumentsComeBackFromTheGameMethod()
+    {
+        registerBindings();
+        var args = new object[] { true, 41 };
+        JSMgr.playMethod(typeof(TestRF), "Increase_ByRef", null, args);
+        Assert.Equal(42, args[1]);
+
+        args = new object[] { false, 41 };
+        JSMgr.playMethod(typeof(TestRF), "Increase_ByRef", null, args);
+        Assert.Equal(41, args[1]);
+
+        var outArgs = new object[] { null };
+        JSMgr.playMethod(typeof(TestRF), "Get_Out", null, outArgs);
+        Assert.Equal(8, outArgs[0]);
+    }
+
+    [Fact]
+    public void StaticFieldAndParamsMethodOfTestPerformance()
+    {
+        registerBindings();
+        var mine = new TestPerformance.RefObject { x = 7 };
+        JSMgr.playSetField(typeof(TestPerformance), "StaticObject", null, mine);
+        Assert.Same(mine, TestPerformance.StaticObject);
+        Assert.Same(mine, JSMgr.playGetField(typeof(TestPerformance), "StaticObject", null));
+
+        var logged = new List<string>();
+        System.Action<LogType, string> log = (t, s) => logged.Add(s);
+        Debug.Logged += log;
+        try { JSMgr.playMethod(typeof(TestPerformance), "testString", null, new object[] { "a", "b" }); }
+        finally { Debug.Logged -= log; }
+        Assert.Equal(new[] { "[0] = a", "[1] = b" }, logged);
+    }
+
+    [Fact]
+    public void GameClassConstructedByScriptWithPropertyGetAndSet()
+    {
+        registerBindings();
+        var cells = (SlotCells)JSMgr.playConstructor(typeof(SlotCells), new object[0]);
+        Assert.NotNull(cells);
+        // Add(byte c, byte r) is the third "Add" entry
+        JSMgr.playMethod(typeof(SlotCells), "Add", cells, new object[] { 2, 3 }, 2);
+        Assert.Equal(1, JSMgr.playGetProperty(typeof(SlotCells), "Count", cells));
+
+        var first = (SlotCell)JSMgr.playGetProperty(typeof(SlotCells), "Item", cells, 0);
+        Assert.Equal(2, first.c);
+        Assert.Equal(3, first.r);
+
+        var other = new SlotCell(4, 5);
+        JSMgr.playSetProperty(typeof(SlotCells), "Item", cells, other, 0);
+        Assert.Same(other, cells[0]);
+        Assert.Equal(0, JSMgr.playMethod(typeof(SlotCells), "Find", cells, new object[] { 4, 5 }));
+    }
+
+    [Fact]
+    public void WrongArgumentCountDoesNothingAndReturnsNothing()
+    {
+        registerBindings();
+        var cells = new SlotCells();
+        // no case for one argument: the callback reports handled and leaves no result
+        Assert.Null(JSMgr.playMethod(typeof(SlotCells), "Add", cells, new object[] { 2 }, 2));
+        Assert.Equal(0, cells.Count);
+        Assert.Null(JSMgr.playMethod(typeof(SlotCells), "Find", cells, new object[] { 2 }));
+
+        var args = new object[] { 41 };
+        JSMgr.playMethod(typeof(TestRF), "Increase_ByRef", null, args);
+        Assert.Equal(41, args[0]);
+    }
+
+    [Fact]
+    public void GenericClassAndMethodClosedOverScriptTypeArguments()
+    {
+        registerBindings();
+        var obj = JSMgr.playConstructor(typeof(TestGeneric<,,>), new object[] { typeof(int), typeof(string), typeof(float), 5 });
+        Assert.IsType<TestGeneric<int, string, float>>(obj);
+
+        var logged = new List<string>();
+        System.Action<LogType, string> log = (t, s) => logged.Add(s);
+        Debug.Logged += log;
+        try { JSMgr.playMethod(obj.GetType(), "Hello", obj, new object[] { "Int32", typeof(bool) }); }
+        finally { Debug.Logged -= log; }
+        Assert.Contains("Hello<X, Y>()", logged);
+    }
+
+    [Fact]
+    public void ScriptAgentFuncCallAndUpdateRelayReachTheScriptObject()
+    {
+        Engine.Reset();
+        JSMgr.InitJSEngine();
+        var calls = new List<string>();
+        JSComponent.scriptClasses["Agent"] = id =>
+        {
+            JSMgr.setFunction(id, "onClick", a => { calls.Add("onClick"); return null; });
+            JSMgr.setFunction(id, "Update", a => { calls.Add("Update"); return null; });
+        };
+        var go = new GameObject("agent");
+        var js = go.AddComponent<JSComponent>();
+        js.jsClassName = "Agent";
+        js.GetJSObjID(true);
+        go.AddComponent<galdetra.M_Update>();
+        var caller = go.AddComponent<ScriptAgentFuncCall>();
+        caller.Go = go;
+        caller.ScriptName = "Agent";
+        caller.MethodName = "onClick";
+
+        caller.call();
+        Engine.RunFrame();
+        Assert.Equal(new[] { "onClick", "Update" }, calls);
+    }
+}

@@ -129,4 +129,19 @@ public class JSBindingTests
         Engine.RunFrame();
         Assert.Equal(new[] { "onClick", "Update" }, calls);
     }
+
+    [Fact]
+    public void ScriptFunctionBecomesTheDelegateTheBoundMethodCalls()
+    {
+        JSMgr.InitJSEngine();
+        LitJson_JsonMapper_G.__Register();
+        int made = 0;
+        int factory = JSMgr.newFunction(a => { made++; return new LitJson.JsonData(); });
+        // ToWrapper(WrapperFactory, string) is the second "ToWrapper" entry
+        var data = (LitJson.JsonData)JSMgr.playMethod(typeof(LitJson.JsonMapper), "ToWrapper", null,
+            new object[] { new CSRepresentedObject(factory, true), "{\"bet\":25}" }, 1);
+        Assert.True(made > 0);
+        Assert.Equal(25, (int)data["bet"]);
+        Assert.NotNull(JSMgr.getJSFunCSDelegateRel<LitJson.WrapperFactory>(factory));
+    }
 }

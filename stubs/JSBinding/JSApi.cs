@@ -162,12 +162,14 @@ public static class JSApi
         return JSMgr.idOf(getValue(mode));
     }
     public static int getObject(GetType mode) { return getObject((int)mode); }
+    public static int getObject(SetType mode) { return getObject((int)mode); }
 
     public static bool isFunctionS(int mode)
     {
         return JSMgr.isFunction(JSMgr.idOf(peekValue(mode)));
     }
     public static bool isFunctionS(GetType mode) { return isFunctionS((int)mode); }
+    public static bool isFunctionS(SetType mode) { return isFunctionS((int)mode); }
 
     public static CSRepresentedObject getFunctionS(int mode)
     {
@@ -175,6 +177,7 @@ public static class JSApi
         return id == 0 ? null : new CSRepresentedObject(id, true);
     }
     public static CSRepresentedObject getFunctionS(GetType mode) { return getFunctionS((int)mode); }
+    public static CSRepresentedObject getFunctionS(SetType mode) { return getFunctionS((int)mode); }
 
     public static int getArrayLength(int jsObjID)
     {
@@ -228,6 +231,7 @@ public static class JSApi
 
     public static void setBooleanS(int mode, bool v) { setValue(mode, v); }
     public static void setStringS(int mode, string v) { setValue(mode, v); }
+    public static void setStringS(SetType mode, string v) { setValue((int)mode, v); }
     public static void setInt32(int mode, int v) { setValue(mode, v); }
     public static void setInt64(int mode, long v) { setValue(mode, v); }
     public static void setSingle(int mode, float v) { setValue(mode, v); }

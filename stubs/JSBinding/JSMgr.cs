@@ -87,13 +87,19 @@ public static class JSMgr
 
     static JSMgr()
     {
-        InitJSEngine();
+        reset();
     }
 
-    // Starts a fresh script side: empty registry and tables, the main (global) object and GameDatas.
-    // The plug-in registers the bindings here: CSharp_G.RegisterAll() joins this method once
-    // CSharp_G.cs is in the build.
+    // Starts the script side (galdetra.JSEngine does it when the first scene comes up): fresh tables,
+    // then the bindings are registered. The call `CSharp_G.RegisterAll();` joins here, after reset(),
+    // once CSharp_G.cs is in the build.
     public static void InitJSEngine()
+    {
+        reset();
+    }
+
+    // Empty registry and tables, a new main (global) object and GameDatas.
+    static void reset()
     {
         allCallbackInfo.Clear();
         objs.Clear();

@@ -7,8 +7,8 @@ using UnityEngine;
 /// </summary>
 public class SlotTween_SlotTween_G {
 	// delegate getters
-	static JSDataExchangeMgr.DGetV<SlotTween.SlotTweenCallback> onCompeteDelegateGetter = SlotTween_SetOnCompete_GetDelegate_member1_arg0;
-	static JSDataExchangeMgr.DGetV<SlotTween.SlotTweenCallbackWithArg> onCompeteWithArgDelegateGetter = SlotTween_SetOnCompete_GetDelegate_member2_arg0;
+	static Func<CSRepresentedObject, SlotTween.SlotTweenCallback> onCompeteDelegateGetter = SlotTween_SetOnCompete_GetDelegate_member1_arg0;
+	static Func<CSRepresentedObject, SlotTween.SlotTweenCallbackWithArg> onCompeteWithArgDelegateGetter = SlotTween_SetOnCompete_GetDelegate_member2_arg0;
 	//properties
 	static JSMgr.CSCallbackProperty delayTimeProperty = SlotTween_DelayTime;
 	static JSMgr.CSCallbackProperty durationProperty = SlotTween_Duration;

@@ -144,4 +144,41 @@ public class JSBindingTests
         Assert.Equal(25, (int)data["bet"]);
         Assert.NotNull(JSMgr.getJSFunCSDelegateRel<LitJson.WrapperFactory>(factory));
     }
+
+    [Fact]
+    public void ScriptArraysInAndOutOfAGameClass()
+    {
+        JSMgr.InitJSEngine();
+        SlotFramework_PayLineData_G.__Register();
+        var line = (PayLineData)JSMgr.playConstructor(typeof(PayLineData), new object[] { 3, new byte[] { 0, 1, 2, 1, 0 } });
+        Assert.Equal(3, line.nPayLineNumber);
+        Assert.Equal(new byte[] { 0, 1, 2, 1, 0 }, line.arrPayLineIndex);
+
+        JSMgr.playSetField(typeof(PayLineData), "arrPayLineIndex", line, new byte[] { 2, 2 });
+        var back = (object[])JSMgr.playGetField(typeof(PayLineData), "arrPayLineIndex", line);
+        Assert.Equal(new object[] { (byte)2, (byte)2 }, back);
+
+        // a null array from script becomes an empty one
+        JSMgr.playSetField(typeof(PayLineData), "arrPayLineIndex", line, null);
+        Assert.Empty(line.arrPayLineIndex);
+    }
+
+
+    [Fact]
+    public void EachBuiltBindingRegistersExactlyOneEntry()
+    {
+        JSMgr.InitJSEngine();
+        int n = 0;
+        foreach (var t in typeof(JSMgr).Assembly.GetTypes())
+        {
+            var register = t.GetMethod("__Register", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+            if (register == null)
+                continue;
+            register.Invoke(null, null);
+            Assert.Equal(++n, JSMgr.allCallbackInfo.Count);
+            var ci = JSMgr.allCallbackInfo[n - 1];
+            Assert.True(ci.type != null && ci.fields != null && ci.properties != null && ci.constructors != null && ci.methods != null, t.Name);
+        }
+        Assert.True(n > 40);
+    }
 }

@@ -259,6 +259,14 @@ public static class JSMgr
             return Convert.ToInt32(v);
         if (v.GetType().IsPrimitive)
             return v;
+        if (v is Array arr)
+        {
+            // a C# array goes to script as a script array
+            var items = new List<object>();
+            foreach (object x in arr)
+                items.Add(toScript(x));
+            return new JSRef(newArray(items));
+        }
         return new JSRef(getJSObjID(v));
     }
 

@@ -163,7 +163,6 @@ public class JSBindingTests
         Assert.Empty(line.arrPayLineIndex);
     }
 
-
     [Fact]
     public void EachBuiltBindingRegistersExactlyOneEntry()
     {

@@ -1,4 +1,3 @@
-using libx;
 using System;
 using System.Net.Json;
 

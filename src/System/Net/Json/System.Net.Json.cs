@@ -46,6 +46,9 @@ namespace System.Net.Json {
         public string as_String() {
             return (string)m_jToken;
         }
+        public static explicit operator long(JsonObject obj) {
+            return obj.as_Int64();
+        }
         /// <summary>
         /// The root must be a JSON object. JObject.Parse throws on a root array, a bare value or
         /// malformed text.
@@ -277,6 +280,17 @@ namespace System.Net.Json {
         /// </summary>
         public override string ToString() {
             return jObject.ToString(Newtonsoft.Json.Formatting.None, new Newtonsoft.Json.JsonConverter[0]);
+        }
+    }
+    public static class JsonHelper {
+        /// <summary>
+        /// The token a wrapper holds, for adding it into another wrapper's token; null for null.
+        /// </summary>
+        public static Newtonsoft.Json.Linq.JToken GetIntenalJToken(JsonObject obj) {
+            if (obj == null) {
+                return null;
+            }
+            return obj.getJToken();
         }
     }
 }

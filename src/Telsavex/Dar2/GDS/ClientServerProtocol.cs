@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Net.Json;
 
 using Telsavex.Dar2.Odin.UserManager;
-using Telsavex.Dar2.Odin.Entrance;
-using Telsavex.Dar2.Odin.MobileMessage;
 using Telsavex.Dar2.Odin.SlotTournament;
 
 namespace Telsavex.Dar2.GDS

@@ -1,7 +1,6 @@
 using System;
 using Telsavex.Dar2.Odin;
 using System.Net.Json;
-using Telsavex.Dar2.Exceptions;
 using System.Collections.Generic;
 using Telsavex.Dar2.SlotMachine;
 namespace Telsavex.Dar2.GDS{using GDSID=System.UInt32;

@@ -240,26 +240,37 @@ namespace Telsavex.Dar2.GDS
 	}
 }
 
-namespace Telsavex.Dar2.GDS.GiveGiftType
+namespace Telsavex.Dar2.GDS
 {
-	public enum Type
+	public static class GiveGiftType
 	{
-		InviteFriend = 1,
-		SendGift = 2,
-		SendAdmin = 3,
+		/// <summary>
+		/// None and NONE (both 0, the unset type) are the spellings the two message halves use.
+		/// </summary>
+		public enum Type
+		{
+			None = 0,
+			NONE = 0,
+			InviteFriend = 1,
+			SendGift = 2,
+			SendAdmin = 3,
+		}
 	}
 }
 
-namespace Telsavex.Dar2.GDS.TokenState
+namespace Telsavex.Dar2.GDS
 {
-	/// <summary>
-	/// Zero is Valid, so a default-initialised state reads as valid.
-	/// </summary>
-	public enum Type
+	public static class TokenState
 	{
-		Valid = 0,
-		ReserveExpire = 1,
-		Expire = 2,
-		ForceExpire = 3,
+		/// <summary>
+		/// Zero is Valid, so a default-initialised state reads as valid.
+		/// </summary>
+		public enum Type
+		{
+			Valid = 0,
+			ReserveExpire = 1,
+			Expire = 2,
+			ForceExpire = 3,
+		}
 	}
 }

@@ -1,7 +1,6 @@
 namespace Telsavex.Dar2.GDS
 {
 	using System.Collections.Generic;
-	using System.Net.Dar2;
 	using System.Net.Json;
 	using Telsavex.Dar2.SlotMachine;
 	

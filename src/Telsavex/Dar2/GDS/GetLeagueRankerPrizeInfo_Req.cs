@@ -1,6 +1,5 @@
 namespace Telsavex.Dar2.GDS
 {
-	using System.Net.Dar2;
 	using System.Net.Json;
 	
 	/// <summary>

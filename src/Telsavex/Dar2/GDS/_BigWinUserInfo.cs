@@ -3,7 +3,6 @@
 using System;
 using System.Net.Json;
 
-using Telsavex.Core;
 
 namespace Telsavex.Dar2.GDS
 {

@@ -2,10 +2,7 @@ using System;
 using System.Net.Json;
 using System.Security.Cryptography;
 using Telsavex;
-using Telsavex.Security;
 using Telsavex.Dar2.Odin.UserManager;
-using Telsavex.Dar2.Odin.Process;
-using Telsavex.Dar2.Odkyu.Web.Model;
 
 
 namespace Telsavex.Dar2.GDS

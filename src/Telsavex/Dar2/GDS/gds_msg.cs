@@ -1,7 +1,6 @@
 using System;
 
 using System.Net.Json;
-using Telsavex.Dar2.Gaia;
 using Telsavex.Dar2.Odin.UserManager;
 namespace Telsavex.Dar2.GDS
 {

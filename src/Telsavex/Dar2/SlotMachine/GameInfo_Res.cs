@@ -260,7 +260,7 @@ namespace Telsavex.Dar2.SlotMachine
             // Callers get false for a null result here, and any exception Parse throws on
             // malformed text reaches them unchanged.
             JsonObject jsonObj = JsonObject.Parse(strJsonFormat);
-            JsonCollection json = jsonObj;
+            JsonCollection json = jsonObj as JsonCollection;
             if (json == null)
             {
                 return false;

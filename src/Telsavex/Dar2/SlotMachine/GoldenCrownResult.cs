@@ -91,7 +91,7 @@ namespace Telsavex.Dar2.SlotMachine
         public bool LoadJSON(string strJsonFormat)
         {
             JsonObject jsonObj = JsonObject.Parse(strJsonFormat);
-            JsonCollection json = jsonObj;
+            JsonCollection json = jsonObj as JsonCollection;
             if (json == null)
             {
                 return false;

@@ -56,6 +56,7 @@ namespace Telsavex.Dar2.SlotMachine
 
 	public enum LoungeEnterType
 	{
+		NONE = 0,
 		NORMAL = 1,
 		UNLIMITED = 2,
 	}
@@ -91,72 +92,92 @@ namespace Telsavex.Dar2.SlotMachine
 	}
 }
 
-namespace Telsavex.Dar2.SlotMachine.EgyptianTreasureKind
+namespace Telsavex.Dar2.SlotMachine
 {
-	/// <summary>
-	/// Members and values are identical to FishKind.Type, so keep both in step.
-	/// </summary>
-	public enum Type
+	public static class EgyptianTreasureKind
 	{
-		NONE = 0,
-		ANGLERFISH = 1,
-		SEABREAM = 2,
-		BASS = 3,
-		ROCKBREAM = 4,
-		OCTOPUS = 5,
-		SUNFISH = 6,
-		MARLIN = 7,
-		SHARK = 8,
-		BLUEWHALE = 9,
-		LEVIATHAN = 10,
-		OVER = 11,
+		/// <summary>
+		/// Members and values are identical to FishKind.Type, so keep both in step. NOT_HIT is the
+		/// client's name for NONE.
+		/// </summary>
+		public enum Type
+		{
+			NONE = 0,
+			NOT_HIT = 0,
+			ANGLERFISH = 1,
+			SEABREAM = 2,
+			BASS = 3,
+			ROCKBREAM = 4,
+			OCTOPUS = 5,
+			SUNFISH = 6,
+			MARLIN = 7,
+			SHARK = 8,
+			BLUEWHALE = 9,
+			LEVIATHAN = 10,
+			OVER = 11,
+		}
 	}
 }
 
-namespace Telsavex.Dar2.SlotMachine.FishKind
+namespace Telsavex.Dar2.SlotMachine
 {
-	public enum Type
+	public static class FishKind
 	{
-		NONE = 0,
-		ANGLERFISH = 1,
-		SEABREAM = 2,
-		BASS = 3,
-		ROCKBREAM = 4,
-		OCTOPUS = 5,
-		SUNFISH = 6,
-		MARLIN = 7,
-		SHARK = 8,
-		BLUEWHALE = 9,
-		LEVIATHAN = 10,
-		OVER = 11,
+		public enum Type
+		{
+			NONE = 0,
+			ANGLERFISH = 1,
+			SEABREAM = 2,
+			BASS = 3,
+			ROCKBREAM = 4,
+			OCTOPUS = 5,
+			SUNFISH = 6,
+			MARLIN = 7,
+			SHARK = 8,
+			BLUEWHALE = 9,
+			LEVIATHAN = 10,
+			OVER = 11,
+		}
 	}
 }
 
-namespace Telsavex.Dar2.SlotMachine.Jackpot
+namespace Telsavex.Dar2.SlotMachine
 {
-	/// <summary>
-	/// The hundreds digit gives the tier or quick-hit number and the thousands the family: 1300 is
-	/// FIXED_MAJOR, 2500 is QUICKHIT_5.
-	/// </summary>
-	public enum Type
+	public static class Jackpot
 	{
-		NONE = 0,
-		MINI = 100,
-		MINOR = 200,
-		MAJOR = 300,
-		MEGA = 400,
-		FIXED_MINI = 1100,
-		FIXED_MINOR = 1200,
-		FIXED_MAJOR = 1300,
-		FIXED_MEGA = 1400,
-		QUICKHIT_1 = 2100,
-		QUICKHIT_2 = 2200,
-		QUICKHIT_3 = 2300,
-		QUICKHIT_4 = 2400,
-		QUICKHIT_5 = 2500,
-		QUICKHIT_6 = 2600,
-		QUICKHIT_7 = 2700,
-		QUICKHIT_8 = 2800,
-		QUICKHIT_9 = 2900,
+		/// <summary>
+		/// The hundreds digit gives the tier or quick-hit number and the thousands the family: 1300 is
+		/// FIXED_MAJOR, 2500 is QUICKHIT_5. NORMAL, GRAND, BIG and the _START/_END/_MAX bounds are
+		/// the client's own, for the result popups' share checks: a plain jackpot below the tiers,
+		/// the tier above MEGA, a family after the quick hits, and the normal and fixed ranges.
+		/// </summary>
+		public enum Type
+		{
+			NONE = 0,
+			NORMAL = 1,
+			NORMAL_START = 100,
+			MINI = 100,
+			MINOR = 200,
+			MAJOR = 300,
+			MEGA = 400,
+			GRAND = 500,
+			NORMAL_END = 600,
+			FIXED_START = 1100,
+			FIXED_MINI = 1100,
+			FIXED_MINOR = 1200,
+			FIXED_MAJOR = 1300,
+			FIXED_MEGA = 1400,
+			FIXED_MAX = 1500,
+			QUICKHIT_1 = 2100,
+			QUICKHIT_2 = 2200,
+			QUICKHIT_3 = 2300,
+			QUICKHIT_4 = 2400,
+			QUICKHIT_5 = 2500,
+			QUICKHIT_6 = 2600,
+			QUICKHIT_7 = 2700,
+			QUICKHIT_8 = 2800,
+			QUICKHIT_9 = 2900,
+			BIG = 3100,
+		}
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;    // List 사용을 위한 상속
-namespace Telsavex.Quatano.GDS {
+namespace Telsavex.Dar2.GDS {
 /// <summary>
 /// Response carrying the mobile notification info for a device. Scalar keys are required when
 /// loading; "result" is optional.
@@ -104,8 +104,8 @@ public class GetUserMobileDeviceNotiInfo_Res : IDarMsg {
 public class GetUserProfileInfo_Req : IDarMsg {
 	public uint seqKey;
 	public string token;
-	public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey(); 	// 사용자키
-	public Telsavex.Quatano.Odin.UserManager.UserKey targetUserKey = new Telsavex.Quatano.Odin.UserManager.UserKey(); 	// 대상자키
+	public Telsavex.Dar2.Odin.UserManager.UserKey userKey = new Telsavex.Dar2.Odin.UserManager.UserKey(); 	// 사용자키
+	public Telsavex.Dar2.Odin.UserManager.UserKey targetUserKey = new Telsavex.Dar2.Odin.UserManager.UserKey(); 	// 대상자키
 	public GetUserProfileInfo_Req() { Init(); }
 	public uint GetMessageId() {return msgid_;}
 	public string GetMessageName() {return msgname_;}
@@ -181,8 +181,8 @@ public class GetUserProfileInfo_Req : IDarMsg {
 public class GetUserProfileInfo_Res : IDarMsg {
 	public uint seqKey;
 	public uint errorcode;
-	public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey(); 	// 사용자키
-	public Telsavex.Quatano.Odin.UserManager.UserKey targetUserKey = new Telsavex.Quatano.Odin.UserManager.UserKey(); 	// 대상자키
+	public Telsavex.Dar2.Odin.UserManager.UserKey userKey = new Telsavex.Dar2.Odin.UserManager.UserKey(); 	// 사용자키
+	public Telsavex.Dar2.Odin.UserManager.UserKey targetUserKey = new Telsavex.Dar2.Odin.UserManager.UserKey(); 	// 대상자키
 	public ProfileInfo profile = new ProfileInfo(); 	// 프로필 정보
 	public GetUserProfileInfo_Res() { Init(); }
 	public uint GetMessageId() {return msgid_;}
@@ -270,7 +270,7 @@ public class GetUserSlotGameInfo_Req : IDarMsg {
 	public uint seqKey;
 	public string token;
 	public bool bLounge; 	// 로비에서 요청한건지
-	public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey(); 	// 사용자키
+	public Telsavex.Dar2.Odin.UserManager.UserKey userKey = new Telsavex.Dar2.Odin.UserManager.UserKey(); 	// 사용자키
 	public GetUserSlotGameInfo_Req() { Init(); }
 	public uint GetMessageId() {return msgid_;}
 	public string GetMessageName() {return msgname_;}
@@ -341,7 +341,7 @@ public class GetUserSlotGameInfo_Req : IDarMsg {
 public class GetUserSlotGameInfo_Res : IDarMsg {
 	public uint seqKey;
 	public uint errorcode;
-	public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey(); 	// 사용자키
+	public Telsavex.Dar2.Odin.UserManager.UserKey userKey = new Telsavex.Dar2.Odin.UserManager.UserKey(); 	// 사용자키
 	public GetUserSlotGameInfoResult result = new GetUserSlotGameInfoResult();
 	public HomeBannerOptionList homeBannerList = new HomeBannerOptionList(); 	// 홈배너
 	public GetUserSlotGameInfo_Res() { Init(); }
@@ -503,9 +503,9 @@ public class GetUserSlotGameInfoResult : IDarMsg {
 public class GiveGiftToUser_Req : IDarMsg {
 	public uint seqKey;
 	public string token; 	// 인증키
-	public Telsavex.Quatano.GDS.GiveGiftType.Type type; 	// 선물 타입 enum 값
-	public Telsavex.Quatano.Odin.UserManager.UserId userId = new Telsavex.Quatano.Odin.UserManager.UserId(); 	// 사용자키
-	public Telsavex.Quatano.Odin.UserManager.UserIdList receiverUserIdList = new Telsavex.Quatano.Odin.UserManager.UserIdList(); 	// 선물을 받을 사용자 목록
+	public Telsavex.Dar2.GDS.GiveGiftType.Type type; 	// 선물 타입 enum 값
+	public Telsavex.Dar2.Odin.UserManager.UserId userId = new Telsavex.Dar2.Odin.UserManager.UserId(); 	// 사용자키
+	public Telsavex.Dar2.Odin.UserManager.UserIdList receiverUserIdList = new Telsavex.Dar2.Odin.UserManager.UserIdList(); 	// 선물을 받을 사용자 목록
 	public long giftMoney; 	// 선물 받을 코인.
 	public string data;
 	public bool isGameStaff; 	// 운영툴인지 확인
@@ -609,8 +609,8 @@ public class GiveGiftToUser_Req : IDarMsg {
 public class GiveGiftToUser_Res : IDarMsg {
 	public uint seqKey;
 	public uint errorcode;
-	public Telsavex.Quatano.Odin.UserManager.UserId userId = new Telsavex.Quatano.Odin.UserManager.UserId(); 	// 사용자 키
-	public Telsavex.Quatano.GDS.GiveGiftType.Type type; 	// 선물 타입 enum 값
+	public Telsavex.Dar2.Odin.UserManager.UserId userId = new Telsavex.Dar2.Odin.UserManager.UserId(); 	// 사용자 키
+	public Telsavex.Dar2.GDS.GiveGiftType.Type type; 	// 선물 타입 enum 값
 	public long giftMoney; 	// 선물 받은 코인.
 	public long nextReceiveUTCTime; 	// 다음번 선물 가능 시간. 0이면 선물 가능. 0이 아니면 UTC 시간이다.
 	public string data;
@@ -710,7 +710,7 @@ public class GiveGiftToUser_Res : IDarMsg {
 public class GiveProduct_Req : IDarMsg {
 	public uint seqKey;
 	public string token;
-	public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey(); 	// 사용자키
+	public Telsavex.Dar2.Odin.UserManager.UserKey userKey = new Telsavex.Dar2.Odin.UserManager.UserKey(); 	// 사용자키
 	public string productId; 	// store 결제 id 못찾으면 빈값
 	public string gameId;
 	public string subGameId;
@@ -794,8 +794,8 @@ public class GiveProduct_Req : IDarMsg {
 public class GiveProduct_Res : IDarMsg {
 	public uint seqKey;
 	public uint errorcode;
-	public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey(); 	// 사용자키
-	public Telsavex.Quatano.Odin.UserManager.ItemInfoListResult itemInfoListResult = new Telsavex.Quatano.Odin.UserManager.ItemInfoListResult(); 	// 받은 아이템 리스트
+	public Telsavex.Dar2.Odin.UserManager.UserKey userKey = new Telsavex.Dar2.Odin.UserManager.UserKey(); 	// 사용자키
+	public Telsavex.Dar2.Odin.UserManager.ItemInfoListResult itemInfoListResult = new Telsavex.Dar2.Odin.UserManager.ItemInfoListResult(); 	// 받은 아이템 리스트
 	public string productId; 	// store 결제 id 못찾으면 빈값
 	public string gameId;
 	public string subGameId;

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Json;
-using Telsavex.Quatano.Odin.UserManager;
-using Telsavex.Quatano.Odin;
-namespace Telsavex.Quatano.GDS
+using Telsavex.Dar2.Odin.UserManager;
+using Telsavex.Dar2.Odin;
+namespace Telsavex.Dar2.GDS
 {
     public class DailyBonusInfo : IDarMsg
     {

@@ -3,7 +3,7 @@ using System.Net.Json;
 
 
 #nullable disable
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
   public class Slot100SpinResult : IDarMsg
   {

@@ -3,7 +3,7 @@ using System.Net.Json;
 
 
 #nullable disable
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
   /// <summary>
   /// Player state sent with every spin answer. Each StartSpin_Ans_* class nests one of these as

@@ -3,7 +3,7 @@ using System.Net.Json;
 
 
 #nullable disable
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
   /// <summary>
   /// Spin answer for this machine: a list of stop results, the jackpot prize and mode, and the

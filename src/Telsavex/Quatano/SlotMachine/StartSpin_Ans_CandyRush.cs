@@ -3,7 +3,7 @@ using System.Net.Json;
 
 
 #nullable disable
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
   /// <summary>
   /// Spin answer for this machine: one normal result, free spin results, and the player's state

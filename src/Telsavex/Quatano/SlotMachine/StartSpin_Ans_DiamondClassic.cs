@@ -1,5 +1,5 @@
 using System.Net.Json;
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Server answer to a spin request for the DiamondClassic theme. It has no free-spin list, only

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Net.Json;
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Server answer to a spin request for the FrankenStein theme. It adds a free-spin multiplier

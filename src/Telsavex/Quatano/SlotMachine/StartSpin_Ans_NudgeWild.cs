@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using Server;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Server answer to a NudgeWild spin. Its free-spin key is "freeSpinResult", with a capital S,

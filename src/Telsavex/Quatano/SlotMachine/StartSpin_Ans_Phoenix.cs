@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using Server;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Server answer to a Phoenix spin, with one normal result, a list of free-spin results and the

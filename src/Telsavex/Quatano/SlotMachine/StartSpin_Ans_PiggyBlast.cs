@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using Server;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Server answer to a PiggyBlast spin. It uses the lowercase key "freespinResult", like

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using Server;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Server answer to a RichCatch spin. Besides the normal and free-spin results, it carries the

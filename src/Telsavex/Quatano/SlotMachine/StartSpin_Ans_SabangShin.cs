@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using Server;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Server answer to a SabangShin spin, with separate lists for free spins and bonus-mode spins.

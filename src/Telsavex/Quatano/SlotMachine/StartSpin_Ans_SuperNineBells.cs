@@ -1,6 +1,5 @@
-using Server;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Server answer to a SuperNineBells spin. It has no free-spin list, only one result and the

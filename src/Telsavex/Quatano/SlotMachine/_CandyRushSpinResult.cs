@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Spin result message carrying winning lines, special symbols, bonus game state, wheel payouts

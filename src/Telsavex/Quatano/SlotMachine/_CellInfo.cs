@@ -1,6 +1,6 @@
 using System.Net.Json;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Column and row index of one grid cell, each limited to the byte range 0 to 255.

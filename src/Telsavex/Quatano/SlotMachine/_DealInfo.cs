@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Timed shop deal: its group kind, progress, offered products, expiry and registration times,

@@ -1,7 +1,7 @@
 using System;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Request header pairing a sequence key with a session token.

@@ -1,7 +1,7 @@
 using System;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// Smallest bet that qualifies for a given jackpot type.
@@ -10,7 +10,7 @@ namespace Telsavex.Quatano.SlotMachine
     {
         public static uint msgid_ = 2489550307;
         public static string msgname_ = "SlotMachine::_JackpotMinBetInfo";
-        public Telsavex.Quatano.SlotMachine.Jackpot.Type eJackpotType;
+        public Telsavex.Dar2.SlotMachine.Jackpot.Type eJackpotType;
         public long minBet;
         public _JackpotMinBetInfo()
         {
@@ -29,13 +29,13 @@ namespace Telsavex.Quatano.SlotMachine
 
         public void Init()
         {
-            eJackpotType = Telsavex.Quatano.SlotMachine.Jackpot.Type.NONE;
+            eJackpotType = Telsavex.Dar2.SlotMachine.Jackpot.Type.NONE;
             minBet = 0;
         }
 
         public void Clear()
         {
-            eJackpotType = Telsavex.Quatano.SlotMachine.Jackpot.Type.NONE;
+            eJackpotType = Telsavex.Dar2.SlotMachine.Jackpot.Type.NONE;
             minBet = 0;
         }
 
@@ -80,7 +80,7 @@ namespace Telsavex.Quatano.SlotMachine
             int val_eJackpotType;
             if (Json_root.TryGetValue("eJackpotType", out val_eJackpotType) == false)
                 return false;
-            eJackpotType = (Telsavex.Quatano.SlotMachine.Jackpot.Type)val_eJackpotType;
+            eJackpotType = (Telsavex.Dar2.SlotMachine.Jackpot.Type)val_eJackpotType;
             if (Json_root.TryGetValue("minBet", out minBet) == false)
                 return false;
             return true;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// League standings: timing, prize pool, player count, the caller's entry, the top three,

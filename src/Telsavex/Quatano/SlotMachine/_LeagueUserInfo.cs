@@ -1,7 +1,7 @@
 using System;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.SlotMachine
+namespace Telsavex.Dar2.SlotMachine
 {
     /// <summary>
     /// One league entry: user id, external account id, display name, image location, points and

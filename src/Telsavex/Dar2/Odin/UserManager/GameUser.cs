@@ -1,6 +1,4 @@
 using System.Net.Json;
-using Telsavex.Dar2.Odin.Common;
-using Telsavex.Dar2.Odin.Game;
 namespace Telsavex.Dar2.Odin.UserManager
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Net.Json;
-using Telsavex.Dar2.Odin.Game;
 namespace Telsavex.Dar2.Odin.UserManager
 {
     /// <summary>

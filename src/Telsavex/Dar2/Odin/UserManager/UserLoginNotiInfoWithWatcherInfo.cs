@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Net.Json;
-using PELDARIO.Common;
-using PELDARIO.Dar2;
-using Telsavex.Dar2.Protos;
 using Telsavex.Dar2;
 
 using Telsavex.Dar2.Odin.UserManager;

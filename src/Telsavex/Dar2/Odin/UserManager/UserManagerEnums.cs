@@ -7,41 +7,48 @@ namespace Telsavex.Dar2.Odin.UserManager
 		ItemLogDB = 3,
 		LogDB = 4,
 		UserDB = 5,
+		USER = 5, // the Quatano half's name for UserDB
 	}
 }
 
-namespace Telsavex.Dar2.Odin.UserManager.MarketType
+namespace Telsavex.Dar2.Odin.UserManager
 {
-	public enum type
+	public static class MarketType
 	{
-		None = 0,
-		IOS = 1,
-		ANDROID = 2,
-		AMAZON = 3,
-		SMARTTV = 4,
+		public enum type
+		{
+			None = 0,
+			IOS = 1,
+			ANDROID = 2,
+			AMAZON = 3,
+			SMARTTV = 4,
+		}
 	}
 }
 
-namespace Telsavex.Dar2.Odin.UserManager.WatchUserOption
+namespace Telsavex.Dar2.Odin.UserManager
 {
-	/// <summary>
-	/// Powers of two combined as a bitmask: UserLogin | UserLogout is 384, and None (0) sets no
-	/// bit.
-	/// </summary>
-	public enum type
+	public static class WatchUserOption
 	{
-		None = 0,
-		UpdateTotalDeposit = 1,
-		UpdateMainDeposit = 2,
-		UpdateLevelExp = 4,
-		UpdateAchievementInfo = 8,
-		UpdateSBKeyInfo = 16,
-		AddItemInfo = 32,
-		ChangeItemInfo = 64,
-		UserLogin = 128,
-		UserLogout = 256,
-		UserCreate = 512,
-		ChangeStarPoint = 1024,
-		DeleteItem = 2048,
+		/// <summary>
+		/// Powers of two combined as a bitmask: UserLogin | UserLogout is 384, and None (0) sets no
+		/// bit.
+		/// </summary>
+		public enum type
+		{
+			None = 0,
+			UpdateTotalDeposit = 1,
+			UpdateMainDeposit = 2,
+			UpdateLevelExp = 4,
+			UpdateAchievementInfo = 8,
+			UpdateSBKeyInfo = 16,
+			AddItemInfo = 32,
+			ChangeItemInfo = 64,
+			UserLogin = 128,
+			UserLogout = 256,
+			UserCreate = 512,
+			ChangeStarPoint = 1024,
+			DeleteItem = 2048,
+		}
 	}
 }

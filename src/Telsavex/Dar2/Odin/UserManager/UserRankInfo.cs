@@ -1,7 +1,4 @@
 using System.Net.Json;
-using PELDARIO.Common;
-using PELDARIO.Dar2;
-using Telsavex.Dar2.Protos;
 using Telsavex.Dar2;
 
 using Telsavex.Dar2.Odin.UserManager;

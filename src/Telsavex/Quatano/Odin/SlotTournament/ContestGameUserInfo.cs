@@ -1,7 +1,7 @@
 using System;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// Tournament state for one player in one contest. The same shape serves as list entries, as
     /// the player's own entry inside CurrentContestInfo and inside ContestResultNoti.

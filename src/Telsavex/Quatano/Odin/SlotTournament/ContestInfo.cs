@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// Listing data for one contest, including entry cost, player limits, level range, prize pools
     /// and dates.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// Wrapper that carries a list of ContestInfo entries.
     /// </summary>

@@ -1,6 +1,6 @@
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// One prize tier, covering a range of winner ranks for a given player count and the share of
     /// the prize it pays.

@@ -1,6 +1,6 @@
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// Result notice that bundles the contest, the player's standing in it and a uid.
     /// </summary>

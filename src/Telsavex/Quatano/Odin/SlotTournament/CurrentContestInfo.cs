@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// Live standing for the current player, covering next goal, prize cutoff rank, the player's
     /// own entry and three ranked lists.

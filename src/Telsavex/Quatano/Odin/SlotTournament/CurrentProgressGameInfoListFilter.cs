@@ -1,7 +1,7 @@
 using System;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// Request filter for in-progress games. Each value takes effect only when its use flag is set.
     /// </summary>

@@ -1,6 +1,6 @@
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// Response that pairs a TournamentState with a GameInfoList, each serialized as a nested
     /// object.

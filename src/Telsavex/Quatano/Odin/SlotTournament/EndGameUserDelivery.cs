@@ -1,6 +1,6 @@
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.SlotTournament {
+namespace Telsavex.Dar2.Odin.SlotTournament {
     /// <summary>
     /// Identifies one player in one game by gameUid and uid, for end-of-game delivery.
     /// </summary>

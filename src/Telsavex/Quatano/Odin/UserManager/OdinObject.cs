@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Json;
 
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // LevelExpInfoList
 	public class LevelExpInfoList : IDarMsg
@@ -95,7 +95,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // LevelExpResult
 	public class LevelExpResult : IDarMsg
@@ -200,7 +200,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // LoginInfo
 	public class LoginInfo : IDarMsg
@@ -283,7 +283,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // LoginUserInfo
 	public class LoginUserInfo : IDarMsg
@@ -350,7 +350,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // LoginUserInfoList
 	public class LoginUserInfoList : IDarMsg
@@ -431,7 +431,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // MaintranceNotiInfo
 	public class MaintranceNotiInfo : IDarMsg
@@ -495,7 +495,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // OpenSBBoxResult
 	public class OpenSBBoxResult : IDarMsg
@@ -563,7 +563,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // OpenSBSafeResult
 	public class OpenSBSafeResult : IDarMsg
@@ -625,7 +625,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // PotMoneyInfo
 	public class PotMoneyInfo : IDarMsg
@@ -717,7 +717,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // PrepareBettingInfo
 	public class PrepareBettingInfo : IDarMsg
@@ -855,7 +855,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // PurchaseProductInfo
 	public class PurchaseProductInfo : IDarMsg
@@ -954,7 +954,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // PurchaseProductInfoList
 	public class PurchaseProductInfoList : IDarMsg
@@ -1060,7 +1060,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 		}
 	}
 }
-namespace Telsavex.Quatano.Odin.UserManager
+namespace Telsavex.Dar2.Odin.UserManager
 {
 // QueryDBPair
 	public class QueryDBPair : IDarMsg

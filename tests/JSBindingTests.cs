@@ -180,4 +180,23 @@ public class JSBindingTests
         }
         Assert.True(n > 40);
     }
+
+    [Fact]
+    public void OutArgumentOfTheGameJsonCollection()
+    {
+        JSMgr.InitJSEngine();
+        System_Net_Json_JsonCollection_G.__Register();
+        var t = typeof(System.Net.Json.JsonCollection);
+        var col = JSMgr.playConstructor(t, new object[0]);
+        // Add(string, int) and TryGetValue(string, out int) are the 3rd "Add" and 5th "TryGetValue"
+        JSMgr.playMethod(t, "Add", col, new object[] { "bet", 25 }, 2);
+
+        var args = new object[] { "bet", null };
+        Assert.Equal(true, JSMgr.playMethod(t, "TryGetValue", col, args, 4));
+        Assert.Equal(25, args[1]);
+
+        args = new object[] { "lines", 9 };
+        Assert.Equal(false, JSMgr.playMethod(t, "TryGetValue", col, args, 4));
+        Assert.Equal(0, args[1]);
+    }
 }

@@ -42,7 +42,7 @@ public static class JSApi
     public enum CallbackType { DirectCall = 0 }
 
     // One call frame of the value stack.
-    public class Frame
+    internal class Frame
     {
         public List<object> args = new List<object>();
         public int argIndex;
@@ -53,10 +53,10 @@ public static class JSApi
         public List<object> pending = new List<object>();
     }
 
-    public static Frame frame = new Frame();
+    internal static Frame frame = new Frame();
 
     // Starts a new frame with these script values as arguments; returns the previous frame.
-    public static Frame pushFrame(IEnumerable<object> args)
+    internal static Frame pushFrame(IEnumerable<object> args)
     {
         Frame old = frame;
         frame = new Frame();
@@ -65,14 +65,14 @@ public static class JSApi
         return old;
     }
 
-    public static void popFrame(Frame old)
+    internal static void popFrame(Frame old)
     {
         frame = old;
     }
 
     // ---- reading ----
 
-    public static object getValue(int mode)
+    internal static object getValue(int mode)
     {
         switch (mode)
         {
@@ -205,7 +205,7 @@ public static class JSApi
 
     // ---- writing ----
 
-    public static void setValue(int mode, object v)
+    internal static void setValue(int mode, object v)
     {
         switch (mode)
         {

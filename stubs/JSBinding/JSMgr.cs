@@ -78,7 +78,6 @@ public static class JSMgr
     public static JSDataExchangeMgr datax = new JSDataExchangeMgr();
     public static int MainObj;
     public static ScriptObject GameDatas;
-    public static bool isInited;
 
     static Dictionary<int, Entry> objs = new Dictionary<int, Entry>();
     static Dictionary<object, int> csToJs = new Dictionary<object, int>(ReferenceEqualityComparer.Instance);
@@ -109,7 +108,6 @@ public static class JSMgr
         MainObj = newObject();
         GameDatas = new ScriptObject(newObject());
         JSApi.frame = new JSApi.Frame();
-        isInited = true;
     }
 
     // ---- object ids ----

@@ -167,15 +167,15 @@ public class JSBindingTests
     public void EachBuiltBindingRegistersExactlyOneEntry()
     {
         JSMgr.InitJSEngine();
-        int n = 0;
+        int start = JSMgr.allCallbackInfo.Count, n = 0;
         foreach (var t in typeof(JSMgr).Assembly.GetTypes())
         {
             var register = t.GetMethod("__Register", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
             if (register == null)
                 continue;
             register.Invoke(null, null);
-            Assert.Equal(++n, JSMgr.allCallbackInfo.Count);
-            var ci = JSMgr.allCallbackInfo[n - 1];
+            Assert.Equal(start + ++n, JSMgr.allCallbackInfo.Count);
+            var ci = JSMgr.allCallbackInfo[start + n - 1];
             Assert.True(ci.type != null && ci.fields != null && ci.properties != null && ci.constructors != null && ci.methods != null, t.Name);
         }
         Assert.True(n > 40);

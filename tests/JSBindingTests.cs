@@ -102,6 +102,13 @@ public class JSBindingTests
         try { JSMgr.playMethod(obj.GetType(), "Hello", obj, new object[] { "Int32", typeof(bool) }); }
         finally { Debug.Logged -= log; }
         Assert.Contains("Hello<X, Y>()", logged);
+
+        // a game generic: members found on the closed type
+        SlotFramework_ListX77_G.__Register();
+        var list = JSMgr.playConstructor(typeof(ListX<>), new object[] { typeof(int) });
+        JSMgr.playMethod(list.GetType(), "Add", list, new object[] { 7 });
+        Assert.Equal(1, JSMgr.playGetProperty(list.GetType(), "Count", list));
+        Assert.Equal(7, JSMgr.playGetProperty(list.GetType(), "Item", list, 0));
     }
 
     [Fact]

@@ -1,0 +1,226 @@
+// Part of the game-server stand-in: answers the game-server messages that PacketRequestAction posts
+// as {"msgid":"<Module>::<Name>","query":{...}}. The request is read with its own class's LoadJSON,
+// the answer is the matching *_Res/*_Ans class filled from the request and the server's memory and
+// written with its SaveJSON, sent as {"msginfo":{...,"errorcode":N}}; a message that can't be read is
+// answered {"errormsg","errorno"} as the gateway does.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace GameServer
+{
+    public class Gds
+    {
+        public const int ErrSessionExpired = 787200;
+        public const int ErrNotEnoughCoins = 787201;
+        public const int ErrGameUpdated = 787205;
+        public const int ErrMaintenance = 787206;
+        const int Revision = 1;
+
+        readonly Users m_users;
+        readonly Random m_rnd = new Random();
+        readonly Dictionary<string, Func<object, User, Type>> m_answerTypes = new Dictionary<string, Func<object, User, Type>>();
+        readonly Dictionary<string, Func<object, object, User, int>> m_handlers = new Dictionary<string, Func<object, object, User, int>>();
+
+        /// Message name (e.g. "GDS::Login_Req") to the error code its answer carries instead of a result.
+        public readonly Dictionary<string, int> ForcedErrors = new Dictionary<string, int>();
+
+        public Gds(Users users)
+        {
+            m_users = users;
+            m_handlers["GDS::Login_Req"] = Login;
+            m_handlers["GDS::GetUserSlotGameInfo_Req"] = SlotList;
+            m_handlers["SlotMachine::GameInfo_Req"] = GameInfo;
+            m_answerTypes["SlotMachine::StartSpin_Req"] = (req, user) => Messages.Find(Machine.Find(Messages.GetString(req, "subGameId"))?.AnswerName);
+            m_handlers["SlotMachine::StartSpin_Req"] = Spin;
+        }
+
+        /// The answer text for a posted body.
+        public string Answer(string body)
+        {
+            JObject root;
+            try { root = JObject.Parse(body); } catch (Exception) { return Gateway(2691080, "bad request body"); }
+            string msgid = (string)root["msgid"];
+            Type reqType = Messages.Find(msgid);
+            if (reqType == null) return Gateway(2691081, "unknown message " + msgid);
+            object req = Messages.Load(reqType, (root["query"] as JObject ?? new JObject()).ToString());
+            if (req == null) return Gateway(2691082, "bad query for " + msgid);
+
+            long uid = Messages.Has(req, "uid") ? Messages.GetLong(req, "uid") : Messages.GetLong(req, "userKey.uid");
+            User user = m_users.Find(uid);
+            int error = 0;
+            string token = Messages.GetString(req, "token");
+            // A request of a known session must carry its token; an unknown uid has no session.
+            if (uid != 0 && (user == null || (token != "" && token != user.Token))) error = ErrSessionExpired;
+            lock (ForcedErrors) if (ForcedErrors.TryGetValue(msgid, out int forced)) error = forced;
+
+            Type resType = m_answerTypes.TryGetValue(msgid, out var pick) ? pick(req, user) : AnswerType(msgid);
+            if (resType == null) return new JObject { ["msginfo"] = new JObject { ["errorcode"] = error } }.ToString(Newtonsoft.Json.Formatting.None);
+            object res = Activator.CreateInstance(resType);
+            Messages.Set(res, "seqKey", Messages.Get(req, "seqKey"));
+            if (error == 0 && user != null) FillUser(res, user);
+            if (error == 0 && m_handlers.TryGetValue(msgid, out var handle)) error = handle(req, res, user);
+            Messages.Set(res, "errorcode", error);
+            JObject info = Messages.Save(res);
+            info["errorcode"] = error;
+            return new JObject { ["msginfo"] = info }.ToString(Newtonsoft.Json.Formatting.None);
+        }
+
+        static string Gateway(int errorno, string msg)
+        {
+            return new JObject { ["errormsg"] = msg, ["errorno"] = errorno }.ToString(Newtonsoft.Json.Formatting.None);
+        }
+
+        /// "X_Req" is answered by "X_Res", or else "X_Ans".
+        static Type AnswerType(string msgid)
+        {
+            if (!msgid.EndsWith("_Req")) return null;
+            string stem = msgid.Substring(0, msgid.Length - 4);
+            return Messages.Find(stem + "_Res") ?? Messages.Find(stem + "_Ans");
+        }
+
+        static long Now() { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+
+        /// The fields that many answers share: the user's key, assets, level and the server clock.
+        static void FillUser(object res, User u)
+        {
+            if (Messages.Get(res, "uid") is long) Messages.Set(res, "uid", u.Uid);
+            Messages.Set(res, "userKey.uid", u.Uid);
+            foreach (string a in new[] { "gameUserAssetInfo", "assetInfo" })
+            {
+                Messages.Set(res, a + ".mainPotMoney", u.Coin);
+                Messages.Set(res, a + ".totalMoney", u.Coin);
+                Messages.Set(res, a + ".level", u.Level);
+                Messages.Set(res, a + ".exp", u.Exp);
+                Messages.Set(res, a + ".minLevelExp", u.MinLevelExp);
+                Messages.Set(res, a + ".maxLevelExp", u.MaxLevelExp);
+            }
+            Messages.Set(res, "levelBoomPlier", 1f);
+            Messages.Set(res, "vipBoomPlier", 1f);
+            Messages.Set(res, "itemResults.currentDate", Now());
+            Messages.Set(res, "currentUTCTime", Now());
+            Messages.Set(res, "currentServerTime", Now());
+        }
+
+        int Login(object req, object res, User u)
+        {
+            Messages.Set(res, "tokenInfo.token", u.Token);
+            Messages.Set(res, "maxMoney", 100000000000L);
+            Messages.Set(res, "gameUserMaster.vipTier", 0);
+            object pair = Messages.AddItem(res, "levelMaxBetInfo");
+            Messages.Set(pair, "level", 1);
+            Messages.Set(pair, "maxTotalBet", 100000000L);
+            return 0;
+        }
+
+        int SlotList(object req, object res, User u)
+        {
+            int order = 0;
+            foreach (Machine m in Machine.All)
+            {
+                object info = Messages.AddItem(res, "result.gameInfoList");
+                Messages.Set(info, "subGameId", m.Id);
+                object opt = Messages.AddItem(res, "result.slotLobbyOptionList.optionList");
+                Messages.Set(opt, "displayOrder", ++order);
+                Messages.Set(opt, "gameId", m.Id);
+                Messages.Set(opt, "normalMaxTotalBet", m.CoinSizes.Last() * m.Paylines.Count);
+                Messages.Set(opt, "loungeMaxTotalBet", m.CoinSizes.Last() * m.Paylines.Count);
+            }
+            return 0;
+        }
+
+        int GameInfo(object req, object res, User u)
+        {
+            Machine m = Machine.Find(Messages.GetString(req, "subGameId"));
+            if (m == null) return ErrGameUpdated;
+            Messages.Set(res, "subGameId", m.Id);
+            Messages.Set(res, "revisionNo", Revision);
+            Messages.Set(res, "nMaxBetLineCount", m.Paylines.Count);
+            Messages.Set(res, "nRowCount", m.Rows);
+            foreach (long c in m.CoinSizes) Messages.AddValue(res, "lstCoinSize", c);
+            foreach (string reels in new[] { "lstReel", "lstFreeSpinReel", "lstJackpotModeReel" })
+                foreach (ushort[] strip in m.Strips)
+                {
+                    object r = Messages.AddItem(res, reels);
+                    foreach (ushort s in strip) Messages.AddValue(r, "lstSymbolId", s);
+                }
+            for (int l = 0; l < m.Paylines.Count; l++)
+            {
+                object line = Messages.AddItem(res, "lstPayLineData");
+                Messages.Set(line, "nPayLineNumber", l + 1);
+                foreach (byte row in m.Paylines[l]) Messages.AddValue(line, "lstPayLineIndex", row);
+            }
+            for (int s = 0; s < m.Symbols; s++)
+                for (int n = 3; n <= m.Reels; n++)
+                {
+                    object p = Messages.AddItem(res, "lstPayoutData");
+                    Messages.Set(p, "nSymbolId", s);
+                    Messages.Set(p, "nStreakCount", n);
+                    Messages.Set(p, "llPayoutPrize", m.Payout(s, n));
+                }
+            return 0;
+        }
+
+        /// The bet is taken off, the stops drawn on the machine's strips, the lines' win added.
+        int Spin(object req, object res, User u)
+        {
+            Machine m = Machine.Find(Messages.GetString(req, "subGameId"));
+            long revision = Messages.GetLong(req, "revision");
+            if (m == null || (revision != 0 && revision != Revision)) return ErrGameUpdated;
+            long perLine = Messages.GetLong(req, "llBetPerLine");
+            long bet = perLine * m.Paylines.Count;
+            if (perLine <= 0 || !m.CoinSizes.Contains(perLine)) return ErrGameUpdated;
+            if (u.Coin < bet) return ErrNotEnoughCoins;
+
+            uint[] stops;
+            lock (m_rnd) stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_rnd.Next(m.StripLength)).ToArray();
+            var wins = m.Wins(stops, perLine);
+            long win = wins.Sum(w => w.Item4);
+            u.Coin = u.Coin - bet + win;
+            u.AddExp(bet);
+
+            bool stopsSet = false;
+            Messages.Walk(res, (owner, f) =>
+            {
+                if (f.Name.IndexOf("StopPos", StringComparison.OrdinalIgnoreCase) >= 0 && f.GetValue(owner) is System.Collections.IList list
+                    && f.FieldType.IsGenericType && f.FieldType.GetGenericArguments()[0].IsPrimitive)
+                {
+                    list.Clear();
+                    foreach (uint s in stops) Messages.AddValue(owner, f.Name, s);
+                    stopsSet = true;
+                }
+            });
+            if (!stopsSet) Console.Error.WriteLine("[server] " + res.GetType().Name + ": no stop-position list found");
+            // The winning lines, where the answer has the common spin-result list.
+            object result = res.GetType().GetFields().Select(f => f.GetValue(res)).FirstOrDefault(v => v != null && Messages.Has(v, "lstSpinResult"));
+            if (result != null && wins.Count > 0)
+            {
+                object spin = Messages.AddItem(result, "lstSpinResult");
+                foreach (var w in wins)
+                {
+                    object wi = Messages.AddItem(spin, "lstWinningInfo");
+                    if (wi == null) break;
+                    Messages.Set(wi, "nPayLineNumber", w.Item1);
+                    Messages.Set(wi, "llPrize", w.Item4);
+                    Messages.Set(wi, "nTotalWildMultiplier", 1);
+                    for (int c = 0; c < w.Item3; c++)
+                    {
+                        object cell = Messages.AddItem(wi, "lstWinningCell");
+                        Messages.Set(cell, "nCol", c);
+                        Messages.Set(cell, "nRow", m.Paylines[w.Item1 - 1][c]);
+                    }
+                }
+            }
+            Messages.Set(res, "userinfo.finalMoney", u.Coin);
+            Messages.Set(res, "userinfo.addSlotWinMoney", win);
+            Messages.Set(res, "userinfo.nBetLineCount", m.Paylines.Count);
+            Messages.Set(res, "userinfo.llBetPerLine", perLine);
+            Messages.Set(res, "userinfo.nowLevel", u.Level);
+            Messages.Set(res, "userinfo.nowExp", u.Exp);
+            Messages.Set(res, "userinfo.minLevelExp", u.MinLevelExp);
+            Messages.Set(res, "userinfo.maxLevelExp", u.MaxLevelExp);
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,94 @@
+// Part of the game-server stand-in: the slot machines it offers (the ids of galdetra.Slot.SlotGameID),
+// the answer class each machine's spin action reads, and a plain machine of its own for each: reel
+// strips, paylines and payouts (no real pay tables), from which a spin's stops and win are computed.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GameServer
+{
+    public class Machine
+    {
+        public string Id;          // subGameId, e.g. "DIAMONDCLASSIC"; scene "slot_" + id.ToLower()
+        public string Family;      // the client's class suffix: SlotManager_<Family>, PacketSpinReqAction_<Family>
+        public string AnswerName;  // msgname of the StartSpin answer that PacketSpinReqAction_<Family> reads
+        public int Reels;
+        public int Rows = 3;
+        public int StripLength = 32;
+        public int Symbols = 9;
+        public List<ushort[]> Strips = new List<ushort[]>();
+        public List<byte[]> Paylines = new List<byte[]>();
+        public long[] CoinSizes = { 100, 200, 500, 1000, 2000, 5000 };
+
+        /// Times the bet per line that a run of `count` of `symbol` from the left pays.
+        public long Payout(int symbol, int count) { return (Symbols - symbol) * (count - 2) * 2L; }
+
+        public Machine(string id, string family, string answer, int reels)
+        {
+            Id = id; Family = family; AnswerName = "SlotMachine::StartSpin_Ans_" + answer; Reels = reels;
+            var rnd = new Random(id.GetHashCode() & 0x7fff);
+            for (int r = 0; r < reels; r++) Strips.Add(Enumerable.Range(0, StripLength).Select(_ => (ushort)rnd.Next(Symbols)).ToArray());
+            // Middle, top, bottom, V, inverted V.
+            Paylines.Add(Enumerable.Repeat((byte)1, reels).ToArray());
+            Paylines.Add(Enumerable.Repeat((byte)0, reels).ToArray());
+            Paylines.Add(Enumerable.Repeat((byte)2, reels).ToArray());
+            Paylines.Add(Enumerable.Range(0, reels).Select(c => (byte)(Math.Abs(c - (reels - 1) / 2) == 0 ? 2 : Math.Abs(c - (reels - 1) / 2) >= 2 ? 0 : 1)).ToArray());
+            Paylines.Add(Paylines[3].Select(v => (byte)(2 - v)).ToArray());
+        }
+
+        /// The symbol seen at a row of a reel that stopped at `stop` (the stop shows in the top row).
+        public ushort SymbolAt(int reel, uint stop, int row) { return Strips[reel][(int)((stop + row) % StripLength)]; }
+
+        /// The winning lines of the stops: (line number, symbol, run length, prize).
+        public List<Tuple<int, int, int, long>> Wins(uint[] stops, long betPerLine)
+        {
+            var wins = new List<Tuple<int, int, int, long>>();
+            for (int l = 0; l < Paylines.Count; l++)
+            {
+                int first = SymbolAt(0, stops[0], Paylines[l][0]), run = 1;
+                while (run < Reels && SymbolAt(run, stops[run], Paylines[l][run]) == first) run++;
+                if (run >= 3) wins.Add(Tuple.Create(l + 1, first, run, betPerLine * Payout(first, run)));
+            }
+            return wins;
+        }
+
+        public static readonly List<Machine> All = new List<Machine>
+        {
+            new Machine("DIAMONDCLASSIC", "DiamondClassic", "DiamondClassic", 3),
+            new Machine("FORTUNEPOT", "FortunePot", "FortunePot", 5),
+            new Machine("EGYPTIONTREASURE", "EgyptianTreasure", "EgyptianTreasure", 5),
+            new Machine("DOUBLESHOT", "DoubleShot", "DoubleShot", 3),
+            new Machine("CANDYRUSH", "CandyRush", "CandyRush", 5),
+            new Machine("GOLDSCATTER", "GoldScatter", "GoldScatter", 5),
+            new Machine("SURFER", "Surfer", "Surfer", 5),
+            new Machine("SABANGSHIN", "Sabangshin", "SabangShin", 5),
+            new Machine("ALICEINWONDERLAND", "AliceInWonderLand", "AliceInWonderLand", 5),
+            new Machine("GOLDENBUFFALO", "GoldenBuffalo", "GoldenBuffalo", 5),
+            new Machine("WILDWOLF", "WildWolf", "WildWolf", 5),
+            new Machine("MEDUSA", "Medusa", "Medusa", 5),
+            new Machine("WANTEDWILD", "WantedWild", "WantedWild", 5),
+            new Machine("BLAZINGPHOENIX", "Phoenix", "Phoenix", 5),
+            new Machine("MYSTERYCUBE", "MisticCube", "BeJeweled", 5),
+            new Machine("LETSGO", "LetsGo", "LetsGo", 5),
+            new Machine("MAGICLAMP", "MagicLamp", "MagicLamp", 5),
+            new Machine("LUCKYTIMESPAY", "LuckyTimesPay", "LuckyTimesPay", 3),
+            new Machine("BOOMBURST", "BoomBurst", "BoomBurst", 5),
+            new Machine("MEGAXWHEEL", "MegaXWheel", "MegaXWheel", 3),
+            new Machine("SUPERNINEBELLS", "SupernineBells", "SuperNineBells", 3),
+            new Machine("NUDGEWILD", "NudgeWild", "NudgeWild", 3),
+            new Machine("RICHCATCH", "RichCatch", "RichCatch", 5),
+            new Machine("VEGASCATCH", "VegasCatch", "VegasCatch", 5),
+            new Machine("CHERRYBOMB", "CherryBomb", "CherryBomb", 5),
+            new Machine("FORTUNEPOTDELUXE", "FortunePotDeluxe", "FortunePotDeluxe", 5),
+            new Machine("GOLDENCROWN", "GoldenCrown", "GoldenCrown", 5),
+            new Machine("TUNDRAWOLF", "TundraWolf", "TundraWolf", 5),
+            new Machine("PIGGYBLAST", "PiggyBlast", "PiggyBlast", 5),
+            new Machine("SLOT100", "Slot100", "Slot100", 5),
+            new Machine("TRIPLEWILD", "TripleWild", "TripleWild", 3),
+            new Machine("WRATHOFZEUS", "WrathOfZeus", "WrathOfZeus", 5),
+            new Machine("FRANKENSTEIN", "Frankenstein", "FrankenStein", 5),
+        };
+
+        public static Machine Find(string id) { return All.FirstOrDefault(m => string.Equals(m.Id, id, StringComparison.OrdinalIgnoreCase)); }
+    }
+}

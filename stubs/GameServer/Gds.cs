@@ -6,6 +6,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Collections;
+using System.Reflection;
 using Newtonsoft.Json.Linq;
 
 namespace GameServer
@@ -180,38 +182,8 @@ namespace GameServer
             u.Coin = u.Coin - bet + win;
             u.AddExp(bet);
 
-            bool stopsSet = false;
-            Messages.Walk(res, (owner, f) =>
-            {
-                if (f.Name.IndexOf("StopPos", StringComparison.OrdinalIgnoreCase) >= 0 && f.GetValue(owner) is System.Collections.IList list
-                    && f.FieldType.IsGenericType && f.FieldType.GetGenericArguments()[0].IsPrimitive)
-                {
-                    list.Clear();
-                    foreach (uint s in stops) Messages.AddValue(owner, f.Name, s);
-                    stopsSet = true;
-                }
-            });
-            if (!stopsSet) Console.Error.WriteLine("[server] " + res.GetType().Name + ": no stop-position list found");
-            // The winning lines, where the answer has the common spin-result list.
-            object result = res.GetType().GetFields().Select(f => f.GetValue(res)).FirstOrDefault(v => v != null && Messages.Has(v, "lstSpinResult"));
-            if (result != null && wins.Count > 0)
-            {
-                object spin = Messages.AddItem(result, "lstSpinResult");
-                foreach (var w in wins)
-                {
-                    object wi = Messages.AddItem(spin, "lstWinningInfo");
-                    if (wi == null) break;
-                    Messages.Set(wi, "nPayLineNumber", w.Item1);
-                    Messages.Set(wi, "llPrize", w.Item4);
-                    Messages.Set(wi, "nTotalWildMultiplier", 1);
-                    for (int c = 0; c < w.Item3; c++)
-                    {
-                        object cell = Messages.AddItem(wi, "lstWinningCell");
-                        Messages.Set(cell, "nCol", c);
-                        Messages.Set(cell, "nRow", m.Paylines[w.Item1 - 1][c]);
-                    }
-                }
-            }
+            // The base game's result: its stops, and its winning lines where it keeps them.
+            if (!FillSpin(res, m, stops, wins, 0)) Console.Error.WriteLine("[server] " + res.GetType().Name + ": no stop positions to fill");
             Messages.Set(res, "userinfo.finalMoney", u.Coin);
             Messages.Set(res, "userinfo.addSlotWinMoney", win);
             Messages.Set(res, "userinfo.nBetLineCount", m.Paylines.Count);
@@ -221,6 +193,87 @@ namespace GameServer
             Messages.Set(res, "userinfo.minLevelExp", u.MinLevelExp);
             Messages.Set(res, "userinfo.maxLevelExp", u.MaxLevelExp);
             return 0;
+        }
+            static bool Skipped(string field)
+        {
+            string n = field.ToLowerInvariant();
+            return n.Contains("free") || n.Contains("bonus") || n == "userinfo";
+        }
+
+        static bool IsStops(FieldInfo f)
+        {
+            return f.Name.IndexOf("StopPos", StringComparison.OrdinalIgnoreCase) >= 0 && f.FieldType.IsGenericType && f.FieldType.GetGenericArguments()[0].IsPrimitive;
+        }
+
+        static Type Inner(Type t) { return t.IsGenericType ? t.GetGenericArguments()[0] : t; }
+
+        static bool IsMessage(Type t) { return t.IsClass && t != typeof(string) && t.GetInterfaces().Any(i => i.Name == "IDarMsg"); }
+
+        /// Whether a result type keeps stop positions (directly or below), outside free-spin/bonus parts.
+        static bool HoldsStops(Type t, int depth)
+        {
+            if (depth > 5) return false;
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (Skipped(f.Name)) continue;
+                if (IsStops(f)) return true;
+                Type inner = Inner(f.FieldType);
+                if (IsMessage(inner) && inner != t && HoldsStops(inner, depth + 1)) return true;
+            }
+            return false;
+        }
+
+        static bool HoldsWins(Type t) { return t.GetField("lstWinningInfo") != null; }
+
+        /// Fills a spin answer's base-game result: the stops into every stop list, the winning
+        /// lines into the line lists; a result list that holds stops gets its one entry.
+        bool FillSpin(object o, Machine m, uint[] stops, List<Tuple<int, int, int, long>> wins, int depth)
+        {
+            bool filled = false;
+            if (depth > 5) return false;
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (Skipped(f.Name)) continue;
+                object v = f.GetValue(o);
+                if (IsStops(f) && v is IList stopList)
+                {
+                    stopList.Clear();
+                    foreach (uint s in stops) Messages.AddValue(o, f.Name, s);
+                    filled = true;
+                }
+                else if (f.Name == "lstWinningInfo" && v is IList winList)
+                {
+                    winList.Clear();
+                    foreach (var w in wins) AddWin(o, m, w);
+                }
+                else if (IsMessage(Inner(f.FieldType)) && v != null)
+                {
+                    Type inner = Inner(f.FieldType);
+                    bool stopsBelow = HoldsStops(inner, 0);
+                    if (!stopsBelow && !(HoldsWins(inner) && wins.Count > 0)) continue;
+                    if (v is IList list)
+                    {
+                        if (list.Count == 0) Messages.AddItem(o, f.Name);
+                        filled |= FillSpin(list[0], m, stops, wins, depth + 1);
+                    }
+                    else filled |= FillSpin(v, m, stops, wins, depth + 1);
+                }
+            }
+            return filled;
+        }
+
+        static void AddWin(object owner, Machine m, Tuple<int, int, int, long> w)
+        {
+            object wi = Messages.AddItem(owner, "lstWinningInfo");
+            Messages.Set(wi, "nPayLineNumber", w.Item1);
+            Messages.Set(wi, "llPrize", w.Item4);
+            Messages.Set(wi, "nTotalWildMultiplier", 1);
+            for (int c = 0; c < w.Item3; c++)
+            {
+                object cell = Messages.AddItem(wi, "lstWinningCell");
+                Messages.Set(cell, "nCol", c);
+                Messages.Set(cell, "nRow", m.Paylines[w.Item1 - 1][c]);
+            }
         }
     }
 }

@@ -105,62 +105,56 @@ namespace GameServer
             Messages.Set(res, "currentServerTime", Now());
         }
 
-        int Login(object req, object res, User u)
+        int Login(object req, object answer, User u)
         {
-            Messages.Set(res, "tokenInfo.token", u.Token);
-            Messages.Set(res, "maxMoney", 100000000000L);
-            Messages.Set(res, "gameUserMaster.vipTier", 0);
-            object pair = Messages.AddItem(res, "levelMaxBetInfo");
-            Messages.Set(pair, "level", 1);
-            Messages.Set(pair, "maxTotalBet", 100000000L);
+            var res = (Telsavex.Dar2.GDS.Login_Res)answer;
+            res.tokenInfo.token = u.Token;
+            res.maxMoney = 100000000000L;
+            res.levelMaxBetInfo.Add(new Telsavex.Dar2.GDS._LevelMaxBetPair { level = 1, maxTotalBet = 100000000L });
             return 0;
         }
 
-        int SlotList(object req, object res, User u)
+        int SlotList(object req, object answer, User u)
         {
+            var res = (Telsavex.Dar2.GDS.GetUserSlotGameInfo_Res)answer;
             int order = 0;
             foreach (Machine m in Machine.All)
             {
-                object info = Messages.AddItem(res, "result.gameInfoList");
-                Messages.Set(info, "subGameId", m.Id);
-                object opt = Messages.AddItem(res, "result.slotLobbyOptionList.optionList");
-                Messages.Set(opt, "displayOrder", ++order);
-                Messages.Set(opt, "gameId", m.Id);
-                Messages.Set(opt, "normalMaxTotalBet", m.CoinSizes.Last() * m.Paylines.Count);
-                Messages.Set(opt, "loungeMaxTotalBet", m.CoinSizes.Last() * m.Paylines.Count);
+                res.result.gameInfoList.Add(new Telsavex.Dar2.GDS.SlotGameInfo { subGameId = m.Id });
+                long maxBet = m.CoinSizes.Last() * m.Paylines.Count;
+                res.result.slotLobbyOptionList.optionList.Add(new Telsavex.Dar2.GDS.SlotLobbyOption
+                    { displayOrder = ++order, gameId = m.Id, normalMaxTotalBet = maxBet, loungeMaxTotalBet = maxBet });
             }
             return 0;
         }
 
-        int GameInfo(object req, object res, User u)
+        int GameInfo(object request, object answer, User u)
         {
-            Machine m = Machine.Find(Messages.GetString(req, "subGameId"));
+            var req = (Telsavex.Dar2.SlotMachine.GameInfo_Req)request;
+            var res = (Telsavex.Dar2.SlotMachine.GameInfo_Res)answer;
+            Machine m = Machine.Find(req.subGameId);
             if (m == null) return ErrGameUpdated;
-            Messages.Set(res, "subGameId", m.Id);
-            Messages.Set(res, "revisionNo", Revision);
-            Messages.Set(res, "nMaxBetLineCount", m.Paylines.Count);
-            Messages.Set(res, "nRowCount", m.Rows);
-            foreach (long c in m.CoinSizes) Messages.AddValue(res, "lstCoinSize", c);
-            foreach (string reels in new[] { "lstReel", "lstFreeSpinReel", "lstJackpotModeReel" })
+            res.subGameId = m.Id;
+            res.revisionNo = Revision;
+            res.nMaxBetLineCount = (byte)m.Paylines.Count;
+            res.nRowCount = (ushort)m.Rows;
+            res.lstCoinSize.AddRange(m.CoinSizes);
+            foreach (var reels in new[] { res.lstReel, res.lstFreeSpinReel, res.lstJackpotModeReel })
                 foreach (ushort[] strip in m.Strips)
                 {
-                    object r = Messages.AddItem(res, reels);
-                    foreach (ushort s in strip) Messages.AddValue(r, "lstSymbolId", s);
+                    var reel = new Telsavex.Dar2.SlotMachine._ReelInfo();
+                    reel.lstSymbolId.AddRange(strip);
+                    reels.Add(reel);
                 }
             for (int l = 0; l < m.Paylines.Count; l++)
             {
-                object line = Messages.AddItem(res, "lstPayLineData");
-                Messages.Set(line, "nPayLineNumber", l + 1);
-                foreach (byte row in m.Paylines[l]) Messages.AddValue(line, "lstPayLineIndex", row);
+                var line = new Telsavex.Dar2.SlotMachine._PayLineData { nPayLineNumber = (ushort)(l + 1) };
+                line.lstPayLineIndex.AddRange(m.Paylines[l]);
+                res.lstPayLineData.Add(line);
             }
             for (int s = 0; s < m.Symbols; s++)
                 for (int n = 3; n <= m.Reels; n++)
-                {
-                    object p = Messages.AddItem(res, "lstPayoutData");
-                    Messages.Set(p, "nSymbolId", s);
-                    Messages.Set(p, "nStreakCount", n);
-                    Messages.Set(p, "llPayoutPrize", m.Payout(s, n));
-                }
+                    res.lstPayoutData.Add(new Telsavex.Dar2.SlotMachine._PayoutData { nSymbolId = (ushort)s, nStreakCount = (byte)n, llPayoutPrize = m.Payout(s, n) });
             return 0;
         }
 

@@ -167,10 +167,11 @@ namespace GameServer
             long perLine = Messages.GetLong(req, "llBetPerLine");
             long bet = perLine * m.Paylines.Count;
             if (perLine <= 0 || !m.CoinSizes.Contains(perLine)) return ErrGameUpdated;
-            if (u.Coin < bet) return ErrNotEnoughCoins;
-
             uint[] stops;
             lock (m_rnd) stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_rnd.Next(m.StripLength)).ToArray();
+            Cheats(Messages.GetString(req, "strChatMsg"), m, u, stops);
+            if (u.Coin < bet) return ErrNotEnoughCoins;
+
             var wins = m.Wins(stops, perLine);
             long win = wins.Sum(w => w.Item4);
             u.Coin = u.Coin - bet + win;
@@ -188,7 +189,25 @@ namespace GameServer
             Messages.Set(res, "userinfo.maxLevelExp", u.MaxLevelExp);
             return 0;
         }
-            static bool Skipped(string field)
+            /// The admin console's cheats that come with a spin ("cheat ..." entries joined by "|"):
+        /// "cheat coin N" sets the user's coins, "cheat stop a,b,c,..." sets the reel stops.
+        static void Cheats(string buffer, Machine m, User u, uint[] stops)
+        {
+            foreach (string entry in (buffer ?? "").Split('|'))
+            {
+                string[] words = entry.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length < 3 || words[0] != "cheat") continue;
+                if (words[1] == "coin" && long.TryParse(words[2], out long coin)) u.Coin = coin;
+                else if (words[1] == "stop")
+                {
+                    string[] values = words[2].Split(',');
+                    for (int r = 0; r < stops.Length && r < values.Length; r++)
+                        if (uint.TryParse(values[r].Trim(), out uint stop)) stops[r] = stop % (uint)m.StripLength;
+                }
+            }
+        }
+
+        static bool Skipped(string field)
         {
             string n = field.ToLowerInvariant();
             return n.Contains("free") || n.Contains("bonus") || n == "userinfo";

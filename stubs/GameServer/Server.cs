@@ -105,9 +105,11 @@ namespace GameServer
             if (path.StartsWith("/web/") && path.EndsWith(".php")) return new JObject { ["errorCode"] = 0 }.ToString(Newtonsoft.Json.Formatting.None);
             if (path.StartsWith("/ab/") || path.StartsWith("/img/"))
             {
-                // Asset bundles and images are not in the tree: a blank placeholder of each name.
+                string name = path.Substring(path.LastIndexOf('/') + 1);
+                if (path.StartsWith("/ab/") && Bundles.IsManifest(name)) return Bundles.Manifest();
+                // Bundles and images are not in the tree: a blank placeholder of each name.
                 contentType = "application/octet-stream";
-                return "blank:" + path.Substring(path.LastIndexOf('/') + 1);
+                return "blank:" + name;
             }
             status = 404; contentType = "text/plain";
             return "not found";

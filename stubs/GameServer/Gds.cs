@@ -38,8 +38,13 @@ namespace GameServer
             m_handlers["SlotMachine::StartSpin_Req"] = Spin;
         }
 
-        /// The answer text for a posted body.
+        /// The answer text for a posted body (one message at a time: they share the users' state).
         public string Answer(string body)
+        {
+            lock (m_users) return AnswerOne(body);
+        }
+
+        string AnswerOne(string body)
         {
             JObject root;
             try { root = JObject.Parse(body); } catch (Exception) { return Gateway(2691080, "bad request body"); }
@@ -60,7 +65,7 @@ namespace GameServer
             Type resType = m_answerTypes.TryGetValue(msgid, out var pick) ? pick(req, user) : AnswerType(msgid);
             if (resType == null) return new JObject { ["msginfo"] = new JObject { ["errorcode"] = error } }.ToString(Newtonsoft.Json.Formatting.None);
             object res = Activator.CreateInstance(resType);
-            Messages.Set(res, "seqKey", Messages.Get(req, "seqKey"));
+            if (Messages.Has(req, "seqKey")) Messages.Set(res, "seqKey", Messages.Get(req, "seqKey"));
             if (error == 0 && user != null) FillUser(res, user);
             if (error == 0 && m_handlers.TryGetValue(msgid, out var handle)) error = handle(req, res, user);
             Messages.Set(res, "errorcode", error);

@@ -7,8 +7,11 @@ using System.Collections.Generic;
 
 public static class JSApi
 {
-    // Read modes. Arg reads the next argument; JSFunRet the return of the last script function that
-    // vCall ran; the element modes read what getElement loaded.
+    // The generated code passes modes as these names or as bare numbers, and sometimes a name of the
+    // other enum: for a read 0 is the next argument, 2 the last script function's return, 3 the
+    // element getElement loaded; for a write 0 is the return value, 1 the argument at the current
+    // index (ref/out), 2 and 3 stage an array element.
+    // Read modes (ArrItem is only used as a write mode: staging).
     public enum GetType
     {
         Arg = 0,
@@ -23,8 +26,7 @@ public static class JSApi
         Temp = 3,
     }
 
-    // Write modes. Rval is the callback's return value; Arg writes back into the argument at the
-    // current index (ref/out); the save modes stage one element for moveSaveID2Arr.
+    // Write modes (Leftside and Rightside are also read as 0 and 3).
     public enum SetType
     {
         Rval = 0,

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using SlotFramework;
 using Facebook;
 using Facebook.Unity;
-using Facebook.MiniJSON;
 
 namespace PlatformBridge
 {

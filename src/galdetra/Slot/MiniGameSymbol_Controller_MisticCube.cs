@@ -1,4 +1,3 @@
-using Facebook.MiniJSON;
 using Newtonsoft.Json;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
@@ -6,7 +5,6 @@ using DG.Tweening;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using spine;
 
 namespace galdetra.Slot
 {

@@ -1,11 +1,9 @@
-using Facebook.MiniJSON;
 using Newtonsoft.Json;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using spine;
 
 namespace galdetra.Slot
 {

@@ -1,6 +1,5 @@
 using DG.Tweening;
 
-using Zenject;
 
 using SlotFramework;
 

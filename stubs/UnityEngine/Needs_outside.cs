@@ -4,6 +4,17 @@ namespace UnityEngine
 {
     public partial class RectTransform : Transform { public Vector2 anchoredPosition { get; set; } }
     public partial class CanvasGroup : Behaviour { public float alpha { get; set; } = 1f; }
+    public partial class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject { return (T)System.Activator.CreateInstance(typeof(T), true); }
+    }
+    public partial class Material : Object { }
+    public partial class Mesh : Object { }
+    [System.AttributeUsage(System.AttributeTargets.Field)] public partial class SerializeField : System.Attribute { }
+    public partial class PropertyAttribute : System.Attribute { }
+    [System.AttributeUsage(System.AttributeTargets.Class, AllowMultiple = true)]
+    public partial class RequireComponent : System.Attribute { public RequireComponent(System.Type requiredComponent) { } }
+    public partial class ExecuteInEditMode : System.Attribute { }
 }
 
 namespace UnityEngine.UI

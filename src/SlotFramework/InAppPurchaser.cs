@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Security.Cryptography;
 using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
 using FrameWork.Util;
 
 namespace SlotFramework

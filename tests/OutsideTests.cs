@@ -1,0 +1,105 @@
+// Game jobs that run through the outside libraries (LitJson, DOTween, Spine) on their stand-ins.
+using DG.Tweening;
+using Spine.Unity;
+using SlotFramework;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class OutsideTests
+{
+    public class FriendInfo
+    {
+        public string id = "";
+        public string name = "";
+        public bool installed;
+        public int score = -1;
+        public string picture = "none";
+    }
+
+    static void FreshPlayer()
+    {
+        DOTween.KillAll();
+        Engine.Reset();
+    }
+
+    static void RunSeconds(float seconds)
+    {
+        for (int i = 0; i < Mathf.CeilToInt(seconds / Engine.FrameStep); i++) Engine.RunFrame();
+    }
+
+    [Fact]
+    public void JsonUtil_fills_fields_from_a_graph_answer_and_keeps_the_rest()
+    {
+        var info = new FriendInfo();
+        JsonUtil.JsonToObject(info, "{\"id\":\"10052\",\"name\":\"Kim\",\"installed\":true,\"score\":12,\"extra\":1}");
+
+        Assert.Equal("10052", info.id);
+        Assert.Equal("Kim", info.name);
+        Assert.True(info.installed);
+        Assert.Equal(12, info.score);
+        Assert.Equal("none", info.picture);
+    }
+
+    [Fact]
+    public void JsonUtil_leaves_a_field_whose_token_does_not_fit()
+    {
+        var info = new FriendInfo();
+        JsonUtil.JsonToObject(info, "{\"installed\":\"yes\",\"score\":null}");
+
+        Assert.False(info.installed);
+        Assert.Equal(-1, info.score);
+    }
+
+    [Fact]
+    public void SceneFade_fadeIn_clears_the_overlay_over_time_then_hides_it()
+    {
+        FreshPlayer();
+        var go = new GameObject("fade");
+        RawImage image = go.AddComponent<RawImage>();
+        go.AddComponent<SceneFade>();
+        Assert.False(go.activeSelf);
+
+        SceneFade.fadeIn(0.5f);
+        Assert.True(go.activeSelf);
+        RunSeconds(0.25f);
+        Assert.InRange(image.color.a, 0.05f, 0.95f);
+
+        RunSeconds(0.35f);
+        Assert.Equal(0f, image.color.a);
+        Assert.False(go.activeSelf);
+    }
+
+    [Fact]
+    public void SpineHelper_plays_a_symbol_animation_once_on_track_zero()
+    {
+        FreshPlayer();
+        var ani = new GameObject("w1").AddComponent<SkeletonAnimation>();
+
+        Assert.True(SpineHelper.PlaySkeletonAni(ani, "w1_expand_3", false));
+        Spine.TrackEntry entry = ani.state.GetCurrent(0);
+        Assert.Equal("w1_expand_3", entry.Animation.Name);
+        Assert.False(entry.Loop);
+        bool completed = false;
+        entry.Complete += e => completed = true;
+
+        RunSeconds(Spine.SkeletonData.DefaultAnimationDuration + 0.1f);
+        Assert.True(completed);
+    }
+
+    [Fact]
+    public void SpineHelper_keeps_the_animation_of_an_inactive_symbol_until_it_wakes()
+    {
+        FreshPlayer();
+        var go = new GameObject("w2");
+        go.SetActive(false);
+        var ani = go.AddComponent<SkeletonAnimation>();
+
+        Assert.True(SpineHelper.PlaySkeletonAni(ani, "w2_hit", true));
+        Assert.Null(ani.skeleton);
+
+        go.SetActive(true);
+        Assert.Equal("w2_hit", ani.AnimationName);
+        Assert.True(ani.state.GetCurrent(0).Loop);
+    }
+}

@@ -101,6 +101,11 @@ namespace DG.Tweening
             return from + (to - from) * EaseCurves.Evaluate(easeType, lifetimePercentage, 1.70158f, 0);
         }
 
+        public static float EasedValue(float from, float to, float lifetimePercentage, AnimationCurve easeCurve)
+        {
+            return from + (to - from) * easeCurve.Evaluate(lifetimePercentage);
+        }
+
         public static float EasedValue(float from, float to, float lifetimePercentage, Ease easeType, float overshoot)
         {
             return from + (to - from) * EaseCurves.Evaluate(easeType, lifetimePercentage, overshoot, 0);
@@ -119,6 +124,13 @@ namespace DG.Tweening.Core
     internal static class Tweens
     {
         static T Setup<T>(T t, object target) where T : Tween { t.target = target; return t; }
+
+        /// A tween of any value with its own interpolation (k may pass 1 for overshooting eases).
+        public static TweenerCore<T, T, TOpt> Make<T, TOpt>(DOGetter<T> getter, DOSetter<T> setter, T end, float duration, Func<T, T, float, T> lerp, Func<T, T, T> add, Func<T, T, T> subtract, object target) where TOpt : struct
+        {
+            var t = new TweenerCore<T, T, TOpt>(getter, setter, end, duration) { toValue = v => v, evaluate = lerp, add = add, subtract = subtract };
+            return Setup(t, target);
+        }
 
         public static TweenerCore<float, float, FloatOptions> Float(DOGetter<float> getter, DOSetter<float> setter, float end, float duration, object target = null)
         {

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 
 namespace DG.Tweening
 {
-    public static class TweenSettingsExtensions
+    public static partial class TweenSettingsExtensions
     {
         public static T SetAutoKill<T>(this T t) where T : Tween { return t.SetAutoKill(true); }
         public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion) where T : Tween { if (t != null) t.autoKill = autoKillOnCompletion; return t; }
@@ -89,7 +89,7 @@ namespace DG.Tweening
         public static Tweener SetOptions(this TweenerCore<Color, Color, ColorOptions> t, bool alphaOnly) { if (t != null) t.plugOptions.alphaOnly = alphaOnly; return t; }
     }
 
-    public static class TweenExtensions
+    public static partial class TweenExtensions
     {
         public static void Complete(this Tween t) { t.Complete(false); }
         public static void Complete(this Tween t, bool withCallbacks) { if (t != null) t.DoComplete(withCallbacks); }
@@ -151,7 +151,7 @@ namespace DG.Tweening
     }
 
     /// Shortcuts on engine objects.
-    public static class ShortcutExtensions
+    public static partial class ShortcutExtensions
     {
         public static TweenerCore<Vector3, Vector3, VectorOptions> DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
         {
@@ -242,7 +242,7 @@ namespace DG.Tweening
     }
 
     /// Shortcuts on UI objects.
-    public static class ShortcutExtensions46
+    public static partial class ShortcutExtensions46
     {
         public static TweenerCore<Vector2, Vector2, VectorOptions> DOAnchorPos(this RectTransform target, Vector2 endValue, float duration, bool snapping = false)
         {

@@ -64,6 +64,8 @@ namespace DG.Tweening.Core
         internal Func<T2, T2, T2> subtract;
         internal Func<T1, TPlugOptions, T1> applyOptions;
         bool m_startSet;
+        /// Ends where it starts (punches and shakes).
+        internal bool endAtStart;
 
         internal TweenerCore(DOGetter<T1> getter, DOSetter<T1> setter, T2 endValue, float duration)
         {
@@ -74,6 +76,7 @@ namespace DG.Tweening.Core
         {
             T2 current = toValue(getter());
             if (!m_startSet) startValue = current;
+            if (endAtStart) endValue = startValue;
             if (isRelative && add != null) endValue = add(startValue, endValue);
             if (isFrom)
             {

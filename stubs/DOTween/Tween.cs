@@ -1,7 +1,8 @@
 // Stand-in for DOTween (DG.Tweening): Tween, Tweener, TweenerCore and Sequence, and the manager that
 // advances every playing tween once a frame on the engine stand-in's clock (Engine.AfterUpdate), with
 // Time.deltaTime (Time.unscaledDeltaTime for SetUpdate(true)). Delays, loops (Restart/Yoyo/Incremental),
-// eases and the callbacks OnStart/OnPlay/OnUpdate/OnStepComplete/OnComplete/OnKill behave as DOTween's.
+// eases and the callbacks OnStart/OnPlay/OnUpdate/OnStepComplete/OnComplete/OnKill behave as DOTween's;
+// a tween whose target object was destroyed is killed (DOTween's safe mode).
 using System;
 using System.Collections.Generic;
 using DG.Tweening.Core;
@@ -42,7 +43,10 @@ namespace DG.Tweening.Core
         {
             foreach (Tween t in s_tweens.ToArray())
             {
-                if (!t.active || !t.isPlaying || t.sequenceParent != null) continue;
+                if (!t.active || t.sequenceParent != null) continue;
+                // Safe mode: a tween whose target object was destroyed is killed.
+                if (t.target is UnityEngine.Object o && o == null) { t.DoKill(); continue; }
+                if (!t.isPlaying) continue;
                 float dt = (t.isIndependentUpdate ? Time.unscaledDeltaTime : Time.deltaTime) * t.timeScale * DOTween.timeScale;
                 try { t.Advance(dt); }
                 catch (Exception e) { Debug.LogException(e); }

@@ -2,7 +2,7 @@
 // Unity stand-in holds them; reconciled with stubs/UnityEngine at merge.
 namespace UnityEngine
 {
-    public partial class RectTransform : Transform { public Vector2 anchoredPosition { get; set; } public Vector2 anchorMin { get; set; } public Vector2 anchorMax { get; set; } }
+    public partial class RectTransform : Transform { public Vector2 anchoredPosition { get; set; } }
     public partial class CanvasGroup : Behaviour { public float alpha { get; set; } = 1f; }
     public partial class ScriptableObject : Object
     {

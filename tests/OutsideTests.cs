@@ -102,4 +102,38 @@ public class OutsideTests
         Assert.Equal("w2_hit", ani.AnimationName);
         Assert.True(ani.state.GetCurrent(0).Loop);
     }
+
+    [Fact]
+    public void STweener_moves_from_the_start_after_its_delay_and_reports_the_finish_once()
+    {
+        FreshPlayer();
+        Transform owner = new GameObject("coin").transform;
+        int finished = 0;
+        var param = new STweenerParam().MoveFrom(new Vector3(0, 0, 0)).MoveTo(new Vector3(10, 0, 0)).ScaleTo(new Vector3(2, 2, 2)).Delay(0.2f).Duration(0.5f);
+
+        new STweener(owner).Play(param, () => finished++);
+        RunSeconds(0.15f);
+        Assert.Equal(0f, owner.localPosition.x);
+        RunSeconds(0.35f);
+        Assert.InRange(owner.localPosition.x, 1f, 9f);
+        RunSeconds(0.4f);
+
+        Assert.Equal(new Vector3(10, 0, 0), owner.localPosition);
+        Assert.Equal(new Vector3(2, 2, 2), owner.localScale);
+        Assert.Equal(1, finished);
+    }
+
+    [Fact]
+    public void STweener_killed_with_complete_jumps_to_the_end()
+    {
+        FreshPlayer();
+        Transform owner = new GameObject("coin").transform;
+        bool finished = false;
+        var tweener = new STweener(owner).Play(new STweenerParam().MoveFrom(Vector3.zero).MoveTo(new Vector3(0, 5, 0)).Duration(1f), () => finished = true);
+        RunSeconds(0.1f);
+
+        tweener.Kill(true);
+        Assert.Equal(new Vector3(0, 5, 0), owner.localPosition);
+        Assert.True(finished);
+    }
 }

@@ -45,13 +45,14 @@ namespace Spine.Unity
         public string initialSkinName;
         public bool initialFlipX, initialFlipY;
         public string[] separatorSlotNames = new string[0];
-        public List<Slot> separatorSlots = new List<Slot>();
+        [System.NonSerialized] public List<Slot> separatorSlots = new List<Slot>();
         public float zSpacing;
         public bool useClipping = true, immutableTriangles, pmaVertexColors = true, clearStateOnDisable, tintBlack, singleSubmesh, addNormals, calculateTangents;
         public bool disableRenderingOnOverride = true;
         public bool logErrors;
-        public bool valid;
-        public Skeleton skeleton;
+        // Made at Initialize, not copied by Instantiate (Unity does not serialize them).
+        [System.NonSerialized] public bool valid;
+        [System.NonSerialized] public Skeleton skeleton;
         readonly Dictionary<Material, Material> m_customMaterialOverride = new Dictionary<Material, Material>();
         readonly Dictionary<Slot, Material> m_customSlotMaterials = new Dictionary<Slot, Material>();
         readonly MeshGenerator m_meshGenerator = new MeshGenerator();
@@ -120,7 +121,7 @@ namespace Spine.Unity
 
     public class SkeletonAnimation : SkeletonRenderer, ISkeletonAnimation, IAnimationStateComponent
     {
-        public AnimationState state;
+        [System.NonSerialized] public AnimationState state;
         public bool loop;
         public float timeScale = 1;
         [SerializeField] protected string _animationName;
@@ -236,7 +237,7 @@ namespace Spine.Unity
         public Transform parentReference;
         public Mode mode;
         public bool position, rotation, scale;
-        public Bone bone;
+        [System.NonSerialized] public Bone bone;
         public SkeletonUtility skeletonUtility;
 
         void OnEnable()

@@ -81,9 +81,7 @@ namespace DG.Tweening
         public static Tweener Float(float from, float to, float duration, TweenCallback<float> onVirtualUpdate)
         {
             float v = from;
-            Tweener t = Tweens.Float(() => v, x => v = x, to, duration);
-            t.onUpdate = () => onVirtualUpdate(v);
-            return t;
+            return Tweens.Float(() => v, x => { v = x; onVirtualUpdate(v); }, to, duration);
         }
 
         /// A callback after `delay` seconds, on the unscaled clock unless ignoreTimeScale is false.

@@ -1,0 +1,9 @@
+namespace galdetra.LanleRex
+{
+	/// <summary>
+	/// What an event listener is given.
+	/// </summary>
+	public class EventArg
+	{
+	}
+}

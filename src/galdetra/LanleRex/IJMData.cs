@@ -1,0 +1,9 @@
+namespace galdetra.LanleRex
+{
+	/// <summary>
+	/// Marks what a JMDataBox holds.
+	/// </summary>
+	public interface IJMData
+	{
+	}
+}

@@ -3,9 +3,9 @@ namespace galdetra.Slot
     /// <summary>
     /// Maps shared action types to this machine's versions; null keeps the shared action.
     /// </summary>
-    public class ActionMgr_DoubleShot : JMLib.JMActionMgr
+    public class ActionMgr_DoubleShot : galdetra.LanleRex.JMActionMgr
     {
-        public override JMLib.JMAction overrideAction<T>(params object[] args)
+        public override galdetra.LanleRex.JMAction overrideAction<T>(params object[] args)
         {
             if (typeof(T).Equals(typeof(PacketSpinReqAction)))
                 return base.overrideAction<PacketSpinReqAction_DoubleShot>(args);

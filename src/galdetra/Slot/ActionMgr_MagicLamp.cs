@@ -5,7 +5,7 @@ using System.Net.Json;
 //--------------------------------------------------
 namespace galdetra.Slot
 {
-	public class ActionMgr_MagicLamp : JMLib.JMActionMgr
+	public class ActionMgr_MagicLamp : galdetra.LanleRex.JMActionMgr
 	{
 		public ActionMgr_MagicLamp() : base()
 		{
@@ -15,7 +15,7 @@ namespace galdetra.Slot
 		/// Maps each base action type to its MagicLamp version. Any other type returns null, which
 		/// presumably makes the manager keep the default action.
 		/// </summary>
-		public override JMLib.JMAction overrideAction<T>(params object[] args)
+		public override galdetra.LanleRex.JMAction overrideAction<T>(params object[] args)
 		{
             // MagicLamp맥신에 대한 특수 처리가 필요한 엑션들을 override해서 맥신에 맞게 엑션을 변경혹은 수정해 준다.
 			if(typeof(T).Equals(typeof(PacketSpinReqAction)))

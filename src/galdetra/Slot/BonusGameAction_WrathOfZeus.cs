@@ -1,6 +1,6 @@
 namespace galdetra.Slot
 {
-    public class BonusGameAction_WrathOfZeus : JMLib.JMAction
+    public class BonusGameAction_WrathOfZeus : galdetra.LanleRex.JMAction
     {
         SlotModel_WrathOfZeus m_model;
         SlotUI_WrathOfZeus m_ui;

@@ -3,7 +3,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 보너스 미니게임 시작
 	/// </summary>
-	public class BonusGameAction : JMLib.JMAction
+	public class BonusGameAction : galdetra.LanleRex.JMAction
 	{
 		public BonusGameAction()
 		{
@@ -23,7 +23,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 보너스 게임
 	/// </summary>
-	public class BonusGameFSM : JMLib.JMFSM
+	public class BonusGameFSM : galdetra.LanleRex.JMFSM
 	{
 		public BonusGameFSM() : base("BonusGameFSM")
 		{

@@ -3,7 +3,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 보너스 스핀 흐름
 	/// </summary>
-	public class BonusSpinFSM : JMLib.JMFSM
+	public class BonusSpinFSM : galdetra.LanleRex.JMFSM
 	{
 		public BonusSpinFSM() : base("BonusSpinFSM")
 		{
@@ -44,7 +44,7 @@ namespace galdetra.Slot
 				.onFinish(BONUS_SPIN_PLUS);
 
 			// 스핀 카운트 변경 로직 시작
-			var SR5 = new JMLib.JMActionSequencer()
+			var SR5 = new galdetra.LanleRex.JMActionSequencer()
 				.addAction<PlusFreeSpinEffectAction>()
 				.addAction<UpdateSpinCountAction>();
 

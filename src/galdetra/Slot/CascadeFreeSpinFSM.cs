@@ -2,7 +2,7 @@ using Telsavex.Dar2.GDS;
 
 namespace galdetra.Slot
 {
-	public class CascadeFreeSpinFSM : JMLib.JMFSM
+	public class CascadeFreeSpinFSM : galdetra.LanleRex.JMFSM
 	{
 		public CascadeFreeSpinFSM() : base("CascadeFreeSpinFSM")
 		{
@@ -73,7 +73,7 @@ namespace galdetra.Slot
 
 			////////////////////////////////////////
 			// 스핀 카운트 변경 로직 시작//
-			var SR5 = new JMLib.JMActionSequencer()
+			var SR5 = new galdetra.LanleRex.JMActionSequencer()
 				.addAction<PlusFreeSpinEffectAction>()
 				.addAction<UpdateSpinCountAction>();
 

@@ -1,5 +1,5 @@
 namespace galdetra.Slot {
-    public class CheckBetMoneyAction_MisticCube : JMLib.JMAction {
+    public class CheckBetMoneyAction_MisticCube : galdetra.LanleRex.JMAction {
         public CheckBetMoneyAction_MisticCube() { }
 
         /// <summary>

@@ -1,6 +1,6 @@
 namespace galdetra.Slot
 {
-    public class CheckContinueJackpotAction_MisticCube : JMLib.JMAction
+    public class CheckContinueJackpotAction_MisticCube : galdetra.LanleRex.JMAction
     {
         public CheckContinueJackpotAction_MisticCube() { }
 

@@ -3,7 +3,7 @@ using galdetra.LanleRex;
 
 namespace galdetra.Slot
 {
-	public class ClearPayLineResultAction_DoubleShot : JMLib.JMAction
+	public class ClearPayLineResultAction_DoubleShot : JMAction
 	{
 		protected override void onEnter()
 		{

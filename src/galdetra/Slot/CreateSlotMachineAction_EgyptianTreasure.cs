@@ -7,7 +7,7 @@ namespace galdetra.Slot
 	/// Builds a 5 by 3 reel grid with one hidden symbol row on each side, then puts the reels at
 	/// random start positions.
 	/// </summary>
-	public class CreateSlotMachineAction_EgyptianTreasure : JMLib.JMAction
+	public class CreateSlotMachineAction_EgyptianTreasure : galdetra.LanleRex.JMAction
 	{
 		protected override void onEnter()
 		{

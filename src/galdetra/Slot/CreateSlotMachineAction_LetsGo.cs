@@ -4,7 +4,7 @@ namespace galdetra.Slot
 	/// Sets up 5 reels of 3 rows with 140x140 cells and one hidden symbol at each end, then gives
 	/// the reels random start positions.
 	/// </summary>
-	public class CreateSlotMachineAction_LetsGo : JMLib.JMAction
+	public class CreateSlotMachineAction_LetsGo : galdetra.LanleRex.JMAction
 	{
 		protected override void onEnter()
 		{

@@ -8,7 +8,7 @@ namespace galdetra.Slot
     /// Builds the reel machine for this game: two hidden symbols, three reels by three rows, and
     /// the custom reel variables.
     /// </summary>
-    public class CreateSlotMachineAction_LuckyTimesPay : JMLib.JMAction
+    public class CreateSlotMachineAction_LuckyTimesPay : galdetra.LanleRex.JMAction
     {
         protected override void onEnter()
         {

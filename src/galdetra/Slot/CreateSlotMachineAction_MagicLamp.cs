@@ -7,7 +7,7 @@ namespace galdetra.Slot
     /// Builds a five-reel, four-row machine with one hidden symbol, then shuffles the start
     /// positions on every play.
     /// </summary>
-    public class CreateSlotMachineAction_MagicLamp : JMLib.JMAction
+    public class CreateSlotMachineAction_MagicLamp : galdetra.LanleRex.JMAction
     {
         protected override void onEnter()
         {

@@ -6,7 +6,7 @@ namespace galdetra.Slot
     /// <summary>
     /// 슬롯 머신 생성
     /// </summary>
-    public class CreateSlotMachineAction_Medusa : JMLib.JMAction
+    public class CreateSlotMachineAction_Medusa : galdetra.LanleRex.JMAction
     {
         public CreateSlotMachineAction_Medusa() : base()
         {

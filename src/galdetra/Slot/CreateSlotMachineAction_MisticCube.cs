@@ -1,6 +1,6 @@
 namespace galdetra.Slot
 {
-	public class CreateSlotMachineAction_MisticCube : JMLib.JMAction
+	public class CreateSlotMachineAction_MisticCube : galdetra.LanleRex.JMAction
 	{
 		public CreateSlotMachineAction_MisticCube() { }
 

@@ -1,7 +1,7 @@
 using SlotFramework;
 namespace galdetra.Slot
 {
-    public class CreateSlotMachineAction_WrathOfZeus : JMLib.JMAction
+    public class CreateSlotMachineAction_WrathOfZeus : galdetra.LanleRex.JMAction
     {
         public CreateSlotMachineAction_WrathOfZeus() : base() { }
 

@@ -7,7 +7,7 @@ namespace galdetra.Slot
 	/// 특정 상황에서 char shop or sg hotel for free 로 유도
 	/// 오토스핀이 돌고 있으면 끈다.
 	/// </summary>
-	public class CheCkOfferBeforeDealAction : JMLib.JMAction
+	public class CheCkOfferBeforeDealAction : galdetra.LanleRex.JMAction
 	{
 		public static readonly string EVENT_DEALOFFER_MAINSHOP = "EVENT_DEALOFFER_MAINSHOP";
 		public static readonly string EVENT_DEALOFFER_SECRET = "EVENT_DEALOFFER_SECRET";
@@ -49,7 +49,7 @@ namespace galdetra.Slot
 	/// 무료 충전 오퍼
 	/// 
 	/// </summary>
-	public class DealOfferFSM : JMLib.JMFSM
+	public class DealOfferFSM : galdetra.LanleRex.JMFSM
 	{
 		public DealOfferFSM() : base("DealOfferFSM")
 		{

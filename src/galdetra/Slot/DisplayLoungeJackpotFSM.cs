@@ -6,7 +6,7 @@ namespace galdetra.Slot
     /// <summary>
     /// Light off 이벤트 jackpot
     /// </summary>
-    public class DisplayLoungeJackpotFSM : JMLib.JMFSM
+    public class DisplayLoungeJackpotFSM : galdetra.LanleRex.JMFSM
     {
         LoungeJackpotType m_eType;
 

@@ -5,7 +5,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 라운지 할인혜택 팝업
 	/// </summary>
-	public class DisplaySecretDealPopupFSM : JMLib.JMFSM
+	public class DisplaySecretDealPopupFSM : galdetra.LanleRex.JMFSM
 	{
 		bool m_bDealOfferProcess;
 

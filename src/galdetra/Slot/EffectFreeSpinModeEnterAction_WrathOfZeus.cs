@@ -7,7 +7,7 @@ namespace galdetra.Slot
     /// <summary>
     /// Entry effect for free spins. It fires the scatter triggers one at a time, then finishes.
     /// </summary>
-    public class EffectFreeSpinModeEnterAction_WrathOfZeus : JMLib.JMAction
+    public class EffectFreeSpinModeEnterAction_WrathOfZeus : galdetra.LanleRex.JMAction
     {
         SlotUI_WrathOfZeus ui;
         SlotModel_WrathOfZeus model;

@@ -3,7 +3,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 프리 스핀 흐름
 	/// </summary>
-	public class FreeSpinFSM : JMLib.JMFSM
+	public class FreeSpinFSM : galdetra.LanleRex.JMFSM
 	{
 		public FreeSpinFSM() : base("FreeSpinFSM")
 		{
@@ -79,7 +79,7 @@ namespace galdetra.Slot
 			////////////////////////////////////////
 
 			// 스핀 카운트 변경 로직 시작
-			var SR5 = new JMLib.JMActionSequencer()
+			var SR5 = new galdetra.LanleRex.JMActionSequencer()
 				.addAction<PlusFreeSpinEffectAction>()
 				.addAction<UpdateSpinCountAction>();
 
@@ -100,12 +100,12 @@ namespace galdetra.Slot
 
 			// 다음에 돌릴 스핀 체크
 			FSMODE_NEXT_SPIN.addAction<DoNothingAction>()
-				.onEvent(JMLib.JMEvent.FINISHED, FSMODE_HOLD_B4_NEXTSPIN);
+				.onEvent(galdetra.LanleRex.JMEvent.FINISHED, FSMODE_HOLD_B4_NEXTSPIN);
 
 
 			// A one-second pause after the results before deciding the next spin.
 			FSMODE_HOLD_B4_NEXTSPIN.addAction<WaitAction>(1.0f)
-				.onEvent(JMLib.JMEvent.FINISHED, FSMODE_CHECK_NEXT_SPIN);
+				.onEvent(galdetra.LanleRex.JMEvent.FINISHED, FSMODE_CHECK_NEXT_SPIN);
 
 			// Another free spin either enters a respin through RespinEnterAction or spins
 			// normally. Anything else shows the result popup and exits.

@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace galdetra.Slot
 {
-	public class FreeSpinMiniGameAction_MisticCube : JMLib.JMAction
+	public class FreeSpinMiniGameAction_MisticCube : galdetra.LanleRex.JMAction
 	{
 		public FreeSpinMiniGameAction_MisticCube() { }
 

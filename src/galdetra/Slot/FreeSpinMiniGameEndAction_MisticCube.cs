@@ -3,7 +3,7 @@ using SlotFramework;
 
 namespace galdetra.Slot
 {
-    public class FreeSpinMiniGameEndAction_MisticCube : JMLib.JMAction
+    public class FreeSpinMiniGameEndAction_MisticCube : galdetra.LanleRex.JMAction
     {
         public FreeSpinMiniGameEndAction_MisticCube() { }
 

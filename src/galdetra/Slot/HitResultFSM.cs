@@ -5,7 +5,7 @@ using Telsavex.Dar2.GDS;
 
 namespace galdetra.Slot
 {
-	public class HitResultData : JMLib.IJMData
+	public class HitResultData : IJMData
 	{
 		public bool m_flag;
 	}
@@ -14,7 +14,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 히트 데이터 초기화
 	/// </summary>
-	public class InitHitResultDataAction : JMLib.JMAction
+	public class InitHitResultDataAction : JMAction
 	{
 		public InitHitResultDataAction()
 		{
@@ -36,7 +36,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 해당 fsm에서만 controll 한다.
 	/// </summary>
-	public class HitResultFSM : JMLib.JMFSM
+	public class HitResultFSM : JMFSM
 	{
 		public HitResultFSM() : base("HitResultFSM")
 		{

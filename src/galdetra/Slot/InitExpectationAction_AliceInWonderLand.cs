@@ -4,7 +4,7 @@ using CommonData;
 
 namespace galdetra.Slot
 {
-	public class InitExpectationAction_AliceInWonderLand : JMLib.JMAction
+	public class InitExpectationAction_AliceInWonderLand : galdetra.LanleRex.JMAction
 	{
 		protected override void onEnter()
 		{

@@ -1,6 +1,6 @@
 namespace galdetra.Slot
 {
-	public class InitExpectationAction_DiamondClassic : JMLib.JMAction
+	public class InitExpectationAction_DiamondClassic : galdetra.LanleRex.JMAction
 	{
 		protected override void onEnter ()
 		{

@@ -3,7 +3,7 @@ namespace galdetra.Slot
 	using UnityEngine;
     using SlotFramework;
 
-    public class InitExpectationAction_EgyptianTreasure : JMLib.JMAction
+    public class InitExpectationAction_EgyptianTreasure : galdetra.LanleRex.JMAction
 	{
 		protected override void onEnter()
 		{

@@ -6,7 +6,7 @@ namespace galdetra.Slot
 	/// Registers the SCATTER1 expectation on all five reels. The arguments 2 and 3, with ANYWHERE,
 	/// control when anticipation effects trigger.
 	/// </summary>
-	public class InitExpectationAction_LetsGo : JMLib.JMAction
+	public class InitExpectationAction_LetsGo : galdetra.LanleRex.JMAction
 	{
 		protected override void onEnter()
 		{

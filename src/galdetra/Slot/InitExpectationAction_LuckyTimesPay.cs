@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace galdetra.Slot
 {
-    public class InitExpectationAction_LuckyTimesPay : JMLib.JMAction
+    public class InitExpectationAction_LuckyTimesPay : galdetra.LanleRex.JMAction
     {
         /// <summary>
         /// Sets up the near-win hint: any of the three scatters counts, with 2 and 3 passed as the

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace galdetra.Slot
 {
-    public class InitExpectationAction_MagicLamp : JMLib.JMAction
+    public class InitExpectationAction_MagicLamp : galdetra.LanleRex.JMAction
     {
         protected override void onEnter()
         {

@@ -3,7 +3,7 @@ using SlotFramework;
 //--------------------------------------------------
 namespace galdetra.Slot
 {
-	public class InitExpectationAction_Medusa : JMLib.JMAction
+	public class InitExpectationAction_Medusa : galdetra.LanleRex.JMAction
 	{
 		public InitExpectationAction_Medusa() : base()
 		{

@@ -1,7 +1,7 @@
 namespace galdetra.Slot
 {
     using DG.Tweening;
-    using JMLib;
+    using galdetra.LanleRex;
     using Telsavex.Dar2.SlotMachine;
     using SlotFramework;
     using UnityEngine;

@@ -2,7 +2,7 @@ using Telsavex.Dar2.GDS;
 
 namespace galdetra.Slot
 {
-	public class LoungeJackpotResult : JMLib.IJMData
+	public class LoungeJackpotResult : galdetra.LanleRex.IJMData
 	{
 		// 휠별 결과 데이터
 		public WedgeResult w1;

@@ -4,7 +4,7 @@ namespace galdetra.Slot
 	/// 패킷 주고받을때 사용하는 fsm
 	/// 공통 로직을 넣어줌
 	/// </summary>
-	class PacketFSM<T> : JMLib.JMFSM where T : PacketRequestAction
+	class PacketFSM<T> : galdetra.LanleRex.JMFSM where T : PacketRequestAction
 	{
 		/// <summary>
 		/// Shared request wrapper. Network errors show a popup and retry the same request with no
@@ -48,7 +48,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 에러가 났을 경우 10초 후에 다시 날림
 	/// </summary>
-	class PacketStealthFSM<T> : JMLib.JMFSM where T : PacketRequestAction
+	class PacketStealthFSM<T> : galdetra.LanleRex.JMFSM where T : PacketRequestAction
 	{
 		/// <summary>
 		/// Silent variant: network errors wait 10 seconds and retry. Status errors end the same way

@@ -10,7 +10,7 @@ namespace galdetra.Slot
     /// Runs after a free-spin extension. Existing sticky wilds replay their effects, and new
     /// SCATTER2 cells become sticky wilds.
     /// </summary>
-    public class PlusFreeSpinAfterEffectAction_WrathOfZeus : JMLib.JMAction
+    public class PlusFreeSpinAfterEffectAction_WrathOfZeus : galdetra.LanleRex.JMAction
     {
         private SlotUI_WrathOfZeus ui;
         private SlotModel_WrathOfZeus model;

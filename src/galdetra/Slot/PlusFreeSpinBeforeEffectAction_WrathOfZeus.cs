@@ -10,7 +10,7 @@ namespace galdetra.Slot
     /// Runs before a free-spin extension. It returns Zeus wilds to view, then triggers the flagged
     /// cells one at a time.
     /// </summary>
-    public class PlusFreeSpinBeforeEffectAction_WrathOfZeus : JMLib.JMAction
+    public class PlusFreeSpinBeforeEffectAction_WrathOfZeus : galdetra.LanleRex.JMAction
     {
         private SlotUI_WrathOfZeus ui;
         private SlotModel_WrathOfZeus model;

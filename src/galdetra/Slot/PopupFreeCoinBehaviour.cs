@@ -54,7 +54,7 @@ namespace galdetra.Slot
         /// </summary>
         public void onButtonInfo()
         {
-            RunActionFSM<PopupMyBoomplierAction> fsm = JMLib.JobMaker.createFSM<RunActionFSM<PopupMyBoomplierAction>>();
+            RunActionFSM<PopupMyBoomplierAction> fsm = galdetra.LanleRex.JobMaker.createFSM<RunActionFSM<PopupMyBoomplierAction>>();
             fsm.startFSM();
         }
     }

@@ -5,7 +5,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// FreeSpin진입 팝업
 	/// </summary>
-	public class PopupFreeSpinModeEnterAction_RichCatch : JMLib.JMAction
+	public class PopupFreeSpinModeEnterAction_RichCatch : galdetra.LanleRex.JMAction
 	{
 		public PopupFreeSpinModeEnterAction_RichCatch()
 		{

@@ -41,7 +41,7 @@ namespace galdetra.Slot
 			fsm.setDataBox( m_sceneDataBox );
 
 			// The popup closes when the FSM finishes, whatever the ad result.
-			fsm.endFSM.addEventListener( JMLib.JMEvent.FSM_FINISHED, (arg)=>{
+			fsm.endFSM.addEventListener( JMEvent.FSM_FINISHED, (arg)=>{
 				closePopup();
 			});
 

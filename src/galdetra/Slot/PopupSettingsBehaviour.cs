@@ -308,7 +308,7 @@ namespace galdetra.Slot
 
             // The popup closes only if the request finished without a status error. On failure it
             // stays open with the input kept.
-            fsm.endFSM.addEventListener(JMLib.JMEvent.FSM_FINISHED, (JMLib.EventArg arg)=>
+            fsm.endFSM.addEventListener(galdetra.LanleRex.JMEvent.FSM_FINISHED, (galdetra.LanleRex.EventArg arg)=>
             {
                 string strError = fsm.getStatusError();
                 if( string.IsNullOrEmpty(strError) )
@@ -329,7 +329,7 @@ namespace galdetra.Slot
             fsm.setDataBox(m_sceneDataBox);
             
             fsm.startFSM();
-            fsm.endFSM.addEventListener( JMLib.JMEvent.FSM_FINISHED, (JMLib.EventArg arg)=>
+            fsm.endFSM.addEventListener( galdetra.LanleRex.JMEvent.FSM_FINISHED, (galdetra.LanleRex.EventArg arg)=>
             {
                 if( !fsm.isRestarted() )
                 {

@@ -2,7 +2,7 @@ using Telsavex.Dar2.GDS;
 
 namespace galdetra.Slot
 {
-	public class RewardVideoBonusFSM : JMLib.JMFSM
+	public class RewardVideoBonusFSM : galdetra.LanleRex.JMFSM
 	{
 		public static readonly string EVENT_POPUP_COMPELTE = "EVENT_POPUP_COMPELTE";
 		public static readonly string EVENT_RELOAD_BOOMBOOM = "EVENT_RELOAD_BOOMBOOM";

@@ -2,7 +2,7 @@ namespace galdetra.Slot
 {
     using System;
     using DG.Tweening;
-    using JMLib;
+    using galdetra.LanleRex;
     using Telsavex.Dar2.SlotMachine;
     using SlotFramework;
     using UnityEngine;
@@ -52,7 +52,7 @@ namespace galdetra.Slot
                             var subFSM = JobMaker.createFSM<RunActionFSM<PopupJackpotResultAction>>();
                             subFSM.setDataBox(dataBox);
                             subFSM.startFSM();
-                            subFSM.endFSM.addEventListener(JMEvent.FSM_FINISHED, (JMLib.EventArg arg) =>
+                            subFSM.endFSM.addEventListener(JMEvent.FSM_FINISHED, (EventArg arg) =>
                             {
                                 finish();
                             });

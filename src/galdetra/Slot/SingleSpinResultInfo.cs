@@ -6,7 +6,7 @@ namespace galdetra.Slot
     using UnityEngine;
     using Telsavex.Dar2.SlotMachine;
     using SlotFramework;
-    using JMLib;
+    using galdetra.LanleRex;
 
     /// <summary>
     /// The per-spin record that SpinResultMan keeps in order.

@@ -56,7 +56,7 @@ namespace galdetra.Slot
             m_fsmSlotDownload.startFSM();
             // The listener clears the FSM before calling back, so completion handlers already see
             // isDownloading() as false.
-            m_fsmSlotDownload.endFSM.addEventListener(JMEvent.FSM_FINISHED, (JMLib.EventArg arg) =>
+            m_fsmSlotDownload.endFSM.addEventListener(JMEvent.FSM_FINISHED, (EventArg arg) =>
             {
                 m_fsmSlotDownload = null;
 

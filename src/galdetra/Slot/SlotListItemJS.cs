@@ -93,7 +93,7 @@ namespace galdetra.Slot
 
             m_iconDownFsm = new SlotIconDownloadFSM(m_slotid, m_bBannerType, goIconPrefabParent.transform);
             m_iconDownFsm.startFSM();
-            m_iconDownFsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, (JMLib.EventArg arg) =>
+            m_iconDownFsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, (EventArg arg) =>
             {
                 SlotIconListItemCS listItemCs = GetComponent<SlotIconListItemCS>();
                 if (listItemCs != null)
@@ -308,7 +308,7 @@ namespace galdetra.Slot
                 return;
 
             var fsm = galdetra.LanleRex.JobMaker.createFSM<RunActionFSM<PopupRemoveSlotAction>>(m_slotid);
-            fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, (JMLib.EventArg arg) =>
+            fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, (EventArg arg) =>
                 {
                     // After removal the slot may need a download again, so a fresh downloader is
                     // attached and the mark comes back.
@@ -343,7 +343,7 @@ namespace galdetra.Slot
             }
 
             var slotEnterFsm = galdetra.LanleRex.JobMaker.createFSM<SlotEnterFSM>(m_slotid, iCol, iRow);
-            slotEnterFsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, (JMLib.EventArg arg) =>
+            slotEnterFsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, (EventArg arg) =>
             {
                 m_bEntering = false;
             });

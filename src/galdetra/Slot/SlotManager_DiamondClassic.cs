@@ -3,9 +3,9 @@ using SlotFramework;
 
 namespace galdetra.Slot
 {
-	public class ActionMgr_DiamondClassic : JMLib.JMActionMgr
+	public class ActionMgr_DiamondClassic : galdetra.LanleRex.JMActionMgr
 	{
-		public override JMLib.JMAction overrideAction<T>(params object[] args)
+		public override galdetra.LanleRex.JMAction overrideAction<T>(params object[] args)
 		{
 			// Swaps each framework action type for the Diamond Classic version; types not listed
 			// return null.

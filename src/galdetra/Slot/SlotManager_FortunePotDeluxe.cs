@@ -91,11 +91,11 @@ namespace galdetra.Slot
             else if(strCmd == "jackpotresult")
             {
                 // This branch and the next one also fall through to the base parser.
-                JMLib.JobMaker.createFSM<RunActionFSM<PopupJackpotResultAction>>().startFSM();
+                galdetra.LanleRex.JobMaker.createFSM<RunActionFSM<PopupJackpotResultAction>>().startFSM();
             }
             else if (strCmd == "jackpotmoderesult")
             {
-                JMLib.JobMaker.createFSM<RunActionFSM<PopupJackpotModeResultAction>>().startFSM();
+                galdetra.LanleRex.JobMaker.createFSM<RunActionFSM<PopupJackpotModeResultAction>>().startFSM();
             }
             return base.parseCommand(strCmd);
         }

@@ -4,7 +4,7 @@ namespace galdetra.Slot
     using UnityEngine.UI;
     using DG.Tweening;
     using SlotFramework;
-    using JMLib;
+    using galdetra.LanleRex;
 
     /// <summary>
     /// Holds references to the slot's scene parts and the bottom win amount shown in the UI.

@@ -2,7 +2,7 @@ namespace galdetra.Slot
 {
     using System.Collections.Generic;
     using DG.Tweening;
-    using JMLib;
+    using galdetra.LanleRex;
     using UnityEngine;
     using SlotFramework;
     using Telsavex.Dar2.SlotMachine;

@@ -7,7 +7,7 @@ namespace galdetra.Slot
 	/// Spin-Lounge-Jackpot-fsm
 	/// 
 	/// </summary>
-	public class SpinLoungeJackpotFSM : JMLib.JMFSM
+	public class SpinLoungeJackpotFSM : galdetra.LanleRex.JMFSM
 	{
 		LoungeJackpotType m_eType;
 		bool m_bSuccess;

@@ -21,7 +21,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 미션을 보여주는 fsm
 	/// </summary>
-	public class DisplayMissionFSM : JMLib.JMFSM
+	public class DisplayMissionFSM : galdetra.LanleRex.JMFSM
 	{
 		public DisplayMissionFSM() : base("DisplayMissionFSM")
 		{
@@ -66,7 +66,7 @@ namespace galdetra.Slot
 	/// <summary>
 	/// 미션을 보상을 받는 fsm
 	/// </summary>
-	public class RewardMissionFSM : JMLib.JMFSM
+	public class RewardMissionFSM : galdetra.LanleRex.JMFSM
 	{
 		MissionRequestType m_type;
 		bool m_bResultSuccess;

@@ -4,7 +4,7 @@ namespace galdetra.Slot
     using UnityEngine;
 	using Telsavex.Dar2.SlotMachine;
     using SlotFramework;
-    using JMLib;
+    using galdetra.LanleRex;
 
     /// <summary>
     /// Holds the ordered spin results from one server answer, walked with a cursor. m_nCurrentIndex

@@ -69,7 +69,7 @@ namespace galdetra.Slot
 			
 			m_bShared = true;
 
-			ShareFSM fsmShare = JMLib.JobMaker.createFSM<ShareFSM>(new object[] {true});
+			ShareFSM fsmShare = JobMaker.createFSM<ShareFSM>(new object[] {true});
 			
 			fsmShare.buildFSM(JSDefine.SHARE_TYPE_VIP_UP,
 			                  GlobalInfo.slotGameID, 

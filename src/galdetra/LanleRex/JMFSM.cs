@@ -5,7 +5,7 @@ namespace galdetra.LanleRex
 	/// <summary>
 	/// A state machine, itself an action so a state can run it. While running it is listed in
 	/// JobMaker, which updates it each frame: a transition asked for by an event is made on the
-	/// next update, then the current state's actions are ticked. Reaching endFSM finishes it:
+	/// next update, else the current state's actions are ticked. Reaching endFSM finishes it:
 	/// FINISHED to the state that runs it, FSM_FINISHED to endFSM's listeners.
 	/// </summary>
 	public class JMFSM : JMAction
@@ -82,9 +82,10 @@ namespace galdetra.LanleRex
 			{
 				JMState next = m_nextState;
 				m_nextState = null;
+				// The actions of the state entered now get their first tick next frame.
 				changeState(next);
 			}
-			if (isActive && m_currentState != null)
+			else if (m_currentState != null)
 			{
 				m_currentState.updateActions();
 			}

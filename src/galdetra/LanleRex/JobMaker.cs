@@ -221,7 +221,7 @@ namespace galdetra.LanleRex
 	/// <summary>
 	/// Updates JobMaker's FSMs from the engine's Update.
 	/// </summary>
-	public class JobMakerBehaviour : MonoBehaviour
+	internal class JobMakerBehaviour : MonoBehaviour
 	{
 		void Update()
 		{

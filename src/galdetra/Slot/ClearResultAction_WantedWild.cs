@@ -6,7 +6,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Core.Timer;
-using galdetra.JMData;
 using Core;
 
 namespace galdetra.Slot

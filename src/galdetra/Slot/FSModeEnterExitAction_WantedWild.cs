@@ -4,7 +4,6 @@ using SlotFramework;
 using Core.Timer;
 using Core.Async.Coroutine;
 
-using galdetra.JMData;
 using UnityEngine.UI;
 
 using DG.Tweening;

@@ -5,8 +5,6 @@ using UnityEngine;
 
 using UnityEngine.UI;
 
-using Core.Timer;
-using Core;
 
 namespace galdetra.Slot
 {

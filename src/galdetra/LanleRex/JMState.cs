@@ -16,7 +16,7 @@ namespace galdetra.LanleRex
 		private JMState m_finishState;
 		private bool m_bEntering;
 
-		public JMState(JMFSM fsm, string name)
+		internal JMState(JMFSM fsm, string name)
 		{
 			m_fsm = fsm;
 			m_name = name;

@@ -1,5 +1,7 @@
 // Game jobs that run through the outside libraries (LitJson, DOTween, Spine) on their stand-ins.
 using DG.Tweening;
+using galdetra.LanleRex;
+using galdetra.Slot;
 using Spine.Unity;
 using SlotFramework;
 using UnityEngine;
@@ -134,6 +136,28 @@ public class OutsideTests
 
         tweener.Kill(true);
         Assert.Equal(new Vector3(0, 5, 0), owner.localPosition);
+        Assert.True(finished);
+    }
+
+    [Fact]
+    public void LoadImageAction_ends_its_fsm_after_the_delay_even_with_the_game_paused()
+    {
+        FreshPlayer();
+        JobMaker.destroy();
+        JobMaker.init();
+        // The game's RunActionFSM<T> (internal), made as JobMaker makes it, running one LoadImageAction(0.5s).
+        System.Type fsmType = typeof(LoadImageAction).Assembly.GetType("galdetra.Slot.RunActionFSM`1").MakeGenericType(typeof(LoadImageAction));
+        var fsm = (JMFSM)typeof(JobMaker).GetMethod("createFSM").MakeGenericMethod(fsmType).Invoke(null, new object[] { new object[] { 0.5f } });
+        bool finished = false;
+        fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, arg => finished = true);
+
+        Time.timeScale = 0f;
+        fsm.startFSM();
+        RunSeconds(0.4f);
+        Assert.False(finished);
+        RunSeconds(0.3f);
+        Time.timeScale = 1f;
+
         Assert.True(finished);
     }
 }

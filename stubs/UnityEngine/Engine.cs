@@ -44,6 +44,7 @@ namespace UnityEngine
         /// Ends every object and clears the clock: a fresh player (used by tests between runs).
         public static void Reset()
         {
+            Resources.Reset();
             foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
             s_objects.Clear(); s_destroyQueue.Clear(); s_pendingScene = null; s_pendingOp = null;
             while (s_mainThread.TryDequeue(out _)) { }
@@ -95,20 +96,20 @@ namespace UnityEngine
 
         internal static void ComponentAdded(Component c)
         {
-            if (s_suspendMessages || !(c is MonoBehaviour mb) || !c.gameObject.activeInHierarchy) return;
+            if (s_suspendMessages || !(c is MonoBehaviour mb) || !c.gameObject.activeInHierarchy || c.gameObject.InAsset) return;
             Awaken(mb);
         }
 
         internal static void EnabledChanged(Behaviour b)
         {
-            if (!(b is MonoBehaviour mb) || !b.gameObject.activeInHierarchy) return;
+            if (s_suspendMessages || !(b is MonoBehaviour mb) || !b.gameObject.activeInHierarchy || b.gameObject.InAsset) return;
             if (b.m_enabled) Awaken(mb);
             else if (mb.m_awoken) CallMessage(mb, "OnDisable");
         }
 
         internal static void ActiveChanged(GameObject go, bool wasActive)
         {
-            if (s_suspendMessages || go.m_destroyed) return;
+            if (s_suspendMessages || go.m_destroyed || go.InAsset) return;
             bool now = go.activeInHierarchy;
             if (now == wasActive) return;
             Propagate(go, now);
@@ -177,6 +178,7 @@ namespace UnityEngine
                 return copy;
             }
             var map = new Dictionary<Object, Object>();
+            bool wasSuspended = s_suspendMessages;
             s_suspendMessages = true;
             GameObject clone;
             try
@@ -187,8 +189,8 @@ namespace UnityEngine
                 if (parent != null) clone.transform.SetParent(parent, false);
                 else clone.m_sceneHandle = CurrentSceneHandle;
             }
-            finally { s_suspendMessages = false; }
-            if (clone.activeInHierarchy) Propagate(clone, true);
+            finally { s_suspendMessages = wasSuspended; }
+            if (clone.activeInHierarchy && !wasSuspended && !clone.InAsset) Propagate(clone, true);
             return original is GameObject ? clone : map[original];
         }
 
@@ -217,29 +219,41 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (s_internalFields.Contains(f.Name) || f.IsInitOnly || f.IsNotSerialized) continue;
-                    if (!engineType && !f.IsPublic && !f.GetCustomAttributes(false).Any(a => a.GetType().Name == "SerializeField")) continue;
+                    if (!engineType && !IsSerializedField(f)) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
             }
         }
 
-        static object Remap(object v, Dictionary<Object, Object> map)
+        static object Remap(object v, Dictionary<Object, Object> map, int depth = 0)
         {
             if (v is Object o) return map.TryGetValue(o, out Object c) ? c : o;
-            if (v is Array a && typeof(Object).IsAssignableFrom(a.GetType().GetElementType()))
+            // A clone gets its own event (without the runtime listeners) and its own copy of serializable data.
+            if (v is Events.UnityEventBase ev) return Activator.CreateInstance(ev.GetType(), true);
+            if (v != null && depth < 8 && IsSerializableClass(v.GetType()))
             {
-                Array copy = (Array)a.Clone();
-                for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
+                object copy = Activator.CreateInstance(v.GetType(), true);
+                for (Type t = v.GetType(); t != null && t != typeof(object); t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (!f.IsInitOnly && !f.IsNotSerialized) f.SetValue(copy, Remap(f.GetValue(v), map, depth + 1));
                 return copy;
             }
-            if (v is IList list && v.GetType().IsGenericType && typeof(Object).IsAssignableFrom(v.GetType().GetGenericArguments()[0]))
+            if (v is Array a)
+            {
+                Array copy = (Array)a.Clone();
+                for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map, depth + 1), i);
+                return copy;
+            }
+            if (v is IList list && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
             {
                 IList copy = (IList)Activator.CreateInstance(v.GetType());
-                foreach (object e in list) copy.Add(Remap(e, map));
+                foreach (object e in list) copy.Add(Remap(e, map, depth + 1));
                 return copy;
             }
             return v;
         }
+
+        internal static bool SceneLoadPending { get { return s_pendingScene != null; } }
 
         internal static AsyncOperation RequestScene(string sceneName)
         {
@@ -262,7 +276,7 @@ namespace UnityEngine
                 roots = new Type[0];
             }
             SceneChanged?.Invoke(sceneName);
-            foreach (Type t in roots) new GameObject(t.Name).AddComponent(t);
+            foreach (Type t in roots) CreateRoot(t);
             SceneManager.RaiseLoaded(SceneManager.GetActiveScene());
             op.Complete();
         }

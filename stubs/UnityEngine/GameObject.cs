@@ -11,6 +11,9 @@ namespace UnityEngine
         internal bool m_activeSelf = true;
         internal bool m_dontDestroy;
         internal int m_sceneHandle;
+        /// A prefab or other asset: not in the scene, sent no messages until instantiated.
+        internal bool m_isAsset;
+        internal bool InAsset { get { Transform t = transform; return t != null ? t.root.gameObject.m_isAsset : m_isAsset; } }
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, new Type[0]) { }
@@ -18,7 +21,8 @@ namespace UnityEngine
         {
             this.name = name;
             m_sceneHandle = Engine.CurrentSceneHandle;
-            Type tt = components.FirstOrDefault(t => typeof(Transform).IsAssignableFrom(t)) ?? typeof(Transform);
+            // Every object gets a RectTransform (the game is all UI), unless a Transform type is asked for.
+            Type tt = components.FirstOrDefault(t => typeof(Transform).IsAssignableFrom(t)) ?? typeof(RectTransform);
             Engine.Register(this);
             AddComponent(tt);
             foreach (Type t in components) if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
@@ -47,13 +51,41 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type)
         {
+            if (type == null || type.IsAbstract || !typeof(Component).IsAssignableFrom(type))
+            {
+                Debug.LogError("AddComponent asking for invalid type " + type);
+                return null;
+            }
+            if (typeof(Transform).IsAssignableFrom(type) && transform != null)
+            {
+                if (type.IsInstanceOfType(transform)) return transform;
+                return ReplaceTransform(type);
+            }
+            // Unity adds the components that the type requires first.
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (Type req in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
+                    if (req != null && !req.IsAbstract && GetComponent(req) == null) AddComponent(req);
             Component c = (Component)Activator.CreateInstance(type, true);
             c.m_gameObject = this;
-            c.name = name;
-            if (c is Transform && transform != null) throw new InvalidOperationException("A GameObject holds one Transform");
             if (c is Transform) m_components.Insert(0, c); else m_components.Add(c);
             Engine.ComponentAdded(c);
             return c;
+        }
+
+        /// Unity swaps a Transform for a RectTransform (and back) in place, keeping the hierarchy and placement.
+        Transform ReplaceTransform(Type type)
+        {
+            Transform old = transform;
+            var t = (Transform)Activator.CreateInstance(type, true);
+            t.m_gameObject = this;
+            t.m_parent = old.m_parent;
+            if (old.m_parent != null) old.m_parent.m_children[old.m_parent.m_children.IndexOf(old)] = t;
+            t.m_children.AddRange(old.m_children);
+            foreach (Transform ch in old.m_children) ch.m_parent = t;
+            t.localPosition = old.localPosition; t.localRotation = old.localRotation; t.localScale = old.localScale;
+            old.m_destroyed = true;
+            m_components[0] = t;
+            return t;
         }
 
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }

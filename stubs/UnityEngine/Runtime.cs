@@ -17,6 +17,11 @@ namespace UnityEngine
         public static float fixedTime { get { return time; } }
         public static float smoothDeltaTime { get { return deltaTime; } }
         public static float timeScale { get; set; } = 1f;
+        public static float maximumDeltaTime { get; set; } = 1f / 3f;
+        public static float maximumParticleDeltaTime { get; set; } = 0.03f;
+        public static int captureFramerate { get; set; }
+        public static float fixedUnscaledTime { get { return unscaledTime; } }
+        public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
         public static int frameCount { get; private set; }
         static float s_levelStart;
 
@@ -42,6 +47,7 @@ namespace UnityEngine
         {
             string s = message == null ? "Null" : message.ToString();
             Logged?.Invoke(type, s);
+            Application.RaiseLog(s, type == LogType.Exception && message is Exception ex ? ex.StackTrace ?? "" : "", type);
             (type == LogType.Log ? Console.Out : Console.Error).WriteLine((type == LogType.Log ? "" : type + ": ") + s);
         }
         public static void Log(object message) { Write(LogType.Log, message); }

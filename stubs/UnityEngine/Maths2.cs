@@ -214,7 +214,7 @@ namespace UnityEngine
     }
 
     /// The engine's random generator: one seeded stream (Random.InitState makes runs repeatable).
-    public static partial class Random
+    public sealed partial class Random
     {
         [Serializable]
         public struct State { internal int s0; internal long draws; }

@@ -72,7 +72,7 @@ namespace UnityEngine.SceneManagement
     }
 
     /// One scene is loaded at a time (Single); an additive load is logged and loads as Single.
-    public static partial class SceneManager
+    public partial class SceneManager
     {
         public static event Events.UnityAction<Scene> sceneUnloaded;
         public static event Events.UnityAction<Scene, Scene> activeSceneChanged;

@@ -84,7 +84,7 @@ namespace UnityEngine.SceneManagement
         public int buildIndex { get { return -1; } }
     }
 
-    public static partial class SceneManager
+    public partial class SceneManager
     {
         public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static Scene GetActiveScene() { return new Scene { m_handle = Engine.CurrentSceneHandle, m_name = Engine.CurrentSceneName }; }

@@ -268,6 +268,7 @@ namespace UnityEngine
             s_pendingScene = null; s_pendingOp = null;
             foreach (GameObject go in s_objects.ToArray())
                 if (!go.m_destroyed && go.transform.parent == null && !go.m_dontDestroy) DestroyNow(go);
+            Scene old = SceneManager.GetActiveScene();
             CurrentSceneHandle++;
             CurrentSceneName = sceneName;
             if (!s_scenes.TryGetValue(sceneName, out Type[] roots))
@@ -278,6 +279,7 @@ namespace UnityEngine
             SceneChanged?.Invoke(sceneName);
             foreach (Type t in roots) CreateRoot(t);
             SceneManager.RaiseLoaded(SceneManager.GetActiveScene());
+            if (old.name != "") SceneManager.RaiseActiveChanged(old, SceneManager.GetActiveScene());
             op.Complete();
         }
 
@@ -292,7 +294,11 @@ namespace UnityEngine
             {
                 try { a(); } catch (Exception e) { Debug.LogException(e); }
             }
-            if (s_pendingScene != null) LoadPendingScene();
+            if (s_pendingScene != null)
+            {
+                if (s_pendingOp.allowSceneActivation) LoadPendingScene();
+                else s_pendingOp.m_progress = 0.9f;
+            }
             MonoBehaviour[] live = s_objects.Where(g => !g.m_destroyed && g.activeInHierarchy)
                 .SelectMany(Behaviours).Where(b => b.m_enabled && b.m_awoken).ToArray();
             foreach (MonoBehaviour mb in live)

@@ -140,7 +140,9 @@ namespace UnityEngine
     public partial class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
-        public float progress { get { return isDone ? 1f : 0f; } }
+        internal float m_progress;
+        /// 0 until done; a scene load held by allowSceneActivation = false stays at 0.9, as in Unity.
+        public float progress { get { return isDone ? 1f : m_progress; } }
         public bool allowSceneActivation { get; set; } = true;
         public int priority { get; set; }
         public event Action<AsyncOperation> completed;

@@ -5,7 +5,6 @@ using CSObjectWrapEditor;
 #endif
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 
 public class UnityEngine_WWWForm_G
 {

@@ -4,7 +4,6 @@ using CSObjectWrapEditor;
 #endif
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 
 public class UnityEngine_WaitForSeconds_G
 {

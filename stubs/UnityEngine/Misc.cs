@@ -76,6 +76,11 @@ namespace UnityEngine.SceneManagement
     {
         public static event Events.UnityAction<Scene> sceneUnloaded;
         public static event Events.UnityAction<Scene, Scene> activeSceneChanged;
+        /// No build settings list here: a load by build index loads the scene registered as "#<index>" (blank if none).
+        public static void LoadScene(int sceneBuildIndex) { LoadScene("#" + sceneBuildIndex); }
+        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { LoadScene("#" + sceneBuildIndex, mode); }
+        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync("#" + sceneBuildIndex); }
+        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { return LoadSceneAsync("#" + sceneBuildIndex, mode); }
         public static int sceneCount { get { return 1; } }
         public static int sceneCountInBuildSettings { get { return 0; } }
         public static Scene GetSceneAt(int index) { return GetActiveScene(); }

@@ -201,8 +201,3 @@ namespace UnityEngine
         public static void DrawSphere(Vector3 center, float radius) { }
     }
 }
-
-namespace UnityEngine.Networking
-{
-    // Imported by a few files; nothing of it is called.
-}

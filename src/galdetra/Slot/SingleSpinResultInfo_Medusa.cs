@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Telsavex.Dar2.SlotMachine;
 using UnityEngine;
-using UnityEngine.Networking;
 
 namespace galdetra.Slot
 {

@@ -69,9 +69,9 @@ namespace UnityEngine
     public partial class Camera : Behaviour
     {
         static readonly List<Camera> s_cameras = new List<Camera>();
-        public static Camera main { get { s_cameras.RemoveAll(c => c == null); return s_cameras.FirstOrDefault(c => c.isActiveAndEnabled && c.CompareTag("MainCamera")) ?? s_cameras.FirstOrDefault(c => c.isActiveAndEnabled); } }
+        public static Camera main { get { return allCameras.FirstOrDefault(c => c.CompareTag("MainCamera")); } }
         public static Camera current { get { return main; } }
-        public static Camera[] allCameras { get { s_cameras.RemoveAll(c => c == null); return s_cameras.Where(c => c.isActiveAndEnabled).ToArray(); } }
+        public static Camera[] allCameras { get { s_cameras.RemoveAll(c => c == null); return s_cameras.Where(c => c.isActiveAndEnabled && !c.gameObject.InAsset).ToArray(); } }
         public static int allCamerasCount { get { return allCameras.Length; } }
         public Camera() { s_cameras.Add(this); }
         public bool orthographic { get; set; }

@@ -167,7 +167,7 @@ namespace UnityEngine
 
         /// Instantiate: copies a GameObject's hierarchy (or a component's) with the serialized field values,
         /// references inside the copied hierarchy pointing at the copies; then wakes the copy.
-        internal static Object Clone(Object original, Transform parent)
+        internal static Object Clone(Object original, Transform parent, bool worldPositionStays = false)
         {
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
             if (srcGo == null)
@@ -186,7 +186,7 @@ namespace UnityEngine
                 clone = CopyHierarchy(srcGo, map);
                 clone.name = srcGo.name + "(Clone)";
                 foreach (var pair in map) if (pair.Key is Component) CopyFields(pair.Key, pair.Value, map);
-                if (parent != null) clone.transform.SetParent(parent, false);
+                if (parent != null) clone.transform.SetParent(parent, worldPositionStays);
                 else clone.m_sceneHandle = CurrentSceneHandle;
             }
             finally { s_suspendMessages = wasSuspended; }
@@ -278,6 +278,8 @@ namespace UnityEngine
             }
             SceneChanged?.Invoke(sceneName);
             foreach (Type t in roots) CreateRoot(t);
+            // Every scene file holds a main camera; a blank one stands in unless the scene's components made one.
+            if (Camera.main == null) { var cam = new GameObject("Main Camera", typeof(Transform), typeof(Camera)) { tag = "MainCamera" }; cam.transform.position = new Vector3(0, 0, -10); }
             SceneManager.RaiseLoaded(SceneManager.GetActiveScene());
             if (old.name != "") SceneManager.RaiseActiveChanged(old, SceneManager.GetActiveScene());
             op.Complete();
@@ -299,16 +301,18 @@ namespace UnityEngine
                 if (s_pendingOp.allowSceneActivation) LoadPendingScene();
                 else s_pendingOp.m_progress = 0.9f;
             }
-            MonoBehaviour[] live = s_objects.Where(g => !g.m_destroyed && g.activeInHierarchy)
-                .SelectMany(Behaviours).Where(b => b.m_enabled && b.m_awoken).ToArray();
+            // Coroutines and Invoke go on while a behaviour is disabled (not while its object is inactive).
+            MonoBehaviour[] running = s_objects.Where(g => !g.m_destroyed && g.activeInHierarchy)
+                .SelectMany(Behaviours).Where(b => b.m_awoken).ToArray();
+            MonoBehaviour[] live = running.Where(b => b.m_enabled).ToArray();
             foreach (MonoBehaviour mb in live)
                 if (!mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) { mb.m_started = true; CallMessage(mb, "Start"); }
             foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "Update");
-            foreach (MonoBehaviour mb in live) if (!mb.m_destroyed && mb.isActiveAndEnabled) RunInvokes(mb);
-            foreach (MonoBehaviour mb in live) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step();
+            foreach (MonoBehaviour mb in running) if (!mb.m_destroyed && mb.gameObject.activeInHierarchy) RunInvokes(mb);
+            foreach (MonoBehaviour mb in running) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step();
             try { AfterUpdate?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
             foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "LateUpdate");
-            foreach (MonoBehaviour mb in live) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step(true);
+            foreach (MonoBehaviour mb in running) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step(true);
             foreach (var d in s_destroyQueue.ToArray())
                 if (d.Value <= Time.time) { s_destroyQueue.Remove(d); DestroyNow(d.Key); }
         }

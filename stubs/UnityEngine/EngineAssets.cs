@@ -113,9 +113,17 @@ namespace UnityEngine
             return Placeholder(t, fieldName);
         }
 
+        static readonly Dictionary<string, Type[]> s_prefabs = new Dictionary<string, Type[]>();
+
+        /// The host's table for prefabs that the tree does not hold: the components a prefab of this name
+        /// (its Resources path, or its asset name in a bundle) holds on its root.
+        public static void RegisterPrefab(string nameOrPath, params Type[] components) { s_prefabs[nameOrPath] = components; }
+
         /// A blank asset of the asked type: a prefab (an object outside the scene, with the component when a
-        /// component type is asked), a 4x4 sprite or texture, a one-second silent clip, a material...
-        public static Object Placeholder(Type type, string name)
+        /// component type is asked, and those RegisterPrefab named), a 4x4 sprite or texture, a one-second
+        /// silent clip, a material...
+        public static Object Placeholder(Type type, string name) { return Placeholder(type, name, null); }
+        public static Object Placeholder(Type type, string name, string path)
         {
             Type t = Concrete(type);
             if (t == null) return null;
@@ -126,6 +134,8 @@ namespace UnityEngine
                 {
                     go = new GameObject(name);
                     go.m_isAsset = true;
+                    if (!(path != null && s_prefabs.TryGetValue(path, out Type[] extra)) && !s_prefabs.TryGetValue(name, out extra)) extra = new Type[0];
+                    foreach (Type e in extra) { Component x = go.GetComponent(e) ?? go.AddComponent(e); if (x != null) FillSerializedFields(x, go, 0); }
                     if (t != typeof(GameObject)) { c = go.GetComponent(t) ?? go.AddComponent(t); if (c != null) FillSerializedFields(c, go, 0); }
                 });
                 foreach (Transform tr in go.GetComponentsInChildren<Transform>(true)) s_objects.Remove(tr.gameObject);
@@ -144,6 +154,18 @@ namespace UnityEngine
             else return null;
             o.name = name;
             return o;
+        }
+
+        /// The component of a type on a prefab (added, with its serialized fields filled, if the prefab lacks it).
+        internal static Component AssetComponent(GameObject prefab, Type t)
+        {
+            Type c = Concrete(t);
+            if (prefab == null || c == null) return null;
+            Component found = prefab.GetComponent(c);
+            if (found != null) return found;
+            Suspended(() => { found = prefab.AddComponent(c); if (found != null) FillSerializedFields(found, prefab, 0); });
+            foreach (Transform tr in prefab.GetComponentsInChildren<Transform>(true)) s_objects.Remove(tr.gameObject);
+            return found;
         }
 
         /// Sends an engine message (Awake, OnEnable...) to an asset such as a ScriptableObject.

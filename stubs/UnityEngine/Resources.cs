@@ -60,13 +60,15 @@ namespace UnityEngine
                 so.name = name;
                 return so;
             }
+            // A component asked of a prefab: the prefab's (one prefab for the path, whatever type is asked).
+            if (typeof(Component).IsAssignableFrom(type)) return Engine.AssetComponent((GameObject)Load(path, typeof(GameObject)), type);
             if (type == typeof(TextAsset) || type == typeof(Object))
             {
                 string f = FindFile(path, s_textExt);
                 if (f != null) return new TextAsset(File.ReadAllBytes(f)) { name = name };
                 if (type == typeof(TextAsset)) return null;
             }
-            return Engine.Placeholder(type == typeof(Object) ? typeof(GameObject) : type, name);
+            return Engine.Placeholder(type == typeof(Object) ? typeof(GameObject) : type, name, path);
         }
 
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
@@ -152,7 +154,8 @@ namespace UnityEngine
             string key = type.FullName + ":" + name;
             if (m_assets.TryGetValue(key, out Object o) && o != null) return o;
             if (type == typeof(AssetBundleManifest)) o = AssetBundleManifest.Parse(m_bytes);
-            else o = Engine.Placeholder(type == typeof(Object) ? typeof(GameObject) : type, Path.GetFileNameWithoutExtension(name));
+            else if (typeof(Component).IsAssignableFrom(type)) o = Engine.AssetComponent((GameObject)LoadAsset(name, typeof(GameObject)), type);
+            else o = Engine.Placeholder(type == typeof(Object) ? typeof(GameObject) : type, Path.GetFileNameWithoutExtension(name), name);
             if (o != null) m_assets[key] = o;
             return o;
         }

@@ -45,6 +45,10 @@ namespace UnityEngine
         public static void Reset()
         {
             Resources.Reset();
+            PlayerPrefs.DeleteAll();
+            Random.InitState(0);
+            Input.ResetInputAxes();
+            Application.OpenedUrls.Clear();
             foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
             s_objects.Clear(); s_destroyQueue.Clear(); s_pendingScene = null; s_pendingOp = null;
             while (s_mainThread.TryDequeue(out _)) { }

@@ -746,7 +746,26 @@ namespace UnityEngine.UI
         [Obsolete] public OnChangeEvent onValueChange { get { return onValueChanged; } set { onValueChanged = value; } }
         public OnValidateInput onValidateInput { get; set; }
         public int characterLimit { get { return m_CharacterLimit; } set { m_CharacterLimit = Math.Max(0, value); if (m_CharacterLimit > 0 && m_Text.Length > m_CharacterLimit) text = m_Text.Substring(0, m_CharacterLimit); } }
-        public ContentType contentType { get; set; }
+        ContentType m_ContentType;
+        /// Setting the content type sets the matching character validation, as Unity does.
+        public ContentType contentType
+        {
+            get { return m_ContentType; }
+            set
+            {
+                m_ContentType = value;
+                switch (value)
+                {
+                    case ContentType.IntegerNumber: case ContentType.Pin: characterValidation = CharacterValidation.Integer; break;
+                    case ContentType.DecimalNumber: characterValidation = CharacterValidation.Decimal; break;
+                    case ContentType.Alphanumeric: characterValidation = CharacterValidation.Alphanumeric; break;
+                    case ContentType.Name: characterValidation = CharacterValidation.Name; break;
+                    case ContentType.EmailAddress: characterValidation = CharacterValidation.EmailAddress; break;
+                    case ContentType.Custom: break;
+                    default: characterValidation = CharacterValidation.None; break;
+                }
+            }
+        }
         public InputType inputType { get; set; }
         public CharacterValidation characterValidation { get; set; }
         public LineType lineType { get; set; }
@@ -772,8 +791,20 @@ namespace UnityEngine.UI
         void SetText(string value, bool sendCallback)
         {
             if (m_Text == value) return;
-            string v = value ?? "";
+            string v = (value ?? "").Replace("\0", "");
+            if (lineType == LineType.SingleLine) v = v.Replace("\n", "").Replace("\t", "");
+            if (onValidateInput != null || characterValidation != CharacterValidation.None)
+            {
+                var sb = new System.Text.StringBuilder();
+                foreach (char ch in v)
+                {
+                    char c = onValidateInput != null ? onValidateInput(sb.ToString(), sb.Length, ch) : Validate(sb.ToString(), sb.Length, ch);
+                    if (c != '\0') sb.Append(c);
+                }
+                v = sb.ToString();
+            }
             if (m_CharacterLimit > 0 && v.Length > m_CharacterLimit) v = v.Substring(0, m_CharacterLimit);
+            if (m_Text == v) return;
             m_Text = v;
             caretPosition = selectionAnchorPosition = selectionFocusPosition = Math.Min(caretPosition, m_Text.Length);
             UpdateLabel();
@@ -802,11 +833,21 @@ namespace UnityEngine.UI
         protected virtual void Append(char input)
         {
             if (readOnly) return;
-            if (onValidateInput != null) input = onValidateInput(m_Text, m_Text.Length, input);
-            else if (characterValidation == CharacterValidation.Integer && !char.IsDigit(input) && !(input == '-' && m_Text.Length == 0)) return;
-            if (input == '\0') return;
             text = m_Text + input;
             caretPosition = m_Text.Length;
+        }
+        /// The built-in character validations ('\0' rejects the character).
+        protected char Validate(string text, int pos, char ch)
+        {
+            switch (characterValidation)
+            {
+                case CharacterValidation.Integer: return char.IsDigit(ch) || (ch == '-' && pos == 0 && !text.Contains("-")) ? ch : '\0';
+                case CharacterValidation.Decimal: return char.IsDigit(ch) || (ch == '-' && pos == 0 && !text.Contains("-")) || ((ch == '.' || ch == ',') && !text.Contains(".") && !text.Contains(",")) ? ch : '\0';
+                case CharacterValidation.Alphanumeric: return (ch >= 'A' && ch <= 'Z') || (ch >= 'a' && ch <= 'z') || (ch >= '0' && ch <= '9') ? ch : '\0';
+                case CharacterValidation.Name: return char.IsLetter(ch) || ch == ' ' || ch == '\'' || ch == '-' ? ch : '\0';
+                case CharacterValidation.EmailAddress: return (ch >= 'A' && ch <= 'Z') || (ch >= 'a' && ch <= 'z') || (ch >= '0' && ch <= '9') || "@.!#$%&'*+-/=?^_`{|}~".IndexOf(ch) >= 0 ? ch : '\0';
+                default: return ch;
+            }
         }
         public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button != PointerEventData.InputButton.Left) return; ActivateInputField(); }
         public virtual void OnSubmit(BaseEventData eventData) { if (!IsActive() || !IsInteractable()) return; if (!m_Focused) ActivateInputField(); else DeactivateInputField(); }
@@ -877,8 +918,8 @@ namespace UnityEngine.UI
         public void SetValueWithoutNotify(int input) { Set(input, false); }
         void Set(int v, bool sendCallback)
         {
-            v = Mathf.Clamp(v, 0, Math.Max(0, options.Count - 1));
-            if (v == m_Value && options.Count > 0) { RefreshShownValue(); return; }
+            if (v == m_Value || options.Count == 0) return;
+            v = Mathf.Clamp(v, 0, options.Count - 1);
             m_Value = v;
             RefreshShownValue();
             if (sendCallback) m_OnValueChanged.Invoke(m_Value);

@@ -68,6 +68,7 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(type, true);
             c.m_gameObject = this;
             if (c is Transform) m_components.Insert(0, c); else m_components.Add(c);
+            c.OnAdded();
             Engine.ComponentAdded(c);
             return c;
         }
@@ -160,6 +161,8 @@ namespace UnityEngine
     public partial class Component : Object
     {
         internal GameObject m_gameObject;
+        /// Engine-side set-up once the component is on its object (before any message).
+        internal virtual void OnAdded() { }
         public GameObject gameObject { get { return m_gameObject; } }
         public Transform transform { get { return m_gameObject?.transform; } }
         public override string name { get { return m_gameObject != null ? m_gameObject.name : base.name; } set { if (m_gameObject != null) m_gameObject.name = value; else base.name = value; } }

@@ -154,6 +154,16 @@ namespace UnityEngine
         public static Material GetETC1SupportedCanvasMaterial() { return GetDefaultCanvasMaterial(); }
         static Material s_default;
         public static void ForceUpdateCanvases() { willRenderCanvases?.Invoke(); }
+        /// A root overlay canvas covers the screen, as Unity drives its RectTransform.
+        internal override void OnAdded()
+        {
+            if (transform is RectTransform rt && transform.parent == null)
+            {
+                rt.anchorMin = rt.anchorMax = Vector2.zero; rt.pivot = new Vector2(0.5f, 0.5f);
+                rt.sizeDelta = new Vector2(Screen.width, Screen.height);
+                rt.localPosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
+            }
+        }
     }
 
     public sealed partial class CanvasGroup : Behaviour

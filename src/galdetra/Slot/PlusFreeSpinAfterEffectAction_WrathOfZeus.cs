@@ -2,7 +2,6 @@ using Telsavex.Dar2.SlotMachine;
 using UnityEngine;
 using DG.Tweening;
 using SlotFramework;
-using galdetra.JML;
 
 namespace galdetra.Slot
 {
@@ -10,7 +9,7 @@ namespace galdetra.Slot
     /// Runs after a free-spin extension. Existing sticky wilds replay their effects, and new
     /// SCATTER2 cells become sticky wilds.
     /// </summary>
-    public class PlusFreeSpinAfterEffectAction_WrathOfZeus : JMLib.JMAction
+    public class PlusFreeSpinAfterEffectAction_WrathOfZeus : galdetra.LanleRex.JMAction
     {
         private SlotUI_WrathOfZeus ui;
         private SlotModel_WrathOfZeus model;

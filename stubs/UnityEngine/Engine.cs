@@ -44,6 +44,11 @@ namespace UnityEngine
         /// Ends every object and clears the clock: a fresh player (used by tests between runs).
         public static void Reset()
         {
+            Resources.Reset();
+            PlayerPrefs.DeleteAll();
+            Random.InitState(0);
+            Input.ResetInputAxes();
+            Application.OpenedUrls.Clear();
             foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
             s_objects.Clear(); s_destroyQueue.Clear(); s_pendingScene = null; s_pendingOp = null;
             while (s_mainThread.TryDequeue(out _)) { }
@@ -95,20 +100,20 @@ namespace UnityEngine
 
         internal static void ComponentAdded(Component c)
         {
-            if (s_suspendMessages || !(c is MonoBehaviour mb) || !c.gameObject.activeInHierarchy) return;
+            if (s_suspendMessages || !(c is MonoBehaviour mb) || !c.gameObject.activeInHierarchy || c.gameObject.InAsset) return;
             Awaken(mb);
         }
 
         internal static void EnabledChanged(Behaviour b)
         {
-            if (!(b is MonoBehaviour mb) || !b.gameObject.activeInHierarchy) return;
+            if (s_suspendMessages || !(b is MonoBehaviour mb) || !b.gameObject.activeInHierarchy || b.gameObject.InAsset) return;
             if (b.m_enabled) Awaken(mb);
             else if (mb.m_awoken) CallMessage(mb, "OnDisable");
         }
 
         internal static void ActiveChanged(GameObject go, bool wasActive)
         {
-            if (s_suspendMessages || go.m_destroyed) return;
+            if (s_suspendMessages || go.m_destroyed || go.InAsset) return;
             bool now = go.activeInHierarchy;
             if (now == wasActive) return;
             Propagate(go, now);
@@ -166,7 +171,7 @@ namespace UnityEngine
 
         /// Instantiate: copies a GameObject's hierarchy (or a component's) with the serialized field values,
         /// references inside the copied hierarchy pointing at the copies; then wakes the copy.
-        internal static Object Clone(Object original, Transform parent)
+        internal static Object Clone(Object original, Transform parent, bool worldPositionStays = false)
         {
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
             if (srcGo == null)
@@ -177,6 +182,7 @@ namespace UnityEngine
                 return copy;
             }
             var map = new Dictionary<Object, Object>();
+            bool wasSuspended = s_suspendMessages;
             s_suspendMessages = true;
             GameObject clone;
             try
@@ -184,11 +190,11 @@ namespace UnityEngine
                 clone = CopyHierarchy(srcGo, map);
                 clone.name = srcGo.name + "(Clone)";
                 foreach (var pair in map) if (pair.Key is Component) CopyFields(pair.Key, pair.Value, map);
-                if (parent != null) clone.transform.SetParent(parent, false);
+                if (parent != null) clone.transform.SetParent(parent, worldPositionStays);
                 else clone.m_sceneHandle = CurrentSceneHandle;
             }
-            finally { s_suspendMessages = false; }
-            if (clone.activeInHierarchy) Propagate(clone, true);
+            finally { s_suspendMessages = wasSuspended; }
+            if (clone.activeInHierarchy && !wasSuspended && !clone.InAsset) Propagate(clone, true);
             return original is GameObject ? clone : map[original];
         }
 
@@ -217,29 +223,41 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (s_internalFields.Contains(f.Name) || f.IsInitOnly || f.IsNotSerialized) continue;
-                    if (!engineType && !f.IsPublic && !f.GetCustomAttributes(false).Any(a => a.GetType().Name == "SerializeField")) continue;
+                    if (!engineType && !IsSerializedField(f)) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
             }
         }
 
-        static object Remap(object v, Dictionary<Object, Object> map)
+        static object Remap(object v, Dictionary<Object, Object> map, int depth = 0)
         {
             if (v is Object o) return map.TryGetValue(o, out Object c) ? c : o;
-            if (v is Array a && typeof(Object).IsAssignableFrom(a.GetType().GetElementType()))
+            // A clone gets its own event (without the runtime listeners) and its own copy of serializable data.
+            if (v is Events.UnityEventBase ev) return Activator.CreateInstance(ev.GetType(), true);
+            if (v != null && depth < 8 && IsSerializableClass(v.GetType()))
             {
-                Array copy = (Array)a.Clone();
-                for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map), i);
+                object copy = Activator.CreateInstance(v.GetType(), true);
+                for (Type t = v.GetType(); t != null && t != typeof(object); t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (!f.IsInitOnly && !f.IsNotSerialized) f.SetValue(copy, Remap(f.GetValue(v), map, depth + 1));
                 return copy;
             }
-            if (v is IList list && v.GetType().IsGenericType && typeof(Object).IsAssignableFrom(v.GetType().GetGenericArguments()[0]))
+            if (v is Array a)
+            {
+                Array copy = (Array)a.Clone();
+                for (int i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map, depth + 1), i);
+                return copy;
+            }
+            if (v is IList list && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
             {
                 IList copy = (IList)Activator.CreateInstance(v.GetType());
-                foreach (object e in list) copy.Add(Remap(e, map));
+                foreach (object e in list) copy.Add(Remap(e, map, depth + 1));
                 return copy;
             }
             return v;
         }
+
+        internal static bool SceneLoadPending { get { return s_pendingScene != null; } }
 
         internal static AsyncOperation RequestScene(string sceneName)
         {
@@ -254,6 +272,7 @@ namespace UnityEngine
             s_pendingScene = null; s_pendingOp = null;
             foreach (GameObject go in s_objects.ToArray())
                 if (!go.m_destroyed && go.transform.parent == null && !go.m_dontDestroy) DestroyNow(go);
+            Scene old = SceneManager.GetActiveScene();
             CurrentSceneHandle++;
             CurrentSceneName = sceneName;
             if (!s_scenes.TryGetValue(sceneName, out Type[] roots))
@@ -262,8 +281,11 @@ namespace UnityEngine
                 roots = new Type[0];
             }
             SceneChanged?.Invoke(sceneName);
-            foreach (Type t in roots) new GameObject(t.Name).AddComponent(t);
+            foreach (Type t in roots) CreateRoot(t);
+            // Every scene file holds a main camera; a blank one stands in unless the scene's components made one.
+            if (Camera.main == null) { var cam = new GameObject("Main Camera", typeof(Transform), typeof(Camera)) { tag = "MainCamera" }; cam.transform.position = new Vector3(0, 0, -10); }
             SceneManager.RaiseLoaded(SceneManager.GetActiveScene());
+            if (old.name != "") SceneManager.RaiseActiveChanged(old, SceneManager.GetActiveScene());
             op.Complete();
         }
 
@@ -278,17 +300,23 @@ namespace UnityEngine
             {
                 try { a(); } catch (Exception e) { Debug.LogException(e); }
             }
-            if (s_pendingScene != null) LoadPendingScene();
-            MonoBehaviour[] live = s_objects.Where(g => !g.m_destroyed && g.activeInHierarchy)
-                .SelectMany(Behaviours).Where(b => b.m_enabled && b.m_awoken).ToArray();
+            if (s_pendingScene != null)
+            {
+                if (s_pendingOp.allowSceneActivation) LoadPendingScene();
+                else s_pendingOp.m_progress = 0.9f;
+            }
+            // Coroutines and Invoke go on while a behaviour is disabled (not while its object is inactive).
+            MonoBehaviour[] running = s_objects.Where(g => !g.m_destroyed && g.activeInHierarchy)
+                .SelectMany(Behaviours).Where(b => b.m_awoken).ToArray();
+            MonoBehaviour[] live = running.Where(b => b.m_enabled).ToArray();
             foreach (MonoBehaviour mb in live)
                 if (!mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) { mb.m_started = true; CallMessage(mb, "Start"); }
             foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "Update");
-            foreach (MonoBehaviour mb in live) if (!mb.m_destroyed && mb.isActiveAndEnabled) RunInvokes(mb);
-            foreach (MonoBehaviour mb in live) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step();
+            foreach (MonoBehaviour mb in running) if (!mb.m_destroyed && mb.gameObject.activeInHierarchy) RunInvokes(mb);
+            foreach (MonoBehaviour mb in running) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step();
             try { AfterUpdate?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
             foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "LateUpdate");
-            foreach (MonoBehaviour mb in live) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step(true);
+            foreach (MonoBehaviour mb in running) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step(true);
             foreach (var d in s_destroyQueue.ToArray())
                 if (d.Value <= Time.time) { s_destroyQueue.Remove(d); DestroyNow(d.Key); }
         }

@@ -25,8 +25,9 @@ public static class JSMgr
         }
     }
 
-    // One bound class: its type and its members' callbacks, in the order the script side indexes them.
-    public class CallbackInfo
+    // One bound class: its type and its members' callbacks, in the order the script side indexes them
+    // (a value: some bindings start from default(CallbackInfo)).
+    public struct CallbackInfo
     {
         public Type type;
         public CSCallbackField[] fields;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using javascript = UnityEngine_UI_Binding;
 
 public class UnityEngine_UI_ILayoutSelfController_G
 {

@@ -235,10 +235,12 @@ public static class JSApi
     public static void setStringS(int mode, string v) { setValue(mode, v); }
     public static void setStringS(SetType mode, string v) { setValue((int)mode, v); }
     public static void setInt32(int mode, int v) { setValue(mode, v); }
+    public static void setInt32(SetType mode, int v) { setValue((int)mode, v); }
     public static void setInt64(int mode, long v) { setValue(mode, v); }
     public static void setSingle(int mode, float v) { setValue(mode, v); }
     public static void setDouble(int mode, double v) { setValue(mode, v); }
     public static void setEnum(int mode, int v) { setValue(mode, v); }
+    public static void setEnum(SetType mode, int v) { setValue((int)mode, v); }
     public static void setByte(int mode, byte v) { setValue(mode, v); }
     public static void setChar(int mode, char v) { setValue(mode, v); }
     public static void setInt16(int mode, short v) { setValue(mode, v); }

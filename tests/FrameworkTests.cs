@@ -1,0 +1,113 @@
+using SlotFramework;
+using UnityEngine;
+using Xunit;
+
+public class FrameworkTests
+{
+    [Fact]
+    public void CurrencyFormatter_FormatsTheAmountsTheScreensShow()
+    {
+        // Coin boxes: comma form; a trillion and up is shortened unless asked for in full (bankroll).
+        Assert.Equal("6,000", CurrencyFormatter.formatNumber(1500 * 4));
+        Assert.Equal("0", CurrencyFormatter.formatNumber(0, false));
+        Assert.Equal("-1,234", CurrencyFormatter.formatNumber(-1234));
+        Assert.Equal("1.23T", CurrencyFormatter.formatNumber(1234567890123));
+        Assert.Equal("1,234,567,890,123", CurrencyFormatter.formatNumber(1234567890123, false));
+        Assert.Equal("12,345 PLAYERS", CurrencyFormatter.formatComma(12345) + " PLAYERS");
+
+        // Symbol multipliers: K/M/B with decimals cut, not rounded.
+        Assert.Equal("20K", CurrencyFormatter.MoneyEllipsis(20000, true));
+        Assert.Equal("1.5K", CurrencyFormatter.MoneyEllipsis(1500, true));
+        Assert.Equal("1.99M", CurrencyFormatter.MoneyEllipsis(1999999, true));
+        Assert.Equal("1M", CurrencyFormatter.MoneyEllipsis(1999999, false));
+        Assert.Equal("999", CurrencyFormatter.MoneyEllipsis(999, true));
+        Assert.Equal("-2.5K", CurrencyFormatter.MoneyEllipsis(-2500, true));
+
+        // Wheel texts keep at most 6 (or 9) digits.
+        Assert.Equal("123,456", CurrencyFormatter.MoneyEllipsisLongByString("123456", 6));
+        Assert.Equal("1,234K", CurrencyFormatter.MoneyEllipsisLongByString("1234567", 6));
+        Assert.Equal("123456789", CurrencyFormatter.MoneyEllipsisLongByString("123456789", 9, false));
+        Assert.Equal("12K", CurrencyFormatter.NumberEllipsis(12345));
+
+        // Prices and the bankroll read back.
+        Assert.Equal("$12.34", CurrencyFormatter.formatCurrency(1234, true, true));
+        Assert.Equal(1234567, CurrencyFormatter.convertToLong("1,234,567", false));
+        Assert.Equal(1500, CurrencyFormatter.convertToLong("1.5K", true));
+        Assert.Equal(0, CurrencyFormatter.convertToLong("GOOD LUCK", false));
+        Assert.Equal('M', CurrencyFormatter.GetNumberEllipsisCharacter("1234567"));
+    }
+
+    [Fact]
+    public void SoundManager_TracksBgmAcrossPlayFadeOutAndMute()
+    {
+        Engine.Reset();
+        var go = new GameObject("SlotSoundRes");
+        var res = go.AddComponent<SceneSoundRes>();
+        res._bgm = new[] { new CustomAudioClip { key = "bgm_normal", audio = new AudioClip() } };
+        res._sfx = new[] { new CustomAudioClip { key = "reel_spin", audio = new AudioClip() } };
+        // The scene's sound resource registered itself on Awake (with empty lists): fill them and re-register.
+        res.SendMessage("Awake");
+
+        Assert.True(SoundManager.ExistSound("bgm_normal"));
+        Assert.False(SoundManager.ExistSound("bgm_jackpot"));
+
+        SoundManager.PlayBGM("bgm_normal", true);
+        SoundManager.PlayFX("reel_spin", true, true);
+        SoundManager.PlayFX("reel_spin", true, true);
+        Assert.Equal("bgm_normal", SoundManager.currentBGM);
+        Assert.True(SoundManager.IsPlayingSound("reel_spin"));
+        Assert.Equal(1f, SoundManager.currentBGMVolume);
+
+        SoundManager.SetBGMVolume(0.5f);
+        Assert.Equal(0.5f, SoundManager.currentBGMVolume);
+
+        SoundManager.instance.MuteBGM(true);
+        Assert.True(SoundManager.isMuteBGM());
+        Assert.Equal(0f, SoundManager.currentBGMVolume);
+        Assert.Equal("bgm_normal", SoundManager.currentBGM);
+        SoundManager.instance.MuteBGM(false);
+
+        // A one-second fade-out halves the volume midway and then stops the BGM.
+        SoundManager.FadeOutBGM(1f);
+        for (int i = 0; i < 15; i++) Engine.RunFrame();
+        Assert.InRange(SoundManager.currentBGMVolume, 0.2f, 0.3f);
+        for (int i = 0; i < 20; i++) Engine.RunFrame();
+        Assert.Null(SoundManager.currentBGM);
+        Assert.True(SoundManager.IsPlayingSound("reel_spin"));
+
+        // With BGM switched off nothing starts.
+        SoundManager.enableBGM(false);
+        SoundManager.PlayBGM("bgm_normal", true);
+        Assert.Null(SoundManager.currentBGM);
+        SoundManager.enableBGM(true);
+        SoundManager.StopFX("reel_spin");
+        Assert.False(SoundManager.IsPlayingSound("reel_spin"));
+    }
+
+    [Fact]
+    public void SlotTween_SymbolDropsToItsRowAndCompletes()
+    {
+        Engine.Reset();
+        var symbol = new GameObject("symbol");
+        symbol.transform.localPosition = new Vector3(0f, 300f, 0f);
+        bool stopped = false;
+
+        // As CascadingReel does: drop to row Y -100 after 0.1 s, back-eased, last tween signals the stop.
+        var tween = SlotTween.SlotTweenPosY.Add(symbol, 0.5f, -100f, 0.1f);
+        SlotTween.Back.EaseOutBackWith<SlotTween.SlotTweenPosY>(tween, 1.3f);
+        tween.SetOnCompete(() => stopped = true);
+
+        Engine.RunFrame();
+        Assert.Equal(300f, symbol.transform.localPosition.y);
+        float lowest = float.MaxValue;
+        for (int i = 0; i < 30 && !stopped; i++)
+        {
+            Engine.RunFrame();
+            lowest = Mathf.Min(lowest, symbol.transform.localPosition.y);
+        }
+        Assert.True(stopped);
+        Assert.True(tween.IsComplete);
+        Assert.Equal(-100f, symbol.transform.localPosition.y);
+        Assert.True(lowest < -100f);   // the back ease overshoots the row before settling
+    }
+}

@@ -84,7 +84,7 @@ namespace SlotFramework
             OneSignalDelegate.init();
 
             // Admin
-            AdminManager.enableAdmin (BuildInfo.gs_eCurrentGameZone == BuildPlatformInfo.GameZone.Live || BuildInfo.gs_eCurrentGameZone == BuildPlatformInfo.GameZone.QA);
+            AdminManager.enableAdmin (BuildInfo.gs_eCurrentGameZone == BuildPlatformInfo.GameZone.Dev || BuildInfo.gs_eCurrentGameZone == BuildPlatformInfo.GameZone.QA);
 
             AdsDelegate.Init();
         }

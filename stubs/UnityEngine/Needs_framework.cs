@@ -10,6 +10,9 @@ namespace UnityEngine
         public float length { get; set; }
     }
 
+    /// An image (FBUserInfo keeps a friend's picture): blank here.
+    public partial class Texture2D { }
+
     [AttributeUsage(AttributeTargets.Field)]
     public partial class SerializeField : Attribute { }
 

@@ -19,9 +19,9 @@ public class CommandList : MonoBehaviour
 	}
 
 	[SerializeField]
-	private UIExtention.UIList _list;
+	private UIExtention.UIListEx _list;
 	[SerializeField]
-	private UIExtention.UIListItemBase _listItem;
+	private UIExtention.UIListExItemBase _listItem;
 
 	private int _selectedIndex;
 	private CommandListItem _selectedItem;
@@ -35,11 +35,11 @@ public class CommandList : MonoBehaviour
 	/// </summary>
 	void Start()
 	{
-		_list.onItemLoaded = HandleOnItemLoadedHandler;
-		_list.onItemSelected = HandleOnItemSelectedHandler;
-		_list.onItemCreated = HandleOnItemCreatedHandler;
+		_list.SetActionItemLoaded(HandleOnItemLoadedHandler);
+		_list.SetActionItemSelected(HandleOnItemSelectedHandler);
+		_list.SetActionItemCreated(HandleOnItemCreatedHandler);
 
-		_list.Create(m_lstCommands.Count, _listItem);
+		_list.Create(m_lstCommands.Count, _listItem.gameObject);
 
 		_list.gameObject.SetActive(true);
 
@@ -53,7 +53,7 @@ public class CommandList : MonoBehaviour
 	/// <summary>
 	/// Only one item is marked selected; the previous one is cleared first.
 	/// </summary>
-	private void HandleOnItemSelectedHandler(UIExtention.UIListItemBase item)
+	private void HandleOnItemSelectedHandler(UIExtention.UIListExItemBase item)
 	{
 		if( _selectedItem != null ) _selectedItem.Select(false);
 		_selectedItem = (CommandListItem)item;
@@ -61,7 +61,7 @@ public class CommandList : MonoBehaviour
 		_selectedIndex = _selectedItem.Index;
 	}
 
-	private void HandleOnItemLoadedHandler(UIExtention.UIListItemBase item)
+	private void HandleOnItemLoadedHandler(UIExtention.UIListExItemBase item)
 	{
 		// Rows are recycled, so a reused row is re-marked by comparing indexes, not by object.
 		if( item == _selectedItem ) _selectedItem.Select(_selectedIndex == _selectedItem.Index);
@@ -72,7 +72,7 @@ public class CommandList : MonoBehaviour
 		newItem.SetItem(m_lstCommands[item.Index]);
 	}
 
-	private void HandleOnItemCreatedHandler(UIExtention.UIListItemBase item)
+	private void HandleOnItemCreatedHandler(UIExtention.UIListExItemBase item)
 	{
 		CommandListItem commandItem = (CommandListItem)item;
 		var btn = commandItem.GetComponent<Button> ();

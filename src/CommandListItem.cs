@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UIExtention;
 
-public class CommandListItem : UIListItemBase
+public class CommandListItem : UIListExItemBase
 {
 	[SerializeField]
 	private Image _image;

@@ -13,6 +13,12 @@ namespace UnityEngine
     /// An image (FBUserInfo keeps a friend's picture): blank here.
     public partial class Texture2D { }
 
+    /// The alpha of an object and its children (the UI fades set it).
+    public partial class CanvasGroup : Behaviour
+    {
+        public float alpha { get; set; } = 1f;
+    }
+
     [AttributeUsage(AttributeTargets.Field)]
     public partial class SerializeField : Attribute { }
 

@@ -16,11 +16,11 @@ namespace galdetra.Slot
             SlotUI_GoldScatter ui = dataBox.getData<SlotUI_GoldScatter>();
             SlotModel_GoldScatter model = dataBox.getData<SlotModel_GoldScatter>();
 
-            if (model.currentSpinMode == SlotFramework.SpinMode.Freespin)
+            if (model.currentSpinMode == galdetra.Slot.SpinMode.Freespin)
             {
                 ui.hitDisplayBoard.SetOutline(0);
             }
-            else if (model.currentSpinMode == SlotFramework.SpinMode.Normal)
+            else if (model.currentSpinMode == galdetra.Slot.SpinMode.Normal)
             {
                 ui.hitDisplayBoard.SetOutline(-1);
             }

@@ -1,4 +1,4 @@
-using SlotFramework.Expectation;
+using static SlotFramework.Expectation;
 using galdetra.LanleRex;
 
 namespace galdetra.Slot

@@ -1,6 +1,6 @@
 using galdetra.LanleRex;
 using SlotFramework;
-using SlotFramework.Expectation;
+using static SlotFramework.Expectation;
 
 namespace galdetra.Slot
 {

@@ -450,7 +450,7 @@ namespace galdetra.Slot
             {
                 duration = 15;
             }
-            if( SlotFramework.SpinMode.Freespin == currentSpinMode)
+            if( galdetra.Slot.SpinMode.Freespin == currentSpinMode)
             {
                 if(duration > 2.5f)
                 {

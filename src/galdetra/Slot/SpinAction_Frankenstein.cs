@@ -3,7 +3,7 @@ using UnityEngine;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
 using galdetra.LanleRex;
-using SlotFramework.Expectation;
+using static SlotFramework.Expectation;
 
 namespace galdetra.Slot
 {

@@ -1,5 +1,5 @@
 using SlotFramework;
-using SlotMachine = SlotFramework.SlotMachine;
+using SlotMachine = galdetra.Slot.SlotMachine;
 
 namespace galdetra.Slot
 {

@@ -7,7 +7,7 @@ namespace galdetra.Slot
     /// Bonus symbol that shows a jackpot tier or a bet-scaled prize, and clips itself to one row of
     /// the reel while in bonus mode.
     /// </summary>
-    public class Symbol_B1_VegasCatch : SlotFramework.Symbol
+    public class Symbol_B1_VegasCatch : galdetra.Slot.Symbol
     {
         public GameObject m_BounsSticky;
         public GameObject m_Bounsnbg;

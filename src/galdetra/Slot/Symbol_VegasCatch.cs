@@ -6,7 +6,7 @@ namespace galdetra.Slot
     /// <summary>
     /// Regular symbol that is dimmed for the whole bonus mode, not only when it is told to dim.
     /// </summary>
-    public class Symbol_VegasCatch : SlotFramework.Symbol
+    public class Symbol_VegasCatch : galdetra.Slot.Symbol
     {
         public GameObject m_dimimg;
         public Symbol_VegasCatch() : base() {}

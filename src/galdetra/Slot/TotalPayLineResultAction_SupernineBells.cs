@@ -5,7 +5,7 @@ using Zenject;
 using SlotFramework;
 
 using CommonUtil;
-using SlotMachine = SlotFramework.SlotMachine;
+using SlotMachine = galdetra.Slot.SlotMachine;
 
 namespace galdetra.Slot
 {

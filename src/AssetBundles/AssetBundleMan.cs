@@ -72,7 +72,8 @@ namespace AssetBundles
 			if (AssetBundleManifestObject == null) return new Hash128();
 			string all = "";
 			foreach (string b in AssetBundleManifestObject.GetAllAssetBundles()) all += b + ":" + AssetBundleManifestObject.GetAssetBundleHash(b) + ";";
-			return Hash128.Compute(all);
+			byte[] md5 = System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(all));
+			return new Hash128(BitConverter.ToUInt32(md5, 0), BitConverter.ToUInt32(md5, 4), BitConverter.ToUInt32(md5, 8), BitConverter.ToUInt32(md5, 12));
 		}
 
 		/// True if the bundle is not downloaded in its manifest version (bLog: say why).

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
 
 namespace AssetBundles
@@ -13,7 +12,7 @@ namespace AssetBundles
 	{
 		readonly AssetBundleMan m_assetBundleMan;
 		readonly string m_AssetBundleName;
-		UnityWebRequest m_request;
+		WWW m_request;
 		bool m_bDone;
 
 		public string error { get; private set; }
@@ -30,8 +29,7 @@ namespace AssetBundles
 			// Already loaded: nothing to fetch.
 			if (m_assetBundleMan.isLoaded(m_AssetBundleName)) { m_bDone = true; return; }
 			string url = m_assetBundleMan.BaseDownloadingURL + m_AssetBundleName;
-			m_request = UnityWebRequestAssetBundle.GetAssetBundle(url, m_assetBundleMan.getHash(m_AssetBundleName), 0);
-			m_request.SendWebRequest();
+			m_request = WWW.LoadFromCacheOrDownload(url, m_assetBundleMan.getHash(m_AssetBundleName));
 		}
 
 		public override bool Update()
@@ -43,7 +41,7 @@ namespace AssetBundles
 				error = string.Format("Failed downloading bundle {0} from {1}: {2}", m_AssetBundleName, m_request.url, m_request.error);
 			else
 			{
-				AssetBundle bundle = DownloadHandlerAssetBundle.GetContent(m_request);
+				AssetBundle bundle = m_request.assetBundle;
 				if (bundle == null) error = string.Format("{0} is not a valid asset bundle.", m_AssetBundleName);
 				else m_assetBundleMan.onDownloaded(m_AssetBundleName, bundle);
 			}
@@ -56,7 +54,7 @@ namespace AssetBundles
 
 		public override bool IsDone() { return m_bDone; }
 
-		public override float progress { get { return m_bDone ? 1f : m_request != null ? m_request.downloadProgress : 0f; } }
+		public override float progress { get { return m_bDone ? 1f : m_request != null ? m_request.progress : 0f; } }
 	}
 
 	/// <summary>

@@ -110,4 +110,40 @@ public class FrameworkTests
         Assert.Equal(-100f, symbol.transform.localPosition.y);
         Assert.True(lowest < -100f);   // the back ease overshoots the row before settling
     }
+
+    [Fact]
+    public void DelayRun_CallsAfterItsDelayUnlessKilled()
+    {
+        Engine.Reset();
+        int fired = 0, killedFired = 0;
+        DelayRun.run(0.5f, () => fired++);
+        var killed = DelayRun.run(0.5f, () => killedFired++);
+
+        for (int i = 0; i < 10; i++) Engine.RunFrame();   // 0.33 s
+        Assert.Equal(0, fired);
+        killed.Kill();
+        for (int i = 0; i < 10; i++) Engine.RunFrame();   // 0.67 s
+        Assert.Equal(1, fired);
+        Assert.Equal(0, killedFired);
+    }
+
+    [Fact]
+    public void ResetScene_LoadsTheNextSceneAndRemembersTheOneLeft()
+    {
+        Engine.Reset();
+        Engine.RegisterScene("home");
+        Engine.RegisterScene("SlotLoadingScene");
+        Engine.LoadFirstScene("home");
+        var kept = new GameObject("kept");
+        Object.DontDestroyOnLoad(kept);
+        var dropped = new GameObject("dropped");
+
+        ResetScene.LoadLevel("SlotLoadingScene", string.Empty);
+        Engine.RunFrame();
+
+        Assert.Equal("SlotLoadingScene", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Equal("home", ResetScene.PrevScene);
+        Assert.True(dropped == null);
+        Assert.False(kept == null);
+    }
 }

@@ -77,13 +77,13 @@ namespace SlotFramework
 			return NumberEllipsisByString(number.ToString(s_inv), 4);
 		}
 
-		public static string NumberEllipsisByString(string number, int maxDigits)
+		public static string NumberEllipsisByString(string number, int maxDigits = 4)
 		{
 			return MoneyEllipsisLongByString(number, maxDigits, true);
 		}
 
 		/// As NumberEllipsisByString, without grouping: ("1234567", 4) gives "1234K".
-		public static string NumberEllipsisLongByString(string number, int maxDigits)
+		public static string NumberEllipsisLongByString(string number, int maxDigits = 4)
 		{
 			return MoneyEllipsisLongByString(number, maxDigits, false);
 		}

@@ -121,8 +121,15 @@ namespace SlotFramework
 			m_resourceClips[path] = c;
 		}
 
+		/// The clip of the key (see findSound).
+		public AudioClip findAudioClip(string name)
+		{
+			CustomAudioClip c = findSound(name);
+			return c != null ? c.audio : null;
+		}
+
 		/// The latest registered resource that holds the key wins (a scene's over the common one).
-		public CustomAudioClip findAudioClip(string name)
+		CustomAudioClip findSound(string name)
 		{
 			if (string.IsNullOrEmpty(name)) return null;
 			for (int i = m_soundRes.Count - 1; i >= 0; --i)
@@ -135,7 +142,7 @@ namespace SlotFramework
 			return m_resourceClips.TryGetValue(name, out r) ? r : null;
 		}
 
-		public static bool ExistSound(string name) { return instance.findAudioClip(name) != null; }
+		public static bool ExistSound(string name) { return instance.findSound(name) != null; }
 
 		/// Playing now (BGM or FX).
 		public static bool IsPlayingSound(string name)
@@ -149,7 +156,7 @@ namespace SlotFramework
 		#region BGM
 		public static void PlayBGM(string name, bool bLoop = true)
 		{
-			CustomAudioClip clip = instance.findAudioClip(name);
+			CustomAudioClip clip = instance.findSound(name);
 			if (clip != null) instance.PlayBGM(clip, bLoop);
 		}
 
@@ -217,7 +224,7 @@ namespace SlotFramework
 		/// bUnique: if the key is already playing it is restarted instead of played twice.
 		public static void PlayFX(string name, bool bLoop = false, bool bUnique = false)
 		{
-			CustomAudioClip clip = instance.findAudioClip(name);
+			CustomAudioClip clip = instance.findSound(name);
 			if (clip != null) instance.PlayFX(clip, bLoop, bUnique);
 		}
 
@@ -233,7 +240,7 @@ namespace SlotFramework
 
 		public static void PlayFXFadeIn(string name, float duration, bool bLoop = false, bool bUnique = false)
 		{
-			CustomAudioClip clip = instance.findAudioClip(name);
+			CustomAudioClip clip = instance.findSound(name);
 			if (clip == null || instance.PlayFX(clip, bLoop, bUnique) == null) return;
 			instance.m_fx[instance.m_fx.Count - 1].startFade(0f, 1f, duration, false);
 		}

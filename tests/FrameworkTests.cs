@@ -75,11 +75,13 @@ public class FrameworkTests
         Assert.Null(SoundManager.currentBGM);
         Assert.True(SoundManager.IsPlayingSound("reel_spin"));
 
-        // With BGM switched off nothing starts.
+        // With BGM switched off (focus lost) the next BGM is silent, and heard once switched on.
         SoundManager.enableBGM(false);
         SoundManager.PlayBGM("bgm_normal", true);
-        Assert.Null(SoundManager.currentBGM);
+        Assert.Equal("bgm_normal", SoundManager.currentBGM);
+        Assert.Equal(0f, SoundManager.currentBGMVolume);
         SoundManager.enableBGM(true);
+        Assert.Equal(0.5f, SoundManager.currentBGMVolume);
         SoundManager.StopFX("reel_spin");
         Assert.False(SoundManager.IsPlayingSound("reel_spin"));
     }

@@ -162,7 +162,7 @@ namespace SlotFramework
 
 		public void PlayBGM(CustomAudioClip clip, bool bLoop)
 		{
-			if (!m_bEnableBGM || clip == null) return;
+			if (clip == null) return;
 			if (m_bgm != null && m_bgm.clip == clip && m_bgm.stopAfterFade == false) { m_bgm.startFade(1f, 1f, 0f, false); return; }
 			m_bgm = new Channel { clip = clip, loop = bLoop };
 		}
@@ -196,11 +196,9 @@ namespace SlotFramework
 		public static void SetBGMVolume(float volume) { instance._SetBGMVolume(volume); }
 		public void _SetBGMVolume(float volume) { m_fBGMVolume = Mathf.Clamp01(volume); }
 
-		public static void enableBGM(bool enable)
-		{
-			instance.m_bEnableBGM = enable;
-			if (!enable) instance._StopBGM();
-		}
+		/// Off (the setting, or the window out of focus): the BGM goes silent but stays current,
+		/// and is heard again when switched back on.
+		public static void enableBGM(bool enable) { instance.m_bEnableBGM = enable; }
 
 		public void MuteBGM(bool mute) { m_bMuteBGM = mute; }
 		public static bool isMuteBGM() { return instance._isMuteBGM(); }
@@ -208,7 +206,7 @@ namespace SlotFramework
 
 		public static string currentBGM { get { return s_instance != null && s_instance.m_bgm != null ? s_instance.m_bgm.key : null; } }
 
-		/// What the BGM is heard at now: its clip volume, fade and the BGM volume; 0 when muted.
+		/// What the BGM is heard at now: its clip volume, fade and the BGM volume; 0 when muted or off.
 		public static float currentBGMVolume
 		{
 			get

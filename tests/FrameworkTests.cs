@@ -148,4 +148,46 @@ public class FrameworkTests
         Assert.True(dropped == null);
         Assert.False(kept == null);
     }
+
+    [Fact]
+    public void SlotTweenSpin_ReelSpinsToItsStopRow()
+    {
+        Engine.Reset();
+        // A reel of 3 visible rows (100 high) on a strip of 30 symbols, with no symbol prefabs.
+        var reelGo = new GameObject("reel");
+        reelGo.SetActive(false);
+        var symbols = reelGo.AddComponent<SymbolResourceManager>();
+        symbols.symbols = new System.Collections.Generic.List<SymbolPrefab>();
+        symbols.freespinOverrideSymbols = new System.Collections.Generic.List<SymbolPrefab>();
+        symbols.jackpotspinOverrideSymbols = new System.Collections.Generic.List<SymbolPrefab>();
+        reelGo.SetActive(true);
+        var strip = new VirtualReelStrip();
+        strip.setReelIndex(0);
+        strip.setSymbolResource(symbols);
+        strip.setActualSymbolCount(3, 1, 1);
+        strip.setItemSize(100f, 100f);
+        strip.setTransfromForReel(reelGo.transform);
+        var data = new ReelData();
+        for (int i = 0; i < 30; i++) data.Add(new SymbolData(i % 7));
+        strip.initReelData(data);
+
+        // As StoppableReel's stop step: 12 rows further, back-eased, completion carrying bForceStop.
+        float dest = strip.getDestinationPosY(12);
+        object stopArg = null;
+        var spin = SlotTween.SlotTweenSpin.Add(reelGo, 0.5f, strip.reelPos, dest);
+        SlotTween.Back.EaseOutBackWith<SlotTween.SlotTweenSpin>(spin.setVitualReelStrip(strip), 1.3f)
+            .SetOnCompete(arg => stopArg = arg, true);
+
+        float farthest = 0f;
+        for (int i = 0; i < 30 && stopArg == null; i++)
+        {
+            Engine.RunFrame();
+            farthest = Mathf.Max(farthest, strip.reelPos);
+        }
+        Assert.Equal(true, stopArg);
+        Assert.Equal(dest, strip.reelPos);
+        Assert.Equal(1200f, dest);
+        Assert.True(farthest > dest);   // overshoots the row, then eases back onto it
+        Assert.Equal(-12, strip.getCurrentStopPositionIndex());   // the strip counts rows scrolled down as negative
+    }
 }

@@ -190,4 +190,52 @@ public class FrameworkTests
         Assert.True(farthest > dest);   // overshoots the row, then eases back onto it
         Assert.Equal(-12, strip.getCurrentStopPositionIndex());   // the strip counts rows scrolled down as negative
     }
+
+    [Fact]
+    public void AssetBundleMan_ReadsTheManifestAndLoadsABundleWithItsDependency()
+    {
+        Engine.Reset();
+        // The bundle folder as the server lays it out: the manifest bundle named after the platform.
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "abtest_" + System.Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(dir);
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, AssetBundles.Utility.GetPlatformName()),
+            "{\"bundles\":[{\"name\":\"slot_1\",\"hash\":\"00000000000000000000000000000011\",\"dependencies\":[\"common\"]}," +
+            "{\"name\":\"common\",\"hash\":\"00000000000000000000000000000022\",\"dependencies\":[]}," +
+            "{\"name\":\"slot_2\",\"hash\":\"00000000000000000000000000000033\",\"dependencies\":[]}]}");
+        System.IO.File.WriteAllBytes(System.IO.Path.Combine(dir, "slot_1"), new byte[0]);
+        System.IO.File.WriteAllBytes(System.IO.Path.Combine(dir, "common"), new byte[0]);
+
+        var man = new AssetBundles.AssetBundleMan();
+        man.SetSourceAssetBundleURL(new System.Uri(dir).AbsoluteUri);
+        var init = man.Initialize();
+        runUntil(man, init);
+        Assert.Null(init.error);
+        Assert.True(man.existAssetBundle("slot_1"));
+        Assert.False(man.existAssetBundle("slot_9"));
+        Assert.True(man.shouldAssetBundleDownloadAgain("slot_1", false));
+
+        var load = man.LoadAssetAsyncAsGameObject("slot_1", "SlotPrefab");
+        runUntil(man, load);
+        Assert.Null(load.error);
+        Assert.NotNull(load.GetAsset<GameObject>());
+        Assert.False(man.shouldAssetBundleDownloadAgain("slot_1", false));
+        Assert.False(man.shouldAssetBundleDownloadAgain("common", false));
+
+        // A bundle the manifest lists but the server lacks: the pack reports the download error.
+        var missing = man.DownloadAssetBundle("slot_2");
+        runUntil(man, missing);
+        Assert.False(string.IsNullOrEmpty(missing.error));
+        System.IO.Directory.Delete(dir, true);
+    }
+
+    static void runUntil(AssetBundles.AssetBundleMan man, AssetBundles.AssetBundleLoadOperation op)
+    {
+        for (int i = 0; i < 300 && !op.IsDone(); i++)
+        {
+            Engine.RunFrame();
+            man.Update();   // AssetBundleManList's object does this each frame in the game
+            System.Threading.Thread.Sleep(2);
+        }
+        Assert.True(op.IsDone());
+    }
 }

@@ -102,7 +102,7 @@ namespace SlotFramework
 
 		public void _unregisterSoundRes(CustomSoundRes soundRes) { m_soundRes.Remove(soundRes); }
 
-		/// Clips kept for the whole game under their resource names (blank clips here).
+		/// Clips loaded from Resources and kept for the whole game under their file names.
 		public static void CreateFromResourcePath(string path) { instance.addResourceClip(path); }
 
 		public static void CreateListFromResourcePath(string[] bgms, string[] sfxs)
@@ -113,12 +113,11 @@ namespace SlotFramework
 
 		void addResourceClip(string path)
 		{
-			if (string.IsNullOrEmpty(path) || m_resourceClips.ContainsKey(path)) return;
+			if (string.IsNullOrEmpty(path) || m_resourceClips.ContainsKey(System.IO.Path.GetFileName(path))) return;
 			CustomAudioClip c = new CustomAudioClip();
-			c.key = path;
-			c.audio = new AudioClip();
-			c.audio.name = path;
-			m_resourceClips[path] = c;
+			c.key = System.IO.Path.GetFileName(path);
+			c.audio = Resources.Load<AudioClip>(path);
+			if (c.audio != null) m_resourceClips[c.key] = c;
 		}
 
 		/// The clip of the key (see findSound).

@@ -4,7 +4,7 @@ using DG.Tweening;
 using SlotFramework;
 
 using CommonUtil;
-using SlotMachine = SlotFramework.SlotMachine;
+using SlotMachine = galdetra.Slot.SlotMachine;
 
 namespace galdetra.Slot
 {

@@ -49,6 +49,7 @@ namespace UnityEngine
             Random.InitState(0);
             Input.ResetInputAxes();
             Application.OpenedUrls.Clear();
+            Application.HasQuit = false;
             foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
             s_objects.Clear(); s_destroyQueue.Clear(); s_pendingScene = null; s_pendingOp = null;
             while (s_mainThread.TryDequeue(out _)) { }
@@ -259,6 +260,21 @@ namespace UnityEngine
 
         internal static bool SceneLoadPending { get { return s_pendingScene != null; } }
 
+        /// Sends a message to every enabled behaviour on an active object (OnApplicationQuit and the like).
+        internal static void SendToAll(string message, object arg = null)
+        {
+            foreach (MonoBehaviour mb in s_objects.Where(g => !g.m_destroyed && g.activeInHierarchy).SelectMany(Behaviours).Where(b => b.m_enabled && b.m_awoken).ToArray())
+                if (!mb.m_destroyed) CallMessage(mb, message, arg);
+        }
+
+        /// OnTransformParentChanged to the object and everything under it, as Unity sends it.
+        internal static void ParentChanged(GameObject go)
+        {
+            if (s_suspendMessages || go.InAsset || !go.activeInHierarchy) return;
+            foreach (MonoBehaviour mb in Behaviours(go)) if (mb.m_awoken && mb.m_enabled) CallMessage(mb, "OnTransformParentChanged");
+            foreach (Transform ch in go.transform.m_children.ToArray()) ParentChanged(ch.gameObject);
+        }
+
         internal static AsyncOperation RequestScene(string sceneName)
         {
             s_pendingScene = sceneName;
@@ -316,6 +332,7 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in running) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step();
             try { AfterUpdate?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
             foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "LateUpdate");
+            foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "OnGUI");
             foreach (MonoBehaviour mb in running) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step(true);
             foreach (var d in s_destroyQueue.ToArray())
                 if (d.Value <= Time.time) { s_destroyQueue.Remove(d); DestroyNow(d.Key); }

@@ -65,9 +65,16 @@ namespace UnityEngine
         /// The URLs the game opens are logged, never opened.
         public static readonly List<string> OpenedUrls = new List<string>();
         public static void OpenURL(string url) { OpenedUrls.Add(url); Debug.Log("[engine] OpenURL " + url); }
-        public static bool HasQuit { get; private set; }
+        /// Set by Quit: the host ends its frame loop on it.
+        public static bool HasQuit { get; internal set; }
         public static void Quit() { Quit(0); }
-        public static void Quit(int exitCode) { HasQuit = true; Debug.Log("[engine] Application.Quit(" + exitCode + ")"); quitting?.Invoke(); }
+        public static void Quit(int exitCode)
+        {
+            if (HasQuit) return;
+            HasQuit = true; Debug.Log("[engine] Application.Quit(" + exitCode + ")");
+            Engine.SendToAll("OnApplicationQuit");
+            quitting?.Invoke();
+        }
         public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
         public static bool RequestAdvertisingIdentifierAsync(Action<string, bool, string> delegateMethod) { return false; }
         public static void ExternalCall(string functionName, params object[] args) { }

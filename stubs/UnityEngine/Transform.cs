@@ -38,6 +38,7 @@ namespace UnityEngine
                 localScale = new Vector3(Div(ws.x, ps.x), Div(ws.y, ps.y), Div(ws.z, ps.z));
             }
             Engine.ActiveChanged(gameObject, was);
+            Engine.ParentChanged(gameObject);
         }
         static float Div(float a, float b) { return b == 0 ? a : a / b; }
 

@@ -142,8 +142,9 @@ namespace UnityEngine
     public enum AnimationBlendMode { Blend = 0, Additive = 1 }
     public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1 }
 
-    public partial class TrackedReference { }
+    [Serializable] public partial class TrackedReference { }
 
+    [Serializable]
     public sealed partial class AnimationState : TrackedReference
     {
         internal Animation m_owner; internal float m_start = -1f; internal float m_pausedTime;
@@ -177,7 +178,7 @@ namespace UnityEngine
     /// Legacy animation: states by clip name, playing for their clip's length on the clock.
     public sealed partial class Animation : Behaviour, IEnumerable
     {
-        readonly List<AnimationState> m_states = new List<AnimationState>();
+        List<AnimationState> m_states = new List<AnimationState>();
         AnimationClip m_clip;
         public AnimationClip clip { get { return m_clip; } set { m_clip = value; if (value != null) State(value.name, value); } }
         public bool playAutomatically { get; set; } = true;
@@ -270,7 +271,7 @@ namespace UnityEngine
             public static implicit operator MinMaxGradient(Color color) { return new MinMaxGradient(color); }
         }
 
-        internal sealed class MainData
+        [Serializable] internal sealed class MainData
         {
             public float duration = 5f, startDelayMultiplier, simulationSpeed = 1f, startLifetimeMultiplier = 5f, startSpeedMultiplier = 5f, startSizeMultiplier = 1f, gravityModifierMultiplier;
             public bool loop = true, playOnAwake = true, prewarm;
@@ -281,8 +282,8 @@ namespace UnityEngine
             public ParticleSystemScalingMode scalingMode = ParticleSystemScalingMode.Local;
             public ParticleSystemStopBehavior stopAction;
         }
-        internal sealed class EmissionData { public bool enabled = true; public MinMaxCurve rateOverTime = 10f, rateOverDistance; public float rateOverTimeMultiplier = 10f; public int burstCount; }
-        internal sealed class ShapeData
+        [Serializable] internal sealed class EmissionData { public bool enabled = true; public MinMaxCurve rateOverTime = 10f, rateOverDistance; public float rateOverTimeMultiplier = 10f; public int burstCount; }
+        [Serializable] internal sealed class ShapeData
         {
             public bool enabled = true, alignToDirection, useMeshColors = true, useMeshMaterialIndex;
             public ParticleSystemShapeType shapeType = ParticleSystemShapeType.Cone;
@@ -295,9 +296,9 @@ namespace UnityEngine
             public Mesh mesh; public MeshRenderer meshRenderer; public SkinnedMeshRenderer skinnedMeshRenderer;
             public int meshMaterialIndex;
         }
-        internal readonly MainData m_main = new MainData();
-        internal readonly EmissionData m_emission = new EmissionData();
-        internal readonly ShapeData m_shape = new ShapeData();
+        internal MainData m_main = new MainData();
+        internal EmissionData m_emission = new EmissionData();
+        internal ShapeData m_shape = new ShapeData();
 
         public partial struct MainModule
         {

@@ -175,6 +175,7 @@ namespace UnityEngine
         internal static Object Clone(Object original, Transform parent, bool worldPositionStays = false)
         {
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
+            if (original is Material mat) return new Material(mat) { name = mat.name + "(Clone)" };
             if (srcGo == null)
             {
                 Object copy = (Object)Activator.CreateInstance(original.GetType(), true);

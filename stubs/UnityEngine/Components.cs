@@ -85,10 +85,16 @@ namespace UnityEngine
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public RenderTexture targetTexture { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
-        public Rect pixelRect { get { Rect r = rect; return new Rect(r.x * Screen.width, r.y * Screen.height, r.width * Screen.width, r.height * Screen.height); } }
+        public Rect pixelRect
+        {
+            get { Rect r = rect; return new Rect(r.x * Screen.width, r.y * Screen.height, r.width * Screen.width, r.height * Screen.height); }
+            set { rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
+        }
+        float m_aspect = -1f;
         public int pixelWidth { get { return (int)pixelRect.width; } }
         public int pixelHeight { get { return (int)pixelRect.height; } }
-        public float aspect { get { return pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } set { } }
+        /// The screen's aspect unless set (ResetAspect goes back to it).
+        public float aspect { get { return m_aspect > 0 ? m_aspect : pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } set { m_aspect = value; } }
         public bool allowHDR { get; set; }
         public bool allowMSAA { get; set; }
 
@@ -111,7 +117,7 @@ namespace UnityEngine
         public Vector3 ViewportToScreenPoint(Vector3 v) { Rect r = pixelRect; return new Vector3(r.x + v.x * r.width, r.y + v.y * r.height, v.z); }
         public Ray ScreenPointToRay(Vector3 s) { Vector3 o = ScreenToWorldPoint(new Vector3(s.x, s.y, nearClipPlane)); return new Ray(o, orthographic ? transform.forward : (o - transform.position)); }
         public void Render() { }
-        public void ResetAspect() { }
+        public void ResetAspect() { m_aspect = -1f; }
     }
 
     public partial struct Ray
@@ -131,6 +137,7 @@ namespace UnityEngine
         public float intensity { get; set; } = 1f;
         public float range { get; set; } = 10f;
         public float spotAngle { get; set; } = 30f;
+        public float shadowStrength { get; set; } = 1f;
     }
 
     public partial class AudioListener : Behaviour

@@ -90,9 +90,9 @@ namespace UnityEngine
             get { Rect r = rect; return new Rect(r.x * Screen.width, r.y * Screen.height, r.width * Screen.width, r.height * Screen.height); }
             set { rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
         }
-        float m_aspect = -1f;
         public int pixelWidth { get { return (int)pixelRect.width; } }
         public int pixelHeight { get { return (int)pixelRect.height; } }
+        float m_aspect = -1f;
         /// The screen's aspect unless set (ResetAspect goes back to it).
         public float aspect { get { return m_aspect > 0 ? m_aspect : pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } set { m_aspect = value; } }
         public bool allowHDR { get; set; }
@@ -135,9 +135,9 @@ namespace UnityEngine
         public LightType type { get; set; } = LightType.Point;
         public Color color { get; set; } = Color.white;
         public float intensity { get; set; } = 1f;
+        public float shadowStrength { get; set; } = 1f;
         public float range { get; set; } = 10f;
         public float spotAngle { get; set; } = 30f;
-        public float shadowStrength { get; set; } = 1f;
     }
 
     public partial class AudioListener : Behaviour

@@ -166,7 +166,7 @@ namespace UnityEngine
         }
     }
 
-    public sealed partial class CanvasGroup : Behaviour
+    public sealed partial class CanvasGroup : Behaviour, ICanvasRaycastFilter
     {
         public float alpha { get; set; } = 1f;
         public bool interactable { get; set; } = true;

@@ -183,7 +183,7 @@ namespace UnityEngine.UI
     }
 
     [RequireComponent(typeof(CanvasRenderer))]
-    public partial class Image : MaskableGraphic, ILayoutElement, ISerializationCallbackReceiver
+    public partial class Image : MaskableGraphic, ILayoutElement, ISerializationCallbackReceiver, ICanvasRaycastFilter
     {
         public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
         public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
@@ -942,7 +942,7 @@ namespace UnityEngine.UI
         protected override void Start() { base.Start(); RefreshShownValue(); }
     }
 
-    public partial class Mask : UIBehaviour, IMaterialModifier
+    public partial class Mask : UIBehaviour, IMaterialModifier, ICanvasRaycastFilter
     {
         [SerializeField] bool m_ShowMaskGraphic = true;
         public RectTransform rectTransform { get { return transform as RectTransform; } }
@@ -967,8 +967,6 @@ namespace UnityEngine.UI
         public void RemoveClippable(IClippable clippable) { if (clippable != null && m_ClipTargets.Remove(clippable)) clippable.SetClipRect(new Rect(), false); }
         protected override void OnDisable() { foreach (IClippable c in m_ClipTargets.ToArray()) c.SetClipRect(new Rect(), false); base.OnDisable(); }
     }
-
-    public interface ICanvasRaycastFilter { bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera); }
 
     [RequireComponent(typeof(Canvas))]
     public partial class GraphicRaycaster : BaseRaycaster
@@ -1242,6 +1240,7 @@ namespace UnityEngine
     }
 
     public interface ISerializationCallbackReceiver { void OnBeforeSerialize(); void OnAfterDeserialize(); }
+    public interface ICanvasRaycastFilter { bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera); }
 
     public partial class TextGenerationSettings
     {

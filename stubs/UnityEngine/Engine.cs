@@ -61,14 +61,18 @@ namespace UnityEngine
         internal static IEnumerable<GameObject> AllGameObjects() { return s_objects.Where(g => !g.m_destroyed).ToArray(); }
         internal static void Register(GameObject go) { s_objects.Add(go); }
 
-        internal static MethodInfo FindMethod(Type type, string name)
+        /// The method Unity would call for a message: private or public, declared here or in a base class;
+        /// with no argument only a parameterless one, with an argument one of one parameter (or none).
+        internal static MethodInfo FindMethod(Type type, string name, bool withArg = true)
         {
-            string key = type.FullName + ":" + name;
+            string key = type.FullName + ":" + name + ":" + withArg;
             if (!s_methods.TryGetValue(key, out MethodInfo m))
             {
+                int max = withArg ? 1 : 0;
                 for (Type t = type; t != null && m == null && t != typeof(MonoBehaviour); t = t.BaseType)
                     m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                        .Where(x => x.Name == name && x.GetParameters().Length <= 1).OrderBy(x => x.GetParameters().Length).FirstOrDefault();
+                        .Where(x => x.Name == name && x.GetParameters().Length <= max && !x.IsGenericMethodDefinition)
+                        .OrderByDescending(x => x.GetParameters().Length).FirstOrDefault();
                 s_methods[key] = m;
             }
             return m;
@@ -77,7 +81,7 @@ namespace UnityEngine
         /// Calls a message method if the behaviour has it; a coroutine-returning Start runs as a coroutine.
         internal static bool CallMessage(MonoBehaviour mb, string name, object arg = null)
         {
-            MethodInfo m = FindMethod(mb.GetType(), name);
+            MethodInfo m = FindMethod(mb.GetType(), name, arg != null);
             if (m == null) return false;
             try
             {
@@ -85,6 +89,7 @@ namespace UnityEngine
                 if (r is IEnumerator e && mb.gameObject.activeInHierarchy) mb.StartCoroutine(e);
             }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+            catch (ArgumentException e) { Debug.LogError("Failed to call function " + name + " of class " + mb.GetType().Name + ": " + e.Message); }
             return true;
         }
 

@@ -171,8 +171,8 @@ namespace UnityEngine
         /// Sends an engine message (Awake, OnEnable...) to an asset such as a ScriptableObject.
         internal static void SendAssetMessage(Object target, string name)
         {
-            MethodInfo m = FindMethod(target.GetType(), name);
-            if (m == null || m.GetParameters().Length != 0) return;
+            MethodInfo m = FindMethod(target.GetType(), name, false);
+            if (m == null) return;
             try { m.Invoke(target, null); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
         }

@@ -74,7 +74,7 @@ namespace UnityEngine
                     if (ft == typeof(string)) v = "";
                     else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
-                    else if (typeof(Object).IsAssignableFrom(ft)) v = FieldPlaceholder(ft, f.Name, owner, depth);
+                    else if (typeof(Object).IsAssignableFrom(ft)) v = FieldPlaceholder(ft, f.Name, owner, depth, FieldObject(target.GetType(), f));
                     else if (IsSerializableClass(ft) && depth < PlaceholderDepth)
                     {
                         v = Activator.CreateInstance(ft, true);
@@ -96,7 +96,25 @@ namespace UnityEngine
 
         static Type Concrete(Type t) { return t.IsAbstract ? (s_concrete.TryGetValue(t, out Type c) ? c : null) : t; }
 
-        static Object FieldPlaceholder(Type ft, string fieldName, GameObject owner, int depth)
+        sealed class FieldObjectInfo { public bool active; public Type[] components; }
+        static readonly Dictionary<string, FieldObjectInfo> s_fieldObjects = new Dictionary<string, FieldObjectInfo>();
+
+        /// The host's table for what a missing scene or prefab held at a serialized field: the object that
+        /// fills field `field` of a component of type `owner` starts active or not and holds these components.
+        /// (For example, a manager that sits on an object another root component activates later.)
+        public static void RegisterFieldObject(Type owner, string field, bool active, params Type[] components)
+        {
+            s_fieldObjects[owner.FullName + "." + field] = new FieldObjectInfo { active = active, components = components };
+        }
+
+        static FieldObjectInfo FieldObject(Type ownerType, FieldInfo f)
+        {
+            for (Type t = ownerType; t != null && t != typeof(object); t = t.BaseType)
+                if (s_fieldObjects.TryGetValue(t.FullName + "." + f.Name, out FieldObjectInfo info)) return info;
+            return null;
+        }
+
+        static Object FieldPlaceholder(Type ft, string fieldName, GameObject owner, int depth, FieldObjectInfo info)
         {
             Type t = Concrete(ft);
             if (t == null || t == typeof(TextAsset)) return null;
@@ -105,6 +123,11 @@ namespace UnityEngine
                 if (owner == null) return Placeholder(t, fieldName);
                 var child = new GameObject(fieldName);
                 child.transform.SetParent(owner.transform, false);
+                if (info != null)
+                {
+                    child.m_activeSelf = info.active;
+                    foreach (Type e in info.components) { Component x = child.GetComponent(e) ?? child.AddComponent(e); if (x != null) FillSerializedFields(x, child, 0); }
+                }
                 if (t == typeof(GameObject)) return child;
                 Component c = child.GetComponent(t) ?? child.AddComponent(t);
                 if (c != null && depth + 1 < PlaceholderDepth) FillSerializedFields(c, child, depth + 1);

@@ -14,27 +14,14 @@ namespace UnityEngine
     public partial struct AnimatorStateInfo
     {
         internal int m_name; internal float m_length, m_normalizedTime, m_speed; internal bool m_loop;
-        public bool IsName(string name) { return Animator.StringToHash(name) == m_name || name.EndsWith("." + Animator.NameOf(m_name)); }
-        public int fullPathHash { get { return m_name; } }
-        public int nameHash { get { return m_name; } }
-        public int shortNameHash { get { return m_name; } }
         public float normalizedTime { get { return m_normalizedTime; } }
         public float length { get { return m_length; } }
-        public float speed { get { return m_speed; } }
-        public float speedMultiplier { get { return 1f; } }
-        public int tagHash { get { return 0; } }
-        public bool loop { get { return m_loop; } }
-        public bool IsTag(string tag) { return false; }
     }
 
     public partial class AnimatorControllerParameter
     {
         public string name { get; set; }
         public AnimatorControllerParameterType type { get; set; }
-        public int nameHash { get { return Animator.StringToHash(name); } }
-        public float defaultFloat { get; set; }
-        public int defaultInt { get; set; }
-        public bool defaultBool { get; set; }
     }
 
     /// Keeps the state that Play starts (time counted on the clock, 1 s long unless the controller holds
@@ -55,20 +42,9 @@ namespace UnityEngine
         internal static string NameOf(int hash) { lock (s_names) return s_names.TryGetValue(hash, out string n) ? n : ""; }
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public Avatar avatar { get; set; }
         public float speed { get; set; } = 1f;
         public AnimatorUpdateMode updateMode { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public bool applyRootMotion { get; set; }
-        public bool keepAnimatorControllerStateOnDisable { get; set; }
         public bool isInitialized { get { return m_initialized || (runtimeAnimatorController != null && isActiveAndEnabled); } }
-        public bool hasBoundPlayables { get { return runtimeAnimatorController != null; } }
-        public int layerCount { get { return 1; } }
-        public AnimatorControllerParameter[] parameters
-        {
-            get { return m_params.Select(p => new AnimatorControllerParameter { name = NameOf(p.Key), type = p.Value is bool ? AnimatorControllerParameterType.Bool : p.Value is int ? AnimatorControllerParameterType.Int : AnimatorControllerParameterType.Float }).ToArray(); }
-        }
-        public int parameterCount { get { return m_params.Count; } }
 
         float Now { get { return updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledTime : Time.time; } }
         float StateLength
@@ -92,50 +68,26 @@ namespace UnityEngine
             m_state = stateNameHash; m_initialized = true;
             if (!same || !float.IsNegativeInfinity(normalizedTime)) { m_stateStart = Now; m_stateOffset = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime; }
         }
-        public void PlayInFixedTime(string stateName, int layer, float fixedTime) { Play(stateName, layer, fixedTime / StateLength); }
-        public void CrossFade(string stateName, float normalizedTransitionDuration) { Play(stateName); }
-        public void CrossFade(string stateName, float normalizedTransitionDuration, int layer) { Play(stateName, layer); }
-        public void CrossFade(string stateName, float normalizedTransitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
-        public void CrossFadeInFixedTime(string stateName, float fixedTransitionDuration) { Play(stateName); }
         public void Rebind() { m_params.Clear(); m_state = 0; m_stateStart = Now; m_stateOffset = 0; m_initialized = true; }
-        public void Update(float deltaTime) { m_stateStart -= deltaTime; }
-        public void StopPlayback() { }
-        public void StartPlayback() { }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             float len = StateLength;
             return new AnimatorStateInfo { m_name = m_state, m_length = len, m_speed = speed, m_normalizedTime = m_stateOffset + (Now - m_stateStart) * speed / len };
         }
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(); }
-        public bool IsInTransition(int layerIndex) { return false; }
-        public bool HasState(int layerIndex, int stateID) { return true; }
-        public float GetLayerWeight(int layerIndex) { return m_layerWeights.TryGetValue(layerIndex, out float w) ? w : (layerIndex == 0 ? 1f : 0f); }
-        public void SetLayerWeight(int layerIndex, float weight) { m_layerWeights[layerIndex] = weight; }
-        public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : ""; }
-        public int GetLayerIndex(string layerName) { return layerName == "Base Layer" ? 0 : -1; }
 
         T Get<T>(int id) { return m_params.TryGetValue(id, out object v) && v is T t ? t : default(T); }
         public void SetTrigger(string name) { SetTrigger(StringToHash(name)); }
         public void SetTrigger(int id) { m_params[id] = true; }
-        public void ResetTrigger(string name) { ResetTrigger(StringToHash(name)); }
         public void ResetTrigger(int id) { m_params[id] = false; }
         public void SetBool(string name, bool value) { m_params[StringToHash(name)] = value; }
         public void SetBool(int id, bool value) { m_params[id] = value; }
         public bool GetBool(string name) { return Get<bool>(StringToHash(name)); }
         public bool GetBool(int id) { return Get<bool>(id); }
-        public void SetInteger(string name, int value) { m_params[StringToHash(name)] = value; }
-        public void SetInteger(int id, int value) { m_params[id] = value; }
-        public int GetInteger(string name) { return Get<int>(StringToHash(name)); }
-        public int GetInteger(int id) { return Get<int>(id); }
         public void SetFloat(string name, float value) { m_params[StringToHash(name)] = value; }
-        public void SetFloat(int id, float value) { m_params[id] = value; }
-        public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
-        public float GetFloat(string name) { return Get<float>(StringToHash(name)); }
-        public float GetFloat(int id) { return Get<float>(id); }
     }
 
-    public partial class Avatar : Object { public bool isValid { get { return true; } } public bool isHuman { get { return false; } } }
+    public partial class Avatar : Object { }
 
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
     public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
@@ -151,18 +103,15 @@ namespace UnityEngine
         public AnimationClip clip { get; internal set; }
         public string name { get; set; }
         public bool enabled { get; set; }
-        public float weight { get; set; } = 1f;
         public WrapMode wrapMode { get; set; }
         public float speed { get; set; } = 1f;
         public float length { get { return clip != null && clip.length > 0 ? clip.length : 1f; } }
         public int layer { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
         public float time
         {
             get { return enabled ? (Time.time - m_start) * speed : m_pausedTime; }
             set { m_start = Time.time - (speed == 0 ? 0 : value / speed); m_pausedTime = value; }
         }
-        public float normalizedTime { get { return time / length; } set { time = value * length; } }
         internal bool Running
         {
             get
@@ -180,7 +129,6 @@ namespace UnityEngine
     {
         List<AnimationState> m_states = new List<AnimationState>();
         AnimationClip m_clip;
-        public AnimationClip clip { get { return m_clip; } set { m_clip = value; if (value != null) State(value.name, value); } }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public bool animatePhysics { get; set; }
@@ -195,8 +143,6 @@ namespace UnityEngine
             return s;
         }
         public AnimationState this[string name] { get { return m_states.FirstOrDefault(x => x.name == name); } }
-        public bool isPlaying { get { return m_states.Any(s => s.Running); } }
-        public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.Running; }
         public bool Play() { return Play(PlayMode.StopSameLayer); }
         public bool Play(PlayMode mode) { return m_clip != null && Play(m_clip.name, mode); }
         public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
@@ -208,24 +154,9 @@ namespace UnityEngine
             s.enabled = true; s.time = 0;
             return true;
         }
-        public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-        public AnimationState PlayQueued(string animation) { Play(animation); return this[animation]; }
-        public AnimationState PlayQueued(string animation, QueueMode queue) { Play(animation); return this[animation]; }
         public void Stop() { foreach (AnimationState s in m_states) { s.enabled = false; s.m_pausedTime = 0; } }
         public void Stop(string name) { AnimationState s = this[name]; if (s != null) { s.enabled = false; s.m_pausedTime = 0; } }
-        public void Rewind() { foreach (AnimationState s in m_states) s.time = 0; }
-        public void Rewind(string name) { AnimationState s = this[name]; if (s != null) s.time = 0; }
-        public void Sample() { }
-        public void Blend(string animation) { Play(animation); }
-        public void Blend(string animation, float targetWeight) { Play(animation); }
-        public void Blend(string animation, float targetWeight, float fadeLength) { Play(animation); }
-        public void AddClip(AnimationClip clip, string newName) { State(newName, clip); }
-        public void RemoveClip(string clipName) { m_states.RemoveAll(s => s.name == clipName); }
-        public void RemoveClip(AnimationClip clip) { m_states.RemoveAll(s => s.clip == clip); }
-        public int GetClipCount() { return m_states.Count; }
-        public AnimationClip GetClip(string name) { return this[name]?.clip; }
         public IEnumerator GetEnumerator() { return m_states.ToList().GetEnumerator(); }
     }
 
@@ -250,12 +181,7 @@ namespace UnityEngine
             public float constantMax { get; set; }
             public float curveMultiplier { get; set; }
             public AnimationCurve curve { get; set; }
-            public AnimationCurve curveMin { get; set; }
-            public AnimationCurve curveMax { get; set; }
             public MinMaxCurve(float constant) : this() { mode = ParticleSystemCurveMode.Constant; this.constant = constant; constantMax = constant; }
-            public MinMaxCurve(float min, float max) : this() { mode = ParticleSystemCurveMode.TwoConstants; constantMin = min; constantMax = max; }
-            public MinMaxCurve(float multiplier, AnimationCurve curve) : this() { mode = ParticleSystemCurveMode.Curve; curveMultiplier = multiplier; this.curve = curve; }
-            public float Evaluate(float time) { return mode == ParticleSystemCurveMode.Curve && curve != null ? curve.Evaluate(time) * curveMultiplier : mode == ParticleSystemCurveMode.TwoConstants ? (constantMin + constantMax) / 2 : constant; }
             public static implicit operator MinMaxCurve(float constant) { return new MinMaxCurve(constant); }
         }
         public partial struct MinMaxGradient
@@ -266,8 +192,6 @@ namespace UnityEngine
             public Color colorMax { get; set; }
             public Gradient gradient { get; set; }
             public MinMaxGradient(Color color) : this() { mode = ParticleSystemGradientMode.Color; this.color = color; colorMax = color; }
-            public MinMaxGradient(Color min, Color max) : this() { mode = ParticleSystemGradientMode.TwoColors; colorMin = min; colorMax = max; }
-            public MinMaxGradient(Gradient gradient) : this() { mode = ParticleSystemGradientMode.Gradient; this.gradient = gradient; }
             public static implicit operator MinMaxGradient(Color color) { return new MinMaxGradient(color); }
         }
 
@@ -304,35 +228,12 @@ namespace UnityEngine
         {
             readonly MainData d;
             internal MainModule(MainData d) { this.d = d; }
-            public float duration { get { return d.duration; } set { d.duration = value; } }
-            public bool loop { get { return d.loop; } set { d.loop = value; } }
-            public bool prewarm { get { return d.prewarm; } set { d.prewarm = value; } }
-            public bool playOnAwake { get { return d.playOnAwake; } set { d.playOnAwake = value; } }
-            public MinMaxCurve startDelay { get { return d.startDelay; } set { d.startDelay = value; } }
-            public float startDelayMultiplier { get { return d.startDelayMultiplier; } set { d.startDelayMultiplier = value; } }
-            public MinMaxCurve startLifetime { get { return d.startLifetime; } set { d.startLifetime = value; } }
-            public float startLifetimeMultiplier { get { return d.startLifetimeMultiplier; } set { d.startLifetimeMultiplier = value; } }
-            public MinMaxCurve startSpeed { get { return d.startSpeed; } set { d.startSpeed = value; } }
-            public float startSpeedMultiplier { get { return d.startSpeedMultiplier; } set { d.startSpeedMultiplier = value; } }
-            public MinMaxCurve startSize { get { return d.startSize; } set { d.startSize = value; } }
-            public float startSizeMultiplier { get { return d.startSizeMultiplier; } set { d.startSizeMultiplier = value; } }
-            public MinMaxCurve startRotation { get { return d.startRotation; } set { d.startRotation = value; } }
-            public MinMaxGradient startColor { get { return d.startColor; } set { d.startColor = value; } }
-            public MinMaxCurve gravityModifier { get { return d.gravityModifier; } set { d.gravityModifier = value; } }
-            public float gravityModifierMultiplier { get { return d.gravityModifierMultiplier; } set { d.gravityModifierMultiplier = value; } }
-            public float simulationSpeed { get { return d.simulationSpeed; } set { d.simulationSpeed = value; } }
-            public ParticleSystemSimulationSpace simulationSpace { get { return d.simulationSpace; } set { d.simulationSpace = value; } }
-            public ParticleSystemScalingMode scalingMode { get { return d.scalingMode; } set { d.scalingMode = value; } }
-            public ParticleSystemStopBehavior stopAction { get { return d.stopAction; } set { d.stopAction = value; } }
-            public int maxParticles { get { return d.maxParticles; } set { d.maxParticles = value; } }
         }
         public partial struct EmissionModule
         {
             readonly EmissionData d;
             internal EmissionModule(EmissionData d) { this.d = d; }
             public bool enabled { get { return d.enabled; } set { d.enabled = value; } }
-            public MinMaxCurve rateOverTime { get { return d.rateOverTime; } set { d.rateOverTime = value; } }
-            public float rateOverTimeMultiplier { get { return d.rateOverTimeMultiplier; } set { d.rateOverTimeMultiplier = value; } }
             public MinMaxCurve rateOverDistance { get { return d.rateOverDistance; } set { d.rateOverDistance = value; } }
             public int burstCount { get { return d.burstCount; } set { d.burstCount = value; } }
         }
@@ -375,52 +276,25 @@ namespace UnityEngine
         }
 
         float m_start = -1f, m_pausedAt = -1f; bool m_emitting;
-        public MainModule main { get { return new MainModule(m_main); } }
         public EmissionModule emission { get { return new EmissionModule(m_emission); } }
         public ShapeModule shape { get { return new ShapeModule(m_shape); } }
         public int particleCount { get; private set; }
         public float time { get { return m_start < 0 ? 0 : (m_pausedAt >= 0 ? m_pausedAt : Time.time - m_start) * m_main.simulationSpeed; } set { m_start = Time.time - value; } }
         public bool isPlaying { get { Check(); return m_start >= 0 && m_pausedAt < 0; } }
-        public bool isEmitting { get { Check(); return m_emitting && isPlaying; } }
         public bool isStopped { get { Check(); return m_start < 0; } }
-        public bool isPaused { get { return m_pausedAt >= 0; } }
-        public bool loop { get { return m_main.loop; } set { m_main.loop = value; } }
-        public bool playOnAwake { get { return m_main.playOnAwake; } set { m_main.playOnAwake = value; } }
-        public float duration { get { return m_main.duration; } }
-        public float playbackSpeed { get { return m_main.simulationSpeed; } set { m_main.simulationSpeed = value; } }
-        public float startLifetime { get { return m_main.startLifetime.constant; } set { m_main.startLifetime = value; } }
-        public float startSpeed { get { return m_main.startSpeed.constant; } set { m_main.startSpeed = value; } }
-        public float startSize { get { return m_main.startSize.constant; } set { m_main.startSize = value; } }
-        public Color startColor { get { return m_main.startColor.color; } set { m_main.startColor = value; } }
-        public float startDelay { get { return m_main.startDelay.constant; } set { m_main.startDelay = value; } }
-        public float emissionRate { get { return m_emission.rateOverTime.constant; } set { m_emission.rateOverTime = value; } }
-        public bool enableEmission { get { return m_emission.enabled; } set { m_emission.enabled = value; } }
-        public int maxParticles { get { return m_main.maxParticles; } set { m_main.maxParticles = value; } }
 
         void Check() { if (m_start >= 0 && m_pausedAt < 0 && !m_main.loop && Time.time - m_start >= m_main.duration + m_main.startLifetime.constant) { m_start = -1f; m_emitting = false; particleCount = 0; } }
         IEnumerable<ParticleSystem> Tree(bool withChildren) { return withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this }; }
-        public void Play() { Play(true); }
         public void Play(bool withChildren) { foreach (ParticleSystem p in Tree(withChildren)) { if (p.m_pausedAt >= 0) { p.m_start = Time.time - p.m_pausedAt; p.m_pausedAt = -1f; } else if (p.m_start < 0 || !p.m_emitting) p.m_start = Time.time; p.m_emitting = true; } }
-        public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { Stop(withChildren, ParticleSystemStopBehavior.StopEmitting); }
         public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) { foreach (ParticleSystem p in Tree(withChildren)) { p.m_start = -1f; p.m_pausedAt = -1f; p.m_emitting = false; p.particleCount = 0; } }
-        public void Pause() { Pause(true); }
         public void Pause(bool withChildren) { foreach (ParticleSystem p in Tree(withChildren)) if (p.m_start >= 0) p.m_pausedAt = Time.time - p.m_start; }
-        public void Clear() { Clear(true); }
         public void Clear(bool withChildren) { foreach (ParticleSystem p in Tree(withChildren)) p.particleCount = 0; }
-        public void Simulate(float t) { Simulate(t, true, true); }
-        public void Simulate(float t, bool withChildren) { Simulate(t, withChildren, true); }
         public void Simulate(float t, bool withChildren, bool restart) { foreach (ParticleSystem p in Tree(withChildren)) { p.m_pausedAt = restart ? t : p.time + t; if (p.m_start < 0) p.m_start = Time.time; } }
-        public bool IsAlive() { return IsAlive(true); }
         public bool IsAlive(bool withChildren) { foreach (ParticleSystem p in Tree(withChildren)) if (!p.isStopped) return true; return false; }
-        public void Emit(int count) { particleCount = Math.Min(m_main.maxParticles, particleCount + count); }
     }
 
     public sealed partial class ParticleSystemRenderer : Renderer
     {
-        public ParticleSystemRenderMode renderMode { get; set; }
-        public Mesh mesh { get; set; }
-        public float lengthScale { get; set; } = 2f;
-        public float maxParticleSize { get; set; } = 0.5f;
     }
 }

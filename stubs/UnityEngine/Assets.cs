@@ -22,12 +22,6 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; } = 1;
-        public float mipMapBias { get; set; }
-        public Vector2 texelSize { get { return new Vector2(width == 0 ? 0 : 1f / width, height == 0 ? 0 : 1f / height); } }
-        public IntPtr GetNativeTexturePtr() { return IntPtr.Zero; }
     }
 
     /// A texture keeps its pixels in memory (32-bit colours); encoded images are kept as bytes, not decoded.
@@ -45,7 +39,6 @@ namespace UnityEngine
         }
         public TextureFormat format { get; private set; }
         public int mipmapCount { get; private set; }
-        public bool alphaIsTransparency { get; set; }
         public static Texture2D whiteTexture { get { return Solid(Color.white); } }
         public static Texture2D blackTexture { get { return Solid(Color.black); } }
         static Texture2D Solid(Color c) { var t = new Texture2D(4, 4); t.SetPixels(new Color[16].Fill(c)); t.Apply(); return t; }
@@ -111,8 +104,6 @@ namespace UnityEngine
             return true;
         }
         public byte[] EncodeToPNG() { return m_encoded != null ? (byte[])m_encoded.Clone() : GetRawTextureData(); }
-        public byte[] EncodeToJPG() { return EncodeToPNG(); }
-        public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
         public Rect[] PackTextures(Texture2D[] textures, int padding) { return PackTextures(textures, padding, 2048, false); }
         public Rect[] PackTextures(Texture2D[] textures, int padding, int maximumAtlasSize) { return PackTextures(textures, padding, maximumAtlasSize, false); }
         /// Packs the textures side by side in one row; returns each one's UV rect.
@@ -144,24 +135,14 @@ namespace UnityEngine
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite) : this(width, height, depth, format) { }
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
-        public bool useMipMap { get; set; }
-        public int antiAliasing { get; set; } = 1;
-        public static RenderTexture active { get; set; }
-        public bool IsCreated() { return m_created; }
         bool m_created;
         public bool Create() { m_created = true; return true; }
         public void Release() { m_created = false; }
-        public void DiscardContents() { }
-        public static RenderTexture GetTemporary(int width, int height) { return new RenderTexture(width, height, 0); }
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return new RenderTexture(width, height, depthBuffer); }
-        public static void ReleaseTemporary(RenderTexture temp) { }
     }
 
     public sealed partial class Sprite : Object
     {
         public Rect rect { get; private set; }
-        public Rect textureRect { get { return rect; } }
-        public Vector2 textureRectOffset { get { return Vector2.zero; } }
         public Texture2D texture { get; private set; }
         public Texture2D associatedAlphaSplitTexture { get { return null; } }
         public Vector2 pivot { get; private set; }
@@ -169,9 +150,6 @@ namespace UnityEngine
         public Vector4 border { get; private set; }
         public bool packed { get { return false; } }
         public Bounds bounds { get { return new Bounds(new Vector3((rect.width / 2 - pivot.x) / pixelsPerUnit, (rect.height / 2 - pivot.y) / pixelsPerUnit, 0), new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0.2f)); } }
-        public Vector2[] vertices { get { return new Vector2[0]; } }
-        public ushort[] triangles { get { return new ushort[0]; } }
-        public Vector2[] uv { get { return new Vector2[0]; } }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero); }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) { return Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero); }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude) { return Create(texture, rect, pivot, pixelsPerUnit, extrude, SpriteMeshType.Tight, Vector4.zero); }
@@ -191,17 +169,8 @@ namespace UnityEngine
         static readonly Dictionary<string, int> s_ids = new Dictionary<string, int>();
         static readonly HashSet<string> s_globalKeywords = new HashSet<string>();
         public static Shader Find(string name) { return new Shader { name = name }; }
-        public static int PropertyToID(string name) { lock (s_ids) { if (!s_ids.TryGetValue(name, out int id)) s_ids[name] = id = s_ids.Count + 1; return id; } }
         internal static string NameOf(int id) { lock (s_ids) { foreach (var p in s_ids) if (p.Value == id) return p.Key; } return "#" + id; }
         public static void EnableKeyword(string keyword) { s_globalKeywords.Add(keyword); }
-        public static void DisableKeyword(string keyword) { s_globalKeywords.Remove(keyword); }
-        public static bool IsKeywordEnabled(string keyword) { return s_globalKeywords.Contains(keyword); }
-        public static void SetGlobalFloat(string name, float value) { }
-        public static void SetGlobalColor(string name, Color value) { }
-        public static void SetGlobalTexture(string name, Texture value) { }
-        public bool isSupported { get { return true; } }
-        public int renderQueue { get; set; } = 2000;
-        public int maximumLOD { get; set; }
     }
 
     /// A material keeps the properties set on it (no rendering).
@@ -219,45 +188,27 @@ namespace UnityEngine
         public Material(string contents) { shader = Shader.Find(contents); }
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = 2000;
-        public string[] shaderKeywords { get { var a = new string[m_keywords.Count]; m_keywords.CopyTo(a); return a; } set { m_keywords.Clear(); foreach (string k in value) m_keywords.Add(k); } }
-        public int passCount { get { return 1; } }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
         public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
         public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
         T Get<T>(string n, T def) { return m_props.TryGetValue(n, out object v) && v is T t ? t : def; }
         public bool HasProperty(string n) { return m_props.ContainsKey(n); }
-        public bool HasProperty(int id) { return HasProperty(Shader.NameOf(id)); }
         public void SetFloat(string n, float v) { m_props[n] = v; }
         public void SetFloat(int id, float v) { SetFloat(Shader.NameOf(id), v); }
         public float GetFloat(string n) { return Get(n, 0f); }
-        public float GetFloat(int id) { return GetFloat(Shader.NameOf(id)); }
         public void SetInt(string n, int v) { m_props[n] = (float)v; }
-        public void SetInt(int id, int v) { SetInt(Shader.NameOf(id), v); }
         public int GetInt(string n) { return (int)Get(n, 0f); }
-        public int GetInt(int id) { return GetInt(Shader.NameOf(id)); }
         public void SetColor(string n, Color v) { m_props[n] = v; }
-        public void SetColor(int id, Color v) { SetColor(Shader.NameOf(id), v); }
         public Color GetColor(string n) { return Get(n, Color.white); }
-        public Color GetColor(int id) { return GetColor(Shader.NameOf(id)); }
         public void SetVector(string n, Vector4 v) { m_props[n] = v; }
-        public void SetVector(int id, Vector4 v) { SetVector(Shader.NameOf(id), v); }
         public Vector4 GetVector(string n) { return Get(n, Vector4.zero); }
-        public Vector4 GetVector(int id) { return GetVector(Shader.NameOf(id)); }
         public void SetTexture(string n, Texture v) { m_props[n] = v; }
-        public void SetTexture(int id, Texture v) { SetTexture(Shader.NameOf(id), v); }
         public Texture GetTexture(string n) { return Get<Texture>(n, null); }
-        public Texture GetTexture(int id) { return GetTexture(Shader.NameOf(id)); }
         public void SetTextureOffset(string n, Vector2 v) { m_props[n + "_ST_offset"] = v; }
         public Vector2 GetTextureOffset(string n) { return Get(n + "_ST_offset", Vector2.zero); }
         public void SetTextureScale(string n, Vector2 v) { m_props[n + "_ST_scale"] = v; }
         public Vector2 GetTextureScale(string n) { return Get(n + "_ST_scale", Vector2.one); }
-        public void SetMatrix(string n, Matrix4x4 v) { m_props[n] = v; }
-        public void SetFloatArray(string n, float[] v) { m_props[n] = v; }
-        public void EnableKeyword(string k) { m_keywords.Add(k); }
-        public void DisableKeyword(string k) { m_keywords.Remove(k); }
-        public bool IsKeywordEnabled(string k) { return m_keywords.Contains(k); }
-        public void CopyPropertiesFromMaterial(Material mat) { foreach (var p in mat.m_props) m_props[p.Key] = p.Value; }
         public bool SetPass(int pass) { return true; }
     }
 
@@ -275,29 +226,14 @@ namespace UnityEngine
         public Color[] colors { get; set; } = new Color[0];
         public Color32[] colors32 { get; set; } = new Color32[0];
         public int[] triangles { get; set; } = new int[0];
-        public int subMeshCount { get; set; } = 1;
-        public int vertexCount { get { return vertices.Length; } }
         public Bounds bounds { get; set; }
         public void Clear() { Clear(true); }
         public void Clear(bool keepVertexLayout) { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; uv2 = new Vector2[0]; colors = new Color[0]; colors32 = new Color32[0]; triangles = new int[0]; tangents = new Vector4[0]; }
-        public void SetVertices(List<Vector3> v) { vertices = v.ToArray(); }
-        public void SetNormals(List<Vector3> v) { normals = v.ToArray(); }
-        public void SetTangents(List<Vector4> v) { tangents = v.ToArray(); }
-        public void SetColors(List<Color32> v) { colors32 = v.ToArray(); }
-        public void SetColors(List<Color> v) { colors = v.ToArray(); }
-        public void SetUVs(int channel, List<Vector2> v) { if (channel == 0) uv = v.ToArray(); else uv2 = v.ToArray(); }
-        public void SetTriangles(int[] t, int submesh) { triangles = t; }
-        public void SetTriangles(List<int> t, int submesh) { triangles = t.ToArray(); }
-        public int[] GetTriangles(int submesh) { return triangles; }
-        public void SetIndices(int[] indices, MeshTopology topology, int submesh) { triangles = indices; }
         public void RecalculateBounds()
         {
             if (vertices.Length == 0) { bounds = new Bounds(); return; }
             var b = new Bounds(vertices[0], Vector3.zero); foreach (Vector3 v in vertices) b.Encapsulate(v); bounds = b;
         }
-        public void RecalculateNormals() { }
-        public void MarkDynamic() { }
-        public void UploadMeshData(bool markNoLongerReadable) { }
     }
 
     public sealed partial class Font : Object
@@ -305,13 +241,7 @@ namespace UnityEngine
         public Font() { }
         public Font(string name) { this.name = name; }
         public Material material { get; set; }
-        public bool dynamic { get { return true; } }
         public int fontSize { get; set; } = 16;
-        public int lineHeight { get { return fontSize; } }
-        public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size }; }
-        public void RequestCharactersInTexture(string characters) { }
-        public void RequestCharactersInTexture(string characters, int size) { }
-        public void RequestCharactersInTexture(string characters, int size, FontStyle style) { }
         public static event Action<Font> textureRebuilt;
         internal static void RaiseRebuilt(Font f) { textureRebuilt?.Invoke(f); }
     }
@@ -354,7 +284,6 @@ namespace UnityEngine
             Engine.SendAssetMessage(so, "OnEnable");
             return so;
         }
-        public void SetDirty() { }
     }
 
     public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, MOD = 12, MPEG = 13, OGGVORBIS = 14, WAV = 20 }
@@ -366,10 +295,6 @@ namespace UnityEngine
         public int samples { get; internal set; }
         public int channels { get; internal set; } = 2;
         public int frequency { get; internal set; } = 44100;
-        public bool preloadAudioData { get { return true; } }
-        public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
-        public bool LoadAudioData() { return true; }
-        public bool UnloadAudioData() { return true; }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, length = (float)lengthSamples / frequency };
@@ -381,14 +306,8 @@ namespace UnityEngine
     public sealed partial class AnimationClip : Motion
     {
         public float length { get; set; }
-        public float frameRate { get; set; } = 60f;
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; }
-        public bool isLooping { get { return wrapMode == WrapMode.Loop; } }
         public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
-        public void AddEvent(AnimationEvent evt) { var l = new List<AnimationEvent>(events) { evt }; events = l.ToArray(); }
-        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve) { if (curve != null && curve.length > 0) length = Math.Max(length, curve[curve.length - 1].time); }
-        public void ClearCurves() { }
     }
 
     public sealed partial class AnimationEvent
@@ -406,7 +325,6 @@ namespace UnityEngine
     public partial class AnimatorOverrideController : RuntimeAnimatorController
     {
         public AnimatorOverrideController() { }
-        public AnimatorOverrideController(RuntimeAnimatorController controller) { runtimeAnimatorController = controller; }
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
     }
 }

@@ -12,28 +12,14 @@ namespace UnityEngine
     {
         Material[] m_materials = new Material[0];
         public bool enabled { get; set; } = true;
-        public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public int sortingLayerID { get; set; }
         public Material material { get { return m_materials.Length > 0 ? m_materials[0] : null; } set { m_materials = new[] { value }; } }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
         public Material[] materials { get { return m_materials; } set { m_materials = value ?? new Material[0]; } }
-        public Material[] sharedMaterials { get { return m_materials; } set { materials = value; } }
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-        public bool receiveShadows { get; set; }
-        public Rendering.ShadowCastingMode shadowCastingMode { get; set; }
     }
     public partial class SpriteRenderer : Renderer
     {
-        public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
-        public Vector2 size { get; set; }
     }
     public partial class MeshRenderer : Renderer { }
-    public partial class MeshFilter : Component { public Mesh mesh { get; set; } public Mesh sharedMesh { get { return mesh; } set { mesh = value; } } }
     public partial class SkinnedMeshRenderer : Renderer { public Mesh sharedMesh { get; set; } }
     public partial class LineRenderer : Renderer
     {
@@ -46,21 +32,12 @@ namespace UnityEngine
         public Color endColor { get; set; } = Color.white;
         public bool useWorldSpace { get; set; } = true;
         public bool loop { get; set; }
-        public void SetPosition(int index, Vector3 position) { m_positions[index] = position; }
-        public Vector3 GetPosition(int index) { return m_positions[index]; }
-        public void SetPositions(Vector3[] positions) { m_positions = (Vector3[])positions.Clone(); }
-        public int GetPositions(Vector3[] positions) { Array.Copy(m_positions, positions, Math.Min(positions.Length, m_positions.Length)); return m_positions.Length; }
-        public void SetVertexCount(int count) { positionCount = count; }
-        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
-        public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
     }
     public partial class TrailRenderer : Renderer
     {
         public float time { get; set; } = 5f;
         public float startWidth { get; set; } = 1f;
         public float endWidth { get; set; } = 1f;
-        public bool emitting { get; set; } = true;
-        public void Clear() { }
     }
 
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
@@ -70,19 +47,14 @@ namespace UnityEngine
     {
         static readonly List<Camera> s_cameras = new List<Camera>();
         public static Camera main { get { return allCameras.FirstOrDefault(c => c.CompareTag("MainCamera")); } }
-        public static Camera current { get { return main; } }
         public static Camera[] allCameras { get { s_cameras.RemoveAll(c => c == null); return s_cameras.Where(c => c.isActiveAndEnabled && !c.gameObject.InAsset).ToArray(); } }
-        public static int allCamerasCount { get { return allCameras.Length; } }
         public Camera() { s_cameras.Add(this); }
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
-        public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public RenderTexture targetTexture { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public Rect pixelRect
@@ -95,8 +67,6 @@ namespace UnityEngine
         float m_aspect = -1f;
         /// The screen's aspect unless set (ResetAspect goes back to it).
         public float aspect { get { return m_aspect > 0 ? m_aspect : pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } set { m_aspect = value; } }
-        public bool allowHDR { get; set; }
-        public bool allowMSAA { get; set; }
 
         public Vector3 WorldToViewportPoint(Vector3 p)
         {
@@ -113,37 +83,24 @@ namespace UnityEngine
         }
         public Vector3 WorldToScreenPoint(Vector3 p) { Vector3 v = WorldToViewportPoint(p); Rect r = pixelRect; return new Vector3(r.x + v.x * r.width, r.y + v.y * r.height, v.z); }
         public Vector3 ScreenToWorldPoint(Vector3 s) { Rect r = pixelRect; return ViewportToWorldPoint(new Vector3((s.x - r.x) / r.width, (s.y - r.y) / r.height, s.z)); }
-        public Vector3 ScreenToViewportPoint(Vector3 s) { Rect r = pixelRect; return new Vector3((s.x - r.x) / r.width, (s.y - r.y) / r.height, s.z); }
-        public Vector3 ViewportToScreenPoint(Vector3 v) { Rect r = pixelRect; return new Vector3(r.x + v.x * r.width, r.y + v.y * r.height, v.z); }
-        public Ray ScreenPointToRay(Vector3 s) { Vector3 o = ScreenToWorldPoint(new Vector3(s.x, s.y, nearClipPlane)); return new Ray(o, orthographic ? transform.forward : (o - transform.position)); }
-        public void Render() { }
-        public void ResetAspect() { m_aspect = -1f; }
     }
 
     public partial struct Ray
     {
         Vector3 m_o, m_d;
         public Ray(Vector3 origin, Vector3 direction) { m_o = origin; m_d = direction.normalized; }
-        public Vector3 origin { get { return m_o; } set { m_o = value; } }
-        public Vector3 direction { get { return m_d; } set { m_d = value.normalized; } }
-        public Vector3 GetPoint(float distance) { return m_o + m_d * distance; }
     }
 
     public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3 }
     public partial class Light : Behaviour
     {
-        public LightType type { get; set; } = LightType.Point;
         public Color color { get; set; } = Color.white;
         public float intensity { get; set; } = 1f;
         public float shadowStrength { get; set; } = 1f;
-        public float range { get; set; } = 10f;
-        public float spotAngle { get; set; } = 30f;
     }
 
     public partial class AudioListener : Behaviour
     {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
     }
 
     /// Plays nothing; keeps the clip, volume and play state, and stops a non-looping clip after its length.
@@ -154,17 +111,6 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
-        public float time { get { return isPlaying ? Time.time - m_startedAt : 0f; } set { m_startedAt = Time.time - value; } }
-        public float spatialBlend { get; set; }
-        public float panStereo { get; set; }
-        public int priority { get; set; } = 128;
-        public bool ignoreListenerPause { get; set; }
-        public bool ignoreListenerVolume { get; set; }
-        public bool bypassEffects { get; set; }
-        public float minDistance { get; set; } = 1f;
-        public float maxDistance { get; set; } = 500f;
         public bool isPlaying
         {
             get
@@ -176,15 +122,7 @@ namespace UnityEngine
         }
         bool m_paused;
         public void Play() { m_startedAt = Time.time; m_paused = false; }
-        public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float delay) { m_startedAt = Time.time + delay; m_paused = false; }
         public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
-        public void Stop() { m_startedAt = -1f; m_paused = false; }
-        public void Pause() { m_paused = true; }
-        public void UnPause() { m_paused = false; }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
     }
 
     public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
@@ -198,23 +136,17 @@ namespace UnityEngine
         public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
-    public partial class BoxCollider : Collider { public Vector3 center { get; set; } public Vector3 size { get; set; } = Vector3.one; }
-    public partial class SphereCollider : Collider { public Vector3 center { get; set; } public float radius { get; set; } = 0.5f; }
-    public partial class CapsuleCollider : Collider { public Vector3 center { get; set; } public float radius { get; set; } = 0.5f; public float height { get; set; } = 2f; }
-    public partial class MeshCollider : Collider { public Mesh sharedMesh { get; set; } public bool convex { get; set; } }
+    public partial class BoxCollider : Collider { }
+    public partial class SphereCollider : Collider { }
+    public partial class CapsuleCollider : Collider { }
+    public partial class MeshCollider : Collider { }
 
     public partial class Collider2D : Behaviour
     {
-        public bool isTrigger { get; set; }
-        public Vector2 offset { get; set; }
-        public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-        public bool OverlapPoint(Vector2 point) { return false; }
     }
-    public partial class BoxCollider2D : Collider2D { public Vector2 size { get; set; } = Vector2.one; }
+    public partial class BoxCollider2D : Collider2D { }
     public partial class CircleCollider2D : Collider2D { public float radius { get; set; } = 0.5f; }
-    public partial class PolygonCollider2D : Collider2D { public Vector2[] points { get; set; } = new Vector2[0]; public int pathCount { get; set; } = 1; }
-    public partial class EdgeCollider2D : Collider2D { public Vector2[] points { get; set; } = new Vector2[0]; }
+    public partial class PolygonCollider2D : Collider2D { }
 
     /// No physics step: the velocity and flags are kept; forces change the velocity by mass.
     public partial class Rigidbody : Component
@@ -222,17 +154,8 @@ namespace UnityEngine
         public Vector3 velocity { get; set; }
         public Vector3 angularVelocity { get; set; }
         public float mass { get; set; } = 1f;
-        public float drag { get; set; }
-        public float angularDrag { get; set; } = 0.05f;
-        public bool useGravity { get; set; } = true;
-        public bool isKinematic { get; set; }
-        public bool detectCollisions { get; set; } = true;
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-        public RigidbodyConstraints constraints { get; set; }
-        public void MovePosition(Vector3 p) { transform.position = p; }
-        public void MoveRotation(Quaternion r) { transform.rotation = r; }
-        public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(Vector3 force, ForceMode mode)
         {
             switch (mode)
@@ -243,85 +166,42 @@ namespace UnityEngine
                 default: velocity += force / mass * Time.fixedDeltaTime; break;
             }
         }
-        public void AddTorque(Vector3 torque) { angularVelocity += torque / mass * Time.fixedDeltaTime; }
-        public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-        public void WakeUp() { }
     }
     [Flags] public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
     public partial class Rigidbody2D : Component
     {
         public Vector2 velocity { get; set; }
-        public float angularVelocity { get; set; }
         public float mass { get; set; } = 1f;
-        public float gravityScale { get; set; } = 1f;
-        public bool isKinematic { get; set; }
-        public bool simulated { get; set; } = true;
-        public RigidbodyType2D bodyType { get; set; }
-        public Vector2 position { get { return transform.position; } set { transform.position = value; } }
-        public void MovePosition(Vector2 p) { transform.position = p; }
-        public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
         public void AddForce(Vector2 force, ForceMode2D mode) { velocity += mode == ForceMode2D.Impulse ? force / mass : force / mass * Time.fixedDeltaTime; }
     }
 
     public partial struct RaycastHit
     {
         public Collider collider { get; set; }
-        public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
-        public float distance { get; set; }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
     }
     public partial struct RaycastHit2D
     {
         public Collider2D collider { get; set; }
-        public Vector2 point { get; set; }
-        public Vector2 normal { get; set; }
-        public float distance { get; set; }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
         public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 
     /// No physics scene: rays hit nothing.
     public static partial class Physics
     {
-        public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
         public const int DefaultRaycastLayers = -5;
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-        public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
-        public static Collider[] OverlapSphere(Vector3 position, float radius) { return new Collider[0]; }
-        public static void IgnoreCollision(Collider a, Collider b) { }
-        public static void IgnoreLayerCollision(int a, int b) { }
     }
     public static partial class Physics2D
     {
-        public static Vector2 gravity { get; set; } = new Vector2(0, -9.81f);
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) { return new RaycastHit2D(); }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return new RaycastHit2D(); }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask) { return new RaycastHit2D(); }
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction) { return new RaycastHit2D[0]; }
-        public static Collider2D OverlapPoint(Vector2 point) { return null; }
-        public static Collider2D[] OverlapPointAll(Vector2 point) { return new Collider2D[0]; }
     }
-
-    public partial class Collision { public Collider collider { get; internal set; } public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } } }
-    public partial class Collision2D { public Collider2D collider { get; internal set; } public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } } }
+    public partial class Collision2D { public Collider2D collider { get; internal set; } }
 
     public partial struct LayerMask
     {
         int m_Mask;
-        public int value { get { return m_Mask; } set { m_Mask = value; } }
         public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
         public static implicit operator LayerMask(int intVal) { return new LayerMask { m_Mask = intVal }; }
         static readonly string[] s_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
         public static int NameToLayer(string layerName) { return Array.IndexOf(s_names, layerName); }
-        public static string LayerToName(int layer) { return layer >= 0 && layer < s_names.Length ? s_names[layer] : ""; }
-        public static int GetMask(params string[] layerNames) { int m = 0; foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; } return m; }
     }
 }
 

@@ -64,8 +64,6 @@ namespace UnityEngine.EventSystems
         public int depth, sortingLayer, sortingOrder;
         public Vector3 worldPosition, worldNormal;
         public Vector2 screenPosition;
-        public bool isValid { get { return module != null && gameObject != null; } }
-        public void Clear() { this = new RaycastResult(); }
     }
 
     public class PointerEventData : BaseEventData
@@ -169,22 +167,12 @@ namespace UnityEngine.EventSystems
 
     public abstract partial class BaseInputModule : UIBehaviour
     {
-        public virtual void Process() { }
-        public virtual bool IsPointerOverGameObject(int pointerId) { return false; }
     }
-    public partial class PointerInputModule : BaseInputModule { }
-    public partial class StandaloneInputModule : PointerInputModule { }
-    public partial class TouchInputModule : PointerInputModule { }
 
     public abstract partial class BaseRaycaster : UIBehaviour
     {
         public virtual Camera eventCamera { get { return null; } }
-        public virtual int sortOrderPriority { get { return int.MinValue; } }
-        public virtual int renderOrderPriority { get { return int.MinValue; } }
-        public virtual void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList) { }
     }
-    public partial class PhysicsRaycaster : BaseRaycaster { }
-    public partial class Physics2DRaycaster : PhysicsRaycaster { }
 
     public static class ExecuteEvents
     {

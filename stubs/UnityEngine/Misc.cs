@@ -15,19 +15,10 @@ namespace UnityEngine
 
     public partial struct Color
     {
-        public float this[int i]
-        {
-            get { switch (i) { case 0: return r; case 1: return g; case 2: return b; case 3: return a; default: throw new IndexOutOfRangeException("Invalid Color index(" + i + ")!"); } }
-            set { switch (i) { case 0: r = value; break; case 1: g = value; break; case 2: b = value; break; case 3: a = value; break; default: throw new IndexOutOfRangeException("Invalid Color index(" + i + ")!"); } }
-        }
         public static Color operator /(Color c, float d) { return new Color(c.r / d, c.g / d, c.b / d, c.a / d); }
         public static Color operator *(float d, Color c) { return c * d; }
         public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
         public static implicit operator Color(Vector4 v) { return new Color(v.x, v.y, v.z, v.w); }
-        public static Color LerpUnclamped(Color a, Color b, float t) { return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t); }
-        public float grayscale { get { return 0.299f * r + 0.587f * g + 0.114f * b; } }
-        public float maxColorComponent { get { return Math.Max(Math.Max(r, g), b); } }
-        public static Color HSVToRGB(float H, float S, float V) { return HSVToRGB(H, S, V, true); }
         public static Color HSVToRGB(float H, float S, float V, bool hdr)
         {
             if (S == 0f) return new Color(V, V, V, 1f);
@@ -39,19 +30,10 @@ namespace UnityEngine
                 case 3: return new Color(p, q, V); case 4: return new Color(t, p, V); default: return new Color(V, p, q);
             }
         }
-        public static void RGBToHSV(Color rgb, out float H, out float S, out float V)
-        {
-            float max = Math.Max(rgb.r, Math.Max(rgb.g, rgb.b)), min = Math.Min(rgb.r, Math.Min(rgb.g, rgb.b)), d = max - min;
-            V = max; S = max == 0 ? 0 : d / max;
-            if (d == 0) { H = 0; return; }
-            if (max == rgb.r) H = ((rgb.g - rgb.b) / d) / 6f; else if (max == rgb.g) H = (2 + (rgb.b - rgb.r) / d) / 6f; else H = (4 + (rgb.r - rgb.g) / d) / 6f;
-            if (H < 0) H += 1;
-        }
     }
 
     public partial struct Color32
     {
-        public static Color32 Lerp(Color32 a, Color32 b, float t) { return Color.Lerp(a, b, t); }
         public override string ToString() { return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a); }
     }
 }

@@ -193,15 +193,6 @@ namespace UnityEngine
     public enum TouchType { Direct, Indirect, Stylus }
     public partial struct Touch
     {
-        public int fingerId { get; set; }
-        public Vector2 position { get; set; }
-        public Vector2 rawPosition { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public float deltaTime { get; set; }
-        public int tapCount { get; set; }
-        public TouchPhase phase { get; set; }
-        public TouchType type { get; set; }
-        public float pressure { get; set; }
     }
 
     /// No input device: a host or test may press keys/buttons for one frame with Press/Click.
@@ -211,18 +202,6 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> s_down = new HashSet<KeyCode>(), s_up = new HashSet<KeyCode>();
         static int s_frame = -1;
         public static Vector3 mousePosition { get; set; }
-        public static Vector2 mouseScrollDelta { get { return Vector2.zero; } }
-        public static bool mousePresent { get { return true; } }
-        public static bool touchSupported { get { return false; } }
-        public static bool multiTouchEnabled { get; set; }
-        public static int touchCount { get { return 0; } }
-        public static Touch[] touches { get { return new Touch[0]; } }
-        public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
-        public static bool anyKey { get { return s_held.Count > 0; } }
-        public static bool anyKeyDown { get { Sync(); return s_down.Count > 0; } }
-        public static string inputString { get { return ""; } }
-        public static Vector3 acceleration { get { return Vector3.zero; } }
-        public static bool simulateMouseWithTouches { get; set; } = true;
         static void Sync() { if (s_frame != Time.frameCount) { s_down.Clear(); s_up.Clear(); s_frame = Time.frameCount; } }
         /// Test/host hook: the key goes down now (GetKeyDown true this frame) and up on Release.
         public static void Press(KeyCode key) { Sync(); s_held.Add(key); s_down.Add(key); }
@@ -231,16 +210,9 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { Sync(); return s_down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { Sync(); return s_up.Contains(key); }
         public static bool GetKey(string name) { return Enum.TryParse(name, true, out KeyCode k) && GetKey(k); }
-        public static bool GetKeyDown(string name) { return Enum.TryParse(name, true, out KeyCode k) && GetKeyDown(k); }
         public static bool GetKeyUp(string name) { return Enum.TryParse(name, true, out KeyCode k) && GetKeyUp(k); }
-        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
-        public static bool GetButton(string name) { return false; }
-        public static bool GetButtonDown(string name) { return false; }
-        public static bool GetButtonUp(string name) { return false; }
-        public static float GetAxis(string name) { return 0f; }
-        public static float GetAxisRaw(string name) { return 0f; }
         public static void ResetInputAxes() { s_held.Clear(); }
     }
 
@@ -248,39 +220,18 @@ namespace UnityEngine
     public partial class TouchScreenKeyboard
     {
         public enum Status { Visible, Done, Canceled, LostFocus }
-        public static bool isSupported { get { return false; } }
-        public static bool hideInput { get; set; }
-        public static bool visible { get { return false; } }
         public string text { get; set; } = "";
-        public bool active { get; set; }
-        public bool done { get { return status != Status.Visible; } }
         public Status status { get; set; } = Status.Done;
         public static TouchScreenKeyboard Open(string text) { return new TouchScreenKeyboard { text = text }; }
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure) { return Open(text); }
     }
-
-    public static partial class Handheld
-    {
-        public static void Vibrate() { }
-        public static void StartActivityIndicator() { }
-        public static void StopActivityIndicator() { }
-    }
-
-    public static partial class Cursor { public static bool visible { get; set; } = true; }
 
     /// Cached asset bundles (none are cached on disk here).
     public static partial class Caching
     {
         public static bool ClearCache() { return true; }
         public static bool ClearCache(int expiration) { return true; }
-        public static bool ready { get { return true; } }
-        public static bool compressionEnabled { get; set; } = true;
         public static long spaceFree { get { return long.MaxValue; } }
         public static long spaceOccupied { get { return 0; } }
-        public static long maximumAvailableDiskSpace { get; set; } = long.MaxValue;
-        public static bool IsVersionCached(string url, int version) { return false; }
-        public static bool IsVersionCached(string url, Hash128 hash) { return false; }
-        public static bool CleanCache() { return true; }
     }
 
     public partial struct Hash128
@@ -305,53 +256,27 @@ namespace UnityEngine
     {
         public AndroidJavaObject(string className, params object[] args) { this.className = className; }
         internal readonly string className;
-        public void Call(string methodName, params object[] args) { throw Missing(methodName); }
-        public T Call<T>(string methodName, params object[] args) { throw Missing(methodName); }
         public void CallStatic(string methodName, params object[] args) { throw Missing(methodName); }
         public T CallStatic<T>(string methodName, params object[] args) { throw Missing(methodName); }
-        public T Get<T>(string fieldName) { throw Missing(fieldName); }
-        public T GetStatic<T>(string fieldName) { throw Missing(fieldName); }
-        public void Set<T>(string fieldName, T val) { throw Missing(fieldName); }
-        public void SetStatic<T>(string fieldName, T val) { throw Missing(fieldName); }
         Exception Missing(string m) { return new Exception("AndroidJavaObject " + className + "." + m + ": no Java runtime on this player"); }
         public void Dispose() { }
     }
     public partial class AndroidJavaClass : AndroidJavaObject { public AndroidJavaClass(string className) : base(className) { } }
-    public partial class AndroidJavaProxy { public readonly string javaInterface; public AndroidJavaProxy(string javaInterface) { this.javaInterface = javaInterface; } }
+    public partial class AndroidJavaProxy { public readonly string javaInterface; }
 
     // Legacy networking types named by the engine-message relays (OnPlayerConnected...); no legacy network here.
     public partial struct NetworkPlayer
     {
-        public string ipAddress { get { return "127.0.0.1"; } }
-        public int port { get { return 0; } }
-        public string guid { get { return ""; } }
         public override string ToString() { return "0"; }
     }
-    public partial struct NetworkViewID { public bool isMine { get { return true; } } }
+    public partial struct NetworkViewID { }
     public partial struct NetworkMessageInfo
     {
-        public double timestamp { get { return 0; } }
-        public NetworkPlayer sender { get { return new NetworkPlayer(); } }
-        public NetworkViewID networkView { get { return new NetworkViewID(); } }
     }
     public sealed partial class BitStream
     {
-        public bool isReading { get { return false; } }
-        public bool isWriting { get { return true; } }
     }
     public enum NetworkDisconnection { LostConnection = 20, Disconnected = 19 }
     public enum NetworkConnectionError { NoError = 0 }
     public enum MasterServerEvent { RegistrationSucceeded = 23 }
-
-    public static partial class JsonUtility
-    {
-        public static string ToJson(object obj) { return ToJson(obj, false); }
-        public static string ToJson(object obj, bool prettyPrint)
-        {
-            return Newtonsoft.Json.JsonConvert.SerializeObject(obj, prettyPrint ? Newtonsoft.Json.Formatting.Indented : Newtonsoft.Json.Formatting.None, Engine.UnityJson);
-        }
-        public static T FromJson<T>(string json) { return (T)FromJson(json, typeof(T)); }
-        public static object FromJson(string json, Type type) { return Newtonsoft.Json.JsonConvert.DeserializeObject(json, type, Engine.UnityJson); }
-        public static void FromJsonOverwrite(string json, object objectToOverwrite) { Newtonsoft.Json.JsonConvert.PopulateObject(json, objectToOverwrite, Engine.UnityJson); }
-    }
 }

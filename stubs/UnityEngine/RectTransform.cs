@@ -179,29 +179,13 @@ namespace UnityEngine
     {
         Color m_color = Color.white;
         float m_alpha = 1f;
-        public bool hasPopInstruction { get; set; }
-        public int materialCount { get; set; }
-        public int popMaterialCount { get; set; }
-        public int absoluteDepth { get { return 0; } }
-        public bool hasMoved { get { return false; } }
-        public bool cullTransparentMesh { get; set; }
         public bool hasRectClipping { get; private set; }
-        public int relativeDepth { get { return 0; } }
         public bool cull { get; set; }
         public Rect clippingRect { get; private set; }
         public void SetColor(Color color) { m_color = color; }
-        public Color GetColor() { return m_color; }
         public void SetAlpha(float alpha) { m_alpha = alpha; }
-        public float GetAlpha() { return m_alpha; }
         public void EnableRectClipping(Rect rect) { hasRectClipping = true; clippingRect = rect; }
         public void DisableRectClipping() { hasRectClipping = false; }
-        public void SetMaterial(Material material, int index) { }
-        public void SetMaterial(Material material, Texture texture) { }
-        public Material GetMaterial() { return null; }
-        public void SetTexture(Texture texture) { }
-        public void SetAlphaTexture(Texture texture) { }
-        public void SetMesh(Mesh mesh) { }
-        public void Clear() { }
     }
 
     public sealed partial class RectTransformUtility

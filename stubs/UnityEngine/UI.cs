@@ -28,17 +28,6 @@ namespace UnityEngine.UI
     public interface ILayoutSelfController : ILayoutController { }
     public interface ILayoutIgnorer { bool ignoreLayout { get; } }
 
-    public static class CanvasUpdateRegistry
-    {
-        public static void RegisterCanvasElementForLayoutRebuild(ICanvasElement element) { }
-        public static bool TryRegisterCanvasElementForLayoutRebuild(ICanvasElement element) { return true; }
-        public static void RegisterCanvasElementForGraphicRebuild(ICanvasElement element) { }
-        public static bool TryRegisterCanvasElementForGraphicRebuild(ICanvasElement element) { return true; }
-        public static void UnRegisterCanvasElementForRebuild(ICanvasElement element) { }
-        public static bool IsRebuildingLayout() { return false; }
-        public static bool IsRebuildingGraphics() { return false; }
-    }
-
     /// The vertex stream a Graphic fills and mesh effects modify (kept in lists, as Unity's).
     public class VertexHelper : IDisposable
     {
@@ -316,7 +305,7 @@ namespace UnityEngine.UI
             }
         }
     }
-    [Serializable] public partial struct SpriteState { public Sprite highlightedSprite { get; set; } public Sprite pressedSprite { get; set; } public Sprite selectedSprite { get; set; } public Sprite disabledSprite { get; set; } }
+    [Serializable] public partial struct SpriteState { }
     [Serializable]
     public partial class AnimationTriggers
     {
@@ -886,7 +875,6 @@ namespace UnityEngine.UI
             public OptionData() { }
             public OptionData(string text) { m_Text = text; }
             public OptionData(Sprite image) { m_Image = image; }
-            public OptionData(string text, Sprite image) { m_Text = text; m_Image = image; }
             public string text { get { return m_Text; } set { m_Text = value; } }
             public Sprite image { get { return m_Image; } set { m_Image = value; } }
         }
@@ -945,10 +933,7 @@ namespace UnityEngine.UI
     public partial class Mask : UIBehaviour, IMaterialModifier, ICanvasRaycastFilter
     {
         [SerializeField] bool m_ShowMaskGraphic = true;
-        public RectTransform rectTransform { get { return transform as RectTransform; } }
-        public bool showMaskGraphic { get { return m_ShowMaskGraphic; } set { m_ShowMaskGraphic = value; } }
         public Graphic graphic { get { return GetComponent<Graphic>(); } }
-        public virtual bool MaskEnabled() { return IsActive() && graphic != null; }
         public virtual bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return true; }
         public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }
     }
@@ -957,8 +942,6 @@ namespace UnityEngine.UI
     public partial class RectMask2D : UIBehaviour, IClipper, ICanvasRaycastFilter
     {
         readonly HashSet<IClippable> m_ClipTargets = new HashSet<IClippable>();
-        public Vector4 padding { get; set; }
-        public Vector2Int softness { get; set; }
         public Rect canvasRect { get { return rectTransform.rect; } }
         public RectTransform rectTransform { get { return transform as RectTransform; } }
         public virtual bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return isActiveAndEnabled && RectTransformUtility.RectangleContainsScreenPoint(rectTransform, sp, eventCamera); }
@@ -972,8 +955,6 @@ namespace UnityEngine.UI
     public partial class GraphicRaycaster : BaseRaycaster
     {
         public enum BlockingObjects { None = 0, TwoD = 1, ThreeD = 2, All = 3 }
-        public bool ignoreReversedGraphics { get; set; } = true;
-        public BlockingObjects blockingObjects { get; set; }
         public override Camera eventCamera { get { Canvas c = GetComponent<Canvas>(); return c == null || c.renderMode == RenderMode.ScreenSpaceOverlay ? null : c.worldCamera; } }
     }
 
@@ -983,16 +964,6 @@ namespace UnityEngine.UI
         public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
         public enum ScreenMatchMode { MatchWidthOrHeight = 0, Expand = 1, Shrink = 2 }
         public enum Unit { Centimeters, Millimeters, Inches, Points, Picas }
-        public ScaleMode uiScaleMode { get; set; }
-        public float referencePixelsPerUnit { get; set; } = 100f;
-        public float scaleFactor { get; set; } = 1f;
-        public Vector2 referenceResolution { get; set; } = new Vector2(800, 600);
-        public ScreenMatchMode screenMatchMode { get; set; }
-        public float matchWidthOrHeight { get; set; }
-        public Unit physicalUnit { get; set; } = Unit.Points;
-        public float fallbackScreenDPI { get; set; } = 96;
-        public float defaultSpriteDPI { get; set; } = 96;
-        public float dynamicPixelsPerUnit { get; set; } = 1;
     }
 
     public abstract partial class BaseMeshEffect : UIBehaviour, IMeshModifier
@@ -1003,7 +974,6 @@ namespace UnityEngine.UI
         protected override void OnEnable() { if (graphic != null) graphic.SetVerticesDirty(); }
         protected override void OnDisable() { if (graphic != null) graphic.SetVerticesDirty(); }
     }
-    [Obsolete] public abstract partial class BaseVertexEffect { public abstract void ModifyVertices(List<UIVertex> vertices); }
 
     /// Adds a shadow copy of the vertices, offset by effectDistance, in effectColor.
     public partial class Shadow : BaseMeshEffect
@@ -1076,7 +1046,6 @@ namespace UnityEngine.UI
         public int top { get; set; }
         public int bottom { get; set; }
         public RectOffset() { }
-        public RectOffset(int left, int right, int top, int bottom) { this.left = left; this.right = right; this.top = top; this.bottom = bottom; }
         public int horizontal { get { return left + right; } }
         public int vertical { get { return top + bottom; } }
     }
@@ -1088,7 +1057,6 @@ namespace UnityEngine.UI
         [SerializeField] protected RectOffset m_Padding = new RectOffset();
         [SerializeField] protected TextAnchor m_ChildAlignment = TextAnchor.UpperLeft;
         public RectOffset padding { get { return m_Padding; } set { m_Padding = value; SetDirty(); } }
-        public TextAnchor childAlignment { get { return m_ChildAlignment; } set { m_ChildAlignment = value; SetDirty(); } }
         protected RectTransform rectTransform { get { return transform as RectTransform; } }
         protected List<RectTransform> rectChildren
         {
@@ -1115,14 +1083,6 @@ namespace UnityEngine.UI
     public abstract partial class HorizontalOrVerticalLayoutGroup : LayoutGroup
     {
         [SerializeField] protected float m_Spacing;
-        public float spacing { get { return m_Spacing; } set { m_Spacing = value; SetDirty(); } }
-        public bool childForceExpandWidth { get; set; } = true;
-        public bool childForceExpandHeight { get; set; } = true;
-        public bool childControlWidth { get; set; } = true;
-        public bool childControlHeight { get; set; } = true;
-        public bool childScaleWidth { get; set; }
-        public bool childScaleHeight { get; set; }
-        public bool reverseArrangement { get; set; }
         public override void CalculateLayoutInputVertical() { }
         public override void SetLayoutHorizontal() { }
         public override void SetLayoutVertical() { }
@@ -1134,12 +1094,6 @@ namespace UnityEngine.UI
         public enum Corner { UpperLeft = 0, UpperRight = 1, LowerLeft = 2, LowerRight = 3 }
         public enum Axis { Horizontal = 0, Vertical = 1 }
         public enum Constraint { Flexible = 0, FixedColumnCount = 1, FixedRowCount = 2 }
-        public Corner startCorner { get; set; }
-        public Axis startAxis { get; set; }
-        public Vector2 cellSize { get; set; } = new Vector2(100, 100);
-        public Vector2 spacing { get; set; }
-        public Constraint constraint { get; set; }
-        public int constraintCount { get; set; } = 2;
         public override void CalculateLayoutInputVertical() { }
         public override void SetLayoutHorizontal() { }
         public override void SetLayoutVertical() { }
@@ -1169,8 +1123,6 @@ namespace UnityEngine.UI
     public partial class AspectRatioFitter : UIBehaviour, ILayoutSelfController
     {
         public enum AspectMode { None, WidthControlsHeight, HeightControlsWidth, FitInParent, EnvelopeParent }
-        public AspectMode aspectMode { get; set; }
-        public float aspectRatio { get; set; } = 1;
         public virtual void SetLayoutHorizontal() { }
         public virtual void SetLayoutVertical() { }
     }
@@ -1218,12 +1170,8 @@ namespace UnityEngine.UI
         }
         public static float GetMinWidth(RectTransform rect) { return Get(rect, e => e.minWidth, 0); }
         public static float GetPreferredWidth(RectTransform rect) { return Math.Max(GetMinWidth(rect), Get(rect, e => e.preferredWidth, 0)); }
-        public static float GetFlexibleWidth(RectTransform rect) { return Get(rect, e => e.flexibleWidth, 0); }
         public static float GetMinHeight(RectTransform rect) { return Get(rect, e => e.minHeight, 0); }
         public static float GetPreferredHeight(RectTransform rect) { return Math.Max(GetMinHeight(rect), Get(rect, e => e.preferredHeight, 0)); }
-        public static float GetFlexibleHeight(RectTransform rect) { return Get(rect, e => e.flexibleHeight, 0); }
-        public static float GetMinSize(RectTransform rect, int axis) { return axis == 0 ? GetMinWidth(rect) : GetMinHeight(rect); }
-        public static float GetPreferredSize(RectTransform rect, int axis) { return axis == 0 ? GetPreferredWidth(rect) : GetPreferredHeight(rect); }
     }
 }
 
@@ -1254,7 +1202,6 @@ namespace UnityEngine
     {
         public int lineCount { get; private set; }
         public int characterCount { get; private set; }
-        public int characterCountVisible { get { return characterCount; } }
         internal static string Strip(string s, bool rich) { return rich ? System.Text.RegularExpressions.Regex.Replace(s ?? "", "<[^>]+>", "") : s ?? ""; }
         internal static Vector2 Measure(string text, int fontSize, bool rich)
         {
@@ -1262,20 +1209,12 @@ namespace UnityEngine
             float w = 0; foreach (string l in lines) w = Math.Max(w, l.Length * fontSize * 0.5f);
             return new Vector2(w, lines.Length * fontSize);
         }
-        public bool Populate(string str, TextGenerationSettings settings) { string s = Strip(str, settings.richText); characterCount = s.Length; lineCount = s.Split('\n').Length; return true; }
-        public float GetPreferredWidth(string str, TextGenerationSettings settings) { return Measure(str, settings.fontSize, settings.richText).x; }
-        public float GetPreferredHeight(string str, TextGenerationSettings settings) { return Measure(str, settings.fontSize, settings.richText).y * settings.lineSpacing; }
     }
 
     public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, ScrollWheel = 6, Repaint = 7, Layout = 8, Used = 12 }
     public partial class Event
     {
-        public static Event current { get; set; }
         public EventType type { get; set; }
         public char character { get; set; }
-        public KeyCode keyCode { get; set; }
-        public Vector2 mousePosition { get; set; }
-        public void Use() { type = EventType.Used; }
-        public static Event KeyboardEvent(string key) { return new Event { type = EventType.KeyDown, character = key.Length == 1 ? key[0] : '\0' }; }
     }
 }

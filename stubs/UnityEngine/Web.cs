@@ -161,7 +161,7 @@ namespace UnityEngine
         }
     }
 
-    public partial class GUIStyleState { public Color textColor { get; set; } = Color.black; public Texture2D background { get; set; } }
+    public partial class GUIStyleState { public Color textColor { get; set; } = Color.black; }
     public partial class GUIStyle
     {
         public GUIStyle() { }
@@ -170,34 +170,15 @@ namespace UnityEngine
         public int fontSize { get; set; }
         public FontStyle fontStyle { get; set; }
         public bool wordWrap { get; set; }
-        public bool richText { get; set; }
-        public Font font { get; set; }
         public GUIStyleState normal { get; set; } = new GUIStyleState();
     }
-    public partial class GUIContent { public string text { get; set; } public GUIContent() { } public GUIContent(string text) { this.text = text; } }
+    public partial class GUIContent { public string text { get; set; } public GUIContent() { } }
     /// Immediate-mode GUI: nothing is drawn; the last label of each frame can be read.
     public static partial class GUI
     {
         public static string LastLabel { get; private set; }
-        public static Color color { get; set; } = Color.white;
         public static int depth { get; set; }
         public static void Label(Rect position, string text) { LastLabel = text; }
         public static void Label(Rect position, string text, GUIStyle style) { LastLabel = text; }
-        public static bool Button(Rect position, string text) { return false; }
-        public static void Box(Rect position, string text) { }
-    }
-    public static partial class GUILayout
-    {
-        public static void Label(string text, params object[] options) { }
-        public static bool Button(string text, params object[] options) { return false; }
-    }
-    public static partial class Gizmos
-    {
-        public static Color color { get; set; }
-        public static void DrawLine(Vector3 from, Vector3 to) { }
-        public static void DrawWireCube(Vector3 center, Vector3 size) { }
-        public static void DrawWireSphere(Vector3 center, float radius) { }
-        public static void DrawCube(Vector3 center, Vector3 size) { }
-        public static void DrawSphere(Vector3 center, float radius) { }
     }
 }

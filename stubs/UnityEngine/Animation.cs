@@ -13,7 +13,7 @@ namespace UnityEngine
 
     public partial struct AnimatorStateInfo
     {
-        internal int m_name; internal float m_length, m_normalizedTime, m_speed; internal bool m_loop;
+        internal int m_name; internal float m_length, m_normalizedTime, m_speed;
         public float normalizedTime { get { return m_normalizedTime; } }
         public float length { get { return m_length; } }
     }
@@ -128,7 +128,6 @@ namespace UnityEngine
     public sealed partial class Animation : Behaviour, IEnumerable
     {
         List<AnimationState> m_states = new List<AnimationState>();
-        AnimationClip m_clip;
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public bool animatePhysics { get; set; }
@@ -144,12 +143,13 @@ namespace UnityEngine
         }
         public AnimationState this[string name] { get { return m_states.FirstOrDefault(x => x.name == name); } }
         public bool Play() { return Play(PlayMode.StopSameLayer); }
-        public bool Play(PlayMode mode) { return m_clip != null && Play(m_clip.name, mode); }
+        /// The default clip is the first state (none on a blank animation: nothing plays, as in Unity).
+        public bool Play(PlayMode mode) { return m_states.Count > 0 && Play(m_states[0].name, mode); }
         public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
         public bool Play(string animation, PlayMode mode)
         {
-            AnimationState s = this[animation] ?? (m_clip == null ? State(animation) : null);
-            if (s == null) return false;
+            // The clips of the missing scene are not here: a state is made for the name asked.
+            AnimationState s = this[animation] ?? State(animation);
             foreach (AnimationState o in m_states) if (o != s && (mode == PlayMode.StopAll || o.layer == s.layer)) o.enabled = false;
             s.enabled = true; s.time = 0;
             return true;
@@ -197,14 +197,12 @@ namespace UnityEngine
 
         [Serializable] internal sealed class MainData
         {
-            public float duration = 5f, startDelayMultiplier, simulationSpeed = 1f, startLifetimeMultiplier = 5f, startSpeedMultiplier = 5f, startSizeMultiplier = 1f, gravityModifierMultiplier;
-            public bool loop = true, playOnAwake = true, prewarm;
+            public float duration = 5f, simulationSpeed = 1f, startLifetimeMultiplier = 5f, startSpeedMultiplier = 5f, startSizeMultiplier = 1f;
+            public bool loop = true, playOnAwake = true;
             public int maxParticles = 1000;
-            public MinMaxCurve startDelay, startLifetime = 5f, startSpeed = 5f, startSize = 1f, startRotation, gravityModifier;
+            public MinMaxCurve startLifetime = 5f, startSpeed = 5f, startSize = 1f;
             public MinMaxGradient startColor = Color.white;
-            public ParticleSystemSimulationSpace simulationSpace;
             public ParticleSystemScalingMode scalingMode = ParticleSystemScalingMode.Local;
-            public ParticleSystemStopBehavior stopAction;
         }
         [Serializable] internal sealed class EmissionData { public bool enabled = true; public MinMaxCurve rateOverTime = 10f, rateOverDistance; public float rateOverTimeMultiplier = 10f; public int burstCount; }
         [Serializable] internal sealed class ShapeData

@@ -135,9 +135,8 @@ namespace UnityEngine
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite) : this(width, height, depth, format) { }
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
-        bool m_created;
-        public bool Create() { m_created = true; return true; }
-        public void Release() { m_created = false; }
+        public bool Create() { return true; }
+        public void Release() { }
     }
 
     public sealed partial class Sprite : Object

@@ -229,7 +229,7 @@ namespace UnityEngine
                 bool engineType = t.Namespace != null && t.Namespace.StartsWith("UnityEngine");
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (s_internalFields.Contains(f.Name) || f.IsInitOnly || f.IsNotSerialized) continue;
+                    if (s_internalFields.Contains(f.Name) || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     if (!engineType && !IsSerializedField(f)) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
@@ -246,7 +246,7 @@ namespace UnityEngine
                 object copy = Activator.CreateInstance(v.GetType(), true);
                 for (Type t = v.GetType(); t != null && t != typeof(object); t = t.BaseType)
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (!f.IsInitOnly && !f.IsNotSerialized) f.SetValue(copy, Remap(f.GetValue(v), map, depth + 1));
+                        if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false)) f.SetValue(copy, Remap(f.GetValue(v), map, depth + 1));
                 return copy;
             }
             if (v is Array a)

@@ -36,7 +36,7 @@ namespace UnityEngine
         /// Whether Unity serializes this field: public or [SerializeField], not static, const, readonly or [NonSerialized].
         internal static bool IsSerializedField(FieldInfo f)
         {
-            if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsNotSerialized) return false;
+            if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) return false;
             if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) return false;
             return IsSerializableType(f.FieldType, 0);
         }
@@ -47,11 +47,13 @@ namespace UnityEngine
             if (typeof(Object).IsAssignableFrom(t)) return true;
             if (t.IsArray) return depth == 0 && t.GetArrayRank() == 1 && IsSerializableType(t.GetElementType(), 1);
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return depth == 0 && IsSerializableType(t.GetGenericArguments()[0], 1);
-            if (t.Namespace != null && t.Namespace.StartsWith("UnityEngine")) return t.IsValueType || t.IsSerializable;
+            if (t.Namespace != null && t.Namespace.StartsWith("UnityEngine")) return t.IsValueType || Serializable(t);
             if (typeof(Delegate).IsAssignableFrom(t) || t.IsInterface || t.IsAbstract || t == typeof(object)) return false;
             if (t.Namespace != null && t.Namespace.StartsWith("System")) return false;
-            return t.IsSerializable;
+            return Serializable(t);
         }
+
+        static bool Serializable(Type t) { return t.IsDefined(typeof(SerializableAttribute), false); }
 
         internal static bool IsSerializableClass(Type t)
         {

@@ -31,8 +31,6 @@ namespace UnityEngine
         [Obsolete] public static void RegisterLogCallback(LogCallback handler) { s_log = handler; }
         internal static void RaiseLog(string condition, string stackTrace, LogType type) { s_log?.Invoke(condition, stackTrace, type); }
         public static event Action quitting;
-        public static event Action<bool> focusChanged;
-        public static event Action lowMemory;
 
         public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
         public static bool isEditor { get { return false; } }

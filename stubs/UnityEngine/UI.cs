@@ -932,7 +932,6 @@ namespace UnityEngine.UI
 
     public partial class Mask : UIBehaviour, IMaterialModifier, ICanvasRaycastFilter
     {
-        [SerializeField] bool m_ShowMaskGraphic = true;
         public Graphic graphic { get { return GetComponent<Graphic>(); } }
         public virtual bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return true; }
         public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }

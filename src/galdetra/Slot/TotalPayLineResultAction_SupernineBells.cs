@@ -1,11 +1,10 @@
 using DG.Tweening;
 
-using Zenject;
 
 using SlotFramework;
 
 using CommonUtil;
-using SlotMachine = SlotFramework.SlotMachine;
+using SlotMachine = galdetra.Slot.SlotMachine;
 
 namespace galdetra.Slot
 {

@@ -36,7 +36,7 @@ namespace UnityEngine
         /// Whether Unity serializes this field: public or [SerializeField], not static, const, readonly or [NonSerialized].
         internal static bool IsSerializedField(FieldInfo f)
         {
-            if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsNotSerialized) return false;
+            if (f.IsStatic || f.IsLiteral || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) return false;
             if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) return false;
             return IsSerializableType(f.FieldType, 0);
         }
@@ -47,11 +47,13 @@ namespace UnityEngine
             if (typeof(Object).IsAssignableFrom(t)) return true;
             if (t.IsArray) return depth == 0 && t.GetArrayRank() == 1 && IsSerializableType(t.GetElementType(), 1);
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return depth == 0 && IsSerializableType(t.GetGenericArguments()[0], 1);
-            if (t.Namespace != null && t.Namespace.StartsWith("UnityEngine")) return t.IsValueType || t.IsSerializable;
+            if (t.Namespace != null && t.Namespace.StartsWith("UnityEngine")) return t.IsValueType || Serializable(t);
             if (typeof(Delegate).IsAssignableFrom(t) || t.IsInterface || t.IsAbstract || t == typeof(object)) return false;
             if (t.Namespace != null && t.Namespace.StartsWith("System")) return false;
-            return t.IsSerializable;
+            return Serializable(t);
         }
+
+        static bool Serializable(Type t) { return t.IsDefined(typeof(SerializableAttribute), false); }
 
         internal static bool IsSerializableClass(Type t)
         {
@@ -74,7 +76,7 @@ namespace UnityEngine
                     if (ft == typeof(string)) v = "";
                     else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
-                    else if (typeof(Object).IsAssignableFrom(ft)) v = FieldPlaceholder(ft, f.Name, owner, depth);
+                    else if (typeof(Object).IsAssignableFrom(ft)) v = FieldPlaceholder(ft, f.Name, owner, depth, FieldObject(target.GetType(), f));
                     else if (IsSerializableClass(ft) && depth < PlaceholderDepth)
                     {
                         v = Activator.CreateInstance(ft, true);
@@ -96,7 +98,25 @@ namespace UnityEngine
 
         static Type Concrete(Type t) { return t.IsAbstract ? (s_concrete.TryGetValue(t, out Type c) ? c : null) : t; }
 
-        static Object FieldPlaceholder(Type ft, string fieldName, GameObject owner, int depth)
+        sealed class FieldObjectInfo { public bool active; public Type[] components; }
+        static readonly Dictionary<string, FieldObjectInfo> s_fieldObjects = new Dictionary<string, FieldObjectInfo>();
+
+        /// The host's table for what a missing scene or prefab held at a serialized field: the object that
+        /// fills field `field` of a component of type `owner` starts active or not and holds these components.
+        /// (For example, a manager that sits on an object another root component activates later.)
+        public static void RegisterFieldObject(Type owner, string field, bool active, params Type[] components)
+        {
+            s_fieldObjects[owner.FullName + "." + field] = new FieldObjectInfo { active = active, components = components };
+        }
+
+        static FieldObjectInfo FieldObject(Type ownerType, FieldInfo f)
+        {
+            for (Type t = ownerType; t != null && t != typeof(object); t = t.BaseType)
+                if (s_fieldObjects.TryGetValue(t.FullName + "." + f.Name, out FieldObjectInfo info)) return info;
+            return null;
+        }
+
+        static Object FieldPlaceholder(Type ft, string fieldName, GameObject owner, int depth, FieldObjectInfo info)
         {
             Type t = Concrete(ft);
             if (t == null || t == typeof(TextAsset)) return null;
@@ -105,6 +125,11 @@ namespace UnityEngine
                 if (owner == null) return Placeholder(t, fieldName);
                 var child = new GameObject(fieldName);
                 child.transform.SetParent(owner.transform, false);
+                if (info != null)
+                {
+                    child.m_activeSelf = info.active;
+                    foreach (Type e in info.components) { Component x = child.GetComponent(e) ?? child.AddComponent(e); if (x != null) FillSerializedFields(x, child, 0); }
+                }
                 if (t == typeof(GameObject)) return child;
                 Component c = child.GetComponent(t) ?? child.AddComponent(t);
                 if (c != null && depth + 1 < PlaceholderDepth) FillSerializedFields(c, child, depth + 1);
@@ -171,8 +196,8 @@ namespace UnityEngine
         /// Sends an engine message (Awake, OnEnable...) to an asset such as a ScriptableObject.
         internal static void SendAssetMessage(Object target, string name)
         {
-            MethodInfo m = FindMethod(target.GetType(), name);
-            if (m == null || m.GetParameters().Length != 0) return;
+            MethodInfo m = FindMethod(target.GetType(), name, false);
+            if (m == null) return;
             try { m.Invoke(target, null); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
         }

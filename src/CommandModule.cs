@@ -180,7 +180,7 @@ public class CommandModule : MonoBehaviour
 			strAssetBundle += "  ";
 			if( AssetBundleManList.mainAssetBundleMan != null ) 
 			{
-				Hash128 hash = AssetBundleManList.mainAssetBundleMan.GetAssetBundleManifestHash();
+				string hash = AssetBundleManList.mainAssetBundleMan.GetAssetBundleManifestHash();
 				strAssetBundle += "assetbundle hash : " + hash.ToString();
 
 			}

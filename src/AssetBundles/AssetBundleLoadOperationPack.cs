@@ -9,7 +9,7 @@ namespace AssetBundles
     /// Runs a group of operations together: progress is their average, error the first download
     /// error, and the callback fires as each finishes.
     /// </summary>
-    public class AssetBundleLoadOperationPack : AssetBundleLoadOperation
+    public class AssetBundleLoadOperationPack : AssetBundleLoadAssetOperation
     {
         Action<AssetBundleLoadOperation> m_onCompleteOperation;
         List<AssetBundleLoadOperation> m_InProgressOperations = new List<AssetBundleLoadOperation>();
@@ -143,7 +143,7 @@ namespace AssetBundles
             }
         }
 
-        public T GetAsset<T>() where T : UnityEngine.Object
+        public override T GetAsset<T>()
         {
             AssetBundleRequest r = assetBundleRequest;
             // Null while that request is still loading, or when the pack holds no full asset load.
@@ -152,9 +152,35 @@ namespace AssetBundles
                 return r.asset as T;
             }
 
+            // A simulated load (AssetBundleMan.SimulateAssetBundleInEditor) holds its asset.
+            for (int i = 0; i < m_InProgressOperations.Count; i++)
+            {
+                if (m_InProgressOperations[i] is AssetBundleLoadAssetOperationSimulation)
+                    return (m_InProgressOperations[i] as AssetBundleLoadAssetOperationSimulation).GetAsset<T>();
+            }
+
             return null;
 
 
+        }
+
+        /// The bundle that the pack downloads (its last download), once loaded; else null.
+        public LoadedAssetBundle loadedAssetBundle
+        {
+            get
+            {
+                for (int i = m_InProgressOperations.Count - 1; i >= 0; i--)
+                {
+                    if (m_InProgressOperations[i] is AssetBundleDownloadOperation)
+                        return (m_InProgressOperations[i] as AssetBundleDownloadOperation).loadedAssetBundle;
+                }
+                return null;
+            }
+        }
+
+        public static implicit operator LoadedAssetBundle(AssetBundleLoadOperationPack pack)
+        {
+            return pack != null ? pack.loadedAssetBundle : null;
         }
 
         protected override void OnStart()

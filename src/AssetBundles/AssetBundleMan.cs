@@ -29,10 +29,29 @@ namespace AssetBundles
 		public string BaseDownloadingURL { get; set; }
 		public string[] ActiveVariants { get; set; } = new string[0];
 		public AssetBundleManifest AssetBundleManifestObject { get; set; }
+		/// Loads come from the game's local asset database (LocalAssetDatabase) instead of bundles:
+		/// nothing is downloaded.
+		public bool SimulateAssetBundleInEditor { get; set; }
 
 		public void SetSourceAssetBundleURL(string absolutePath)
 		{
 			BaseDownloadingURL = absolutePath.EndsWith("/") ? absolutePath : absolutePath + "/";
+		}
+
+		/// Bundles from a folder under the player's StreamingAssets.
+		public void SetSourceAssetBundleDirectory(string relativePath)
+		{
+			SetSourceAssetBundleURL("file://" + Application.streamingAssetsPath + "/" + relativePath.TrimStart('/'));
+		}
+
+		/// Bundles from the development server whose address the "AssetBundleServerURL" text resource
+		/// holds; without it the source stays as it was.
+		public void SetDevelopmentAssetBundleServer()
+		{
+			TextAsset urlFile = Resources.Load("AssetBundleServerURL", typeof(TextAsset)) as TextAsset;
+			string url = urlFile != null ? urlFile.text.Trim() : null;
+			if (string.IsNullOrEmpty(url)) Debug.LogError("[AssetBundleMan] no development server address (AssetBundleServerURL)");
+			else SetSourceAssetBundleURL(url + "/" + Utility.GetPlatformName());
 		}
 
 		public ManifestDownloader Initialize() { return Initialize(Utility.GetPlatformName()); }
@@ -40,6 +59,12 @@ namespace AssetBundles
 		public ManifestDownloader Initialize(string manifestAssetBundleName)
 		{
 			return track(new ManifestDownloader(this, manifestAssetBundleName));
+		}
+
+		/// The manifest bundle in the version that manifestHash names (fetched again when it changes).
+		public ManifestDownloader DownloadAssetBundleManifest(string fileName, string manifestHash)
+		{
+			return track(new ManifestDownloader(this, fileName, Hash128.Parse(manifestHash)));
 		}
 
 		T track<T>(T op) where T : AssetBundleLoadOperation
@@ -66,18 +91,18 @@ namespace AssetBundles
 			return existAssetBundle(assetBundleName) ? AssetBundleManifestObject.GetAssetBundleHash(assetBundleName) : new Hash128();
 		}
 
-		/// One hash for the whole manifest (shown by the admin "version" command).
-		public Hash128 GetAssetBundleManifestHash()
+		/// One hash for the whole manifest, in hex (shown by the admin "version" command).
+		public string GetAssetBundleManifestHash()
 		{
-			if (AssetBundleManifestObject == null) return new Hash128();
+			if (AssetBundleManifestObject == null) return new Hash128().ToString();
 			string all = "";
 			foreach (string b in AssetBundleManifestObject.GetAllAssetBundles()) all += b + ":" + AssetBundleManifestObject.GetAssetBundleHash(b) + ";";
 			byte[] md5 = System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(all));
-			return new Hash128(BitConverter.ToUInt32(md5, 0), BitConverter.ToUInt32(md5, 4), BitConverter.ToUInt32(md5, 8), BitConverter.ToUInt32(md5, 12));
+			return new Hash128(BitConverter.ToUInt32(md5, 0), BitConverter.ToUInt32(md5, 4), BitConverter.ToUInt32(md5, 8), BitConverter.ToUInt32(md5, 12)).ToString();
 		}
 
 		/// True if the bundle is not downloaded in its manifest version (bLog: say why).
-		public bool shouldAssetBundleDownloadAgain(string assetBundleName, bool bLog)
+		public bool shouldAssetBundleDownloadAgain(string assetBundleName, bool bLog = false)
 		{
 			Hash128 saved;
 			bool again = !s_savedHashes.TryGetValue(assetBundleName, out saved) || saved != getHash(assetBundleName);
@@ -86,6 +111,13 @@ namespace AssetBundles
 		}
 
 		public bool IsAssetBundleDownloaded(string assetBundleName) { return !shouldAssetBundleDownloadAgain(assetBundleName, false); }
+
+		/// Records the bundle as downloaded in its manifest version.
+		public void saveAssetBundleDownloadComplete(string assetBundleName)
+		{
+			Hash128 hash = getHash(assetBundleName);
+			if (hash.isValid) s_savedHashes[assetBundleName] = hash;
+		}
 
 		internal void setManifestBundle(string manifestAssetBundleName)
 		{
@@ -105,6 +137,7 @@ namespace AssetBundles
 
 		internal void addDownloads(AssetBundleLoadOperationPack pack, string assetBundleName)
 		{
+			if (SimulateAssetBundleInEditor) return;
 			if (AssetBundleManifestObject != null)
 				foreach (string dep in AssetBundleManifestObject.GetAllDependencies(assetBundleName))
 					pack.addOperation(new AssetBundleDownloadOperation(this, dep));
@@ -125,7 +158,11 @@ namespace AssetBundles
 		{
 			AssetBundleLoadOperationPack pack = new AssetBundleLoadOperationPack();
 			addDownloads(pack, assetBundleName);
-			pack.addOperation(new AssetBundleLoadAssetOperationFull(this, assetBundleName, assetName, type));
+			if (SimulateAssetBundleInEditor)
+				pack.addOperation(new AssetBundleLoadAssetOperationSimulation(type == typeof(TextAsset)
+					? (UnityEngine.Object)SlotFramework.LocalAssetDatabase.GetTextAssetDatabase(assetName) : SlotFramework.LocalAssetDatabase.GetPrefabAssetDatabase(assetName)));
+			else
+				pack.addOperation(new AssetBundleLoadAssetOperationFull(this, assetBundleName, assetName, type));
 			return track(pack);
 		}
 
@@ -146,8 +183,7 @@ namespace AssetBundles
 		{
 			m_downloadErrors.Remove(assetBundleName);
 			m_loaded[assetBundleName] = new LoadedAssetBundle(bundle);
-			Hash128 hash = getHash(assetBundleName);
-			if (hash.isValid) s_savedHashes[assetBundleName] = hash;
+			saveAssetBundleDownloadComplete(assetBundleName);
 			if (logMode == LogMode.All) Debug.Log("[AssetBundleMan] loaded " + assetBundleName);
 		}
 

@@ -12,6 +12,7 @@ namespace AssetBundles
 	{
 		readonly AssetBundleMan m_assetBundleMan;
 		readonly string m_AssetBundleName;
+		readonly Hash128 m_hash;
 		WWW m_request;
 		bool m_bDone;
 
@@ -24,12 +25,21 @@ namespace AssetBundles
 			m_AssetBundleName = assetBundleName;
 		}
 
+		/// A bundle that the manifest does not list, in the version hash names.
+		public AssetBundleDownloadOperation(AssetBundleMan assetBundleMan, string assetBundleName, Hash128 hash) : this(assetBundleMan, assetBundleName)
+		{
+			m_hash = hash;
+		}
+
+		/// The bundle once it (and what it depends on) is loaded, else null.
+		public LoadedAssetBundle loadedAssetBundle { get { string e; return m_assetBundleMan.GetLoadedAssetBundle(m_AssetBundleName, out e); } }
+
 		protected override void OnStart()
 		{
 			// Already loaded: nothing to fetch.
 			if (m_assetBundleMan.isLoaded(m_AssetBundleName)) { m_bDone = true; return; }
 			string url = m_assetBundleMan.BaseDownloadingURL + m_AssetBundleName;
-			m_request = WWW.LoadFromCacheOrDownload(url, m_assetBundleMan.getHash(m_AssetBundleName));
+			m_request = WWW.LoadFromCacheOrDownload(url, m_hash.isValid ? m_hash : m_assetBundleMan.getHash(m_AssetBundleName));
 		}
 
 		public override bool Update()
@@ -113,9 +123,11 @@ namespace AssetBundles
 	/// <summary>Downloads the manifest bundle and reads its AssetBundleManifest (see AssetBundleMan.Initialize).</summary>
 	public class ManifestDownloader : AssetBundleLoadOperationPack
 	{
-		public ManifestDownloader(AssetBundleMan assetBundleMan, string manifestAssetBundleName)
+		public ManifestDownloader(AssetBundleMan assetBundleMan, string manifestAssetBundleName) : this(assetBundleMan, manifestAssetBundleName, new Hash128()) { }
+
+		public ManifestDownloader(AssetBundleMan assetBundleMan, string manifestAssetBundleName, Hash128 hash)
 		{
-			addOperation(new AssetBundleDownloadOperation(assetBundleMan, manifestAssetBundleName));
+			addOperation(new AssetBundleDownloadOperation(assetBundleMan, manifestAssetBundleName, hash));
 			addOperation(new AssetBundleLoadManifestOperation(assetBundleMan, manifestAssetBundleName, "AssetBundleManifest", typeof(AssetBundleManifest)));
 		}
 	}
@@ -140,7 +152,7 @@ namespace AssetBundles
 			{
 				base.Update();
 				if (m_op != null) return !m_op.isDone;
-				if (m_man.GetLoadedAssetBundle(m_bundle, out m_error) == null) return string.IsNullOrEmpty(m_error);
+				if (!m_man.SimulateAssetBundleInEditor && m_man.GetLoadedAssetBundle(m_bundle, out m_error) == null) return string.IsNullOrEmpty(m_error);
 				m_op = SceneManager.LoadSceneAsync(m_level, m_bAdditive ? LoadSceneMode.Additive : LoadSceneMode.Single);
 				return !m_op.isDone;
 			}

@@ -1,8 +1,8 @@
 using System;
 using UnityEngine;
+using SlotFramework;
 
-namespace SlotFramework
-{
+// Global, as the script binding names it (SlotFramework_SymbolTag_G).
 	/// <summary>
 	/// One animation of a symbol (idle, win, ...), found by its key: the Animator that plays it,
 	/// whether it draws its own symbol image, and a play of nLoop rounds (0 or less: endless) that
@@ -94,4 +94,3 @@ namespace SlotFramework
 			if (a != null) a();
 		}
 	}
-}

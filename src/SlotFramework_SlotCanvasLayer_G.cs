@@ -71,8 +71,8 @@ public class SlotFramework_SlotCanvasLayer_G
 				{
 					string cName;
 					cName = JSApi.getStringS(0);
-					UnityEngine.GameObject gen_ret = SlotFramework.SlotCanvasLayer.getSlotLayer(cName);
-					UnityEngine.GameObject gen_to_be_invoked = gen_ret;
+					UnityEngine.Transform gen_ret = SlotFramework.SlotCanvasLayer.getSlotLayer(cName);
+					UnityEngine.Transform gen_to_be_invoked = gen_ret;
 					
 					JSMgr.datax.setObject(0, gen_to_be_invoked);
 					return true;

@@ -189,6 +189,25 @@ public class JSBindingTests
     }
 
     [Fact]
+    public void AssetBundleManPlayedThroughItsBinding()
+    {
+        JSMgr.InitJSEngine();
+        AssetBundles_AssetBundleMan_G.__Register();
+        var t = typeof(AssetBundles.AssetBundleMan);
+        var man = (AssetBundles.AssetBundleMan)JSMgr.playConstructor(t, new object[0]);
+        // no manifest read: a bundle never downloaded is to be fetched (the one-argument form)
+        Assert.Equal(true, JSMgr.playMethod(t, "shouldAssetBundleDownloadAgain", man, new object[] { "tx_buildinfo" }));
+
+        // in simulation the asset comes from the local asset database and nothing is downloaded
+        JSMgr.playSetProperty(t, "SimulateAssetBundleInEditor", man, true);
+        var op = (AssetBundles.AssetBundleLoadAssetOperation)JSMgr.playMethod(t, "LoadAssetAsyncAsTextAsset", man,
+            new object[] { "tx_buildinfo", "BuildInfoAssets/BuildInfo" });
+        man.Update();
+        Assert.True(op.IsDone());
+        Assert.Contains("checkVersionUrl", op.GetAsset<TextAsset>().text);
+    }
+
+    [Fact]
     public void OutArgumentOfTheGameJsonCollection()
     {
         JSMgr.InitJSEngine();

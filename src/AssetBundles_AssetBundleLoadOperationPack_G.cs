@@ -1,5 +1,4 @@
 using System;
-using JSNativePlugin;
 using System.Reflection;
 
 /// <summary>

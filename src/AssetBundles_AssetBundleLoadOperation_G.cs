@@ -1,5 +1,4 @@
 using System;
-using JSNativePlugin;
 
 /// <summary>
 /// Script bindings for AssetBundleLoadOperation: each callback reads its target from vc.csObj and

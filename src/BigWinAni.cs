@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using SlotFramework;
 using DG.Tweening;
 using galdetra;
-using Common.MEC;
 
 public class BigWinAni : MonoBehaviour {
 

@@ -6,6 +6,7 @@ using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
 using galdetra;
 using galdetra.LanleRex;
+using galdetra.Slot;
 
 /// <summary>
 /// Level-up tooltip showing the level bonus, max bet, multiplier and VIP points, with an optional

@@ -4,6 +4,7 @@ using UnityEngine;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
 using DG.Tweening;
+using galdetra.Slot;
 
 /// <summary>
 /// Scene-wide access point that forwards drawing calls to a PayLineRendererCS instance, which does

@@ -26,15 +26,15 @@ public class PaylineTest : MonoBehaviour
 
     void testPaylineRect()
     {
-        var info = new SlotMachine._WinningInfo();
-        List<SlotMachine._CellInfo> arrWiningSymbols = new List<SlotMachine._CellInfo>();
+        var info = new Telsavex.Dar2.SlotMachine._WinningInfo();
+        List<Telsavex.Dar2.SlotMachine._CellInfo> arrWiningSymbols = new List<Telsavex.Dar2.SlotMachine._CellInfo>();
         info.nPayLineNumber = 1;
         // This builds a 3-row by 5-column grid, 15 cells, all marked as winning.
         for (byte row = 0; row < 3; ++row)
         {
             for (byte col = 0; col < 5; ++col)
             {
-                var cell = new SlotMachine._CellInfo();
+                var cell = new Telsavex.Dar2.SlotMachine._CellInfo();
                 cell.nCol = col;
                 cell.nRow = row;
                 arrWiningSymbols.Add(cell);

@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
+using galdetra.Slot;
 
 /// <summary>
 /// Popup shown at the end of a bonus round; it counts the won money up from zero and lets one tap

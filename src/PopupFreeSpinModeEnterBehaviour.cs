@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
+using galdetra.Slot;
 
 public class PopupFreeSpinModeEnterBehaviour : PopupBehaviour
 {

@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
+using galdetra.Slot;
 
 /// <summary>
 /// Popup showing free-spin winnings and the number of spins; the count-up can be skipped with a

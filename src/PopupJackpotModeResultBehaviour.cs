@@ -6,6 +6,7 @@ using SlotFramework;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using galdetra.Slot;
 
 /// <summary>
 /// Jackpot result popup with one or three money count-ups, jackpot sound handling and sharing.

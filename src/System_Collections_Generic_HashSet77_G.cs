@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using JSCache;
 
 /// <summary>
 /// Bridge callbacks for the open generic HashSet&lt;&gt;. Each member is resolved by reflection

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 #if UNITY_EDITOR 
-using CSObjectWrapEditor;
 #endif
 using UnityEngine;
 using UnityEngine.UI;

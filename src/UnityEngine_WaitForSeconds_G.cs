@@ -1,6 +1,5 @@
 using System;
 #if UNITY_EDITOR 
-using CSObjectWrapEditor;
 #endif
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ArabicSupport;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -1,4 +1,3 @@
-using Services;
 using UnityEngine;
 using UnityEngine.UI;
 

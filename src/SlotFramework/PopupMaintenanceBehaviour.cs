@@ -1,5 +1,4 @@
 using System;
-using Services;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using SlotFramework;
 using galdetra.LanleRex;
-using SlotBase;
 
 namespace galdetra.Slot
 {

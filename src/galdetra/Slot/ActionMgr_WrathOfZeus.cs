@@ -1,5 +1,4 @@
 using galdetra.LanleRex;
-using galdetra.Net.PK;
 using UnityEngine;
 namespace galdetra.Slot
 {

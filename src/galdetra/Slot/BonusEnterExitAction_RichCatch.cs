@@ -19,7 +19,7 @@ namespace galdetra.Slot
 		{
 			mui = dataBox.getData<SlotUI_RichCatch>();
 
-			if (afo)
+			if (m_bEnterMode)
 			{
 				SlotModel_RichCatch slotModel = dataBox.getData<SlotModel_RichCatch>();
 

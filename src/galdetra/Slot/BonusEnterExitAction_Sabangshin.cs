@@ -22,7 +22,7 @@ namespace galdetra.Slot
 
             // With auto spin on, the popup confirms itself after 5 seconds so auto play does not
             // stall.
-            if (afo)
+            if (m_bEnterMode)
             {
                 SoundManager.PlayFX("bonuspopup", false, false);
                 SoundManager.PlayFX("bonuspopupfx", false, false);

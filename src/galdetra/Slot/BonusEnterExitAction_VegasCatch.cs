@@ -1,7 +1,5 @@
 using UnityEngine;
 using galdetra.LanleRex;
-using galdetra.Connector;
-using galdetra.Event;
 
 using Telsavex.Dar2;
 
@@ -17,13 +15,13 @@ namespace galdetra.Slot {
         public BonusEnterExitAction_VegasCatch(bool bEnterMode) : base(bEnterMode) { }
 
         /// <summary>
-        /// afo picks the direction: true enters the bonus, false exits it. Only the first entry
+        /// m_bEnterMode picks the direction: true enters the bonus, false exits it. Only the first entry
         /// gets the fade, the 3 s delay and the popup. After that, entry goes straight to
         /// onEnterBonusMode.
         /// </summary>
         protected override void onEnter() {
             mui = dataBox.getData<SlotUI_VegasCatch>();
-            if (afo) {
+            if (m_bEnterMode) {
                 //##add 220406 [DEV-436] Sequence changes for entering the bonus game*/
                 SlotModel_VegasCatch m = dataBox.getData<SlotModel_VegasCatch>();
                 if (!m.m_isbounsgame)

@@ -1,6 +1,7 @@
 using galdetra;
 using Telsavex.Dar2.SlotMachine;
 using DG.Tweening;
+using SlotFramework;
 
 namespace galdetra.Slot
 {

@@ -2,9 +2,7 @@ using DG.Tweening;
 using UnityEngine;
 using SlotFramework;
 using galdetra.LanleRex;
-using galdetra.JMFSMLib;
 
-using GameEntry;
 
 namespace galdetra.Slot
 {

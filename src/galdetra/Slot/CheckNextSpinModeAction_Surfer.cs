@@ -1,4 +1,3 @@
-using Zenject;
 
 using SlotFramework;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using SlotFramework;
-using CommonData;
 using Telsavex.Dar2.SlotMachine;
 using DG.Tweening;
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using galdetra;
 using galdetra.LanleRex;
-using galdetra.Connector;
-using galdetra.Event;
 using Vectrosity;
 
 using SlotFramework;

@@ -1,14 +1,10 @@
 using SlotFramework;
 using galdetra.LanleRex;
-using galdetra.JMFSMLib;
 using DG.Tweening;
 using UnityEngine;
 
 using UnityEngine.UI;
 
-using Core.Timer;
-using galdetra.JMData;
-using Core;
 
 namespace galdetra.Slot
 {

@@ -1,5 +1,4 @@
 using SlotFramework;
-using CommonData;
 using Telsavex.Dar2.SlotMachine;
 using galdetra.LanleRex;
 

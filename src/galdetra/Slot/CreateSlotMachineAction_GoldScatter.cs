@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using SlotFramework;
 using galdetra.LanleRex;
-using galdetra.Common.UI;
 
 
 namespace galdetra.Slot

@@ -1,6 +1,4 @@
 using galdetra.LanleRex;
-using SFBase;
-using SFSocketCmd;
 using SlotFramework;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using SlotFramework;
 using galdetra.LanleRex;
-using galdetra.JMFSMLib;
 using DG.Tweening;
 using UnityEngine;
 

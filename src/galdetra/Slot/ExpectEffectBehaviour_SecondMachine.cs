@@ -2,7 +2,6 @@ using UnityEngine;
 
 
 using SlotFramework;
-using elvevan;
 using galdetra.Slot;
 
 namespace galdetra.Slot 

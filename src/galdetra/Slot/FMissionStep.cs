@@ -5,7 +5,6 @@ using Facebook.Unity;
 using System;
 using galdetra.LanleRex;
 using DG.Tweening;
-using SimpleJSON;
 using Newtonsoft.Json;
 using SlotFramework;
 using galdetra.Slot;

@@ -2,7 +2,6 @@ using DG.Tweening;
 using UnityEngine;
 using SlotFramework;
 using galdetra.LanleRex;
-using galdetra.Common.UI;
 
 
 namespace galdetra.Slot

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using SlotFramework;
 
-using CommonUtil;
 
 namespace galdetra.Slot
 {

@@ -1,11 +1,7 @@
 using galdetra.LanleRex;
-using galdetra.JMFSMLib;
 using SlotFramework;
 
-using Core.Timer;
-using Core.Async.Coroutine;
 
-using galdetra.JMData;
 using UnityEngine.UI;
 
 using DG.Tweening;

@@ -1,5 +1,4 @@
 using Telsavex.Dar2.SlotMachine;
-using Telsavex.Dar2.SlotMachine.Runtime;
 using UnityEngine;
 using DG.Tweening;
 using SlotFramework;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using SlotFramework;
-using galdetra.Common;
 
 namespace galdetra.Slot
 {

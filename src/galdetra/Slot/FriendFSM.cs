@@ -6,11 +6,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using galdetra;
-using galdetra.UI;
-using galdetra.Network;
 using galdetra.LanleRex;
-using galdetra.Common;
-using Telsavex.Dar2.Network;
 using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot
@@ -42,7 +38,7 @@ namespace galdetra.Slot
             var sPopupComplete = this.createState("CFDM_POPUP_COMPLETE");
             var sExit = this.createState("CFDM_EXIT");
 
-            sInit.addAction<galdetra.WaitResponseAction>(true).onFinish(sGetGift);
+            sInit.addAction<galdetra.Slot.WaitResponseAction>(true).onFinish(sGetGift);
 
             sGetGift.addAction<PacketFSM<PacketCollectFDMAction>>(m_collectDay)
                 .onEvent(ErrorEvent.PACKET_FAIL, sExit)
@@ -50,18 +46,18 @@ namespace galdetra.Slot
 
             // The indicator is turned off before the delegates and the 1-second pause, and turned
             // on again in the popup state.
-            sSuccess.addAction<galdetra.WaitResponseAction>(false)
-                .addAction(new galdetra.DelegateAction(() =>
+            sSuccess.addAction<galdetra.Slot.WaitResponseAction>(false)
+                .addAction(new galdetra.Slot.DelegateAction(() =>
                 {
                     // Set before any popup, so isResultSuccess is true even if a later popup step
                     // fails.
                     m_bResultSuccess = true;
                 }))
-                .addAction(new galdetra.DelegateAction(actionComplete))
-                .addAction<galdetra.WaitAction>(1f)
+                .addAction(new galdetra.Slot.DelegateAction(actionComplete))
+                .addAction<galdetra.Slot.WaitAction>(1f)
                 .onFinish(sPopup);
 
-            sPopup.addAction<galdetra.WaitResponseAction>(true)
+            sPopup.addAction<galdetra.Slot.WaitResponseAction>(true)
                 .addAction<PopupFDMCollectAction>()
                 .onFinish(sRefreshTimeBonus);
 
@@ -72,7 +68,7 @@ namespace galdetra.Slot
             sPopupComplete.addAction<PopupFDMCompleteAction>()
                 .onFinish(sExit);
 
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
 
             return this;
         }
@@ -145,7 +141,7 @@ namespace galdetra.Slot
             // A forced popup skips the promo flag check and leaves val3 unchanged.
             if (m_bForcePopup)
             {
-                sInit.addAction<galdetra.DoNothingAction>().onFinish(sStart);
+                sInit.addAction<galdetra.Slot.DoNothingAction>().onFinish(sStart);
             }
             else
             {
@@ -156,7 +152,7 @@ namespace galdetra.Slot
                     .onFinish(sExit);
             }
 
-            sStart.addAction<galdetra.WaitResponseAction>(true).onFinish(sPacket);
+            sStart.addAction<galdetra.Slot.WaitResponseAction>(true).onFinish(sPacket);
 
             sPacket.addAction<PacketFSM<PacketGetFDMAction>>()
                 .onEvent(ErrorEvent.PACKET_FAIL, sExit)
@@ -165,7 +161,7 @@ namespace galdetra.Slot
             sPopup.addAction<PopupFDMAction>()
                 .onFinish(sExit);
 
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
     }
 
@@ -201,7 +197,7 @@ namespace galdetra.Slot
             var sSuccess = this.createState("CG_SUCCESS");
             var sExit = this.createState("CG_EXIT");
 
-            sInit.addAction<galdetra.WaitResponseAction>(true).onFinish(sGetGift);
+            sInit.addAction<galdetra.Slot.WaitResponseAction>(true).onFinish(sGetGift);
 
             // A failed collect skips the popup, and isResultSuccess stays false.
             sGetGift.addAction<PacketFSM<PacketCollectGiftAction>>(m_lstMsg)
@@ -209,7 +205,7 @@ namespace galdetra.Slot
                 .onFinish(sSuccess);
 
             // The success flag is set before the collected popup is shown.
-            sSuccess.addAction(new galdetra.DelegateAction(() =>
+            sSuccess.addAction(new galdetra.Slot.DelegateAction(() =>
             {
                 m_bResultSuccess = true;
             }))
@@ -217,7 +213,7 @@ namespace galdetra.Slot
             .addAction<PopupGiftBoxCollectedAction>(m_bCollectAll, m_posCollect)
             .onFinish(sExit);
 
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
 
         public bool isResultSuccess()
@@ -289,7 +285,7 @@ namespace galdetra.Slot
             var sPopup = this.createState("DISP_FR_POPUP");
             var sExit = this.createState("DISP_FR_EXIT");
 
-            sInit.addAction<galdetra.WaitResponseAction>(true)
+            sInit.addAction<galdetra.Slot.WaitResponseAction>(true)
                 .onFinish(sGetList);
 
             // The friends list is loaded first, and this state has no failure route, so it always
@@ -306,7 +302,7 @@ namespace galdetra.Slot
             sPopup.addAction<PopupGiftBoxAction>(m_eFriendTab, m_bShowChestGuide)
                 .onFinish(sExit);
 
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
     }
 
@@ -332,15 +328,15 @@ namespace galdetra.Slot
             var sPopup = this.createState("DISP_FR_POPUP");
             var sExit = this.createState("DISP_FR_EXIT");
 
-            sInit.addAction<galdetra.WaitResponseAction>(true)
+            sInit.addAction<galdetra.Slot.WaitResponseAction>(true)
                 .onFinish(sPermission);
 
-            sPermission.addAction<galdetra.CheckPermissionAction>(FBManager.PERMISSION_USER_FRIENDS)
+            sPermission.addAction<galdetra.Slot.CheckPermissionAction>(FBManager.PERMISSION_USER_FRIENDS)
                 .onEvent(ErrorEvent.NOPERMISSION, sExit)
                 .onFinish(sGetList);
 
             //fb 친구리스트 가져오기
-            sGetList.addAction<galdetra.GetAppFriendsListAction>()
+            sGetList.addAction<galdetra.Slot.GetAppFriendsListAction>()
                 .onFinish(sPopup);
 
             //친구 게임정보 가져오기
@@ -348,7 +344,7 @@ namespace galdetra.Slot
                 .onEvent(ErrorEvent.PACKET_FAIL, sExit)
                 .onFinish(sExit);
 
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
     }
 
@@ -402,17 +398,17 @@ namespace galdetra.Slot
             // the gift packet.
             if (m_hiddenMode)
             {
-                sInit.addAction<galdetra.DoNothingAction>().onFinish(sSendGift);
+                sInit.addAction<galdetra.Slot.DoNothingAction>().onFinish(sSendGift);
             }
             else
             {
-                sInit.addAction<galdetra.WaitResponseAction>(true);
+                sInit.addAction<galdetra.Slot.WaitResponseAction>(true);
                 sInit.onFinish(sAppRequest);
             }
 
             // A Facebook failure or a user cancel exits before the gift packet is sent, so no gift
             // is given.
-            sAppRequest.addAction<galdetra.AppRequestAction>(m_sendType, m_fbids, m_title, m_msg, string.Empty)
+            sAppRequest.addAction<galdetra.Slot.AppRequestAction>(m_sendType, m_fbids, m_title, m_msg, string.Empty)
                 .onEvent(ErrorEvent.FACEBOOK_FAIL, sExit)
                 .onEvent(CommonEvent.CANCEL, sExit)
                 .onFinish(sSendGift);
@@ -421,7 +417,7 @@ namespace galdetra.Slot
                 .onEvent(ErrorEvent.PACKET_FAIL, sExit)
                 .onFinish(sSuccess);
 
-            sSuccess.addAction(new galdetra.DelegateAction(() =>
+            sSuccess.addAction(new galdetra.Slot.DelegateAction(() =>
             {
                 m_bResultSuccess = true;
             }))
@@ -429,11 +425,11 @@ namespace galdetra.Slot
 
             if (m_hiddenMode)
             {
-                sExit.addAction<galdetra.DoNothingAction>().onFinish(this.endFSM);
+                sExit.addAction<galdetra.Slot.DoNothingAction>().onFinish(this.endFSM);
             }
             else
             {
-                sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+                sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
             }
         }
 

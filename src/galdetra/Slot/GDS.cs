@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameDataSet;
 using galdetra.LanleRex;
 using SlotFramework;
 using Telsavex.Dar2;
@@ -278,7 +277,7 @@ namespace galdetra.Slot
         public int boosterRewardDays;
 
         public AlertInfo alert = new AlertInfo();
-        public List<SlotGameInfo> gameInfoList = new List<SlotGameInfo>();
+        public List<Telsavex.Dar2.GDS.SlotGameInfo> gameInfoList = new List<Telsavex.Dar2.GDS.SlotGameInfo>();
         public List<SlotLobbyOption> slotLobbyOptionList = new List<SlotLobbyOption>();
         public List<HomeBannerOption> homeBannerList = new List<HomeBannerOption>();
         public List<ItemInfo> itemInfoList = new List<ItemInfo>();

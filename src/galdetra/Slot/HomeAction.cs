@@ -4,7 +4,6 @@ using UnityEngine;
 using galdetra;
 using galdetra.LanleRex;
 using SlotFramework;
-using ErrorCode;
 
 namespace galdetra.Slot
 {

@@ -1,6 +1,5 @@
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
-using CommonData;
 
 namespace galdetra.Slot
 {

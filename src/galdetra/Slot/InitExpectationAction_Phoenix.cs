@@ -1,7 +1,6 @@
 using UnityEngine;
 using galdetra.LanleRex;
 using SlotFramework;
-using galdetra.Common;
 
 
 namespace galdetra.Slot

@@ -1,5 +1,4 @@
 using galdetra.LanleRex;
-using galdetra.JMFSMLib;
 using SlotFramework;
 
 namespace galdetra.Slot

@@ -2,6 +2,7 @@ using UnityEngine;
 using galdetra;
 using galdetra.LanleRex;
 using SlotFramework;
+using AssetBundles;
 
 
 

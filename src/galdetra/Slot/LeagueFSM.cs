@@ -3,11 +3,7 @@ using UnityEngine;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using galdetra;
-using galdetra.UI;
-using galdetra.Network;
 using galdetra.LanleRex;
-using galdetra.Common;
-using Telsavex.Dar2.Network;
 using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot
@@ -126,7 +122,7 @@ namespace galdetra.Slot
                 .onFinish(this.endFSM)
                 ;
                 
-            sPacketWaitStart.addAction<galdetra.WaitResponseAction>(true).onFinish(sPacket);
+            sPacketWaitStart.addAction<galdetra.Slot.WaitResponseAction>(true).onFinish(sPacket);
 
             // COLLECTED leads to the result popup, and a plain finish means no more rewards are
             // left.
@@ -140,7 +136,7 @@ namespace galdetra.Slot
             sPopup.addAction<PopupLeagueResultAction>()
                 .onFinish(sPacket);// 보상 받은 정보 갱신 하기 위해서 이전 리그 정보 다시 받기
 
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
     }
 
@@ -164,7 +160,7 @@ namespace galdetra.Slot
             var sPopup = this.createState("DLH_POPUP");            // 리그 히스토리 팝업
             var sExit = this.createState("DLH_EXIT");
 
-            sInit.addAction<galdetra.WaitResponseAction>(true).onFinish(sPacket);
+            sInit.addAction<galdetra.Slot.WaitResponseAction>(true).onFinish(sPacket);
 
             sPacket.addAction<PacketFSM<PacketGetLeagueHistoryAction>>()
                 .onEvent(ErrorEvent.PACKET_FAIL, sExit)
@@ -173,7 +169,7 @@ namespace galdetra.Slot
             sPopup.addAction<PopupLeagueHistoryAction>(m_bLoungeLeague)
                 .onFinish(sExit);  
 			
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
     }
 
@@ -198,7 +194,7 @@ namespace galdetra.Slot
             var sPopup = this.createState("DL_POPUP");            // 인게임 리그 팝업
             var sExit = this.createState("DL_EXIT");
 
-            sInit.addAction<galdetra.WaitResponseAction>(true).onFinish(sFriend);
+            sInit.addAction<galdetra.Slot.WaitResponseAction>(true).onFinish(sFriend);
 
             // The friends list is fetched before the league info, and that step has no failure
             // route.
@@ -212,7 +208,7 @@ namespace galdetra.Slot
             sPopup.addAction<PopupLeagueInfoAction>(m_bLoungeLeague)
                 .onFinish(sExit);
 
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
     }
 
@@ -235,14 +231,14 @@ namespace galdetra.Slot
             var sPacket = this.createState("GLGP_PACKET");      // 리그 정보
             var sExit = this.createState("GLGP_EXIT");
 
-            sInit.addAction<galdetra.WaitResponseAction>(true)
+            sInit.addAction<galdetra.Slot.WaitResponseAction>(true)
                 .onFinish(sPacket);
 
             sPacket.addAction<PacketFSM<PacketGetLeagueRankerPrizeInfoAction>>(m_bLoungeLeague)
                 .onEvent(ErrorEvent.PACKET_FAIL, sExit)
                 .onFinish(sExit);
 
-             sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+             sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
     }
 
@@ -278,7 +274,7 @@ namespace galdetra.Slot
             // 스핀 패킷이 처리 전에 빠르게 갱신 하려고 하면 Status 에 Lounge Expired 에러가 발생함
             // 에러 무시하고 라운지 리그 패킷 전송을 한번 더 하는데 그래도 새로 진입한 라운지 리그 정보가 없으면
             // Status 에러가 발생하므로 무시하고 넘어 감
-            sInit.addAction<galdetra.DoNothingAction>().onFinish(sPacket);
+            sInit.addAction<galdetra.Slot.DoNothingAction>().onFinish(sPacket);
 
             sPacket.addAction<PacketGetLeagueSpinAction>(m_bLoungeLeague)
                 .onFinish(sPopup);
@@ -305,7 +301,7 @@ namespace galdetra.Slot
             sPopup.addAction<UpdateInGameLeagueAction>()
                 .onFinish(sExit);
 
-            sExit.addAction<galdetra.DoNothingAction>().onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.DoNothingAction>().onFinish(this.endFSM);
         }
     }
 }

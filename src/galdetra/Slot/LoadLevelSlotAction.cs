@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using galdetra.LanleRex;
+using SlotFramework;
 
 namespace galdetra.Slot
 {

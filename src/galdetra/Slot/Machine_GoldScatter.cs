@@ -1,7 +1,6 @@
 using SlotFramework;
 using UnityEngine;
 using galdetra.LanleRex;
-using galdetra.Common.UI;
 
 
 namespace galdetra.Slot

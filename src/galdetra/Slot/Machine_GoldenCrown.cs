@@ -1,12 +1,9 @@
-using Coffee.UIEffects;
-using SimpleJson;
 using UnityEngine;
 
 using UnityEngine.UI;
 
 using DG.Tweening;
 
-using CodeStage.AntiCheat.ObscuredTypes;
 using SlotFramework;
 
 namespace galdetra.Slot

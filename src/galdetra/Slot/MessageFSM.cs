@@ -1,13 +1,8 @@
 using System;
 using DG.Tweening;
 using galdetra;
-using galdetra.Common;
 using galdetra.LanleRex;
-using galdetra.Network;
-using galdetra.UI;
-using galdetra.Utils;
 using Newtonsoft.Json.Linq;
-using Telsavex.Dar2.Network;
 using Telsavex.Dar2.SlotMachine;
 using UnityEngine;
 using UnityEngine.UI;
@@ -58,13 +53,13 @@ namespace galdetra.Slot
             var sCancel = this.createState("MSG_CANCEL");
             var sExit = this.createState("MSG_EXIT");
 
-            sInit.addAction<galdetra.PopupMsgAction>(eType, msg, ok, cancel)
+            sInit.addAction<galdetra.Slot.PopupMsgAction>(eType, msg, ok, cancel)
                .onEvent(CommonEvent.CANCEL, sCancel)
                .onEvent(CommonEvent.OK, sOk);
 
-            sCancel.addAction<galdetra.DelegateAction>(new Action(onResponseCancel))
+            sCancel.addAction<galdetra.Slot.DelegateAction>(new Action(onResponseCancel))
               .onFinish(sExit);
-            sOk.addAction<galdetra.DelegateAction>(new Action(onResponseOk))
+            sOk.addAction<galdetra.Slot.DelegateAction>(new Action(onResponseOk))
               .onFinish(sExit);
 
             // A single exit state, so both branches end the FSM the same way.

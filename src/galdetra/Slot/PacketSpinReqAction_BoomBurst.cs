@@ -1,6 +1,5 @@
 using UnityEngine;
 using Telsavex.Dar2.SlotMachine;
-using galdetra.Net;
 using System.Net.Json;
 using galdetra.Slot;
 

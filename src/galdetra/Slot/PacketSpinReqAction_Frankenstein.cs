@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Net.Json;
 
 using Telsavex.Dar2.SlotMachine;
-using Network.DAR;
 
 namespace galdetra.Slot
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Net.Json;
-using galdetra.JsonDataManager;
 using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot
@@ -13,7 +12,7 @@ namespace galdetra.Slot
     {
         protected override void onSpinPacketResponse(JsonCollection resJsonObj)
         {
-            SlotMachine.StartSpin_Ans_GoldScatter packet = new SlotMachine.StartSpin_Ans_GoldScatter();
+            Telsavex.Dar2.SlotMachine.StartSpin_Ans_GoldScatter packet = new Telsavex.Dar2.SlotMachine.StartSpin_Ans_GoldScatter();
 
             packet.LoadJSON(resJsonObj);
             processSpinCommonResult(packet.userinfo);

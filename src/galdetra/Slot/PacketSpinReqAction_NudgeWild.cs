@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Net.Json;
 using Telsavex.Dar2.SlotMachine;
-using galdetra.Network;
 using galdetra.LanleRex;
 using SlotFramework;
 

@@ -1,4 +1,3 @@
-using Zenject;
 using Telsavex.Dar2.SlotMachine;
 
 using System.Net.Json;

@@ -1,6 +1,5 @@
 using System.Net.Json;
 
-using galdetra.JMFSMLib;
 using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using SlotFramework;
+using Telsavex.Dar2.SlotMachine;
 
 
 namespace galdetra.Slot

@@ -2,7 +2,6 @@ using Telsavex.Dar2.SlotMachine;
 using UnityEngine;
 using DG.Tweening;
 using SlotFramework;
-using galdetra.JML;
 
 namespace galdetra.Slot
 {

@@ -1,9 +1,7 @@
 using DG.Tweening;
 using UnityEngine;
 using SlotFramework;
-using galdetra.Common.UI;
 using galdetra.LanleRex;
-using galdetra.JsonDataManager;
 
 
 namespace galdetra.Slot

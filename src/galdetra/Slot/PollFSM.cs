@@ -3,11 +3,7 @@ using UnityEngine;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using galdetra;
-using galdetra.UI;
-using galdetra.Network;
 using galdetra.LanleRex;
-using galdetra.Common;
-using Telsavex.Dar2.Network;
 using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot

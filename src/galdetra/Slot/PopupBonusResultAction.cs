@@ -1,5 +1,4 @@
 using UnityEngine;
-using Telsavex.Dar2.SlotMachine.Bonus;
 using SlotFramework;
 
 namespace galdetra.Slot {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using TitanFramework;
 using SlotFramework;
 using Telsavex.Dar2.GDS;
 using Telsavex.Dar2.SlotMachine;

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using Facebook.Unity;
 using galdetra.LanleRex;
 using DG.Tweening;
-using SimpleJSON;
 using Newtonsoft.Json;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;

@@ -1,6 +1,6 @@
-using namespace_Protocol;
 using Telsavex.Dar2.SlotMachine;
 using UnityEngine;
+using SlotFramework;
 
 namespace galdetra.Slot
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using galdetra;
 using SlotFramework;
-using GALDETRA;
 using System;
 
 namespace galdetra.Slot

@@ -4,7 +4,6 @@ using DG.Tweening;
 using SlotFramework;
 using galdetra;
 using galdetra.LanleRex;
-using Core.JSCollection;
 using Telsavex.Dar2.GDS;
 using Telsavex.Dar2.SlotMachine;
 

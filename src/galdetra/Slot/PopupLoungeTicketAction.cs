@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using galdetra.LanleRex;
-using Metro.JMUtils;
 using AssetBundleRefOption = galdetra.LanleRex.JMLoad.AssetBundleRefOption;
 using Utils = Metro.JMUtils.Utils;
 using SlotFramework;

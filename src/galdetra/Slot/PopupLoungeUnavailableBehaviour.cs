@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using SlotFramework;
 using galdetra;
-using Core.JSCollection;
 using Telsavex.Dar2.GDS;
 using Telsavex.Dar2.SlotMachine;
 

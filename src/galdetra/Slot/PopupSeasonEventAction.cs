@@ -1,5 +1,4 @@
 using UnityEngine;
-using ObscuredTypes;
 using galdetra.LanleRex;
 namespace galdetra.Slot
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ObscuredTypes;
 
 namespace galdetra.Slot
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ObscuredTypes;
 using System;
 
 namespace galdetra.Slot

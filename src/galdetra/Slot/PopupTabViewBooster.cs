@@ -3,7 +3,6 @@ namespace galdetra.Slot
 	using UnityEngine;
 	using UnityEngine.UI;
 	using Telsavex.Dar2.SlotMachine;
-	using Telsavex.Dar2.SlotMachine.Library;
 	using SlotFramework;
 	using galdetra.LanleRex;
     using DG.Tweening;

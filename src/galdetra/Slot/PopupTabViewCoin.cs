@@ -396,7 +396,7 @@ namespace galdetra.Slot
 
         public void onClickRewardVideoBonus()
         {
-            AutoFSM2 fsm = JobMaker.createFSM<RewardVideoBonusFSM>(Telsavex.Dar2.GDS.AdType.AD_COINSHOP);
+            RewardVideoBonusFSM fsm = JobMaker.createFSM<RewardVideoBonusFSM>(Telsavex.Dar2.GDS.AdType.AD_COINSHOP);
             fsm.setDataBox(m_sceneDataBox);
             fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, (EventArg arg) => {
                 disappeaAndRefreshShopBonus();

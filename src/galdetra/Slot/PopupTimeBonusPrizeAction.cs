@@ -1,6 +1,4 @@
 using UnityEngine;
-using ObscuredTypes;
-using StringHandle;
 using Telsavex.Dar2.GDS;
 namespace galdetra.Slot
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using ObscuredTypes;
 
 namespace galdetra.Slot
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ObscuredTypes;
-using galdetra.Action;
 
 namespace galdetra.Slot
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ObscuredTypes;
 using galdetra.LanleRex;
 using Telsavex.Dar2.GDS;
 namespace galdetra.Slot

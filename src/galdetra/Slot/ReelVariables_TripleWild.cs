@@ -1,6 +1,5 @@
 using SlotFramework;
 
-using elvevan;
 using galdetra.Slot;
 
 namespace galdetra.Slot

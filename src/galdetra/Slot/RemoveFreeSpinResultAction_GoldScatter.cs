@@ -1,7 +1,6 @@
 using DG.Tweening;
 using UnityEngine;
 using galdetra.LanleRex;
-using galdetra.Common.UI;
 
 
 namespace galdetra.Slot

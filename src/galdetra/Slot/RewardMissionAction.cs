@@ -1,5 +1,4 @@
 using galdetra.LanleRex;
-using galdetra.Slot.UI;
 using UnityEngine;
 using Telsavex.Dar2.SlotMachine;
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 
 using galdetra;
-using galdetra.Network;
-using galdetra.Common;
 using galdetra.LanleRex;
 
 namespace galdetra.Slot

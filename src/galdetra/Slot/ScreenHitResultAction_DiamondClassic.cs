@@ -29,7 +29,7 @@ namespace galdetra.Slot
 			// previous result.
 			m_bJackpot			= false;
 
-			SingleSpinResultInfo	singleResult	= afu.spinResultMan.getCurrentSpin();
+			SingleSpinResultInfo	singleResult	= m_model.spinResultMan.getCurrentSpin();
 
 			if (singleResult != null)
 			{

@@ -17,7 +17,7 @@ namespace galdetra.Slot
         protected override SlotCells 
         getPlayScreenHitSymbols()
         {
-            SingleSpinResultInfo spinInfo = afu.spinResultMan.getCurrentSpin();
+            SingleSpinResultInfo spinInfo = m_model.spinResultMan.getCurrentSpin();
             // Returns null when there is no current spin or no special hit; callers have to handle
             // null.
             if (spinInfo == null)

@@ -14,7 +14,7 @@ namespace galdetra.Slot
 
 		protected override void onEnter()
 		{
-			m_slotModel = dataBox.getData<SlotModel>();
+			m_model = dataBox.getData<SlotModel>();
 			m_slotUI = dataBox.getData<SlotUI>();
 			m_machine = m_slotUI.machine;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using SlotFramework;
-using DefineEnums;
 using DG.Tweening;
 
 namespace galdetra.Slot

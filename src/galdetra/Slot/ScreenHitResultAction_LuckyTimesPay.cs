@@ -47,7 +47,7 @@ namespace galdetra.Slot
         /// </summary>
         protected override SlotCells getPlayScreenHitSymbols()
         {
-            SingleSpinResultInfo curResult = model.spinResultMan.getCurrentSpin();
+            SingleSpinResultInfo curResult = m_model.spinResultMan.getCurrentSpin();
 
             if (curResult == null)
                 return null;

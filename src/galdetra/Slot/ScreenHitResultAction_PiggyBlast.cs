@@ -17,7 +17,7 @@ namespace galdetra.Slot
 		}
 		
 		protected override void onEnter () {
-			afu = dataBox.getData<SlotModel>();
+			m_model = dataBox.getData<SlotModel>();
 			m_slotUI = dataBox.getData<SlotUI>();
 			m_machine = m_slotUI.machine;
 			
@@ -79,7 +79,7 @@ namespace galdetra.Slot
 		/// spin or the list is null or empty, which skips the whole effect.
 		/// </summary>
 		protected override SlotCells getPlayScreenHitSymbols () {
-			SingleSpinResultInfo currentSpin = afu.spinResultMan.getCurrentSpin();
+			SingleSpinResultInfo currentSpin = m_model.spinResultMan.getCurrentSpin();
 			if ( currentSpin == null ) {
 				return null;
 			}

@@ -18,7 +18,7 @@ namespace galdetra.Slot
 
 		protected override void onEnter()
 		{
-			model = dataBox.getData<SlotModel>();
+			m_model = dataBox.getData<SlotModel>();
 			m_slotUI = dataBox.getData<SlotUI>();
 			m_machine = m_slotUI.machine;
 
@@ -49,7 +49,7 @@ namespace galdetra.Slot
         protected override SlotFramework.SlotCells getPlayScreenHitSymbols()
 
 		{
-			SingleSpinResultInfo curResult = model.spinResultMan.getCurrentSpin();
+			SingleSpinResultInfo curResult = m_model.spinResultMan.getCurrentSpin();
 
 			SlotModel_RichCatch sModel = dataBox.getData<SlotModel_RichCatch>();
 

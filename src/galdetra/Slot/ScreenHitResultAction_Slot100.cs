@@ -19,7 +19,7 @@ namespace galdetra.Slot
 
         protected override void onEnter()
         {
-            afu = dataBox.getData<SlotModel>();
+            m_model = dataBox.getData<SlotModel>();
             m_slotUI = dataBox.getData<SlotUI>();
             m_machine = m_slotUI.machine;
 
@@ -66,7 +66,7 @@ namespace galdetra.Slot
         /// </summary>
         protected override SlotCells getPlayScreenHitSymbols()
         {
-			SingleSpinResultInfo currentSpin = afu.spinResultMan.getCurrentSpin();
+			SingleSpinResultInfo currentSpin = m_model.spinResultMan.getCurrentSpin();
 			if(currentSpin == null) return null;
 			
             // A current spin is expected to always carry a payLineResult; only the list inside it

@@ -36,7 +36,7 @@ namespace galdetra.Slot
         /// </summary>
         protected override SlotCells getPlayScreenHitSymbols()
         {
-			SingleSpinResultInfo currentSpin = afu.spinResultMan.getCurrentSpin();
+			SingleSpinResultInfo currentSpin = m_model.spinResultMan.getCurrentSpin();
 			if(currentSpin == null) return null;
 			
             System.Collections.Generic.List<_SpecialSymbolInfo> specialSymbolInfo = currentSpin.payLineResult.lstSpecialSymbolInfo;

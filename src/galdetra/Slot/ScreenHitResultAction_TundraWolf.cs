@@ -21,7 +21,7 @@ namespace galdetra.Slot
         /// </summary>
         protected override SlotCells getPlayScreenHitSymbols()
         {
-            SingleSpinResultInfo spinResult = this.afu.spinResultMan.getCurrentSpin();
+            SingleSpinResultInfo spinResult = this.m_model.spinResultMan.getCurrentSpin();
 
             if (spinResult == null)
             {

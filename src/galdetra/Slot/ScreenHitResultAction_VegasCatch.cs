@@ -22,7 +22,7 @@ namespace galdetra.Slot
 	    
 	    protected override void onEnter()
 	    {
-	        m_slotModel = dataBox.getData<SlotModel>();
+	        m_model = dataBox.getData<SlotModel>();
 	        m_slotUI = dataBox.getData<SlotUI>();
 	        m_machine = m_slotUI.machine;
 	
@@ -56,7 +56,7 @@ namespace galdetra.Slot
 	    /// </summary>
 	    protected override SlotCells getPlayScreenHitSymbols()
 	    {
-	        SingleSpinResultInfo resultInfo = m_slotModel.spinResultMan.getCurrentSpin();
+	        SingleSpinResultInfo resultInfo = m_model.spinResultMan.getCurrentSpin();
 	        SlotModel_VegasCatch writeModel = dataBox.getData<SlotModel_VegasCatch>();
 	        
 	        if (resultInfo == null)

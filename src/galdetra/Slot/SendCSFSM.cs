@@ -3,11 +3,7 @@ using UnityEngine;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using galdetra;
-using galdetra.UI;
-using galdetra.Network;
 using galdetra.LanleRex;
-using galdetra.Common;
-using Telsavex.Dar2.Network;
 using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot
@@ -39,7 +35,7 @@ namespace galdetra.Slot
 
             // The waiting indicator stays on while the popups are shown, and is turned off only in
             // the exit state.
-            sInit.addAction<galdetra.WaitResponseAction>(true).onFinish(sSend);
+            sInit.addAction<galdetra.Slot.WaitResponseAction>(true).onFinish(sSend);
 
             sSend.addAction<PHPCSAction>(email, issueType, detail)
               .onEvent(ErrorEvent.NETWORK_ERROR, sErrNetwork)
@@ -67,7 +63,7 @@ namespace galdetra.Slot
             }
             
 
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DanielLochner.Assets;
 using UIExtention;
 using System;
 using Telsavex;

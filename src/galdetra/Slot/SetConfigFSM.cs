@@ -1,10 +1,7 @@
 using UnityEngine;
 
 using galdetra;
-using galdetra.UI;
-using galdetra.Network;
 using galdetra.LanleRex;
-using galdetra.Common;
 
 namespace galdetra.Slot
 {
@@ -29,7 +26,7 @@ namespace galdetra.Slot
             var sSuccess = this.createState("SETCONFIG_SUCCESS");
             var sExit = this.createState("SETCONFIG_EXIT");
 
-            sStart.addAction<galdetra.WaitResponseAction>(true).onFinish(sSend);
+            sStart.addAction<galdetra.Slot.WaitResponseAction>(true).onFinish(sSend);
 
             sSend.addAction<PacketFSM<PacketSetConfigAction>>(key, value)
                 .onEvent(ErrorEvent.PACKET_FAIL, sExit)
@@ -37,7 +34,7 @@ namespace galdetra.Slot
 
             // Both success and PACKET_FAIL reach this state, so a save error is never shown to the
             // user.
-            sExit.addAction<galdetra.WaitResponseAction>(false).onFinish(this.endFSM);
+            sExit.addAction<galdetra.Slot.WaitResponseAction>(false).onFinish(this.endFSM);
         }
     }
 }

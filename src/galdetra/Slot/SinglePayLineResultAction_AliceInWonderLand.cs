@@ -2,7 +2,6 @@ using UnityEngine;
 
 using galdetra.LanleRex;
 using SlotFramework;
-using CommonData;
 using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot

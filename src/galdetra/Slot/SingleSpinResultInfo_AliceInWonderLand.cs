@@ -1,6 +1,5 @@
 using UnityEngine;
 using galdetra.LanleRex;
-using CommonData;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
 

@@ -1,5 +1,4 @@
 using galdetra;
-using galdetra.Model;
 using galdetra.LanleRex;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using SlotFramework;
 using galdetra;
-using galdetra.Net;
 
 namespace galdetra.Slot
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using SlotFramework;
 using galdetra.LanleRex;
-using galdetra.LanleRex.UserEvent;
 
 
 namespace galdetra.Slot

@@ -3,10 +3,7 @@ using DG.Tweening.Plugins.Core.PathCore;
 using galdetra.LanleRex;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using SFBase;
-using SFSocketCmd;
 using SlotFramework;
-using BottomInfo;
 using Newtonsoft.Json;
 using UnityEngine.UI;
 

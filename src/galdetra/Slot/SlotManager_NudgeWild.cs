@@ -3,8 +3,6 @@ using galdetra.LanleRex;
 using System.Net.Json;
 using SlotFramework;
 
-using TestCmd;
-using CmnNotiMsg;
 
 
 

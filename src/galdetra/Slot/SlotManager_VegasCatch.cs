@@ -1,6 +1,5 @@
 using SlotFramework;
 using UnityEngine;
-using galdetra.JMFSMLib;
 
 namespace galdetra.Slot
 {

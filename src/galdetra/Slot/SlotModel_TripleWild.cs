@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using galdetra.Slot;
 
 using Telsavex.Dar2.SlotMachine;
-using elvevan;
 
 namespace galdetra.Slot {
     /// <summary>

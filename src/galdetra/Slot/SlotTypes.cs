@@ -26,6 +26,7 @@ namespace galdetra.Slot
 		Coin_Auto = 0,
 		Booster = 1,
 		SmallSale = 2,
+		Coins = 3,
 	}
 
 	public enum GiftBoxTab

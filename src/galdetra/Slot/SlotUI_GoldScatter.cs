@@ -1,7 +1,6 @@
 using UnityEngine;
 using SlotFramework;
 using galdetra.LanleRex;
-using galdetra.Common.UI;
 
 
 namespace galdetra.Slot

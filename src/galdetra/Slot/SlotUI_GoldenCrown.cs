@@ -1,4 +1,3 @@
-using galdetra.Common;
 
 namespace galdetra.Slot
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using SlotFramework;
-using SlotFramework.Animation;
 
 
 namespace galdetra.Slot

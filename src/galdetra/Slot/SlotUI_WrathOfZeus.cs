@@ -1,5 +1,3 @@
-using galdetra.JML;
-using namespace_Protocol;
 using Telsavex.Dar2.SlotMachine;
 using UnityEngine;
 using UnityEngine.UI;

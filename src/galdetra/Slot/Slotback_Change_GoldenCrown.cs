@@ -2,11 +2,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using SlotFramework;
-using ItemHistoryItem = Telsavex.Dar2.ProtocolBase.IReportBuilder.ItemInfo.HistoryItem;
-using Telsavex.Dar2.ProtocolBase;
 using galdetra.LanleRex;
-using galdetra.Common.UI;
-using galdetra.JsonDataManager;
 
 
 namespace galdetra.Slot

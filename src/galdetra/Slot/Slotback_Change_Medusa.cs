@@ -1,5 +1,4 @@
 using UnityEngine;
-using SFBase;
 namespace galdetra.Slot
 {
 	/// <summary>

@@ -6,7 +6,6 @@ using DG.Tweening;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using spine;
 
 namespace galdetra.Slot
 {

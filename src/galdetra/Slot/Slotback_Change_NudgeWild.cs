@@ -5,7 +5,6 @@ using Telsavex.Dar2.SlotMachine;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using spine;
 
 namespace galdetra.Slot
 {

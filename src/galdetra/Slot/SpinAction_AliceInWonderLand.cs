@@ -1,6 +1,5 @@
 using UnityEngine;
 using SlotFramework;
-using CommonData;
 
 namespace galdetra.Slot
 {

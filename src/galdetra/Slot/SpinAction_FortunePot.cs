@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using Telsavex.Dar2.SlotMachine;
-using Telsavex.Dar2.SlotMachine.Error;
 
 using SlotFramework;
 

@@ -5,8 +5,6 @@ using UnityEngine.UI;
 
 using galdetra.LanleRex;
 using SlotFramework;
-using DarSlotNet;
-using XPressNet;
 
 namespace galdetra.Slot
 {

@@ -1,10 +1,8 @@
 using UnityEngine;
 using SlotFramework;
 
-using elvevan;
 using galdetra.Slot;
 
-using galdetra.externLib;
 
 
 namespace galdetra.Slot {

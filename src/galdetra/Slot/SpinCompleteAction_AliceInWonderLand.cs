@@ -3,7 +3,6 @@ using DG.Tweening;
 
 using galdetra.LanleRex;
 using SlotFramework;
-using CommonData;
 
 namespace galdetra.Slot
 {

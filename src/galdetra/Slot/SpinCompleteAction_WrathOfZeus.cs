@@ -1,4 +1,3 @@
-using Telsavex.Dar2.SlotMachine.Runtime;
 using UnityEngine;
 using DG.Tweening;
 using SlotFramework;

@@ -2,9 +2,7 @@ using UnityEngine.SocialPlatforms;
 using SlotFramework;
 using UnityEngine;
 using galdetra.LanleRex;
-using Spin_Ans = Telsavex.Dar2.SlotMachine.MultiSlotSpin_Ans;
 using Telsavex.Dar2.SlotMachine;
-using galdetra.JsonDataManager;
 
 
 namespace galdetra.Slot
@@ -13,9 +11,9 @@ namespace galdetra.Slot
     /// Turns one spin answer into one normal result followed by its free-spin results, in server
     /// order.
     /// </summary>
-    public class SpinResultMan_GoldScatter : SpinResultManForEachSlot<SingleSpinResultInfo_GoldScatter, SlotMachine.StartSpin_Ans_GoldScatter>
+    public class SpinResultMan_GoldScatter : SpinResultManForEachSlot<SingleSpinResultInfo_GoldScatter, Telsavex.Dar2.SlotMachine.StartSpin_Ans_GoldScatter>
     {
-        public override void addResultFromSpinAnsPacket(SlotMachine.StartSpin_Ans_GoldScatter spinAnsResult)
+        public override void addResultFromSpinAnsPacket(Telsavex.Dar2.SlotMachine.StartSpin_Ans_GoldScatter spinAnsResult)
         {
             SingleSpinResultInfo_GoldScatter spinResult = makeSingleSpinResult(spinAnsResult.normalSpinResult);
             spinResult.eSpinMode = SpinMode.Normal;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using galdetra.Common;
 using SlotFramework;
 
 namespace galdetra.Slot

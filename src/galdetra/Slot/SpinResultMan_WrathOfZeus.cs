@@ -1,4 +1,3 @@
-using namespace_Protocol;
 using Telsavex.Dar2.SlotMachine;
 using UnityEngine;
 

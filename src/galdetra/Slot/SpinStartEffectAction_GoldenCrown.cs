@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using CodeStage.AntiCheat.ObscuredTypes;
 using SlotFramework;
 
 namespace galdetra.Slot

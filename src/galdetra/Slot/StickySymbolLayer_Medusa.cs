@@ -1,5 +1,3 @@
-using SFBase;
-using SFSocketCmd;
 using SlotFramework;
 using System;
 using System.Collections.Generic;

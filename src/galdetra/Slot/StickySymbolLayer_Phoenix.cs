@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using SlotFramework;
 using DG.Tweening;
+using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot
 {

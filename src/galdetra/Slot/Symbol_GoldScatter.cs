@@ -3,9 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using SlotFramework;
-using galdetra.local.rs;
-using galdetra.Common.UI;
-using galdetra.local;
 using galdetra.LanleRex;
 
 

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 
 using SlotFramework;
 
-using Path = SlotFramework.Constant.Framework;
 
 namespace galdetra.Slot
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using SlotFramework;
-using elvevan;
 using galdetra.Slot;
 
 using DG.Tweening;

@@ -1,5 +1,4 @@
 using SlotFramework;
-using SlotFramework.Animation;
 using UnityEngine;
 using UnityEngine.Rendering;
 using System;

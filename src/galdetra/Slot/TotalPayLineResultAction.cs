@@ -1,4 +1,3 @@
-using I2.Loc;
 using galdetra.LanleRex;
 using LitJson;
 using Newtonsoft.Json;

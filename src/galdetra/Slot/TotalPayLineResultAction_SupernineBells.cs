@@ -1,10 +1,8 @@
 using DG.Tweening;
 
-using Zenject;
 
 using SlotFramework;
 
-using CommonUtil;
 using SlotMachine = SlotFramework.SlotMachine;
 
 namespace galdetra.Slot

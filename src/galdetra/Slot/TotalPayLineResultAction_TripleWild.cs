@@ -1,5 +1,4 @@
 using SlotFramework;
-using elvevan;
 using galdetra.Slot;
 using UnityEngine;
 using DG.Tweening;

@@ -4,7 +4,6 @@ using galdetra.LanleRex;
 using SlotFramework;
 using DG.Tweening;
 
-using galdetra.Communication;
 
 namespace galdetra.Slot
 {   

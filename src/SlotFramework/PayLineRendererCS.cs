@@ -7,8 +7,6 @@ using Vectrosity;
 using System;
 
 namespace SlotFramework {
-	public delegate Rect PaylineRendererGetSymbolRect(int col,int row);
-	
 	public class PayLineWinInfo
 	{
 		public int     nPayLineNumber;

@@ -3,13 +3,6 @@ using UnityEngine;
 
 namespace galdetra.Slot
 {
-    public enum PopupSoundType
-    {
-        Normal,
-        Alert,
-        Reward,
-    }
-
 	/// <summary>
 	/// Generic message popup: one OK button, or OK and cancel when a cancel label is given.
 	/// </summary>

@@ -13,7 +13,7 @@ namespace galdetra.Slot
 
 		public GameObject[] _SaleBanners;
 
-		void OnAwake()
+		void Awake()
 		{
 			refreshUI();
 		}

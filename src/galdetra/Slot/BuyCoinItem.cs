@@ -53,7 +53,7 @@ namespace galdetra.Slot
 
 		private PopupTabViewCoin m_popupTabViewCoin;
 
-		void OnAwake()
+		void Awake()
 		{
 			m_txtBonus = _MorePrecent.GetComponent<Text>();
 			m_txtVIP = _TxtVIPPt.GetComponent<Text>();

@@ -23,7 +23,7 @@ namespace galdetra.Slot
         int m_nCountLoungePassList;
         
         //----------------------------------------------------------------
-        protected virtual void OnAwake(){
+        protected virtual void Awake(){
         }
 
         //----------------------------------------------------------------

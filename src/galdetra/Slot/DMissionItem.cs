@@ -40,7 +40,7 @@ namespace galdetra.Slot
 		private MissionRequestType m_mtype;
 		private JMDataBox m_sceneDataBox;
 
-		void OnAwake()
+		void Awake()
 		{
 			m_txtNo = _TxtNo.GetComponent<Text>();
 			m_txtMission = _TxtMission.GetComponent<Text>();

@@ -29,7 +29,7 @@ namespace galdetra.Slot
 
         private bool m_bCollecting;
 
-        private void OnAwake()
+        private void Awake()
         {
             _GoTodayEff.SetActive(false);
             m_txtCoin = _TxtCoin.GetComponent<Text>();

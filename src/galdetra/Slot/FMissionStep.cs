@@ -34,7 +34,7 @@ namespace galdetra.Slot
 		int m_iStep;
 		Action<int> m_actionReward;
 
-		void OnAwake()
+		void Awake()
 		{
 			_GOLock.SetActive (false);
 			_RewardPopup.SetActive (false);

@@ -15,7 +15,7 @@ namespace galdetra.Slot
 	{
         #region Variables
         /// <summary>
-        /// Set in OnAwake and cleared in OnDestroy, so it is null while no bar exists.
+        /// Set in Awake and cleared in OnDestroy, so it is null while no bar exists.
         /// </summary>
         public static GNBBehaviour s_gnb;
         public GameObject _ScrollPopup;
@@ -89,10 +89,9 @@ namespace galdetra.Slot
         #endregion
 
         /// <summary>
-        /// Named OnAwake, not Awake, so Unity does not call it itself; s_gnb stays unset until
-        /// something calls it.
+        /// Registers this bar as s_gnb and resets its displays when the bar is created.
         /// </summary>
-        private void OnAwake()
+        private void Awake()
         {
             s_gnb = this;
             _GoBlankPic.SetActive(true);

@@ -46,7 +46,7 @@ namespace galdetra.Slot
 
 		#region MonoBehaviour
 
-		void	OnAwake()
+		void	Awake()
 		{
 			m_aniLevel = _AniLevel.GetComponent<Animator>();
 			m_txtLevel = _TxtLevel.GetComponent<Text>();

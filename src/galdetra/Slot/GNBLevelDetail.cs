@@ -21,7 +21,7 @@ namespace galdetra.Slot
 
 		#region MonoBehaviour
 
-		void	OnAwake()
+		void	Awake()
 		{
 			if (_TxtXPToLvlUp != null)
 			{

@@ -33,7 +33,7 @@ namespace galdetra.Slot {
 
         #region monobehaviour
 
-        void OnAwake() {
+        void Awake() {
             m_txtRemainTime = _TxtRemainTime.GetComponent<Text>();
             m_gradientTxt = _TxtRemainTime.GetComponent<UIExtention.Gradient>();
 

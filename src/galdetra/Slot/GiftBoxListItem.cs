@@ -42,7 +42,7 @@ namespace galdetra.Slot
         GiftBoxItemInfo m_gift;
 
         Color m_colorBG = new Color32(229, 229, 229, 255);
-        private void OnAwake()
+        private void Awake()
         {
             m_imgBG = _ImageBG.GetComponent<Image>();
             m_imgPicFrame = _ImgPicFrame.GetComponent<Image>();

@@ -241,7 +241,7 @@ namespace galdetra.Slot
         //----------------------------------------------------
         // system
         //----------------------------------------------------
-        void OnAwake()
+        void Awake()
         {
             if (_GoSignLeagueBoard != null)
             {
@@ -614,7 +614,7 @@ namespace galdetra.Slot
         //----------------------------------------------------
         // system
         //----------------------------------------------------
-        void OnAwake()
+        void Awake()
         {
             int nReaminSec = 0;
             // Destroys the button right away when the promotion is not running.
@@ -744,7 +744,7 @@ namespace galdetra.Slot
         private bool m_bShowDia = true;
 
         //
-        void OnAwake()
+        void Awake()
         {          
             JackpotDisplay dispDia = _GrpDiaJackpot.GetComponent<JackpotDisplay>();
             JackpotDisplay dispStar = _GrpStarJackpot.GetComponent<JackpotDisplay>();
@@ -800,7 +800,7 @@ namespace galdetra.Slot
         private JackpotDisplay m_jackpotDisp2 = null;
         
         //
-        void OnAwake()
+        void Awake()
         {
             m_jackpotDisp1 = _JackpotDisp1.GetComponent<JackpotDisplay>();
             m_jackpotDisp2 = _JackpotDisp2.GetComponent<JackpotDisplay>();

@@ -22,7 +22,7 @@ namespace galdetra.Slot
 
 		#region customFuncitons
 
-		void 	OnAwake()
+		void 	Awake()
 		{
 			m_txtProg = _TxtProg.GetComponent<Text>();
 			m_txtBadge = _TxtBadge.GetComponent<Text>();

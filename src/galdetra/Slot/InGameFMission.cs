@@ -26,7 +26,7 @@ namespace galdetra.Slot
 		InGameFMissionItem[] m_fmItem;
 		private JMDataBox m_sceneDataBox;
 
-		void	OnAwake()
+		void	Awake()
 		{			
 			m_rtPanel = _MissionPanel.GetComponent<RectTransform>();
 			// The open position is read from the layout at start; closing moves the panel to y

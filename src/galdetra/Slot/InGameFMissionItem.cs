@@ -22,7 +22,7 @@ namespace galdetra.Slot
 
 		#region monobehaviour
 
-		void 	OnAwake()
+		void 	Awake()
 		{
 			m_txtDesc1	 = _TxtDesc1.GetComponent<Text>();
 			m_txtDesc2	 = _TxtDesc2.GetComponent<Text>();

@@ -24,7 +24,7 @@ namespace galdetra.Slot
         private Tweener m_twnRotate;
         private long m_uid;
 
-        void OnAwake()
+        void Awake()
         {
             m_txtPt = _TxtPoint.GetComponent<Text>();
             m_txtRank = _TxtRank.GetComponent<Text>();
@@ -325,7 +325,7 @@ namespace galdetra.Slot
         private bool m_bLeagueON;
         private bool m_bRequestingPrize;   // more버튼을 또 누르는것으로 인한 패킷 중복반복방지
 
-        void OnAwake()
+        void Awake()
         {
             m_txtRemain = _TxtRemain.GetComponent<Text>();
             m_txtRemainForNext = _TxtRemainForNext.GetComponent<Text>();
@@ -955,7 +955,7 @@ namespace galdetra.Slot
         private Telsavex.Dar2.GDS.LoungeJackpotType m_eLJType;
         private JMDataBox m_dataBox;
 
-        void OnAwake()
+        void Awake()
         {
             _GrpStar.SetActive(false);
             _GrpDia.SetActive(false);

@@ -32,7 +32,7 @@ namespace galdetra.Slot
         /// Not one of Unity's built-in message names, so Unity does not call it by itself; the text
         /// references are only set once this runs.
         /// </summary>
-        void OnAwake()
+        void Awake()
         {
             m_txtTimeSec = _TxtTimeSec.GetComponent<Text>();
             m_txtTimeMin = _TxtTimeMin.GetComponent<Text>();

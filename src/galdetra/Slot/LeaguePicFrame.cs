@@ -30,7 +30,7 @@ namespace galdetra.Slot
 
         private Sprite m_sprBlank;
 
-        void OnAwake()
+        void Awake()
         {
             Image imgPic = _ImgPic.GetComponent<Image>();
             if(imgPic!=null)

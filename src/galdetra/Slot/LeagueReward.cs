@@ -29,7 +29,7 @@ namespace galdetra.Slot
         protected Text m_txtDate;
         private int m_nPointUnitSize;
 
-        void OnAwake()
+        void Awake()
         {
             if (_TxtCoin != null)
             {

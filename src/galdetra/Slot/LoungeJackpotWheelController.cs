@@ -21,7 +21,7 @@ namespace galdetra.Slot
 
 		private Tweener m_tweenWheel;
 
-		private void OnAwake()
+		private void Awake()
 		{
 			this.m_ani = base.gameObject.GetComponentInChildren<Animator>(true);
 			if (this._GoParticleEff != null)

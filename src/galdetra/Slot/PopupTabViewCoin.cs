@@ -64,7 +64,7 @@ namespace galdetra.Slot
         Repeater m_repeater;
 
         //--------------------------------------------------------------
-        void OnAwake()
+        void Awake()
         {
             m_rtVipGauge = _ImgVipGauge.GetComponent<RectTransform>();
             m_txtVipGauge = _TxtVipGauge.GetComponent<Text>();

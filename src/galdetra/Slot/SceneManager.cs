@@ -16,13 +16,14 @@ namespace galdetra.Slot
         protected virtual void Awake()
         {
             // When the init scene has not been loaded yet, the scene is being switched away, and
-            // OnAwake later skips init.
+            // init is skipped.
             if (!Controller.checkLoadInitScene())
             {
                 m_bSceneSwiching = true;
                 return;
             }
             JobMaker.init();
+            OnAwake();
         }
 
         protected void OnAwake()

@@ -18,7 +18,7 @@ namespace galdetra.Slot
         Animator m_aniRemain;
         bool m_bImminent;
 
-        void OnAwake()
+        void Awake()
         {
             m_txtRemainTime = _TxtRemainTime.GetComponent<Text>();
             m_aniRemain = _AniRemainTime.GetComponent<Animator>();

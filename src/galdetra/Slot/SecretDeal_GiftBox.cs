@@ -49,7 +49,7 @@ namespace galdetra.Slot
 		/// Caches the text components. The remaining-time animation is held off until the deal
 		/// becomes imminent.
 		/// </summary>
-		void OnAwake()
+		void Awake()
 		{
 			m_txtPrice1 = _TxtPrice1.GetComponent<Text>();
 			m_txtCoin1 = _TxtCoin1.GetComponent<Text> ();

@@ -36,7 +36,7 @@ namespace galdetra.Slot
 		/// <summary>
 		/// The sprite set in the scene is kept as the placeholder while the real picture loads.
 		/// </summary>
-		void OnAwake () {
+		void Awake () {
 
 			m_imgBG = _ImageBG.GetComponent<Image>();
 			m_imgPicFrame = _ImgPicFrame.GetComponent<Image>();

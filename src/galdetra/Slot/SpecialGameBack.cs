@@ -13,10 +13,9 @@ namespace galdetra.Slot
         private bool m_bShow = false;
         
         /// <summary>
-        /// OnAwake is not a Unity message, so this hiding does not run automatically; the
-        /// backgrounds must start inactive in the scene.
+        /// Every game background starts hidden.
         /// </summary>
-        private void OnAwake()
+        private void Awake()
         {
             for (int n = 0; n < _GOGameBack.Length; n++)
             {

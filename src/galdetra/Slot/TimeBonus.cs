@@ -93,7 +93,7 @@ namespace galdetra.Slot
 		bool		m_bStart = false;
 
 		// Use this for initialization
-		void OnAwake()
+		void Awake()
 		{
 			m_aniBomb = goAniBomb.GetComponent<Animator>();
 

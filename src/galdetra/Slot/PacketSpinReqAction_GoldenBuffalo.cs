@@ -1,7 +1,6 @@
 using System.Net.Json;
 
 using galdetra.LanleRex;                                                // JMAction
-using XPressNet;                                                // PacketProcessor
 using Telsavex.Dar2.SlotMachine;                                    // request packet define
 using SlotFramework;
 

@@ -7,9 +7,6 @@ using Telsavex.Dar2.SlotMachine;
 using galdetra.LanleRex;
 using System.Collections.Generic;
 
-using BonusButtonState = IdleBonusHelper.BonusButtonState;
-using RefreshTimerMode = IdleBonusHelper.RefreshTimerMode;
-using BonusType = IdleBonusHelper.BonusType;
 
 namespace galdetra.Slot
 {

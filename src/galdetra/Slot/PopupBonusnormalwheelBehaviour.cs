@@ -6,9 +6,6 @@ using Telsavex.Dar2.GDS;
 using Telsavex.Dar2.SlotMachine;
 using galdetra.LanleRex;
 
-using BonusButtonState = IdleBonusHelper.BonusButtonState;
-using RefreshTimerMode = IdleBonusHelper.RefreshTimerMode;
-using BonusType = IdleBonusHelper.BonusType;
 
 namespace galdetra.Slot
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using galdetra.LanleRex;
-using AssetBundleRefOption = galdetra.LanleRex.JMLoad.AssetBundleRefOption;
-using Utils = Metro.JMUtils.Utils;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
 

@@ -1,5 +1,4 @@
 using SlotFramework;
-using SlotMachine = SlotFramework.SlotMachine;
 
 namespace galdetra.Slot
 {

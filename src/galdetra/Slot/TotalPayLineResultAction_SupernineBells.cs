@@ -3,7 +3,6 @@ using DG.Tweening;
 
 using SlotFramework;
 
-using SlotMachine = SlotFramework.SlotMachine;
 
 namespace galdetra.Slot
 {

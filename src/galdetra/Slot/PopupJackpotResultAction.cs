@@ -1,7 +1,7 @@
 using UnityEngine;
 using SlotFramework;
 using galdetra.LanleRex;
-using Telsavex.Dar2.SlotMachine.Jackpot;
+using static Telsavex.Dar2.SlotMachine.Jackpot;
 
 namespace galdetra.Slot {
     /// <summary>

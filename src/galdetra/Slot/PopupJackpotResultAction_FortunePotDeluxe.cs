@@ -1,6 +1,5 @@
 using UnityEngine;
 using SlotFramework;
-using Telsavex.Dar2.SlotMachine.Jackpot;
 
 using DG.Tweening;
 using DG.Tweening.Core.Enums;

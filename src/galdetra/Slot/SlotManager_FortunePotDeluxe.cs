@@ -1,6 +1,5 @@
 using UnityEngine;
 using SlotFramework;
-using Telsavex.Dar2.SlotMachine.Jackpot;
 
 namespace galdetra.Slot
 {

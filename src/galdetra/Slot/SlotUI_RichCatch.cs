@@ -1,4 +1,3 @@
-using Telsavex.Dar2.SlotMachine.Jackpot;
 using SlotFramework;
 using galdetra.LanleRex;
 namespace galdetra.Slot

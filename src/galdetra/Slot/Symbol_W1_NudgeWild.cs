@@ -2,7 +2,6 @@ using SlotFramework;
 using UnityEngine;
 using UnityEngine.Rendering;
 using System;
-using SlotFramework.Util;
 
 /*
  * 특정 심볼 특수 효과

@@ -1,4 +1,5 @@
 using SlotFramework;
+using SlotMachine = galdetra.Slot.SlotMachine;
 
 namespace galdetra.Slot
 {

@@ -3,6 +3,7 @@ using DG.Tweening;
 
 using SlotFramework;
 
+using SlotMachine = galdetra.Slot.SlotMachine;
 
 namespace galdetra.Slot
 {

@@ -22,7 +22,7 @@ public class AdsDelegate_Mobile : AdsDelegateBase
 
 	public override void InitAds(AdsPlatform eAdsType, string extra, bool bTestMode)
 	{
-		if(eAdsType == AdsPlatform.Unity)
+		if(eAdsType == AdsPlatform.UNITY)
 		{
 			// Initialize runs once; later calls change nothing, even with another id or test mode.
 			if(!m_bUnityInited)
@@ -150,7 +150,7 @@ public class AdsDelegate_Mobile : AdsDelegateBase
 
 	public override bool LoadAndShowRewardVideo(AdsPlatform eAdsType, string placementId, Action<string> callback)
 	{
-		if(eAdsType == AdsPlatform.Unity)
+		if(eAdsType == AdsPlatform.UNITY)
 		{	
 				return ShowRewardVideo_Unity(placementId, callback);
 
@@ -229,7 +229,7 @@ public class AdsDelegate_Mobile : AdsDelegateBase
 
 	public override bool isAdsReady(AdsPlatform eAdType, string placementId)
 	{
-		if(eAdType == AdsPlatform.Unity)
+		if(eAdType == AdsPlatform.UNITY)
 		{
 			return UnityEngine.Advertisements.Advertisement.IsReady(placementId);
 		}

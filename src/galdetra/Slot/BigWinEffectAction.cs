@@ -51,7 +51,7 @@ namespace galdetra.Slot
                     eWinType = SlotDefine.getBigWinType(winRatio);
                 }
 
-                if (eWinType != SlotFramework.BigWinType.NONE)
+                if (eWinType != SlotFramework.BigWinType.None)
                 {
                     Text currentBottomText = slotUI.bottomUI.getUI_WinMoneyText();
                     slotUI.bigWins.PlayBigWin(eWinType, winMoney, this.m_fTotalDuration, slotUI.bottomUI.isAutoSpin(), currentBottomText, this.onBigWinEnd, this.onBigWinSkip);

@@ -69,7 +69,7 @@ namespace galdetra.Slot
                     }
                 }
 
-                if (this.eWinType != SlotFramework.BigWinType.NONE)
+                if (this.eWinType != SlotFramework.BigWinType.None)
                 {
                     // The bottom win counter is rolled up only outside free-spin mode.
                     if (!SlotFramework.MachineStatus.bFreeSpinMode)

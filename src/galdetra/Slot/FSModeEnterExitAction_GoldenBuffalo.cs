@@ -52,7 +52,7 @@ namespace galdetra.Slot
 
 			m_slotUI.bottomUI.setFSMode(true);
 
-			if(m_slotUI.slotType == SlotType.SlotType_Casino)
+			if(m_slotUI.slotType == SlotType.Normal)
 			{
 				m_slotUI.incAniBottomWinMoney(m_slotModel.spinResultMan.getCurrentSpin().llLineHitWinMoney, 0.0f, null);
 			}

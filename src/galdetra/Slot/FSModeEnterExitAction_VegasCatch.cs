@@ -19,7 +19,7 @@ namespace galdetra.Slot {
 
             MachineStatus.bFreeSpinMode = true;
 			m_slotUI.bottomUI.setFSMode(true);
-            if (m_slotUI.slotType == SlotType.Line) {
+            if (m_slotUI.slotType == SlotType.Normal) {
 				m_slotUI.incAniBottomWinMoney(m_slotModel.spinResultMan.getCurrentSpin().llLineHitWinMoney + m_slotModel.spinResultMan.getCurrentSpin().llScreenHitWinMoney);
 			}
 

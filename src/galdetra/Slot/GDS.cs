@@ -716,7 +716,7 @@ namespace galdetra.Slot
                     bool bBigCard = (slotLobbyOptionList[i].property & 1) == 1;
 
                     SlotListItemInfo itemInfo = new SlotListItemInfo();
-                    itemInfo.itemType = bBigCard ? SlotListItemInfo.Type.BigSlotIcon : SlotListItemInfo.Type.SmallSlotIcon;
+                    itemInfo.itemType = bBigCard ? SlotListItemInfo.Type.SlotB : SlotListItemInfo.Type.SlotS;
                     itemInfo.id = slotLobbyOptionList[i].gameId;
                     itemInfo.property = slotLobbyOptionList[i].property;
                     // Slot cards start at priority 1000 and keep their list order after banners.

@@ -775,7 +775,7 @@ namespace galdetra.Slot
         /// </summary>
         public void onClickPopupLJ()
         {
-            JobMaker.createFSM<DisplayLoungeJackpotFSM>( m_bShowDia ? Telsavex.Dar2.GDS.LoungeJackpotType.DIA : Telsavex.Dar2.GDS.LoungeJackpotType.STAR )
+            JobMaker.createFSM<DisplayLoungeJackpotFSM>( m_bShowDia ? Telsavex.Dar2.GDS.LoungeJackpotType.LJT_DIAMOND : Telsavex.Dar2.GDS.LoungeJackpotType.LJT_STAR )
                 .startFSM();
         }
     }  

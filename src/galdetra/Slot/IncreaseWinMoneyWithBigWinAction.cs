@@ -77,7 +77,7 @@ namespace galdetra.Slot
                     }
                 }
 
-                if (eWinType != BigWinType.noBigWin)
+                if (eWinType != BigWinType.None)
                 {
                     if (slotUI.GetCheckJackPot() == true && m_bFinalAdd == true)
                     {
@@ -97,7 +97,7 @@ namespace galdetra.Slot
             }
             // eWinType keeps its value from the last run when the guard above is skipped, for
             // example when the total bet is zero.
-            if (eWinType != BigWinType.noBigWin)
+            if (eWinType != BigWinType.None)
             {
                 if (SlotFramework.MachineStatus.bFreeSpinMode == true)
                 {

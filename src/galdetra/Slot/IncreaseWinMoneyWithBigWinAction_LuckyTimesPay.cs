@@ -55,7 +55,7 @@ namespace galdetra.Slot
 
                 
 
-                if (eWinType != BigWinType.NONE)
+                if (eWinType != BigWinType.None)
                 {
 
                     // Once the remainder qualifies, the popup uses the type of the full amount
@@ -79,7 +79,7 @@ namespace galdetra.Slot
 
             // In free spins the base count-up is used even for big wins. Otherwise the bottom UI
             // counts up faster.
-            if(eWinType != BigWinType.NONE)  //BigWin의 경우 하단 금액표시 늘어나는 속도가 로직에서 빨라짐.
+            if(eWinType != BigWinType.None)  //BigWin의 경우 하단 금액표시 늘어나는 속도가 로직에서 빨라짐.
             {
                 if (MachineStatus.bFreeSpinMode == true)
                     base.setIncreaseWinMoney(incMoney, totalBet, bFinalAdd);

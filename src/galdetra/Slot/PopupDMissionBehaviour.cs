@@ -220,7 +220,7 @@ namespace galdetra.Slot
 					}
 					else if (i == nTryDay)
 					{
-						m_dmSteps [i].setStepType (bClear ? DMStep.Complete_Today : DMStep.Now);
+						m_dmSteps [i].setStepType (bClear ? DMStep.Complete_Today : DMStep.Progress);
 						m_dmSteps [i].setTodayPointer (true);
 					} 
 					else 

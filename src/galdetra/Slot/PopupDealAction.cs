@@ -32,9 +32,9 @@ namespace galdetra.Slot
 			m_assetName = null;
 
 			DealGroupKind eKind = getDealKind ();
-			// This range relies on the enum order of DealGroupKind from SINGLE_FIRST to
-			// GROUP_FIRST.
-			if (eKind >= DealGroupKind.SINGLE_FIRST && eKind <= DealGroupKind.GROUP_FIRST)
+			// This range relies on the enum order of DealGroupKind from FIRST_DEAL_1 to
+			// FIRST_DEAL_3_FLASH2.
+			if (eKind >= DealGroupKind.FIRST_DEAL_1 && eKind <= DealGroupKind.FIRST_DEAL_3_FLASH2)
 				m_assetName = AssetDefine.PREFAB_POPUP_DEAL_FIRST;
 			else if (eKind == DealGroupKind.REDEAL)
 				m_assetName = AssetDefine.PREFAB_POPUP_DEAL_REDEAL;

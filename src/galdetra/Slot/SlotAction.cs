@@ -835,7 +835,7 @@ namespace galdetra.Slot
                     {
                         // The lounge jackpot switches to the big type at the same minimum that
                         // triggers the activation tooltip when raising the bet.
-                        slotUI.loungeJackpot.setType(currntTotalBet >= SlotDefine.MINIMUM_TB_LOUNGE_JACKPOT_DIA ? Telsavex.Dar2.GDS.LoungeJackpotType.BIG : Telsavex.Dar2.GDS.LoungeJackpotType.SHORT);
+                        slotUI.loungeJackpot.setType(currntTotalBet >= SlotDefine.MINIMUM_TB_LOUNGE_JACKPOT_DIA ? Telsavex.Dar2.GDS.LoungeJackpotType.LJT_DIAMOND : Telsavex.Dar2.GDS.LoungeJackpotType.LJT_STAR);
                     }
 				}
             }

@@ -954,7 +954,7 @@ namespace galdetra.Slot
             
             // The exit prompt is hooked only on Android; OnDestroy unhooks it through
             // m_bOnEscapeKey.
-            if( PlatformBridge.xapi.getPlatformType() == PlatformType.ANDROID )
+            if( PlatformBridge.xapi.getPlatformType() == PlatformBridge.PlatformType.ANDROID )
             {
                 m_bOnEscapeKey = true;
                 KeyInputManager.SetOnExitHome( onEscapeKey );

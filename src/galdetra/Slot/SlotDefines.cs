@@ -55,6 +55,11 @@ namespace galdetra.Slot
         }
     }
 
+    public static class e_PlatformType
+    {
+        public const int FB = (int)Telsavex.Dar2.GDS.PlatformType.PFT_WEBGL;
+    }
+
     public class PlatformServices
     {
         public static class APItype

@@ -34,6 +34,8 @@ namespace galdetra.Slot
 			var PB_VERIFY = createState("PB_VERIFY");
 			var PB_SUCCESS = createState("PB_SUCCESS");
 			var PB_COMPLETE = createState("PB_COMPLETE");
+			var PB_CALLER_COMPLETE = createState("PB_CALLER_COMPLETE");
+			var PB_LOUNGE_TICKET = createState("PB_LOUNGE_TICKET");
 			var PB_DICE_OFFER = createState("PB_DICE_OFFER");
 			var PB_ERROR = createState("PB_ERROR");
 			var PB_EXIT = createState("PB_EXIT");
@@ -71,12 +73,21 @@ namespace galdetra.Slot
 				.addAction<PopupAlertMaxCoinAfterBuyAction>()
 				.onFinish(PB_COMPLETE);
 
-			PB_COMPLETE.addAction<PopupBuyCompleteAction>(m_actionBuyComplete != null);
+			PB_COMPLETE.addAction<PopupBuyCompleteAction>(m_actionBuyComplete != null)
+				.onFinish(PB_CALLER_COMPLETE);
+
+			// A state's actions run together, so the caller's step has a state of its own.
 			if (m_actionBuyComplete != null)
 			{
-				PB_COMPLETE.addAction(m_actionBuyComplete);
+				PB_CALLER_COMPLETE.addAction(m_actionBuyComplete);
 			}
-			PB_COMPLETE.addAction<PopupLoungeTicketAction>(true)
+			else
+			{
+				PB_CALLER_COMPLETE.addAction<DoNothingAction>();
+			}
+			PB_CALLER_COMPLETE.onFinish(PB_LOUNGE_TICKET);
+
+			PB_LOUNGE_TICKET.addAction<PopupLoungeTicketAction>(true)
 				.onFinish(PB_DICE_OFFER);
 
 			PB_DICE_OFFER.addAction<PopupDiceDealOfferAction>()

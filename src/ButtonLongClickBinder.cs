@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic; // List
 using UnityEngine.UI;         // UI.Button
-using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using SlotFramework;
 

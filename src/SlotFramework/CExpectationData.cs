@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 namespace SlotFramework
 {
-    using ListInt = List<int>;
-
     /// <summary>
     /// Rule for reel anticipation. It is built either from a custom checker or from symbol ids plus
     /// per-reel flags.
@@ -12,9 +10,9 @@ namespace SlotFramework
     public class CExpectationData
     {
         public Expectation.ConditionType m_eTypeOfCheckCondition;
-        public ListInt m_arrSymbolIdList;
-        public ListInt m_arrSymbolAppearReelIndexList;
-        public ListInt m_arrSymbolCanAppearReel;
+        public List<int> m_arrSymbolIdList;
+        public List<int> m_arrSymbolAppearReelIndexList;
+        public List<int> m_arrSymbolCanAppearReel;
         public int m_iCountOfAppearSymbolToStart;
         public int m_iCountOfSymbolToSuccess;
         public FnChecker m_fnChecker;
@@ -34,17 +32,17 @@ namespace SlotFramework
             // Fields start as null in a new instance, so these checks always allocate.
             if (m_arrSymbolIdList == null)
             {
-                m_arrSymbolIdList = new ListInt();
+                m_arrSymbolIdList = new List<int>();
             }
 
             if (m_arrSymbolAppearReelIndexList == null)
             {
-                m_arrSymbolAppearReelIndexList = new ListInt();
+                m_arrSymbolAppearReelIndexList = new List<int>();
             }
 
             if (m_arrSymbolCanAppearReel == null)
             {
-                m_arrSymbolCanAppearReel = new ListInt();
+                m_arrSymbolCanAppearReel = new List<int>();
             }
 
             for (int i = 0; i < arrSymbolIdList.Length; ++i)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.U2D;
 using System.Collections.Generic;
 
 namespace SlotFramework

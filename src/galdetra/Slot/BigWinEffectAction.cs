@@ -5,7 +5,6 @@ namespace galdetra.Slot
     using galdetra.LanleRex;
     using UnityEngine;
     using DG.Tweening;
-    using UnityEngine.Sprites;
 
     /// <summary>
     /// Shows the big-win celebration for the current spin when the win-to-bet ratio reaches a

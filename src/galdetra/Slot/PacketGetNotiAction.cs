@@ -3,7 +3,6 @@ using System.Net.Json;
 using galdetra.LanleRex;
 using SlotFramework;
 #if UNITY_IPHONE
-using UnityEngine.iOS;
 #endif
 
 namespace galdetra.Slot

@@ -1,4 +1,3 @@
-using UnityEngine.SocialPlatforms;
 using SlotFramework;
 using UnityEngine;
 using galdetra.LanleRex;

@@ -1,6 +1,5 @@
 using SlotFramework;
 using UnityEngine;
-using UnityEngine.Rendering;
 using System;
 
 /*

@@ -22,7 +22,7 @@ namespace SlotFramework
         /// With bIgnoreSame, a value already present is skipped. The check scans the whole list, so
         /// each call costs O(n).
         /// </summary>
-        public void AddEx(int a, bool bIgnoreSame)
+        public void AddEx(int a, bool bIgnoreSame = true)
         {
             if( bIgnoreSame
                 && l.FindIndex(x => x == a) >= 0 )  // already added

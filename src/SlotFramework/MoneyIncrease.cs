@@ -39,7 +39,7 @@ namespace SlotFramework
 		/// <summary>
 		/// Progress is measured against Time.time, so the count follows scaled game time.
 		/// </summary>
-		public void start(long from, long to, float durationSec, Action onComplete)
+		public void start(long from, long to, float durationSec, Action onComplete = null)
 		{
 			m_from = from;
 			m_to = to;

@@ -38,7 +38,7 @@ namespace SlotFramework
         /// A hook that does not pass through enables the blocking image, so the tap lands on this
         /// object.
         /// </summary>
-        public static void hook(Action action, bool bPassThrough)
+        public static void hook(Action action, bool bPassThrough = false)
 		{
 			HookInfo hook = new HookInfo(action, bPassThrough);
 

@@ -345,7 +345,7 @@ namespace galdetra.Slot
             }
         }
 
-        public void playSymbolAniWithSlotCells(SlotCells slotCells, string aniName, int nLoop, bool bBackLight, Action onFinish = null)
+        public void playSymbolAniWithSlotCells(SlotCells slotCells, string aniName, int nLoop = 0, bool bBackLight = true, Action onFinish = null)
         {
             Action act = onFinish;
             for (int i=0; i<slotCells.Count; i++)
@@ -731,7 +731,7 @@ namespace galdetra.Slot
             return m_boxStickySymbols.Count;
         }
 
-        public virtual bool playSymbolAni(int col, int row, string aniName, int nLoop, bool bKeepVisibleOnFinish, Action OnFinish = null)
+        public virtual bool playSymbolAni(int col, int row, string aniName, int nLoop = 0, bool bKeepVisibleOnFinish = false, Action OnFinish = null)
         {
             SymbolTag tag = m_boxStickySymbols.Get(col, row);
             if (tag != null)

@@ -252,7 +252,7 @@ namespace galdetra.Slot
 		/// Does not cancel the current tween, so callers should only nudge a reel that is not
 		/// spinning.
 		/// </summary>
-		public void nudgeSpin(int nStep, float fDuration, float fEaseParam = 1.3f)
+		public void nudgeSpin(int nStep, float fDuration = 0.7f, float fEaseParam = 1.3f)
 		{
 			float nTarget = this.m_virtualReelStrip.reelPos + (nStep * this.m_virtualReelStrip.symbolHeight);
 			float duration = fDuration;

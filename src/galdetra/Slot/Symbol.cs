@@ -98,7 +98,7 @@ namespace galdetra.Slot
         /// falls back to the tag's state and still returns true; any other missing key returns
         /// false.
         /// </summary>
-        public virtual bool Play(string strKey, int nLoop, bool bKeepVisibleOnFinish, Action onPlayFinish, float nomalizedTime = 0f)
+        public virtual bool Play(string strKey, int nLoop = 0, bool bKeepVisibleOnFinish = false, Action onPlayFinish = null, float nomalizedTime = 0f)
         {
             if (strKey == SymbolAniDef.STATIC)
             {

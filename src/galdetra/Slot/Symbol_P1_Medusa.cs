@@ -35,7 +35,7 @@ namespace galdetra.Slot
         /// Returns false only for a repeated stonein, which lets callers count the symbols newly
         /// turned to stone.
         /// </summary>
-        public override bool Play(string strKey, int nLoop, bool bKeepVisibleOnFinish, Action onPlayFinish, float normalizedTime = 0f)
+        public override bool Play(string strKey, int nLoop = 0, bool bKeepVisibleOnFinish = false, Action onPlayFinish = null, float normalizedTime = 0f)
         {
             if (strKey == SymbolAniDef.HIT && !SlotFramework.MachineStatus.bFreeSpinMode)
             {

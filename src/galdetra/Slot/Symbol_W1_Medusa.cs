@@ -27,7 +27,7 @@ namespace galdetra.Slot
             this.m_sani = m_wildhit.GetComponent<SkeletonAnimation>();
         }
 
-        public override bool Play(string strKey, int nLoop, bool bKeepVisibleOnFinish, Action onPlayFinish, float normalizedTime = 0f)
+        public override bool Play(string strKey, int nLoop = 0, bool bKeepVisibleOnFinish = false, Action onPlayFinish = null, float normalizedTime = 0f)
         {
             if (strKey == "wildhit")
             {

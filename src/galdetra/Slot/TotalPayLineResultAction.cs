@@ -165,7 +165,7 @@ namespace galdetra.Slot
             finish();
         }
 
-        protected virtual void playHitEffect(bool bShow)
+        protected virtual void playHitEffect(bool bShow = true)
         {
         }
 

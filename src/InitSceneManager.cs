@@ -9,6 +9,6 @@ internal class InitSceneManager : MonoBehaviour
     void Start()
     {
 		// Single mode unloads this scene when HomeLoading loads.
-		SceneManager.LoadScene (AssetDefine.SCENE_HOMELOADING, LoadSceneMode.Single);
+		UnityEngine.SceneManagement.SceneManager.LoadScene (AssetDefine.SCENE_HOMELOADING, LoadSceneMode.Single);
     }
 }

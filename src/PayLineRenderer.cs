@@ -121,7 +121,7 @@ public class PayLineRenderer : MonoBehaviour
         m_payLine.ClearSingleLine();
     }
 
-    public virtual void ShowSymbolRect(SlotCells lstCellInfo, int nLineMaterialIndex)
+    public virtual void ShowSymbolRect(SlotCells lstCellInfo, int nLineMaterialIndex = 0)
     {
         m_payLine.ShowSymbolRect(lstCellInfo, nLineMaterialIndex);
     }

@@ -813,7 +813,7 @@ namespace galdetra.Slot
 			}
 		}
 
-		public void BigwinincWinMoney(long to, long totalbet, BigWinType type, Action onComplete) {
+		public void BigwinincWinMoney(long to, long totalbet, BigWinType type, Action onComplete = null) {
 			m_BigwinmoneyIncrease.BigwinStart (to, totalbet, type, onComplete);
 
 			float cooloff = 0.0f;

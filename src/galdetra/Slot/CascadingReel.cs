@@ -282,7 +282,7 @@ namespace galdetra.Slot {
                     var tfm = m_lstSymbols[row].m_symbolTag.gameObject;
 
                     // tween data
-                    if (m_oReelVariables.backOrElastic == reelVariablesDefine.tweenOffElastic) { // elastic type tween
+                    if (m_oReelVariables.backOrElastic == 0) { // elastic type tween
                         last_tween = SlotTween.SlotTweenPosY.Add(tfm, m_oReelVariables.elasticDuration, getPosY(row), fAccumulatedDelay);
 
                         // elastic animation

@@ -25,8 +25,7 @@ namespace galdetra.Slot
 					4/*rows*/,
 					140,//symbolWidth,
 					105,//symbolHeight,
-					7,//columnInterval
-					hasMaxSymbol : true
+					7//columnInterval
 				);
 				stopMachine.setReelVariables(new ReelVariables_GoldenBuffalo());
 
@@ -39,7 +38,7 @@ namespace galdetra.Slot
 			}
 
 			// ReelsDB
-			stopMachine.setReelsData(slotModel.reelsData, isVertical: true);
+			stopMachine.setReelsData(slotModel.reelsData);
 			stopMachine.shuffleReelPositions();
 			finish();
 		}

@@ -72,7 +72,7 @@ namespace galdetra.Slot
         /// 5,1,3,4,0,2, the same order as the end-animation names in onCompleteFreeSpinWheel. Any
         /// other value does nothing.
         /// </summary>
-        public void Start_Multi_in(int index)
+        public void Start_Multi_in(int index = -1)
         {
             GameObject sel_mutiin = null;
             switch (index)

@@ -1,6 +1,7 @@
 using System.Text;
 using SlotFramework;
 using System.Net.Json;
+using UnityEngine;
 
 namespace galdetra.Slot
 {

@@ -2,6 +2,7 @@ using System;
 using System.Net.Json;
 using Telsavex.Dar2.SlotMachine;
 using galdetra.Slot;
+using SlotFramework;
 
 namespace galdetra.Slot
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using SlotFramework;
+using galdetra.LanleRex;
 
 namespace galdetra.Slot
 {

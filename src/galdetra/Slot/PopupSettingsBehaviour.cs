@@ -2,6 +2,7 @@ using SlotFramework;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using galdetra.LanleRex;
 
 namespace galdetra.Slot
 {

@@ -119,7 +119,7 @@ namespace galdetra.Slot {
         }
 
         //!행을 기준으로 영향을 줌
-        public virtual bool playSymbolAni(int row, string aniName, int nLoop, bool bKeepVisibleOnFinish, System.Action OnFinish = null) {
+        public virtual bool playSymbolAni(int row, string aniName, int nLoop = 0, bool bKeepVisibleOnFinish = false, System.Action OnFinish = null) {
             var symbol = getMainSymbol(row);
             if (symbol != null) {
                 return symbol.Play(aniName, nLoop, bKeepVisibleOnFinish, OnFinish);

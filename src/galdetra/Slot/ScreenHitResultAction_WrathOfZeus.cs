@@ -25,7 +25,7 @@ namespace galdetra.Slot
 
         protected override SlotCells getPlayScreenHitSymbols()
         {
-            SingleSpinResultInfo info = spinResultMan.getCurrentSpin();
+            SingleSpinResultInfo info = m_model.spinResultMan.getCurrentSpin();
 
             if (info == null)
             {

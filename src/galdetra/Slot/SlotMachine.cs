@@ -380,7 +380,7 @@ namespace galdetra.Slot
             }
         }
 
-        public bool playSymbolAni(int col, int row, string aniName, int nLoop, bool bKeepVisibleOnFinish, Action OnFinish = null)
+        public bool playSymbolAni(int col, int row, string aniName, int nLoop = 0, bool bKeepVisibleOnFinish = false, Action OnFinish = null)
         {
             // When the sticky layer overrides animations, a sticky symbol covers the reel cell, so
             // the animation must play on the sticky copy or it would run unseen underneath.

@@ -64,7 +64,7 @@ namespace galdetra.Slot
 		/// </summary>
 		protected override SlotCells getPlayScreenHitSymbols()
 		{
-			SingleSpinResultInfo result = model.spinResultMan.getCurrentSpin();
+			SingleSpinResultInfo result = m_model.spinResultMan.getCurrentSpin();
 
 			if (result == null)
 				return null;

@@ -6,6 +6,7 @@ namespace galdetra.Slot
 {
 	public class SlotManager : SceneManager
 	{
+		public static float m_ItemAniClipLength = 1f;	// seconds of one symbol hit clip
 		#region Members definition
 		protected JMFSM m_mainFSM;
 		protected JMFSM m_adjustTotalBetFSM;

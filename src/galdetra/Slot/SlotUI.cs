@@ -102,7 +102,7 @@ namespace galdetra.Slot
         /// The old value is kept so the bottom UI can count up from it to the new total over
         /// fDuration.
         /// </summary>
-        public void incAniBottomWinMoney(long winMoney, float fDuration, System.Action onComplete)
+        public void incAniBottomWinMoney(long winMoney, float fDuration = 0f, System.Action onComplete = null)
         {
             var beforeMoney = m_bottomWinMoney;
             m_bottomWinMoney += winMoney;

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using SlotFramework;
 namespace galdetra.Slot
 {
     public class Slotback_Change_BoomBurst : MonoBehaviour

@@ -55,7 +55,7 @@ namespace galdetra.Slot
             m_normal_back.SetActive(onoff);
             m_free_back.SetActive(!onoff);
         }
-        public void Set_FreeSpin_CollectBack(bool onoff, System.Action SetEnd)
+        public void Set_FreeSpin_CollectBack(bool onoff, System.Action SetEnd = null)
         {
              m_free_collect_back.SetActive(onoff);
         }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 #endif
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 
 public class UnityEngine_WWWForm_G
 {

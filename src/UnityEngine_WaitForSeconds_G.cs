@@ -3,7 +3,6 @@ using System;
 #endif
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 
 public class UnityEngine_WaitForSeconds_G
 {

@@ -3,7 +3,7 @@ using Telsavex.Dar2.SlotMachine;
 
 namespace galdetra.Slot
 {
-	public class InitExpectationAction_AliceInWonderLand : JMLib.JMAction
+	public class InitExpectationAction_AliceInWonderLand : galdetra.LanleRex.JMAction
 	{
 		protected override void onEnter()
 		{

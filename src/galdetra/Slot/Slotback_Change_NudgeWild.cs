@@ -1,4 +1,3 @@
-using Facebook.MiniJSON;
 using Newtonsoft.Json;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;

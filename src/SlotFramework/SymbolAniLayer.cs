@@ -5,7 +5,7 @@ namespace SlotFramework
     /// <summary>
     /// Holds symbol animations so they can be ended one at a time or all together.
     /// </summary>
-    public class SymbolAniLayer
+    public class SymbolAniLayer : UnityEngine.MonoBehaviour
     {
         private List<SymbolAnimator> aniList = new List<SymbolAnimator>();
 

@@ -20,14 +20,14 @@ namespace SlotFramework
 			animator.Play (0, -1, 1.0f);
 		}
 
-		public static void Play(GameObject obj, bool deactivateOnFinish, int loopCount, Action onFinish = null, string AniStateName = null) {
+		public static void Play(GameObject obj, bool deactivateOnFinish = false, int loopCount = 1, Action onFinish = null, string AniStateName = null) {
 			if (obj == null) {
 				return;
 			}
 			obj.SetActive (true);
 			_Play (obj, GetAnimator (obj), deactivateOnFinish, loopCount, onFinish, AniStateName);
 		}
-		public static void Play(Animator animator, bool deactivateOnFinish, int loopCount, Action onFinish = null, string AniStateName = null) {
+		public static void Play(Animator animator, bool deactivateOnFinish = false, int loopCount = 1, Action onFinish = null, string AniStateName = null) {
 			if (animator == null) {
 				return;
 			}

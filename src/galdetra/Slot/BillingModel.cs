@@ -265,7 +265,7 @@ namespace galdetra.Slot
                 // reads; every found product is logged.
                 if (info.type == "money" || info.type == "deal" )
                     GlobalInfo.userinfo.purchaseCount++;
-                PlatformBridge.xapi.log_purchase(info.productId, info.type, info.productName, info.money, info.totCnt);
+                PlatformBridge.xapi.log_purchase(info.productId, info.type, info.productName, (float)info.money, info.totCnt);
             }
         }
 

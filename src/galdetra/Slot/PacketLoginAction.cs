@@ -51,16 +51,16 @@ namespace galdetra.Slot
             userinfo.maxLevelExp = res.gameUserAssetInfo.maxLevelExp;
             userinfo.vipBoomplier = res.vipBoomPlier;
             userinfo.levelBoomplier = res.levelBoomPlier;
-			// These counters arrive in wider or unsigned numeric types and are cast to long to
+			// These counters arrive in wider or unsigned numeric types and are cast to int to
 			// match UserInfo.
-			userinfo.loungePoint = (long)res.gameUserMaster.loungePoint;
-			userinfo.vipPoint = (long)res.gameUserMaster.vipPoint;
+			userinfo.loungePoint = (int)res.gameUserMaster.loungePoint;
+			userinfo.vipPoint = (int)res.gameUserMaster.vipPoint;
 			userinfo.vipTier = res.gameUserMaster.vipTier;
 			userinfo.nextLevelupBonus = res.nextLevelupBonus;
             userinfo.nextLevelupBonusUseLevelBoom = res.nextLevelupBonusUseLevelBoom;
-            userinfo.minVIPTierPoint = (long)res.minVIPTierPoint;
-            userinfo.maxVIPTierPoint = (long)res.maxVIPTierPoint;
-            userinfo.loungePointSpinCount = (long)res.loungePointSpinCount;
+            userinfo.minVIPTierPoint = (int)res.minVIPTierPoint;
+            userinfo.maxVIPTierPoint = (int)res.maxVIPTierPoint;
+            userinfo.loungePointSpinCount = (int)res.loungePointSpinCount;
             userinfo.loungePaybackDeposit = res.loungePaybackDeposit;
             userinfo.piggyMaxDeposit = res.piggyMaxDeposit;
             userinfo.piggyNowDeposit = res.piggyNowDeposit;

@@ -432,11 +432,11 @@ namespace galdetra.Slot
             {
                 // Bonus rates are stored negated so an ascending sort puts the highest bonus
                 // first; the dictionary doubles as a de-duplicating set.
-                tempDic[-lstRegular[i].bonusRate] = 1;
+                tempDic[-(int)lstRegular[i].bonusRate] = 1;
             }
             for (int i = 0; i < lstHighRoller.Count; ++i)
             {
-                tempDic[-lstHighRoller[i].bonusRate] = 1;
+                tempDic[-(int)lstHighRoller[i].bonusRate] = 1;
             }
             List<int> sortedBonus = new List<int>();
             foreach (var kvp in tempDic)

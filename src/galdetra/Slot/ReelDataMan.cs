@@ -99,6 +99,17 @@ namespace galdetra.Slot
             }
         }
         
+        /// <summary>
+        /// The same on every reel of the given reels.
+        /// </summary>
+        public void makeSymbolMultipleBlockPerReel(int nSymbolID, int BlockCount, ReelsData getreelsData)
+        {
+            for (int i = 0; i < getreelsData.Count; i++)
+            {
+                makeSymbolMultipleBlockPerReel(nSymbolID, BlockCount, getreelsData, i);
+            }
+        }
+
         public virtual void makeSymbolMultipleBlockPerReel(int nSymbolID, int BlockCount, ReelsData getreelsData, int Reelindex)
         {
             ReelData reelDataList = getreelsData[Reelindex];

@@ -35,7 +35,7 @@ namespace galdetra.Slot
                     {
                         int c = symbolHit[i].lstCells[j].nCol;
                         int r = symbolHit[i].lstCells[j].nRow;
-                        cells.Add((int)symbolHit[i].lstCells[j].nCol, (int)symbolHit[i].lstCells[j].nRow, false);
+                        cells.Add((byte)symbolHit[i].lstCells[j].nCol, (byte)symbolHit[i].lstCells[j].nRow, false);
                     }
                 }
                 return cells;

@@ -5,6 +5,7 @@ using SlotFramework;
 using Telsavex.Dar2;
 using System.Collections.Generic;
 using UnityEngine;
+using DG.Tweening;
 
 namespace galdetra.Slot
 {

@@ -4,6 +4,7 @@ using UnityEngine;
 using SlotFramework;
 using Telsavex.Dar2.SlotMachine;
 using DG.Tweening;
+using galdetra.Slot;
 
 /// <summary>
 /// Scene-wide access point that forwards drawing calls to a PayLineRendererCS instance, which does
@@ -120,7 +121,7 @@ public class PayLineRenderer : MonoBehaviour
         m_payLine.ClearSingleLine();
     }
 
-    public virtual void ShowSymbolRect(SlotCells lstCellInfo, int nLineMaterialIndex)
+    public virtual void ShowSymbolRect(SlotCells lstCellInfo, int nLineMaterialIndex = 0)
     {
         m_payLine.ShowSymbolRect(lstCellInfo, nLineMaterialIndex);
     }

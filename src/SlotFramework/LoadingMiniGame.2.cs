@@ -1,6 +1,6 @@
-using Services;
 using UnityEngine;
 using UnityEngine.UI;
+using DG.Tweening;
 
 namespace SlotFramework
 {

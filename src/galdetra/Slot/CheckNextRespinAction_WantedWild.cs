@@ -3,7 +3,6 @@ using UnityEngine;
 using SlotFramework;
 using galdetra.LanleRex;
 
-using GameEntry;
 
 namespace galdetra.Slot
 {

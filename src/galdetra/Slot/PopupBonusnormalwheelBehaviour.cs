@@ -1,15 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using TitanFramework;
 using SlotFramework;
 using Telsavex.Dar2.GDS;
 using Telsavex.Dar2.SlotMachine;
 using galdetra.LanleRex;
 
-using BonusButtonState = IdleBonusHelper.BonusButtonState;
-using RefreshTimerMode = IdleBonusHelper.RefreshTimerMode;
-using BonusType = IdleBonusHelper.BonusType;
 
 namespace galdetra.Slot
 {

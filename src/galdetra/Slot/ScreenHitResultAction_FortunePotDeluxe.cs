@@ -17,7 +17,7 @@ namespace galdetra.Slot
         protected override SlotCells 
         getPlayScreenHitSymbols()
         {
-            SingleSpinResultInfo spinInfo = afu.spinResultMan.getCurrentSpin();
+            SingleSpinResultInfo spinInfo = m_model.spinResultMan.getCurrentSpin();
             // Returns null when there is no current spin or no special hit; callers have to handle
             // null.
             if (spinInfo == null)
@@ -35,7 +35,7 @@ namespace galdetra.Slot
                     {
                         int c = symbolHit[i].lstCells[j].nCol;
                         int r = symbolHit[i].lstCells[j].nRow;
-                        cells.Add((int)symbolHit[i].lstCells[j].nCol, (int)symbolHit[i].lstCells[j].nRow, false);
+                        cells.Add((byte)symbolHit[i].lstCells[j].nCol, (byte)symbolHit[i].lstCells[j].nRow, false);
                     }
                 }
                 return cells;

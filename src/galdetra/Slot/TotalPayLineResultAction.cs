@@ -5,6 +5,7 @@ using SlotFramework;
 using Telsavex.Dar2;
 using System.Collections.Generic;
 using UnityEngine;
+using DG.Tweening;
 
 namespace galdetra.Slot
 {
@@ -165,7 +166,7 @@ namespace galdetra.Slot
             finish();
         }
 
-        protected virtual void playHitEffect(bool bShow)
+        protected virtual void playHitEffect(bool bShow = true)
         {
         }
 

@@ -3,7 +3,6 @@ using DG.Tweening;
 
 using SlotFramework;
 
-using CommonUtil;
 using SlotMachine = galdetra.Slot.SlotMachine;
 
 namespace galdetra.Slot

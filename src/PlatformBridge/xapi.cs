@@ -21,8 +21,8 @@ namespace PlatformBridge
 
 		public static void initialize()
 		{
-            // Always builds the Android implementation, so the null check below never fails.
-            instance = new xapiAndroid();
+            // The Android bridge on an Android player; elsewhere the base behaviour (xapiEditor).
+            instance = UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android ? (xapiBase)new xapiAndroid() : new xapiEditor();
 			if(instance != null) {
 				// init runs setAppLaunched before any other call reaches the instance.
 				instance.init();

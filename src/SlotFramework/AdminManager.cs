@@ -31,13 +31,20 @@ namespace SlotFramework
         /// <returns></returns>
         public static string popCheatBuffer()
         {
-            // Calls AdminPopup.instance with no null check, unlike the methods further down.
-            return AdminPopup.instance.popCheatBuffer();
+            if (AdminPopup.instance != null)
+            {
+                return AdminPopup.instance.popCheatBuffer();
+            }
+            return null;
         }
 
         public static string popLastCheat ()
         {
-            return AdminPopup.instance.popLastCheat();
+            if (AdminPopup.instance != null)
+            {
+                return AdminPopup.instance.popLastCheat();
+            }
+            return null;
         }
 
         /// <summary>
@@ -57,7 +64,10 @@ namespace SlotFramework
         /// <param name="bEnable"></param>
         public static void enableAdmin(bool bEnable)
         {
-            AdminPopup.instance.enableAdminPopup(bEnable);
+            if (AdminPopup.instance != null)
+            {
+                AdminPopup.instance.enableAdminPopup(bEnable);
+            }
         }
 
         // ReelControlvar 에 값을 입력, 이후 ReelStrip/ReelFall이 자동재생될 때 인자로서 작동함.
@@ -113,7 +123,10 @@ namespace SlotFramework
         /// </summary>
         public static void addChat(string chat, Color color)
         {
-            AdminPopup.instance.addChat(chat, color);
+            if (AdminPopup.instance != null)
+            {
+                AdminPopup.instance.addChat(chat, color);
+            }
         }
     }
 

@@ -12,7 +12,7 @@ namespace SlotFramework
 	public static class JSErrorBypass
 	{
 		/// Eases the tween along the curve.
-		public static T SetCustomAniCurve<T>(T tween, AnimationCurve curve) where T : Tween
+		public static T SetCustomAniCurve<T>(this T tween, AnimationCurve curve) where T : Tween
 		{
 			return tween.SetEase(curve);
 		}

@@ -178,7 +178,7 @@ namespace SlotFramework
 		public void _StopBGM() { m_bgm = null; }
 
 		public static void FadeOutBGM(float duration) { FadeOutBGM(duration, 0f, true); }
-		public static void FadeOutBGM(float duration, float toVolume, bool bStop) { instance._FadeOutBGM(duration, toVolume, bStop); }
+		public static void FadeOutBGM(float duration, float toVolume, bool bStop = true) { instance._FadeOutBGM(duration, toVolume, bStop); }
 		public void _FadeOutBGM(float duration, float toVolume, bool bStop)
 		{
 			if (m_bgm == null) return;

@@ -54,6 +54,21 @@ namespace SlotFramework
 #endif
         }
 
+        /// <summary>
+        /// Paths of the slot scenes in the editor's asset database; a player has none to list.
+        /// </summary>
+        public static List<string> GetAllSlotSceneAssetPath()
+        {
+            List<string> lstPath = new List<string>();
+#if UNITY_EDITOR
+            foreach (var guid in UnityEditor.AssetDatabase.FindAssets("slot_ t:Scene"))
+            {
+                lstPath.Add(UnityEditor.AssetDatabase.GUIDToAssetPath(guid));
+            }
+#endif
+            return lstPath;
+        }
+
         public static GameObject GetPrefabAssetDatabase(string _name)
         {
             string path = FindPrefabPath(_name);

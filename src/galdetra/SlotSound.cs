@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using SlotFramework;
+using galdetra.Slot;
 
 namespace galdetra
 {

@@ -329,6 +329,11 @@ public class AssetDefine
     public static readonly string BGM_FREESPIN = "bgm_freespin";
     public static readonly string BGM_JACKPOT = "bgm_jackpot";
     public static readonly string BGM_BONUSGAME = "bgm_bonusgame";
+    // the lobby and common music that SlotSound preloads
+    public static readonly string BGM_MAIN = "bgm_main";
+    public static readonly string BGM_MAIN_INNER = "bgm_main_inner";
+    public static readonly string BGM_COMMON = "bgm_common";
+    public static readonly string BGM_INGAME_COMMON = "bgm_ingame_common";
 
     public static readonly string SFX_INTRO = "intro";
     public static readonly string SFX_REEL_START1 = "reelstart1";
@@ -337,6 +342,7 @@ public class AssetDefine
     public static readonly string SFX_REEL_SPIN = "reelspin";
     public static readonly string SFX_REEL_STOP = "reelstop";
     public static readonly string SFX_BTN_SPIN = "btnspin";
+    public static readonly string SFX_BTN = "btn_forward";
 
     public static readonly string SFX_COIN_LOOP = "coinloop";
     public static readonly string SFX_COIN_STOP = "coinstop";

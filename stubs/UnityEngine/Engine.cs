@@ -49,6 +49,7 @@ namespace UnityEngine
             Random.InitState(0);
             Input.ResetInputAxes();
             Application.OpenedUrls.Clear();
+            Application.HasQuit = false;
             foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
             s_objects.Clear(); s_destroyQueue.Clear(); s_pendingScene = null; s_pendingOp = null;
             while (s_mainThread.TryDequeue(out _)) { }
@@ -60,14 +61,18 @@ namespace UnityEngine
         internal static IEnumerable<GameObject> AllGameObjects() { return s_objects.Where(g => !g.m_destroyed).ToArray(); }
         internal static void Register(GameObject go) { s_objects.Add(go); }
 
-        internal static MethodInfo FindMethod(Type type, string name)
+        /// The method Unity would call for a message: private or public, declared here or in a base class;
+        /// with no argument only a parameterless one, with an argument one of one parameter (or none).
+        internal static MethodInfo FindMethod(Type type, string name, bool withArg = true)
         {
-            string key = type.FullName + ":" + name;
+            string key = type.FullName + ":" + name + ":" + withArg;
             if (!s_methods.TryGetValue(key, out MethodInfo m))
             {
+                int max = withArg ? 1 : 0;
                 for (Type t = type; t != null && m == null && t != typeof(MonoBehaviour); t = t.BaseType)
                     m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                        .Where(x => x.Name == name && x.GetParameters().Length <= 1).OrderBy(x => x.GetParameters().Length).FirstOrDefault();
+                        .Where(x => x.Name == name && x.GetParameters().Length <= max && !x.IsGenericMethodDefinition)
+                        .OrderByDescending(x => x.GetParameters().Length).FirstOrDefault();
                 s_methods[key] = m;
             }
             return m;
@@ -76,7 +81,7 @@ namespace UnityEngine
         /// Calls a message method if the behaviour has it; a coroutine-returning Start runs as a coroutine.
         internal static bool CallMessage(MonoBehaviour mb, string name, object arg = null)
         {
-            MethodInfo m = FindMethod(mb.GetType(), name);
+            MethodInfo m = FindMethod(mb.GetType(), name, arg != null);
             if (m == null) return false;
             try
             {
@@ -84,6 +89,7 @@ namespace UnityEngine
                 if (r is IEnumerator e && mb.gameObject.activeInHierarchy) mb.StartCoroutine(e);
             }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+            catch (ArgumentException e) { Debug.LogError("Failed to call function " + name + " of class " + mb.GetType().Name + ": " + e.Message); }
             return true;
         }
 
@@ -174,6 +180,7 @@ namespace UnityEngine
         internal static Object Clone(Object original, Transform parent, bool worldPositionStays = false)
         {
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
+            if (original is Material mat) return new Material(mat) { name = mat.name + "(Clone)" };
             if (srcGo == null)
             {
                 Object copy = (Object)Activator.CreateInstance(original.GetType(), true);
@@ -222,7 +229,7 @@ namespace UnityEngine
                 bool engineType = t.Namespace != null && t.Namespace.StartsWith("UnityEngine");
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (s_internalFields.Contains(f.Name) || f.IsInitOnly || f.IsNotSerialized) continue;
+                    if (s_internalFields.Contains(f.Name) || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     if (!engineType && !IsSerializedField(f)) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
@@ -239,7 +246,7 @@ namespace UnityEngine
                 object copy = Activator.CreateInstance(v.GetType(), true);
                 for (Type t = v.GetType(); t != null && t != typeof(object); t = t.BaseType)
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (!f.IsInitOnly && !f.IsNotSerialized) f.SetValue(copy, Remap(f.GetValue(v), map, depth + 1));
+                        if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false)) f.SetValue(copy, Remap(f.GetValue(v), map, depth + 1));
                 return copy;
             }
             if (v is Array a)
@@ -258,6 +265,21 @@ namespace UnityEngine
         }
 
         internal static bool SceneLoadPending { get { return s_pendingScene != null; } }
+
+        /// Sends a message to every enabled behaviour on an active object (OnApplicationQuit and the like).
+        internal static void SendToAll(string message, object arg = null)
+        {
+            foreach (MonoBehaviour mb in s_objects.Where(g => !g.m_destroyed && g.activeInHierarchy).SelectMany(Behaviours).Where(b => b.m_enabled && b.m_awoken).ToArray())
+                if (!mb.m_destroyed) CallMessage(mb, message, arg);
+        }
+
+        /// OnTransformParentChanged to the object and everything under it, as Unity sends it.
+        internal static void ParentChanged(GameObject go)
+        {
+            if (s_suspendMessages || go.InAsset || !go.activeInHierarchy) return;
+            foreach (MonoBehaviour mb in Behaviours(go)) if (mb.m_awoken && mb.m_enabled) CallMessage(mb, "OnTransformParentChanged");
+            foreach (Transform ch in go.transform.m_children.ToArray()) ParentChanged(ch.gameObject);
+        }
 
         internal static AsyncOperation RequestScene(string sceneName)
         {
@@ -316,6 +338,7 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in running) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step();
             try { AfterUpdate?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
             foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "LateUpdate");
+            foreach (MonoBehaviour mb in live) if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) CallMessage(mb, "OnGUI");
             foreach (MonoBehaviour mb in running) foreach (Coroutine c in mb.m_coroutines.ToArray()) c.Step(true);
             foreach (var d in s_destroyQueue.ToArray())
                 if (d.Value <= Time.time) { s_destroyQueue.Remove(d); DestroyNow(d.Key); }

@@ -91,11 +91,11 @@ public static class JSMgr
     }
 
     // Starts the script side (galdetra.JSEngine does it when the first scene comes up): fresh tables,
-    // then the bindings are registered. The call `CSharp_G.RegisterAll();` joins here, after reset(),
-    // once CSharp_G.cs is in the build.
+    // then the bindings are registered.
     public static void InitJSEngine()
     {
         reset();
+        CSharp_G.RegisterAll();
     }
 
     // Empty registry and tables, a new main (global) object and GameDatas.

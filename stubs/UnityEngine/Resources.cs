@@ -23,15 +23,8 @@ namespace UnityEngine
         static readonly string[] s_textExt = { ".txt", ".xml", ".json", ".bytes", ".csv", ".html", ".htm", ".yaml", ".fnt" };
         static readonly Dictionary<string, Object> s_loaded = new Dictionary<string, Object>();
 
-        /// The folder Resources.Load reads: the output's Resources/ (or src/Resources/ where the build put the data there).
-        public static string Root
-        {
-            get
-            {
-                string r = Path.Combine(AppContext.BaseDirectory, "Resources"), s = Path.Combine(AppContext.BaseDirectory, "src", "Resources");
-                return !Directory.Exists(r) && Directory.Exists(s) ? s : r;
-            }
-        }
+        /// The folder Resources.Load reads: the output's Resources/, where the build copies src/Resources.
+        public static string Root { get { return Path.Combine(AppContext.BaseDirectory, "Resources"); } }
 
         static string FindFile(string path, IEnumerable<string> exts)
         {

@@ -1,8 +1,6 @@
 using galdetra.LanleRex;
 using SlotFramework;
 
-using Core.Timer;
-using Core.Async.Coroutine;
 
 using UnityEngine.UI;
 

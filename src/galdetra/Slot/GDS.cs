@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameDataSet;
 using galdetra.LanleRex;
 using SlotFramework;
 using Telsavex.Dar2;
@@ -278,7 +277,7 @@ namespace galdetra.Slot
         public int boosterRewardDays;
 
         public AlertInfo alert = new AlertInfo();
-        public List<SlotGameInfo> gameInfoList = new List<SlotGameInfo>();
+        public List<Telsavex.Dar2.GDS.SlotGameInfo> gameInfoList = new List<Telsavex.Dar2.GDS.SlotGameInfo>();
         public List<SlotLobbyOption> slotLobbyOptionList = new List<SlotLobbyOption>();
         public List<HomeBannerOption> homeBannerList = new List<HomeBannerOption>();
         public List<ItemInfo> itemInfoList = new List<ItemInfo>();
@@ -717,7 +716,7 @@ namespace galdetra.Slot
                     bool bBigCard = (slotLobbyOptionList[i].property & 1) == 1;
 
                     SlotListItemInfo itemInfo = new SlotListItemInfo();
-                    itemInfo.itemType = bBigCard ? SlotListItemInfo.Type.BigSlotIcon : SlotListItemInfo.Type.SmallSlotIcon;
+                    itemInfo.itemType = bBigCard ? SlotListItemInfo.Type.SlotB : SlotListItemInfo.Type.SlotS;
                     itemInfo.id = slotLobbyOptionList[i].gameId;
                     itemInfo.property = slotLobbyOptionList[i].property;
                     // Slot cards start at priority 1000 and keep their list order after banners.

@@ -64,7 +64,7 @@ namespace galdetra.Slot
         Repeater m_repeater;
 
         //--------------------------------------------------------------
-        void OnAwake()
+        void Awake()
         {
             m_rtVipGauge = _ImgVipGauge.GetComponent<RectTransform>();
             m_txtVipGauge = _TxtVipGauge.GetComponent<Text>();
@@ -396,7 +396,7 @@ namespace galdetra.Slot
 
         public void onClickRewardVideoBonus()
         {
-            AutoFSM2 fsm = JobMaker.createFSM<RewardVideoBonusFSM>(Telsavex.Dar2.GDS.AdType.AD_COINSHOP);
+            RewardVideoBonusFSM fsm = JobMaker.createFSM<RewardVideoBonusFSM>(Telsavex.Dar2.GDS.AdType.AD_COINSHOP);
             fsm.setDataBox(m_sceneDataBox);
             fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, (EventArg arg) => {
                 disappeaAndRefreshShopBonus();
@@ -432,11 +432,11 @@ namespace galdetra.Slot
             {
                 // Bonus rates are stored negated so an ascending sort puts the highest bonus
                 // first; the dictionary doubles as a de-duplicating set.
-                tempDic[-lstRegular[i].bonusRate] = 1;
+                tempDic[-(int)lstRegular[i].bonusRate] = 1;
             }
             for (int i = 0; i < lstHighRoller.Count; ++i)
             {
-                tempDic[-lstHighRoller[i].bonusRate] = 1;
+                tempDic[-(int)lstHighRoller[i].bonusRate] = 1;
             }
             List<int> sortedBonus = new List<int>();
             foreach (var kvp in tempDic)

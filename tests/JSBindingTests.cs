@@ -7,17 +7,12 @@ using Xunit;
 
 public class JSBindingTests
 {
-    // CSharp_G.RegisterAll is not in the build yet (it names classes still waiting): register the
-    // bindings these tests use the way it does, each __Register appending its CallbackInfo.
+    // The start's registration: the first scene's galdetra.JSEngine wakes and JSMgr.InitJSEngine
+    // registers every binding (CSharp_G.RegisterAll).
     static void registerBindings()
     {
-        JSMgr.InitJSEngine();
-        SlotFramework_SlotCells_G.__Register();
-        SlotFramework_SlotCell_G.__Register();
-        galdetra_Test_Framwork_TestPerformance_G.__Register();
-        galdetra_Test_Framwork_TestGeneric7__7_G.__Register();
-        galdetra_Test_Framwork_TestRF_G.__Register();
-        galdetra_Test_Framwork_TestMisc_G.__Register();
+        Engine.Reset();
+        new GameObject("JSEngine").AddComponent<galdetra.JSEngine>();
     }
 
     [Fact]
@@ -191,8 +186,7 @@ public class JSBindingTests
     [Fact]
     public void AssetBundleManPlayedThroughItsBinding()
     {
-        JSMgr.InitJSEngine();
-        AssetBundles_AssetBundleMan_G.__Register();
+        registerBindings();
         var t = typeof(AssetBundles.AssetBundleMan);
         var man = (AssetBundles.AssetBundleMan)JSMgr.playConstructor(t, new object[0]);
         // no manifest read: a bundle never downloaded is to be fetched (the one-argument form)

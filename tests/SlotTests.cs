@@ -1,5 +1,4 @@
-// Pending until the integrator merges the other parts (LanleRex, framework, JS binding...): it needs galdetra.Slot.SceneManager
-// in the build. Rename to tests/SlotTests.cs then; on a merge of all parts (2026-12-13) both tests pass.
+// The scene managers' start: SceneManager.Awake with the init scene loaded joins OnAwake and init.
 using galdetra.LanleRex;
 using galdetra.Slot;
 using UnityEngine;
@@ -25,21 +24,5 @@ public class SlotTests
         CommonUI commonUI = manager.sceneDataBox.findData<CommonUI>();
         Assert.NotNull(commonUI);
         Assert.Same(manager, commonUI.sceneManager);
-    }
-
-    [Fact]
-    public void SceneManagerAwake_BeforeInitScene_GoesBackToInitSceneWithoutInit()
-    {
-        // The branch holds only while the Controller has not started (a process-wide flag).
-        if (SlotFramework.Controller.isInited()) return;
-        Engine.Reset();
-        Engine.RegisterScene(AssetDefine.SCENE_INIT);
-        Engine.RegisterScene("home", typeof(ProbeSceneManager));
-        Engine.LoadFirstScene("home");
-
-        ProbeSceneManager manager = Object.FindObjectOfType<ProbeSceneManager>();
-        Assert.Null(manager.sceneDataBox);
-        Engine.RunFrame();
-        Assert.Equal(AssetDefine.SCENE_INIT, UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
     }
 }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using galdetra.LanleRex;
 using galdetra.Slot;
+using SlotFramework;
 using UnityEngine;
 using Xunit;
 
@@ -39,44 +40,6 @@ public class LanleRexTests
         }
     }
 
-    /// Shaped like the game's PayTableFSM: waits for a button's global event, shows, waits again;
-    /// a second global event ends it.
-    public class WaitForButtonFSM : JMFSM
-    {
-        public WaitForButtonFSM() : base("WaitForButtonFSM")
-        {
-            JMState wait = createState("WAIT_FOR_BUTTON", bStarter: true);
-            JMState show = createState("SHOW");
-            JMState exit = createState("EXIT");
-            wait.onEvent("BUTTON_PAYTABLE", show)
-                .onEvent("BUTTON_BACK_TO_HOME", exit);
-            show.addAction<LoggedAction>("show", 1)
-                .onFinish(wait);
-            exit.addAction<DoNothingAction>()
-                .onFinish(endFSM);
-        }
-    }
-
-    /// In the shape of the per-machine ActionMgr_X files.
-    public class ActionMgr_Test : JMActionMgr
-    {
-        public override JMAction overrideAction<T>(params object[] args)
-        {
-            if (typeof(T).Equals(typeof(InitExpectationAction)))
-                return base.overrideAction<InitExpectationAction_Test>(args);
-            return null;
-        }
-    }
-
-    public class InitExpectationAction_Test : InitExpectationAction
-    {
-        protected override void onEnter()
-        {
-            s_log.Add("InitExpectationAction_Test");
-            base.onEnter();
-        }
-    }
-
     static void Start()
     {
         Engine.Reset();
@@ -90,22 +53,14 @@ public class LanleRexTests
         for (int i = 0; i < n; i++) Engine.RunFrame();
     }
 
-    /// The game's RunActionFSM (internal), made as JobMaker makes it.
-    static JMFSM CreateRunActionFSM(Type actionType, params object[] args)
-    {
-        Type fsmType = typeof(DoNothingAction).Assembly.GetType(actionType == null ? "galdetra.Slot.RunActionFSM" : "galdetra.Slot.RunActionFSM`1");
-        if (actionType != null) fsmType = fsmType.MakeGenericType(actionType);
-        return (JMFSM)typeof(JobMaker).GetMethod("createFSM").MakeGenericMethod(fsmType).Invoke(null, new object[] { args });
-    }
-
     [Fact]
     public void RunActionFSM_RunsItsStatesInOrder_AndEndsWithFsmFinished()
     {
         Start();
         // Inner: RUNACTION_RUN (the logged action, 2 frames) -> RUNACTION_EXIT (DoNothingAction) -> endFSM.
-        JMFSM inner = CreateRunActionFSM(typeof(LoggedAction), "inner", 2);
+        JMFSM inner = JobMaker.createFSM<RunActionFSM<LoggedAction>>("inner", 2);
         // Outer runs the inner FSM as the action of its first state.
-        JMFSM outer = CreateRunActionFSM(null, inner);
+        JMFSM outer = JobMaker.createFSM<RunActionFSM>(inner);
         inner.endFSM.addEventListener(JMEvent.FSM_FINISHED, arg => s_log.Add("inner:FSM_FINISHED"));
         outer.endFSM.addEventListener(JMEvent.FSM_FINISHED, arg => s_log.Add("outer:FSM_FINISHED"));
 
@@ -135,57 +90,53 @@ public class LanleRexTests
     }
 
     [Fact]
-    public void GlobalEvent_MovesOnlyTheWaitingStateThatListensForIt()
+    public void PayTableFSM_ShowsThePayTableOnEachPayTableButton_AndNoOther()
     {
         Start();
-        WaitForButtonFSM fsm = JobMaker.createFSM<WaitForButtonFSM>();
-        bool finished = false;
-        fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, arg => finished = true);
-        fsm.startFSM();
+        // The scene holds the pay table active; its Start hides it.
+        var box = new JMDataBox();
+        PayTable payTable = new GameObject("paytable").AddComponent<PayTable>();
+        box.getData<SlotUI>().payTable = payTable;
+        Engine.RunFrame();
+        Assert.False(payTable.gameObject.activeSelf);
+        new PayTableFSM(box).startFSM();
 
+        JobMaker.triggerGlobalEvent(GlobalEvent.BUTTON_SPIN);
         RunFrames(3);
-        JobMaker.triggerGlobalEvent("BUTTON_SPIN");
-        RunFrames(3);
-        Assert.Empty(s_log);
-
-        JobMaker.triggerGlobalEvent("BUTTON_PAYTABLE");
-        Assert.Empty(s_log);
+        Assert.False(payTable.gameObject.activeSelf);
+        JobMaker.triggerGlobalEvent(GlobalEvent.BUTTON_PAYTABLE);
         RunFrames(1);
-        Assert.Equal(new[] { "show:enter" }, s_log);
-        // While SHOW runs, the button is not listened for.
-        JobMaker.triggerGlobalEvent("BUTTON_BACK_TO_HOME");
-        RunFrames(3);
-        Assert.Equal(new[] { "show:enter", "show:finish" }, s_log);
-        Assert.False(finished);
+        Assert.True(payTable.gameObject.activeSelf);
 
-        // Back in WAIT_FOR_BUTTON: the button is taken again, then the way out.
-        JobMaker.triggerGlobalEvent("BUTTON_PAYTABLE");
+        // Closed, then back in WAIT_FOR_PAYTABLE: the button opens it again.
+        payTable.onButtonClose();
         RunFrames(3);
-        Assert.Equal(4, s_log.Count);
-        JobMaker.triggerGlobalEvent("BUTTON_BACK_TO_HOME");
-        RunFrames(3);
-        Assert.True(finished);
-        Assert.False(JobMaker.existFSM<WaitForButtonFSM>());
+        JobMaker.triggerGlobalEvent(GlobalEvent.BUTTON_PAYTABLE);
+        RunFrames(1);
+        Assert.True(payTable.gameObject.activeSelf);
     }
 
     [Fact]
-    public void ActionOverrider_MakesAddActionCreateTheMachinesSubclass_UntilRemoved()
+    public void ActionMgrWildWolf_MakesAddActionCreateTheMachinesInitExpectation_UntilRemoved()
     {
         Start();
-        var mgr = new ActionMgr_Test();
+        var mgr = new ActionMgr_WildWolf();
         JobMaker.addActionOverrider(mgr);
-        JMFSM fsm = CreateRunActionFSM(typeof(InitExpectationAction));
-        fsm.startFSM();
+        var box = new JMDataBox();
+        JobMaker.createFSM<RunActionFSM<InitExpectationAction>>().setDataBox(box).startFSM();
         RunFrames(3);
-        Assert.Equal(new[] { "InitExpectationAction_Test" }, s_log);
-        Assert.False(fsm.isActive);
+        // WildWolf's expectation watches SCATTER1 on reels 0, 2, 4: three on reel 0 make 2 and 4 expect.
+        var reels = new ReelsData();
+        for (int i = 0; i < 5; i++) reels.Add(new ReelData(new List<SymbolData> { new SymbolData(SymbolDefine.SCATTER1) }));
+        var expecting = new ListInt();
+        box.getData<SlotModel>().expectation.getExpect(reels, ReelStopPos.Zero, null, expecting);
+        Assert.Equal(2, expecting.Count);
+        Assert.True(expecting.Contains(2) && expecting.Contains(4));
         // A type the overrider does not list keeps its own class.
         Assert.IsType<DoNothingAction>(JobMaker.createAction<DoNothingAction>());
 
         JobMaker.removeActionOverrider(mgr);
         Assert.IsType<InitExpectationAction>(JobMaker.createAction<InitExpectationAction>());
-        CreateRunActionFSM(typeof(InitExpectationAction)).startFSM();
-        Assert.Single(s_log);
     }
 
     [Fact]
@@ -213,7 +164,7 @@ public class LanleRexTests
         box.getData<SignInFBData>().level = 7;
         var spawn = new SpawnFSMAction<JackpotSpinFSM>(new object[0]);
         var keep = new ReSpawnNoDestoryFSMAction<BonusGameFSM>(new object[0]);
-        CreateRunActionFSM(null, new JMActionSequencer().addAction(spawn).addAction(keep)).setDataBox(box).startFSM();
+        JobMaker.createFSM<RunActionFSM>(new JMActionSequencer().addAction(spawn).addAction(keep)).setDataBox(box).startFSM();
         Assert.True(JobMaker.existFSM<JackpotSpinFSM>() && JobMaker.existFSM<BonusGameFSM>());
         Assert.Same(box, spawn.m_fsm.dataBox);
         Assert.Equal(7, keep.m_fsm.dataBox.getData<SignInFBData>().level);

@@ -1,4 +1,5 @@
-// Game jobs that run through the outside libraries (LitJson, DOTween, Spine) on their stand-ins.
+// Game jobs that run through the outside libraries (LitJson, DOTween, Spine, Unity IAP, Facebook) on their stand-ins.
+using System.Collections.Generic;
 using DG.Tweening;
 using galdetra.LanleRex;
 using galdetra.Slot;
@@ -145,9 +146,7 @@ public class OutsideTests
         FreshPlayer();
         JobMaker.destroy();
         JobMaker.init();
-        // The game's RunActionFSM<T> (internal), made as JobMaker makes it, running one LoadImageAction(0.5s).
-        System.Type fsmType = typeof(LoadImageAction).Assembly.GetType("galdetra.Slot.RunActionFSM`1").MakeGenericType(typeof(LoadImageAction));
-        var fsm = (JMFSM)typeof(JobMaker).GetMethod("createFSM").MakeGenericMethod(fsmType).Invoke(null, new object[] { new object[] { 0.5f } });
+        JMFSM fsm = JobMaker.createFSM<RunActionFSM<LoadImageAction>>(0.5f);
         bool finished = false;
         fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, arg => finished = true);
 
@@ -159,5 +158,53 @@ public class OutsideTests
         Time.timeScale = 1f;
 
         Assert.True(finished);
+    }
+
+    static void StartGame()
+    {
+        FreshPlayer();
+        JobMaker.destroy();
+        JobMaker.init();
+        Controller.onControllerInit();
+    }
+
+    [Fact]
+    public void PurchaseFSM_GetsTheStoresUnpaidAnswer_AndTakesItsErrorPath()
+    {
+        StartGame();
+        var coin = new Telsavex.Dar2.SlotMachine.ProductMasterInfo { productId = "coin_1", marketPrdId = "market.coin_1", displayId = "REAL" };
+        JobMaker.globalDataBox.getData<BillingModel>().setAllProductinfo(new List<Telsavex.Dar2.SlotMachine.ProductMasterInfo> { coin });
+        JobMaker.createFSM<RunActionFSM<InitPurchaseAction>>().startFSM();
+        RunSeconds(0.2f);
+        Assert.True(Controller.getInappPurchaser().IsInitialized());
+
+        PurchaseFSM fsm = JobMaker.createFSM<PurchaseFSM>("coin_1");
+        bool ended = false;
+        fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, arg => ended = true);
+        fsm.startFSM();
+        RunSeconds(1f);
+
+        // PB_BUY's store answer goes to PB_ERROR and out, never to PB_VERIFY/PB_SUCCESS.
+        Assert.True(ended);
+        Assert.False(fsm.isPurchaseSuccess());
+        Assert.Contains("PurchasingUnavailable", Controller.getInappPurchaser().getLasteErrMsg());
+    }
+
+    [Fact]
+    public void FBLoginFSM_CancelledSignIn_LogsOutAndEndsWithoutLogin()
+    {
+        StartGame();
+        JobMaker.globalDataBox.getData<LoginModel>().loginAsGuest("device-1");
+        FBLoginFSM fsm = JobMaker.createFSM<FBLoginFSM>();
+        bool ended = false;
+        fsm.endFSM.addEventListener(JMEvent.FSM_FINISHED, arg => ended = true);
+        fsm.startFSM();
+        RunSeconds(1f);
+
+        // The cancel path (TRY_AGAIN) clears the local login, unlike the error path.
+        Assert.True(ended);
+        Assert.False(fsm.isLoginSuccess());
+        Assert.False(FBManager.gs_bInLoggedIn);
+        Assert.False(JobMaker.globalDataBox.getData<LoginModel>().isLoggedInAsGuest());
     }
 }

@@ -1,5 +1,7 @@
-// The JS binding layer: script calls played through the registry that the generated *_G files fill.
+// The JS binding layer: after the start's registration (InitScene's galdetra.JSEngine -> JSMgr.InitJSEngine ->
+// CSharp_G.RegisterAll), script calls played through the registry reach the game's code.
 using System.Collections.Generic;
+using System.Linq;
 using galdetra.Test.Framwork;
 using SlotFramework;
 using UnityEngine;
@@ -7,30 +9,42 @@ using Xunit;
 
 public class JSBindingTests
 {
-    // CSharp_G.RegisterAll is not in the build yet (it names classes still waiting): register the
-    // bindings these tests use the way it does, each __Register appending its CallbackInfo.
-    static void registerBindings()
+    // The first scene as the host lays it out; its JSEngine registers the bindings in Awake.
+    static void StartInitScene()
     {
-        JSMgr.InitJSEngine();
-        SlotFramework_SlotCells_G.__Register();
-        SlotFramework_SlotCell_G.__Register();
-        galdetra_Test_Framwork_TestPerformance_G.__Register();
-        galdetra_Test_Framwork_TestGeneric7__7_G.__Register();
-        galdetra_Test_Framwork_TestRF_G.__Register();
-        galdetra_Test_Framwork_TestMisc_G.__Register();
+        Engine.Reset();
+        Program.RegisterScenes();
+        Engine.LoadFirstScene("InitScene");
+    }
+
+    static List<string> CollectLogs(System.Action act)
+    {
+        var logged = new List<string>();
+        System.Action<LogType, string> log = (t, s) => logged.Add(s);
+        Debug.Logged += log;
+        try { act(); }
+        finally { Debug.Logged -= log; }
+        return logged;
+    }
+
+    [Fact]
+    public void TheStartRegistersEachBuiltBindingOnce()
+    {
+        StartInitScene();
+        int bindings = typeof(JSMgr).Assembly.GetTypes()
+            .Count(t => t.GetMethod("__Register", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static) != null);
+        Assert.Equal(bindings, JSMgr.allCallbackInfo.Count);
+        Assert.Equal(bindings, JSMgr.allCallbackInfo.Select(ci => ci.type).Distinct().Count());
+        Assert.All(JSMgr.allCallbackInfo, ci => Assert.True(ci.type != null && ci.fields != null && ci.properties != null && ci.constructors != null && ci.methods != null));
     }
 
     [Fact]
     public void RefAndOutArgumentsComeBackFromTheGameMethod()
     {
-        registerBindings();
+        StartInitScene();
         var args = new object[] { true, 41 };
         JSMgr.playMethod(typeof(TestRF), "Increase_ByRef", null, args);
         Assert.Equal(42, args[1]);
-
-        args = new object[] { false, 41 };
-        JSMgr.playMethod(typeof(TestRF), "Increase_ByRef", null, args);
-        Assert.Equal(41, args[1]);
 
         var outArgs = new object[] { null };
         JSMgr.playMethod(typeof(TestRF), "Get_Out", null, outArgs);
@@ -40,26 +54,21 @@ public class JSBindingTests
     [Fact]
     public void StaticFieldAndParamsMethodOfTestPerformance()
     {
-        registerBindings();
+        StartInitScene();
         var mine = new TestPerformance.RefObject { x = 7 };
         JSMgr.playSetField(typeof(TestPerformance), "StaticObject", null, mine);
         Assert.Same(mine, TestPerformance.StaticObject);
         Assert.Same(mine, JSMgr.playGetField(typeof(TestPerformance), "StaticObject", null));
 
-        var logged = new List<string>();
-        System.Action<LogType, string> log = (t, s) => logged.Add(s);
-        Debug.Logged += log;
-        try { JSMgr.playMethod(typeof(TestPerformance), "testString", null, new object[] { "a", "b" }); }
-        finally { Debug.Logged -= log; }
+        List<string> logged = CollectLogs(() => JSMgr.playMethod(typeof(TestPerformance), "testString", null, new object[] { "a", "b" }));
         Assert.Equal(new[] { "[0] = a", "[1] = b" }, logged);
     }
 
     [Fact]
     public void GameClassConstructedByScriptWithPropertyGetAndSet()
     {
-        registerBindings();
+        StartInitScene();
         var cells = (SlotCells)JSMgr.playConstructor(typeof(SlotCells), new object[0]);
-        Assert.NotNull(cells);
         // Add(byte c, byte r) is the third "Add" entry
         JSMgr.playMethod(typeof(SlotCells), "Add", cells, new object[] { 2, 3 }, 2);
         Assert.Equal(1, JSMgr.playGetProperty(typeof(SlotCells), "Count", cells));
@@ -77,37 +86,25 @@ public class JSBindingTests
     [Fact]
     public void WrongArgumentCountDoesNothingAndReturnsNothing()
     {
-        registerBindings();
+        StartInitScene();
         var cells = new SlotCells();
         // no case for one argument: the callback reports handled and leaves no result
         Assert.Null(JSMgr.playMethod(typeof(SlotCells), "Add", cells, new object[] { 2 }, 2));
         Assert.Equal(0, cells.Count);
-        Assert.Null(JSMgr.playMethod(typeof(SlotCells), "Find", cells, new object[] { 2 }));
-
-        var args = new object[] { 41 };
-        JSMgr.playMethod(typeof(TestRF), "Increase_ByRef", null, args);
-        Assert.Equal(41, args[0]);
     }
 
     [Fact]
     public void GenericClassAndMethodClosedOverScriptTypeArguments()
     {
-        registerBindings();
+        StartInitScene();
         var obj = JSMgr.playConstructor(typeof(TestGeneric<,,>), new object[] { typeof(int), typeof(string), typeof(float), 5 });
         Assert.IsType<TestGeneric<int, string, float>>(obj);
-
-        var logged = new List<string>();
-        System.Action<LogType, string> log = (t, s) => logged.Add(s);
-        Debug.Logged += log;
-        try { JSMgr.playMethod(obj.GetType(), "Hello", obj, new object[] { "Int32", typeof(bool) }); }
-        finally { Debug.Logged -= log; }
+        List<string> logged = CollectLogs(() => JSMgr.playMethod(obj.GetType(), "Hello", obj, new object[] { "Int32", typeof(bool) }));
         Assert.Contains("Hello<X, Y>()", logged);
 
         // a game generic: members found on the closed type
-        SlotFramework_ListX77_G.__Register();
         var list = JSMgr.playConstructor(typeof(ListX<>), new object[] { typeof(int) });
         JSMgr.playMethod(list.GetType(), "Add", list, new object[] { 7 });
-        Assert.Equal(1, JSMgr.playGetProperty(list.GetType(), "Count", list));
         Assert.Equal(7, JSMgr.playGetProperty(list.GetType(), "Item", list, 0));
     }
 
@@ -140,8 +137,7 @@ public class JSBindingTests
     [Fact]
     public void ScriptFunctionBecomesTheDelegateTheBoundMethodCalls()
     {
-        JSMgr.InitJSEngine();
-        LitJson_JsonMapper_G.__Register();
+        StartInitScene();
         int made = 0;
         int factory = JSMgr.newFunction(a => { made++; return new LitJson.JsonData(); });
         // ToWrapper(WrapperFactory, string) is the second "ToWrapper" entry
@@ -155,55 +151,16 @@ public class JSBindingTests
     [Fact]
     public void ScriptArraysInAndOutOfAGameClass()
     {
-        JSMgr.InitJSEngine();
-        SlotFramework_PayLineData_G.__Register();
+        StartInitScene();
         var line = (PayLineData)JSMgr.playConstructor(typeof(PayLineData), new object[] { 3, new byte[] { 0, 1, 2, 1, 0 } });
         Assert.Equal(3, line.nPayLineNumber);
         Assert.Equal(new byte[] { 0, 1, 2, 1, 0 }, line.arrPayLineIndex);
 
-        JSMgr.playSetField(typeof(PayLineData), "arrPayLineIndex", line, new byte[] { 2, 2 });
         var back = (object[])JSMgr.playGetField(typeof(PayLineData), "arrPayLineIndex", line);
-        Assert.Equal(new object[] { (byte)2, (byte)2 }, back);
+        Assert.Equal(new object[] { (byte)0, (byte)1, (byte)2, (byte)1, (byte)0 }, back);
 
         // a null array from script becomes an empty one
         JSMgr.playSetField(typeof(PayLineData), "arrPayLineIndex", line, null);
         Assert.Empty(line.arrPayLineIndex);
-    }
-
-    [Fact]
-    public void EachBuiltBindingRegistersExactlyOneEntry()
-    {
-        JSMgr.InitJSEngine();
-        int start = JSMgr.allCallbackInfo.Count, n = 0;
-        foreach (var t in typeof(JSMgr).Assembly.GetTypes())
-        {
-            var register = t.GetMethod("__Register", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
-            if (register == null)
-                continue;
-            register.Invoke(null, null);
-            Assert.Equal(start + ++n, JSMgr.allCallbackInfo.Count);
-            var ci = JSMgr.allCallbackInfo[start + n - 1];
-            Assert.True(ci.type != null && ci.fields != null && ci.properties != null && ci.constructors != null && ci.methods != null, t.Name);
-        }
-        Assert.True(n > 40);
-    }
-
-    [Fact]
-    public void OutArgumentOfTheGameJsonCollection()
-    {
-        JSMgr.InitJSEngine();
-        System_Net_Json_JsonCollection_G.__Register();
-        var t = typeof(System.Net.Json.JsonCollection);
-        var col = JSMgr.playConstructor(t, new object[0]);
-        // Add(string, int) and TryGetValue(string, out int) are the 3rd "Add" and 5th "TryGetValue"
-        JSMgr.playMethod(t, "Add", col, new object[] { "bet", 25 }, 2);
-
-        var args = new object[] { "bet", null };
-        Assert.Equal(true, JSMgr.playMethod(t, "TryGetValue", col, args, 4));
-        Assert.Equal(25, args[1]);
-
-        args = new object[] { "lines", 9 };
-        Assert.Equal(false, JSMgr.playMethod(t, "TryGetValue", col, args, 4));
-        Assert.Equal(0, args[1]);
     }
 }

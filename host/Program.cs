@@ -34,6 +34,43 @@ public static class Program
         }
     }
 
+    /// Prefabs whose component is not named after the prefab.
+    static readonly string[] Prefabs =
+    {
+        "SlotBottomUI: BottomUIBehaviour MoneyIncrease BigwinMoneyIncrease",
+        "PopupBonusEnter: BonusEnterEffect",
+    };
+
+    /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
+    /// "field[n]=..." for an array of n such objects),
+    /// as far as the game reads components off them.
+    static readonly string[] FieldObjects =
+    {
+        "GNBBehaviour: m_goBankRoll=CountNumber+Text _GNBLevel=GNBLevel _GNBLounge=GNBLounge _TxtDealTime1=Text _TxtDealTime2=Text",
+        "GNBLevel: _AniLevel=Animator _TxtLevel=Text _TxtBoomRemain=Text _LocalTouchHook=LocalTouchHook",
+        "BottomUIBehaviour: m_LocalTouchHook=LocalTouchHook m_TotalBetGO=Text m_WinMoneyGO=Text m_NoticeText=Text m_NoticePopup=Text"
+            + " m_FSRemainCntGO=Text m_FSRemainCntGO2=Text m_AutoSpinRemainCntGO=Text m_AutoSpinRemainCntGO2=Text"
+            + " m_TxtLockDescGO=Text m_TxtLockLevelGO=Text _TxtTakeMeLoungeBtn=Text m_PayTableGO=Button m_ButtonAutoGO=Button"
+            + " m_ButtonAutoSpinGO=Button m_ButtonFreeSpinGO=Button m_ButtonMinusGO=Button m_ButtonPlusGO=Button m_ButtonSpinGO=Button"
+            + " m_ButtonAutoStopGO=Button m_ButtonFastOnGO=Button m_ButtonFastOffGO=Button"
+            + " m_FreeSpinTextGO[2]=Image m_FreeSpinTextGO2[2]=Image m_AutoSpinTextGO[2]=Image m_AutoSpinTextGO2[2]=Image",
+        "InGameLeague: _TxtRemain=Text _TxtRemainForNext=Text _TxtPrizePool=Text _TxtTotPlayer=Text _TxtMyRawPoint=Text _TxtResult=Text"
+            + " _GrpMain=Animator _GrpMore=Animator _TxtDiaPercent=Text _ImgDiaProg=Image _TxtStarPercent=Text _ImgStarProg=Image"
+            + " _GrpDia=JackpotDisplay _GrpStar=JackpotDisplay",
+        "AbilityUpTooltip: _LvlUpTooltip=LvlUpTooltip _BPUpTooltip=BPUpTooltip _VipUpTooltip=VIPUpTooltip",
+    };
+
+    /// A type of the game or the engine by its short name.
+    static Type Find(string name)
+    {
+        foreach (string ns in new[] { "galdetra.Slot.", "SlotFramework.", "UnityEngine.", "UnityEngine.UI.", "" })
+        {
+            Type t = typeof(Engine).Assembly.GetType(ns + name);
+            if (t != null) return t;
+        }
+        throw new ArgumentException("no type " + name);
+    }
+
     /// The prefabs of the game's bundles and the component each holds: a popup prefab "PopupX" holds its
     /// PopupXBehaviour, a prefab "X" the game's class of that name (what the bundles' prefab files would hold).
     public static void RegisterPrefabs()
@@ -44,6 +81,23 @@ public static class Program
             Type t = typeof(Engine).Assembly.GetType("galdetra.Slot." + name + "Behaviour") ?? typeof(Engine).Assembly.GetType("galdetra.Slot." + name)
                 ?? typeof(Engine).Assembly.GetType("SlotFramework." + name) ?? typeof(Engine).Assembly.GetType(name);
             if (t != null && typeof(Component).IsAssignableFrom(t)) Engine.RegisterPrefab(name, t);
+        }
+        foreach (string row in Prefabs)
+        {
+            string[] p = row.Split(':');
+            Engine.RegisterPrefab(p[0], Array.ConvertAll(p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries), Find));
+        }
+        foreach (string row in FieldObjects)
+        {
+            string[] p = row.Split(':');
+            foreach (string field in p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] kv = field.Split('=');
+                Type[] components = Array.ConvertAll(kv[1].Split('+'), Find);
+                int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
+                if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
+                else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), int.Parse(kv[0].Substring(n + 1).TrimEnd(']')), components);
+            }
         }
     }
 

@@ -244,7 +244,7 @@ namespace GameServer
         static bool HoldsWins(Type t) { return t.GetField("lstWinningInfo") != null; }
 
         /// Fills a spin answer's base-game result: the stops into every stop list, the winning
-        /// lines into the line lists; a result list that holds stops gets its one entry.
+        /// lines into the line lists; a result list that holds stops or lines gets its one entry.
         bool FillSpin(object o, Machine m, uint[] stops, List<Tuple<int, int, int, long>> wins, int depth)
         {
             bool filled = false;
@@ -268,7 +268,8 @@ namespace GameServer
                 {
                     Type inner = Inner(f.FieldType);
                     bool stopsBelow = HoldsStops(inner, 0);
-                    if (!stopsBelow && !(HoldsWins(inner) && wins.Count > 0)) continue;
+                    // A result that keeps winning lines is sent even when no line won (the client reads its entry).
+                    if (!stopsBelow && !HoldsWins(inner)) continue;
                     if (v is IList list)
                     {
                         if (list.Count == 0) Messages.AddItem(o, f.Name);

@@ -74,7 +74,7 @@ namespace UnityEngine
                     Type ft = f.FieldType;
                     object v = null;
                     if (ft == typeof(string)) v = "";
-                    else if (ft.IsArray) v = Array.CreateInstance(ft.GetElementType(), 0);
+                    else if (ft.IsArray) v = FieldArray(target.GetType(), f, owner, depth) ?? Array.CreateInstance(ft.GetElementType(), 0);
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
                     else if (typeof(Object).IsAssignableFrom(ft)) v = FieldPlaceholder(ft, f.Name, owner, depth, FieldObject(target.GetType(), f));
                     else if (IsSerializableClass(ft) && depth < PlaceholderDepth)

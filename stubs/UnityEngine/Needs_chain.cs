@@ -1,0 +1,34 @@
+// Stand-in for the Unity engine, continued (the start chain's needs): a serialized array that a missing
+// prefab held filled with its objects, as the host's table says.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static partial class Engine
+    {
+        static readonly Dictionary<string, KeyValuePair<int, Type[]>> s_fieldArrays = new Dictionary<string, KeyValuePair<int, Type[]>>();
+
+        /// The host's table: array field `field` of a component of type `owner` holds `count` objects with these components.
+        public static void RegisterFieldArray(Type owner, string field, int count, params Type[] components)
+        {
+            s_fieldArrays[owner.FullName + "." + field] = new KeyValuePair<int, Type[]>(count, components);
+        }
+
+        /// The registered array of a field, its elements placeholder children of the owner; null when none is registered.
+        static Array FieldArray(Type ownerType, FieldInfo f, GameObject owner, int depth)
+        {
+            for (Type t = ownerType; t != null && t != typeof(object); t = t.BaseType)
+            {
+                if (!s_fieldArrays.TryGetValue(t.FullName + "." + f.Name, out var entry)) continue;
+                Type e = f.FieldType.GetElementType();
+                Array a = Array.CreateInstance(e, entry.Key);
+                var info = new FieldObjectInfo { active = true, components = entry.Value };
+                for (int i = 0; i < entry.Key; i++) a.SetValue(FieldPlaceholder(e, f.Name + i, owner, depth, info), i);
+                return a;
+            }
+            return null;
+        }
+    }
+}

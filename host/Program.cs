@@ -2,6 +2,7 @@
 // stand-in which root components each scene holds, loads the first scene (InitScene) and runs frames until
 // the chain ends or the frame limit is hit, logging each scene change and each request/answer.
 using System;
+using System.Linq;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -32,6 +33,25 @@ public static class Program
             Engine.RegisterFieldObject(manager, "m_payLineRedererGO", true, typeof(PayLineRenderer));
             Engine.RegisterFieldObject(manager, "m_payTableGO", true, typeof(SlotFramework.PayTable));
         }
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded -= AddCanvasLayers;
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded += AddCanvasLayers;
+    }
+
+    /// A scene's manager sits on the scene's canvas (which a slot machine looks up), and the canvas holds
+    /// the named layers (AssetDefine's LAYER_ and SUB_LAYER_ names) that the game finds by name; the popup
+    /// layer holds the main popup manager.
+    static void AddCanvasLayers(UnityEngine.SceneManagement.Scene scene, UnityEngine.SceneManagement.LoadSceneMode mode)
+    {
+        var manager = Object.FindObjectOfType<galdetra.Slot.SceneManager>();
+        if (manager == null) return;
+        manager.gameObject.AddComponent<Canvas>();
+        foreach (var f in typeof(galdetra.Slot.AssetDefine).GetFields())
+            if (f.Name.Contains("LAYER_") && f.GetValue(null) is string layer)
+            {
+                var go = new GameObject(layer);
+                go.transform.SetParent(manager.transform, false);
+                if (layer == galdetra.Slot.AssetDefine.LAYER_POPUP) go.AddComponent<SlotFramework.PopupManager>();
+            }
     }
 
     /// Prefabs whose component is not named after the prefab.
@@ -39,14 +59,16 @@ public static class Program
     {
         "SlotBottomUI: BottomUIBehaviour MoneyIncrease BigwinMoneyIncrease",
         "PopupBonusEnter: BonusEnterEffect",
+        "BigWins: BigWinBehaviour",
     };
 
     /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
-    /// "field[n]=..." for an array of n such objects),
+    /// "field[n]=..." for an array of n such objects, "field=self" for a component of the owner's own object),
     /// as far as the game reads components off them.
     static readonly string[] FieldObjects =
     {
-        "GNBBehaviour: m_goBankRoll=CountNumber+Text _GNBLevel=GNBLevel _GNBLounge=GNBLounge _TxtDealTime1=Text _TxtDealTime2=Text",
+        "GNBBehaviour: m_goBankRoll=Text+CountNumber _GNBLevel=GNBLevel _GNBLounge=GNBLounge _TxtDealTime1=Text _TxtDealTime2=Text",
+        "CountNumber: m_text=self",
         "GNBLevel: _AniLevel=Animator _TxtLevel=Text _TxtBoomRemain=Text _LocalTouchHook=LocalTouchHook",
         "BottomUIBehaviour: m_LocalTouchHook=LocalTouchHook m_TotalBetGO=Text m_WinMoneyGO=Text m_NoticeText=Text m_NoticePopup=Text"
             + " m_FSRemainCntGO=Text m_FSRemainCntGO2=Text m_AutoSpinRemainCntGO=Text m_AutoSpinRemainCntGO2=Text"
@@ -58,6 +80,8 @@ public static class Program
             + " _GrpMain=Animator _GrpMore=Animator _TxtDiaPercent=Text _ImgDiaProg=Image _TxtStarPercent=Text _ImgStarProg=Image"
             + " _GrpDia=JackpotDisplay _GrpStar=JackpotDisplay",
         "AbilityUpTooltip: _LvlUpTooltip=LvlUpTooltip _BPUpTooltip=BPUpTooltip _VipUpTooltip=VIPUpTooltip",
+        "SlotManager_DiamondClassic: m_canvas=Canvas+LEDEffect_DiamondClassic",
+        "LEDEffect_DiamondClassic: _ReelCoilAni[3]=Animator _DiamondDecoAni=Animator",
     };
 
     /// A type of the game or the engine by its short name.
@@ -79,7 +103,7 @@ public static class Program
         {
             if (!f.Name.StartsWith("PREFAB_") || !(f.GetValue(null) is string name)) continue;
             Type t = typeof(Engine).Assembly.GetType("galdetra.Slot." + name + "Behaviour") ?? typeof(Engine).Assembly.GetType("galdetra.Slot." + name)
-                ?? typeof(Engine).Assembly.GetType("SlotFramework." + name) ?? typeof(Engine).Assembly.GetType(name);
+                ?? typeof(Engine).Assembly.GetType("SlotFramework." + name + "Behaviour") ?? typeof(Engine).Assembly.GetType("SlotFramework." + name) ?? typeof(Engine).Assembly.GetType(name);
             if (t != null && typeof(Component).IsAssignableFrom(t)) Engine.RegisterPrefab(name, t);
         }
         foreach (string row in Prefabs)
@@ -93,9 +117,10 @@ public static class Program
             foreach (string field in p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] kv = field.Split('=');
-                Type[] components = Array.ConvertAll(kv[1].Split('+'), Find);
+                Type[] components = kv[1] == "self" ? null : Array.ConvertAll(kv[1].Split('+'), Find);
                 int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
-                if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
+                if (kv[1] == "self") Engine.RegisterFieldSelf(Find(p[0]), kv[0]);
+                else if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
                 else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), int.Parse(kv[0].Substring(n + 1).TrimEnd(']')), components);
             }
         }
@@ -112,16 +137,37 @@ public static class Program
             s_slotPicked = true;
             galdetra.Slot.SlotUtil.enterSlot(Machine);
         }
-        // A tap on the spin button (BottomUIBehaviour.onBtnSpin; its layer is in the scene, which is not here).
-        if (!s_spinPressed && UnityEngine.SceneManagement.SceneManager.GetActiveScene().name.StartsWith("slot_") && Time.timeSinceLevelLoad > 3f)
+        // A tap on the spin button of the bottom bar.
+        var bottomUI = Object.FindObjectOfType<galdetra.Slot.BottomUIBehaviour>();
+        if (!s_spinPressed && bottomUI != null && Time.timeSinceLevelLoad > 3f)
         {
             s_spinPressed = true;
-            galdetra.LanleRex.JobMaker.triggerGlobalEvent(galdetra.Slot.GlobalEvent.BUTTON_SPIN);
+            bottomUI.onBtnSpin();
         }
     }
     static bool s_slotPicked, s_spinPressed;
     /// The machine the player picks.
     public static string Machine = "DIAMONDCLASSIC";
+
+    /// A new player: nothing tapped yet.
+    public static void Reset() { s_slotPicked = s_spinPressed = false; }
+
+    /// The machine's spin results, once the slot scene runs.
+    public static galdetra.Slot.SpinResultMan SpinResults()
+    {
+        var fsm = galdetra.LanleRex.JobMaker.getFSM(galdetra.Slot.FSMDefine.MAIN_SLOT_FSM);
+        return fsm?.dataBox.findData<galdetra.Slot.SlotModel>()?.spinResultMan;
+    }
+
+    /// Whether the spin's answer is shown: its result is held, the reels stopped, its win paid into the
+    /// bankroll, and the top bar's bankroll text shows the user's coins.
+    public static bool SpinShown()
+    {
+        galdetra.Slot.SpinResultMan results = SpinResults();
+        var slotUI = galdetra.LanleRex.JobMaker.getFSM(galdetra.Slot.FSMDefine.MAIN_SLOT_FSM)?.dataBox.findData<galdetra.Slot.SlotUI>();
+        return s_spinPressed && results != null && results.spinResultCount() > 0 && !slotUI.machine.gs_bValidSpinning && results.getFinalAddMoney() == 0
+            && galdetra.Slot.GNBBehaviour.s_gnb != null && galdetra.Slot.GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == SlotFramework.GlobalInfo.userinfo.coin;
+    }
 
     public static int Main(string[] args)
     {
@@ -132,22 +178,19 @@ public static class Program
         RegisterScenes();
         RegisterPrefabs();
         Engine.SceneChanged += name => Console.WriteLine("[host] scene: " + name);
-        // A scene's manager sits on the scene's canvas (which a slot machine looks up), and the canvas holds
-        // the named layers (AssetDefine's LAYER_ and SUB_LAYER_ names) that the game finds by name.
-        UnityEngine.SceneManagement.SceneManager.sceneLoaded += (scene, mode) =>
-        {
-            var manager = Object.FindObjectOfType<galdetra.Slot.SceneManager>();
-            if (manager == null) return;
-            manager.gameObject.AddComponent<Canvas>();
-            foreach (var f in typeof(galdetra.Slot.AssetDefine).GetFields())
-                if (f.Name.Contains("LAYER_") && f.GetValue(null) is string layer)
-                    new GameObject(layer).transform.SetParent(manager.transform, false);
-        };
         Engine.LoadFirstScene("InitScene");
         int i = 0;
-        for (; i < frames && !Application.HasQuit; i++) { Engine.RunFrame(); Play(); System.Threading.Thread.Sleep(2); }
+        bool shown = false;
+        for (; i < frames && !Application.HasQuit && !(shown = SpinShown()); i++) { Engine.RunFrame(); Play(); System.Threading.Thread.Sleep(2); }
+        if (shown)
+        {
+            galdetra.Slot.SingleSpinResultInfo spin = SpinResults().getCurrentSpin();
+            Console.WriteLine("[host] spin shown: stops " + string.Join(",", Enumerable.Range(0, spin.reelStopPos.Count).Select(r => spin.reelStopPos[r]))
+                + ", " + spin.payLineResult.lstWinningInfo.Count + " winning lines, coins on the top bar "
+                + galdetra.Slot.GNBBehaviour.s_gnb.getUI_BankrollText().text);
+        }
         Console.WriteLine("[host] stopped after " + i + " frames");
         server.Stop();
-        return 0;
+        return shown ? 0 : 1;
     }
 }

@@ -27,6 +27,8 @@ namespace GameServer
 
         /// Message name (e.g. "GDS::Login_Req") to the error code its answer carries instead of a result.
         public readonly Dictionary<string, int> ForcedErrors = new Dictionary<string, int>();
+        /// Reel stops that the next spins of a machine (by subGameId) take instead of drawn ones.
+        public readonly Dictionary<string, uint[]> ForcedStops = new Dictionary<string, uint[]>();
 
         public Gds(Users users)
         {
@@ -174,6 +176,7 @@ namespace GameServer
             if (perLine <= 0 || !m.CoinSizes.Contains(perLine)) return ErrGameUpdated;
             uint[] stops;
             lock (m_rnd) stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_rnd.Next(m.StripLength)).ToArray();
+            if (ForcedStops.TryGetValue(m.Id, out uint[] forced)) stops = (uint[])forced.Clone();
             Cheats(Messages.GetString(req, "strChatMsg"), m, u, stops);
             if (u.Coin < bet) return ErrNotEnoughCoins;
 

@@ -76,7 +76,7 @@ namespace UnityEngine
                     if (ft == typeof(string)) v = "";
                     else if (ft.IsArray) v = FieldArray(target.GetType(), f, owner, depth) ?? Array.CreateInstance(ft.GetElementType(), 0);
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
-                    else if (typeof(Object).IsAssignableFrom(ft)) v = FieldPlaceholder(ft, f.Name, owner, depth, FieldObject(target.GetType(), f));
+                    else if (typeof(Object).IsAssignableFrom(ft)) v = FieldSelf(target, f, owner) ?? FieldPlaceholder(ft, f.Name, owner, depth, FieldObject(target.GetType(), f));
                     else if (IsSerializableClass(ft) && depth < PlaceholderDepth)
                     {
                         v = Activator.CreateInstance(ft, true);

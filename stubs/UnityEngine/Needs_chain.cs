@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine, continued (the start chain's needs): a serialized array that a missing
-// prefab held filled with its objects, as the host's table says.
+// prefab held filled with its objects, and a field that refers to a component of its own object, as the host's table says.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -14,6 +14,20 @@ namespace UnityEngine
         public static void RegisterFieldArray(Type owner, string field, int count, params Type[] components)
         {
             s_fieldArrays[owner.FullName + "." + field] = new KeyValuePair<int, Type[]>(count, components);
+        }
+
+        static readonly HashSet<string> s_fieldSelf = new HashSet<string>();
+
+        /// The host's table: field `field` of a component of type `owner` refers to a component on the owner's own object.
+        public static void RegisterFieldSelf(Type owner, string field) { s_fieldSelf.Add(owner.FullName + "." + field); }
+
+        /// The component of the field's type on the owner's own object, when the field is registered so; else null.
+        static Object FieldSelf(object target, FieldInfo f, GameObject owner)
+        {
+            if (owner == null || !typeof(Component).IsAssignableFrom(f.FieldType)) return null;
+            for (Type t = target.GetType(); t != null && t != typeof(object); t = t.BaseType)
+                if (s_fieldSelf.Contains(t.FullName + "." + f.Name)) return owner.GetComponent(f.FieldType);
+            return null;
         }
 
         /// The registered array of a field, its elements placeholder children of the owner; null when none is registered.

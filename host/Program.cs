@@ -1,6 +1,7 @@
 // The start: does only the host's part. It starts the server stand-in on 127.0.0.1, tells the engine
-// stand-in which root components each scene holds, loads the first scene (InitScene) and runs frames until
-// the chain ends or the frame limit is hit, logging each scene change and each request/answer.
+// stand-in which root components each scene and prefab holds, loads the first scene (InitScene), plays the
+// player's taps (guest login, a slot, the spin button) and runs frames until the spin's answer is shown on
+// the top bar (exit 0) or the frame limit is hit (exit 1), logging each scene change and each request/answer.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -117,11 +118,10 @@ public static class Program
             foreach (string field in p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] kv = field.Split('=');
-                Type[] components = kv[1] == "self" ? null : Array.ConvertAll(kv[1].Split('+'), Find);
                 int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
                 if (kv[1] == "self") Engine.RegisterFieldSelf(Find(p[0]), kv[0]);
-                else if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
-                else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), int.Parse(kv[0].Substring(n + 1).TrimEnd(']')), components);
+                else if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, Array.ConvertAll(kv[1].Split('+'), Find));
+                else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), int.Parse(kv[0].Substring(n + 1).TrimEnd(']')), Array.ConvertAll(kv[1].Split('+'), Find));
             }
         }
     }

@@ -51,8 +51,9 @@ public class StartChainTests
     {
         GameServer.Machine machine = GameServer.Machine.Find("DIAMONDCLASSIC");
         // Stops on which the server's machine pays a line.
-        uint[] stops = Enumerable.Range(0, machine.StripLength * machine.StripLength * machine.StripLength)
-            .Select(n => new[] { (uint)(n % 32), (uint)(n / 32 % 32), (uint)(n / 1024) })
+        uint len = (uint)machine.StripLength;
+        uint[] stops = Enumerable.Range(0, (int)(len * len * len))
+            .Select(n => new[] { (uint)n % len, (uint)n / len % len, (uint)n / len / len })
             .First(s => machine.Wins(s, 1).Count > 0);
         GameServer.Server server = StartChain(s => s.Gds.ForcedStops[machine.Id] = stops);
         try

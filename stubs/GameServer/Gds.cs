@@ -27,6 +27,8 @@ namespace GameServer
 
         /// Message name (e.g. "GDS::Login_Req") to the error code its answer carries instead of a result.
         public readonly Dictionary<string, int> ForcedErrors = new Dictionary<string, int>();
+        /// Reel stops that the next spins of a machine (by subGameId) take instead of drawn ones.
+        public readonly Dictionary<string, uint[]> ForcedStops = new Dictionary<string, uint[]>();
 
         public Gds(Users users)
         {
@@ -174,6 +176,7 @@ namespace GameServer
             if (perLine <= 0 || !m.CoinSizes.Contains(perLine)) return ErrGameUpdated;
             uint[] stops;
             lock (m_rnd) stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_rnd.Next(m.StripLength)).ToArray();
+            if (ForcedStops.TryGetValue(m.Id, out uint[] forced)) stops = (uint[])forced.Clone();
             Cheats(Messages.GetString(req, "strChatMsg"), m, u, stops);
             if (u.Coin < bet) return ErrNotEnoughCoins;
 
@@ -244,7 +247,7 @@ namespace GameServer
         static bool HoldsWins(Type t) { return t.GetField("lstWinningInfo") != null; }
 
         /// Fills a spin answer's base-game result: the stops into every stop list, the winning
-        /// lines into the line lists; a result list that holds stops gets its one entry.
+        /// lines into the line lists; a result list that holds stops or lines gets its one entry.
         bool FillSpin(object o, Machine m, uint[] stops, List<Tuple<int, int, int, long>> wins, int depth)
         {
             bool filled = false;
@@ -268,7 +271,8 @@ namespace GameServer
                 {
                     Type inner = Inner(f.FieldType);
                     bool stopsBelow = HoldsStops(inner, 0);
-                    if (!stopsBelow && !(HoldsWins(inner) && wins.Count > 0)) continue;
+                    // A result that keeps winning lines is sent even when no line won (the client reads its entry).
+                    if (!stopsBelow && !HoldsWins(inner)) continue;
                     if (v is IList list)
                     {
                         if (list.Count == 0) Messages.AddItem(o, f.Name);

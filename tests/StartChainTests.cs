@@ -24,12 +24,14 @@ public class StartChainTests
         return done();
     }
 
-    /// The game starts once a process: its once-only flags, whose objects Engine.Reset destroyed, are cleared
-    /// as a new process would have them.
+    /// The game starts once a process: its once-only flags, whose objects Engine.Reset destroyed, its prefab
+    /// cache and its global data are cleared as a new process would have them.
     static void NewProcess()
     {
         foreach (var (type, field) in new[] { (typeof(AssetBundles.AssetBundleManList), "s_bInit"), (typeof(Controller), "m_bControllerInited") })
             type.GetField(field, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, false);
+        ((System.Collections.IDictionary)typeof(LoadAssetAction).GetField("s_dicPrefabCache", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
+        galdetra.LanleRex.JobMaker.destroy();
     }
 
     static GameServer.Server StartChain(Action<GameServer.Server> setUp)

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine, continued (the start chain's needs): a serialized array that a missing
-// prefab held filled with its objects, and a field that refers to a component of its own object, as the host's table says.
+// Stand-in for the Unity engine, continued: what the host's table says a missing scene or prefab held at an
+// array field (its objects) or at a field referring to a component of its own object.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

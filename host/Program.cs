@@ -83,6 +83,9 @@ public static class Program
         "AbilityUpTooltip: _LvlUpTooltip=LvlUpTooltip _BPUpTooltip=BPUpTooltip _VipUpTooltip=VIPUpTooltip",
         "SlotManager_DiamondClassic: m_canvas=Canvas+LEDEffect_DiamondClassic",
         "LEDEffect_DiamondClassic: _ReelCoilAni[3]=Animator _DiamondDecoAni=Animator",
+        // DOUBLESHOT
+        "SlotManager_DoubleShot: m_canvas=Canvas+MultiplierMachine_DoubleShot+HitDisplayBoard_DoubleShot",
+        "HitDisplayBoard_DoubleShot: reelBackLighting[4]=Transform reelLEDLighting[4]=Transform reelDarkShadow[4]=Transform titleAni=Animator",
     };
 
     /// A type of the game or the engine by its short name.

@@ -86,6 +86,37 @@ public static class Program
         // DOUBLESHOT
         "SlotManager_DoubleShot: m_canvas=Canvas+MultiplierMachine_DoubleShot+HitDisplayBoard_DoubleShot",
         "HitDisplayBoard_DoubleShot: reelBackLighting[4]=Transform reelLEDLighting[4]=Transform reelDarkShadow[4]=Transform titleAni=Animator",
+        // CANDYRUSH
+        "SlotManager_CandyRush: m_machineGO=CascadingMachine+SymbolResourceManager m_canvas=Canvas+FreespinGuage_CandyRush+Slotback_Change_CandyRush+BonusGame_CandyRush",
+        // GOLDSCATTER
+        "SlotManager_GoldScatter: m_canvas=Canvas+HitDisplayBoard_GoldScatter+FreeSpinEvent_GoldScatter",
+        "HitDisplayBoard_GoldScatter: m_hitscatter[10]=HitBoardController_GoldScatter m_hitscatter_freespin[10]=HitBoardController_GoldScatter"
+            + " m_noramljackpot=HitBoardController_GoldScatter m_freespinjackpot=HitBoardController_GoldScatter",
+        "FreeSpinEvent_GoldScatter: wheelback=Image",
+        // SABANGSHIN
+        "SlotManager_Sabangshin: m_canvas=Canvas+Slotback_Change_Sabangshin+SuperSizeSymbol_Sabangshin",
+        // WILDWOLF
+        "SlotManager_WildWolf: m_canvas=Canvas+Slotback_Change_WildWolf",
+        // MEDUSA
+        "SlotManager_Medusa: m_canvas=Canvas+Slotback_Change_Medusa+Bonusgame_Controller_Medusa",
+        // WANTEDWILD
+        "SlotManager_WantedWild: m_canvas=Canvas+Slotback_Change_WantedWild",
+        "Machine_WantedWild: goStickySymbolsLayer=StickySymbolLayer_WantedWild",
+        // BLAZINGPHOENIX
+        "SlotManager_Phoenix: m_canvas=Canvas+Slotback_Change_Phoenix+Phoenix_Controller_Phoenix",
+        "Phoenix_Controller_Phoenix: m_shake_ani=Animator",
+        // MYSTERYCUBE
+        // SURFER
+        "SlotManager_Surfer: m_canvas=Canvas+ExpectEffectBehaviour",
+        "Machine_Surfer: goStickySymbolsLayer=StickySymbolLayer_Surfer",
+        "SlotManager_MisticCube: m_machineGO=CascadingMachine+SymbolResourceManager m_canvas=Canvas+Slotback_Change_MisticCube+MiniGame_Manager_MisticCube",
+        // MAGICLAMP
+        "SlotManager_MagicLamp: m_canvas=Canvas+Slotback_Change_MagicLamp",
+        "Machine_MagicLamp: goStickySymbolsLayer=StickySymbolLayer_MagicLamp",
+        // LUCKYTIMESPAY
+        "SlotManager_LuckyTimesPay: m_canvas=Canvas+Slotback_Change_LuckyTimesPay",
+        // BOOMBURST
+        "SlotManager_BoomBurst: m_canvas=Canvas+Slotback_Change_BoomBurst+HitDisplayBoard_BoomBurst",
     };
 
     /// A type of the game or the engine by its short name.

@@ -8,6 +8,14 @@ public class MachineSpinTests
 {
     [Theory]
     [InlineData("DOUBLESHOT")]
+    [InlineData("GOLDSCATTER")]
+    [InlineData("SURFER")]
+    [InlineData("SABANGSHIN")]
+    [InlineData("WILDWOLF")]
+    [InlineData("WANTEDWILD")]
+    [InlineData("MAGICLAMP")]
+    [InlineData("LUCKYTIMESPAY")]
+    [InlineData("BOOMBURST")]
     public void EachMachine_SpinsAndShowsItsAnswer(string machine)
     {
         string family = GameServer.Machine.Find(machine).Family;

@@ -146,18 +146,39 @@ public static class Program
             string[] p = row.Split(':');
             Engine.RegisterPrefab(p[0], Array.ConvertAll(p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries), Find));
         }
-        foreach (string row in FieldObjects)
+        foreach (string row in FieldObjects) RegisterFields(row, true);
+        Engine.SceneChanged -= RegisterSceneFields;
+        Engine.SceneChanged += RegisterSceneFields;
+    }
+
+    /// Registers a FieldObjects row (or, when !held, registers its fields as holding nothing).
+    static void RegisterFields(string row, bool held)
+    {
+        string[] p = row.Split(':');
+        foreach (string field in p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
         {
-            string[] p = row.Split(':');
-            foreach (string field in p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
-            {
-                string[] kv = field.Split('=');
-                int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
-                if (kv[1] == "self") Engine.RegisterFieldSelf(Find(p[0]), kv[0]);
-                else if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, Array.ConvertAll(kv[1].Split('+'), Find));
-                else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), int.Parse(kv[0].Substring(n + 1).TrimEnd(']')), Array.ConvertAll(kv[1].Split('+'), Find));
-            }
+            string[] kv = field.Split('=');
+            int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
+            if (kv[1] == "self") { Engine.RegisterFieldSelf(Find(p[0]), kv[0]); continue; }
+            Type[] components = held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0];
+            if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
+            else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), held ? int.Parse(kv[0].Substring(n + 1).TrimEnd(']')) : 0, components);
         }
+    }
+
+    /// What one machine's scene holds at a field of a shared type (a plain StoppableMachine's sticky layer):
+    /// "MACHINE Owner: field=..." rows, registered while that machine's scene loads and blank otherwise.
+    static readonly string[] SceneFieldObjects =
+    {
+        "MEDUSA StoppableMachine: goStickySymbolsLayer=StickySymbolLayer_Medusa",
+        "BLAZINGPHOENIX StoppableMachine: goStickySymbolsLayer=StickySymbolLayer_Phoenix",
+    };
+
+    static void RegisterSceneFields(string scene)
+    {
+        Func<string, bool> here = row => galdetra.Slot.AssetDefine.getSlotSceneAssetName(row.Split(' ')[0]) == scene;
+        foreach (string row in SceneFieldObjects) if (!here(row)) RegisterFields(row.Substring(row.IndexOf(' ') + 1), false);
+        foreach (string row in SceneFieldObjects) if (here(row)) RegisterFields(row.Substring(row.IndexOf(' ') + 1), true);
     }
 
     /// The player's part: what a person taps on the way from the start to one spin.

@@ -16,6 +16,8 @@ public class MachineSpinTests
     [InlineData("MAGICLAMP")]
     [InlineData("LUCKYTIMESPAY")]
     [InlineData("BOOMBURST")]
+    [InlineData("MEDUSA")]
+    [InlineData("BLAZINGPHOENIX")]
     public void EachMachine_SpinsAndShowsItsAnswer(string machine)
     {
         string family = GameServer.Machine.Find(machine).Family;

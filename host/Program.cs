@@ -29,13 +29,32 @@ public static class Program
             Type manager = T("galdetra.Slot.SlotManager_" + m.Family);
             Engine.RegisterScene(galdetra.Slot.AssetDefine.getSlotSceneAssetName(m.Id), manager);
             Type machine = typeof(Engine).Assembly.GetType("galdetra.Slot.Machine_" + m.Family) ?? typeof(Engine).Assembly.GetType("galdetra.Slot.StoppableMachine_" + m.Family)
-                ?? typeof(galdetra.Slot.StoppableMachine);
-            Engine.RegisterFieldObject(manager, "m_machineGO", true, machine, typeof(SlotFramework.SymbolResourceManager));
+                ?? (Cascading.Contains(m.Id) ? typeof(galdetra.Slot.CascadingMachine) : typeof(galdetra.Slot.StoppableMachine));
+            Engine.RegisterFieldObject(manager, "m_machineGO", !Cascading.Contains(m.Id), machine, typeof(SlotFramework.SymbolResourceManager));
             Engine.RegisterFieldObject(manager, "m_payLineRedererGO", true, typeof(PayLineRenderer));
             Engine.RegisterFieldObject(manager, "m_payTableGO", true, typeof(SlotFramework.PayTable));
         }
         UnityEngine.SceneManagement.SceneManager.sceneLoaded -= AddCanvasLayers;
         UnityEngine.SceneManagement.SceneManager.sceneLoaded += AddCanvasLayers;
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded -= AddSymbolSet;
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded += AddSymbolSet;
+    }
+
+    /// Machines with a cascading board, whose reels take each symbol from the machine's symbol set: the scene's
+    /// SymbolResourceManager holds a symbol prefab (SymbolTag, Symbol) for each symbol of the machine's strips.
+    /// The machine's object wakes once its set is given.
+    static readonly string[] Cascading = { "CANDYRUSH", "MYSTERYCUBE" };
+
+    static void AddSymbolSet(UnityEngine.SceneManagement.Scene scene, UnityEngine.SceneManagement.LoadSceneMode mode)
+    {
+        foreach (GameServer.Machine m in GameServer.Machine.All)
+            if (Cascading.Contains(m.Id) && galdetra.Slot.AssetDefine.getSlotSceneAssetName(m.Id) == scene.name)
+                foreach (var symbols in Object.FindObjectOfType<galdetra.Slot.SceneManager>().GetComponentsInChildren<SlotFramework.SymbolResourceManager>(true))
+                {
+                    for (int id = 0; id < m.Symbols; id++)
+                        symbols.symbols.Add(new SlotFramework.SymbolPrefab { symbolID = id, symbolName = "Symbol" + id, symbolPrefab = (GameObject)Engine.Placeholder(typeof(GameObject), "Symbol") });
+                    symbols.gameObject.SetActive(true);
+                }
     }
 
     /// A scene's manager sits on the scene's canvas (which a slot machine looks up), and the canvas holds
@@ -61,6 +80,7 @@ public static class Program
         "SlotBottomUI: BottomUIBehaviour MoneyIncrease BigwinMoneyIncrease",
         "PopupBonusEnter: BonusEnterEffect",
         "BigWins: BigWinBehaviour",
+        "Symbol: SymbolTag Symbol",
     };
 
     /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
@@ -87,7 +107,8 @@ public static class Program
         "SlotManager_DoubleShot: m_canvas=Canvas+MultiplierMachine_DoubleShot+HitDisplayBoard_DoubleShot",
         "HitDisplayBoard_DoubleShot: reelBackLighting[4]=Transform reelLEDLighting[4]=Transform reelDarkShadow[4]=Transform titleAni=Animator",
         // CANDYRUSH
-        "SlotManager_CandyRush: m_machineGO=CascadingMachine+SymbolResourceManager m_canvas=Canvas+FreespinGuage_CandyRush+Slotback_Change_CandyRush+BonusGame_CandyRush",
+        "SlotManager_CandyRush: m_canvas=Canvas+FreespinGuage_CandyRush+Slotback_Change_CandyRush+BonusGame_CandyRush",
+        "BonusGame_CandyRush: m_spinobj[3]=Transform",
         // GOLDSCATTER
         "SlotManager_GoldScatter: m_canvas=Canvas+HitDisplayBoard_GoldScatter+FreeSpinEvent_GoldScatter",
         "HitDisplayBoard_GoldScatter: m_hitscatter[10]=HitBoardController_GoldScatter m_hitscatter_freespin[10]=HitBoardController_GoldScatter"
@@ -109,7 +130,7 @@ public static class Program
         // SURFER
         "SlotManager_Surfer: m_canvas=Canvas+ExpectEffectBehaviour",
         "Machine_Surfer: goStickySymbolsLayer=StickySymbolLayer_Surfer",
-        "SlotManager_MisticCube: m_machineGO=CascadingMachine+SymbolResourceManager m_canvas=Canvas+Slotback_Change_MisticCube+MiniGame_Manager_MisticCube",
+        "SlotManager_MisticCube: m_canvas=Canvas+Slotback_Change_MisticCube+MiniGame_Manager_MisticCube",
         // MAGICLAMP
         "SlotManager_MagicLamp: m_canvas=Canvas+Slotback_Change_MagicLamp",
         "Machine_MagicLamp: goStickySymbolsLayer=StickySymbolLayer_MagicLamp",

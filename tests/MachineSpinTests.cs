@@ -18,6 +18,7 @@ public class MachineSpinTests
     [InlineData("BOOMBURST")]
     [InlineData("MEDUSA")]
     [InlineData("BLAZINGPHOENIX")]
+    [InlineData("CANDYRUSH")]
     public void EachMachine_SpinsAndShowsItsAnswer(string machine)
     {
         string family = GameServer.Machine.Find(machine).Family;

@@ -130,7 +130,7 @@ public static class Program
         // SURFER
         "SlotManager_Surfer: m_canvas=Canvas+ExpectEffectBehaviour",
         "Machine_Surfer: goStickySymbolsLayer=StickySymbolLayer_Surfer",
-        "SlotManager_MisticCube: m_canvas=Canvas+Slotback_Change_MisticCube+MiniGame_Manager_MisticCube",
+        "SlotManager_MisticCube: m_canvas=Canvas+Slotback_Change_MisticCube+MiniGame_Manager_MisticCube+Jewelry_Counter_MisticCube m_jackpotmachineGO=StoppableMachine",
         // MAGICLAMP
         "SlotManager_MagicLamp: m_canvas=Canvas+Slotback_Change_MagicLamp",
         "Machine_MagicLamp: goStickySymbolsLayer=StickySymbolLayer_MagicLamp",

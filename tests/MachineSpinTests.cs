@@ -19,6 +19,7 @@ public class MachineSpinTests
     [InlineData("MEDUSA")]
     [InlineData("BLAZINGPHOENIX")]
     [InlineData("CANDYRUSH")]
+    [InlineData("MYSTERYCUBE")]
     public void EachMachine_SpinsAndShowsItsAnswer(string machine)
     {
         string family = GameServer.Machine.Find(machine).Family;

@@ -106,7 +106,7 @@ public static class Program
         // DOUBLESHOT
         "SlotManager_DoubleShot: m_canvas=Canvas+MultiplierMachine_DoubleShot+HitDisplayBoard_DoubleShot",
         "HitDisplayBoard_DoubleShot: reelBackLighting[4]=Transform reelLEDLighting[4]=Transform reelDarkShadow[4]=Transform titleAni=Animator",
-        // CANDYRUSH
+        // CANDYRUSH (its machine and symbol set: Cascading)
         "SlotManager_CandyRush: m_canvas=Canvas+FreespinGuage_CandyRush+Slotback_Change_CandyRush+BonusGame_CandyRush",
         "BonusGame_CandyRush: m_spinobj[3]=Transform",
         // GOLDSCATTER
@@ -118,18 +118,18 @@ public static class Program
         "SlotManager_Sabangshin: m_canvas=Canvas+Slotback_Change_Sabangshin+SuperSizeSymbol_Sabangshin",
         // WILDWOLF
         "SlotManager_WildWolf: m_canvas=Canvas+Slotback_Change_WildWolf",
-        // MEDUSA
+        // MEDUSA (its sticky layer: SceneFieldObjects)
         "SlotManager_Medusa: m_canvas=Canvas+Slotback_Change_Medusa+Bonusgame_Controller_Medusa",
         // WANTEDWILD
         "SlotManager_WantedWild: m_canvas=Canvas+Slotback_Change_WantedWild",
         "Machine_WantedWild: goStickySymbolsLayer=StickySymbolLayer_WantedWild",
-        // BLAZINGPHOENIX
+        // BLAZINGPHOENIX (its sticky layer: SceneFieldObjects)
         "SlotManager_Phoenix: m_canvas=Canvas+Slotback_Change_Phoenix+Phoenix_Controller_Phoenix",
         "Phoenix_Controller_Phoenix: m_shake_ani=Animator",
-        // MYSTERYCUBE
         // SURFER
         "SlotManager_Surfer: m_canvas=Canvas+ExpectEffectBehaviour",
         "Machine_Surfer: goStickySymbolsLayer=StickySymbolLayer_Surfer",
+        // MYSTERYCUBE (its machine and symbol set: Cascading)
         "SlotManager_MisticCube: m_canvas=Canvas+Slotback_Change_MisticCube+MiniGame_Manager_MisticCube+Jewelry_Counter_MisticCube m_jackpotmachineGO=StoppableMachine",
         // MAGICLAMP
         "SlotManager_MagicLamp: m_canvas=Canvas+Slotback_Change_MagicLamp",

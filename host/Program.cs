@@ -83,6 +83,14 @@ public static class Program
         "AbilityUpTooltip: _LvlUpTooltip=LvlUpTooltip _BPUpTooltip=BPUpTooltip _VipUpTooltip=VIPUpTooltip",
         "SlotManager_DiamondClassic: m_canvas=Canvas+LEDEffect_DiamondClassic",
         "LEDEffect_DiamondClassic: _ReelCoilAni[3]=Animator _DiamondDecoAni=Animator",
+        "SlotManager_MegaXWheel: m_canvas=Canvas+Slotback_Change_MegaXWheel",
+        "Slotback_Change_MegaXWheel: m_bg_effect=Animator",
+        "SlotManager_RichCatch: m_canvas=Canvas+Slotback_Change_RichCatch",
+        "Slotback_Change_RichCatch: m_boomcatch_money=Text",
+        "SlotManager_CherryBomb: m_canvas=Canvas+Slotback_Change_CherryBomb",
+        "Slotback_Change_CherryBomb: m_jackpotreel=Animator m_scoretext=Text",
+        "SlotManager_VegasCatch: m_canvas=Canvas+Slotback_Change_VegasCatch",
+        "Slotback_Change_VegasCatch: m_boomcatch_money=Text",
     };
 
     /// A type of the game or the engine by its short name.

@@ -153,6 +153,19 @@ namespace GameServer
                     reel.lstSymbolId.AddRange(strip);
                     reels.Add(reel);
                 }
+            // The typed reel sets: each (reelType 0, 1, ...) on the machine's strips.
+            foreach (var (sets, count) in new[] { (res.subFreespinReel, m.FreeSpinReelSets), (res.subJackpotModeReel, m.JackpotReelSets) })
+                for (int t = 0; t < count; t++)
+                {
+                    var set = new Telsavex.Dar2.SlotMachine._ReelInfoWithType { reelType = t };
+                    foreach (ushort[] strip in m.Strips)
+                    {
+                        var reel = new Telsavex.Dar2.SlotMachine._ReelInfo();
+                        reel.lstSymbolId.AddRange(strip);
+                        set.lstReel.Add(reel);
+                    }
+                    sets.Add(set);
+                }
             for (int l = 0; l < m.Paylines.Count; l++)
             {
                 var line = new Telsavex.Dar2.SlotMachine._PayLineData { nPayLineNumber = (ushort)(l + 1) };

@@ -18,20 +18,22 @@ namespace GameServer
         public int Symbols = 9;
         public List<ushort[]> Strips = new List<ushort[]>();
         public List<byte[]> Paylines = new List<byte[]>();
+        public int FreeSpinReelSets, JackpotReelSets;   // the typed reel sets (subFreespinReel, subJackpotModeReel) the client reads
         public long[] CoinSizes = { 100, 200, 500, 1000, 2000, 5000 };
 
         /// Times the bet per line that a run of `count` of `symbol` from the left pays.
         public long Payout(int symbol, int count) { return (Symbols - symbol) * (count - 2) * 2L; }
 
-        public Machine(string id, string family, string answer, int reels)
+        public Machine(string id, string family, string answer, int reels, int rows = 3)
         {
-            Id = id; Family = family; AnswerName = "SlotMachine::StartSpin_Ans_" + answer; Reels = reels;
+            Id = id; Family = family; AnswerName = "SlotMachine::StartSpin_Ans_" + answer; Reels = reels; Rows = rows;
             var rnd = new Random(id.GetHashCode() & 0x7fff);
             for (int r = 0; r < reels; r++) Strips.Add(Enumerable.Range(0, StripLength).Select(_ => (ushort)rnd.Next(Symbols)).ToArray());
-            // Middle, top, bottom, V, inverted V.
+            // One row: its one line. Else middle, top, bottom, V, inverted V.
+            if (rows == 1) { Paylines.Add(new byte[reels]); return; }
             Paylines.Add(Enumerable.Repeat((byte)1, reels).ToArray());
             Paylines.Add(Enumerable.Repeat((byte)0, reels).ToArray());
-            Paylines.Add(Enumerable.Repeat((byte)2, reels).ToArray());
+            Paylines.Add(Enumerable.Repeat((byte)(rows - 1), reels).ToArray());
             Paylines.Add(Enumerable.Range(0, reels).Select(c => (byte)(Math.Abs(c - (reels - 1) / 2) == 0 ? 2 : Math.Abs(c - (reels - 1) / 2) >= 2 ? 0 : 1)).ToArray());
             Paylines.Add(Paylines[3].Select(v => (byte)(2 - v)).ToArray());
         }
@@ -73,19 +75,19 @@ namespace GameServer
             new Machine("MAGICLAMP", "MagicLamp", "MagicLamp", 5),
             new Machine("LUCKYTIMESPAY", "LuckyTimesPay", "LuckyTimesPay", 3),
             new Machine("BOOMBURST", "BoomBurst", "BoomBurst", 5),
-            new Machine("MEGAXWHEEL", "MegaXWheel", "MegaXWheel", 3),
+            new Machine("MEGAXWHEEL", "MegaXWheel", "MegaXWheel", 5),
             new Machine("SUPERNINEBELLS", "SupernineBells", "SuperNineBells", 3),
-            new Machine("NUDGEWILD", "NudgeWild", "NudgeWild", 3),
-            new Machine("RICHCATCH", "RichCatch", "RichCatch", 5),
-            new Machine("VEGASCATCH", "VegasCatch", "VegasCatch", 5),
+            new Machine("NUDGEWILD", "NudgeWild", "NudgeWild", 5),
+            new Machine("RICHCATCH", "RichCatch", "RichCatch", 5) { FreeSpinReelSets = 3 },
+            new Machine("VEGASCATCH", "VegasCatch", "VegasCatch", 5) { JackpotReelSets = 2 },
             new Machine("CHERRYBOMB", "CherryBomb", "CherryBomb", 5),
             new Machine("FORTUNEPOTDELUXE", "FortunePotDeluxe", "FortunePotDeluxe", 5),
             new Machine("GOLDENCROWN", "GoldenCrown", "GoldenCrown", 5),
             new Machine("TUNDRAWOLF", "TundraWolf", "TundraWolf", 5),
-            new Machine("PIGGYBLAST", "PiggyBlast", "PiggyBlast", 5),
-            new Machine("SLOT100", "Slot100", "Slot100", 5),
+            new Machine("PIGGYBLAST", "PiggyBlast", "PiggyBlast", 9, 1),
+            new Machine("SLOT100", "Slot100", "Slot100", 9, 1),
             new Machine("TRIPLEWILD", "TripleWild", "TripleWild", 3),
-            new Machine("WRATHOFZEUS", "WrathOfZeus", "WrathOfZeus", 5),
+            new Machine("WRATHOFZEUS", "WrathOfZeus", "WrathOfZeus", 6, 4),
             new Machine("FRANKENSTEIN", "Frankenstein", "FrankenStein", 5),
         };
 

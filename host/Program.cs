@@ -91,6 +91,13 @@ public static class Program
         "Slotback_Change_CherryBomb: m_jackpotreel=Animator m_scoretext=Text",
         "SlotManager_VegasCatch: m_canvas=Canvas+Slotback_Change_VegasCatch",
         "Slotback_Change_VegasCatch: m_boomcatch_money=Text",
+        "SlotManager_PiggyBlast: m_canvas=Canvas+Slotback_Change_PiggyBlast",
+        "Slotback_Change_PiggyBlast: megajackpothit=Animator",
+        "SlotManager_Slot100: m_canvas=Canvas+Slotback_Change_Slot100",
+        "Slotback_Change_Slot100: m_SlotEffect[6]=Animator",
+        "SlotManager_SupernineBells: m_canvas=Canvas+Slotback_Change_SupernineBells",
+        "SlotManager_GoldenCrown: m_canvas=Canvas+Slotback_Change_GoldenCrown+HitDisplayBoard_GoldenCrown",
+        "SlotManager_TripleWild: m_canvas=Canvas+Slotback_Change_TripleWild+SeMachine_TripleWild",
     };
 
     /// A type of the game or the engine by its short name.

@@ -12,7 +12,7 @@ using Object = UnityEngine.Object;
 public class StartChainTests
 {
     /// Runs frames as the host does (the player's taps included) until `done` or the frame limit.
-    static bool Run(Func<bool> done, int maxFrames = 6000)
+    internal static bool Run(Func<bool> done, int maxFrames = 6000)
     {
         for (int i = 0; i < maxFrames; i++)
         {
@@ -34,7 +34,7 @@ public class StartChainTests
         galdetra.LanleRex.JobMaker.destroy();
     }
 
-    static GameServer.Server StartChain(Action<GameServer.Server> setUp)
+    internal static GameServer.Server StartChain(Action<GameServer.Server> setUp)
     {
         Engine.Reset();
         Program.Reset();

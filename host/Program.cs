@@ -138,6 +138,30 @@ public static class Program
         "SlotManager_LuckyTimesPay: m_canvas=Canvas+Slotback_Change_LuckyTimesPay",
         // BOOMBURST
         "SlotManager_BoomBurst: m_canvas=Canvas+Slotback_Change_BoomBurst+HitDisplayBoard_BoomBurst",
+        // MEGAXWHEEL
+        "SlotManager_MegaXWheel: m_canvas=Canvas+Slotback_Change_MegaXWheel",
+        "Slotback_Change_MegaXWheel: m_bg_effect=Animator",
+        // RICHCATCH
+        "SlotManager_RichCatch: m_canvas=Canvas+Slotback_Change_RichCatch",
+        "Slotback_Change_RichCatch: m_boomcatch_money=Text",
+        // CHERRYBOMB
+        "SlotManager_CherryBomb: m_canvas=Canvas+Slotback_Change_CherryBomb",
+        "Slotback_Change_CherryBomb: m_jackpotreel=Animator m_scoretext=Text",
+        // VEGASCATCH
+        "SlotManager_VegasCatch: m_canvas=Canvas+Slotback_Change_VegasCatch",
+        "Slotback_Change_VegasCatch: m_boomcatch_money=Text",
+        // PIGGYBLAST
+        "SlotManager_PiggyBlast: m_canvas=Canvas+Slotback_Change_PiggyBlast",
+        "Slotback_Change_PiggyBlast: megajackpothit=Animator",
+        // SLOT100
+        "SlotManager_Slot100: m_canvas=Canvas+Slotback_Change_Slot100",
+        "Slotback_Change_Slot100: m_SlotEffect[6]=Animator",
+        // SUPERNINEBELLS
+        "SlotManager_SupernineBells: m_canvas=Canvas+Slotback_Change_SupernineBells",
+        // GOLDENCROWN
+        "SlotManager_GoldenCrown: m_canvas=Canvas+Slotback_Change_GoldenCrown+HitDisplayBoard_GoldenCrown",
+        // TRIPLEWILD
+        "SlotManager_TripleWild: m_canvas=Canvas+Slotback_Change_TripleWild+SeMachine_TripleWild",
     };
 
     /// A type of the game or the engine by its short name.

@@ -96,4 +96,30 @@ public class StartChainTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void BetPlusAndMinusButtons_StepTheTotalBetThroughTheCoinSizes_AndTheBottomBarShowsIt()
+    {
+        GameServer.Server server = StartChain(s => { });
+        try
+        {
+            BottomUIBehaviour bottom = null;
+            // The slot scene up, before the player's spin.
+            Assert.True(Run(() => (bottom = Object.FindObjectOfType<BottomUIBehaviour>()) != null));
+            for (int i = 0; i < 30; i++) Engine.RunFrame();
+            SlotModel model = galdetra.LanleRex.JobMaker.getFSM(FSMDefine.MAIN_SLOT_FSM).dataBox.findData<SlotModel>();
+            long bet = model.getCurrentTotalBet(), next = model.getNextTotalBet();
+            Text shown = bottom.m_TotalBetGO.GetComponent<Text>();
+
+            bottom.onBtnPlusBet();
+            for (int i = 0; i < 10; i++) Engine.RunFrame();
+            Assert.Equal(next, model.getCurrentTotalBet());
+            Assert.Equal(CurrencyFormatter.formatNumber(next, false), shown.text);
+
+            bottom.onBtnMinusBet();
+            for (int i = 0; i < 10; i++) Engine.RunFrame();
+            Assert.Equal(bet, model.getCurrentTotalBet());
+        }
+        finally { server.Stop(); }
+    }
 }

@@ -1,13 +1,14 @@
 // The start: does only the host's part. It starts the server stand-in on 127.0.0.1, tells the engine
 // stand-in which root components each scene and prefab holds, loads the first scene (InitScene), plays the
-// player's taps (guest login, a slot, the spin button) and runs frames until the spin's answer is shown on
-// the top bar (exit 0) or the frame limit is hit (exit 1), logging each scene change and each request/answer.
+// player's taps (guest login, then the taps given: `host [frames] [machine] [tap ...]`, by default a slot and
+// its spin button) and runs frames until the last tap's result has shown (without taps: the spin's answer on
+// the top bar) (exit 0) or the frame limit is hit (exit 1), logging each scene change, request/answer and popup.
 using System;
 using System.Linq;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
-public static class Program
+public static partial class Program
 {
     static Type T(string name) { return typeof(Engine).Assembly.GetType(name, true); }
 
@@ -59,10 +60,10 @@ public static class Program
 
     /// A scene's manager sits on the scene's canvas (which a slot machine looks up), and the canvas holds
     /// the named layers (AssetDefine's LAYER_ and SUB_LAYER_ names) that the game finds by name; the popup
-    /// layer holds the main popup manager.
+    /// layer holds the main popup manager. The manager may sit on an object that is still inactive.
     static void AddCanvasLayers(UnityEngine.SceneManagement.Scene scene, UnityEngine.SceneManagement.LoadSceneMode mode)
     {
-        var manager = Object.FindObjectOfType<galdetra.Slot.SceneManager>();
+        var manager = scene.GetRootGameObjects().Select(g => g.GetComponentInChildren<galdetra.Slot.SceneManager>(true)).FirstOrDefault(m => m != null);
         if (manager == null) return;
         manager.gameObject.AddComponent<Canvas>();
         foreach (var f in typeof(galdetra.Slot.AssetDefine).GetFields())
@@ -186,12 +187,12 @@ public static class Program
                 ?? typeof(Engine).Assembly.GetType("SlotFramework." + name + "Behaviour") ?? typeof(Engine).Assembly.GetType("SlotFramework." + name) ?? typeof(Engine).Assembly.GetType(name);
             if (t != null && typeof(Component).IsAssignableFrom(t)) Engine.RegisterPrefab(name, t);
         }
-        foreach (string row in Prefabs)
+        foreach (string row in Prefabs.Concat(SettingsPrefabs).Concat(PathsPrefabs).Concat(ShopPrefabs).Concat(HomePrefabs))
         {
             string[] p = row.Split(':');
             Engine.RegisterPrefab(p[0], Array.ConvertAll(p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries), Find));
         }
-        foreach (string row in FieldObjects) RegisterFields(row, true);
+        foreach (string row in FieldObjects.Concat(SettingsFieldObjects).Concat(PathsFieldObjects).Concat(ShopFieldObjects).Concat(HomeFieldObjects)) RegisterFields(row, true);
         Engine.SceneChanged -= RegisterSceneFields;
         Engine.SceneChanged += RegisterSceneFields;
     }
@@ -226,31 +227,101 @@ public static class Program
         foreach (string row in SceneFieldObjects) if (here(row)) RegisterFields(row.Substring(row.IndexOf(' ') + 1), true);
     }
 
-    /// The player's part: what a person taps on the way from the start to one spin.
+    /// The player's taps, pressed in turn once the game is settled (the previous tap's result shown):
+    /// "slot" (a tap on the machine in the home's slot list), "spin" (the bottom bar's spin button), a GlobalEvent
+    /// name (BUTTON_MAINSHOP...: raised as the game's buttons raise it), "Class.method" or "Class.method:a,b" (a
+    /// handler of the newest open object of that class, with its arguments) and "admin:<command>" (a line typed
+    /// into the admin console and sent). Without taps the player picks the machine and spins once.
+    public static readonly string[] DefaultTaps = { "slot", "spin" };
+    public static System.Collections.Generic.List<string> Taps = new System.Collections.Generic.List<string>(DefaultTaps);
+    /// The machine the player picks.
+    public static string Machine = "DIAMONDCLASSIC";
+    static int s_next, s_quiet;
+    static bool s_spinPressed;
+    static string s_lastScene;
+    static readonly System.Collections.Generic.HashSet<galdetra.Slot.PopupBehaviour> s_popups = new System.Collections.Generic.HashSet<galdetra.Slot.PopupBehaviour>();
+
+    /// A new player: nothing tapped yet.
+    public static void Reset() { s_next = s_quiet = 0; s_spinPressed = false; s_lastScene = null; s_popups.Clear(); Taps = new System.Collections.Generic.List<string>(DefaultTaps); }
+
+    /// Whether every tap is pressed and the game has settled since.
+    public static bool TapsDone() { return s_next >= Taps.Count && Settled(); }
+
+    /// The player's part, once a frame: the guest login, then the taps in turn.
     public static void Play()
     {
         var chooseLogin = Object.FindObjectOfType<galdetra.Slot.PopupChooseLoginBehaviour>();
         if (chooseLogin != null) chooseLogin.onButtonGuest();
-        // A tap on a slot of the list (the list's items are drawn from the scene, which is not here).
-        if (!s_slotPicked && UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "home" && Time.timeSinceLevelLoad > 2f)
-        {
-            s_slotPicked = true;
-            galdetra.Slot.SlotUtil.enterSlot(Machine);
-        }
-        // A tap on the spin button of the bottom bar.
-        var bottomUI = Object.FindObjectOfType<galdetra.Slot.BottomUIBehaviour>();
-        if (!s_spinPressed && bottomUI != null && Time.timeSinceLevelLoad > 3f)
-        {
-            s_spinPressed = true;
-            bottomUI.onBtnSpin();
-        }
+        WatchPopups();
+        if (s_next < Taps.Count && Settled()) Press(Taps[s_next++]);
     }
-    static bool s_slotPicked, s_spinPressed;
-    /// The machine the player picks.
-    public static string Machine = "DIAMONDCLASSIC";
 
-    /// A new player: nothing tapped yet.
-    public static void Reset() { s_slotPicked = s_spinPressed = false; }
+    /// Logs each popup that opens (with the texts it shows) or closes; counts the frames with nothing changing.
+    static void WatchPopups()
+    {
+        var open = new System.Collections.Generic.HashSet<galdetra.Slot.PopupBehaviour>(Object.FindObjectsOfType<galdetra.Slot.PopupBehaviour>());
+        string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+        bool changed = scene != s_lastScene || BestHTTP.HTTPRequest.Pending > 0 || Engine.QueuedForMainThread > 0;
+        foreach (var p in open.Where(p => !s_popups.Contains(p)))
+            Console.WriteLine("[host] popup open: " + p.GetType().Name + " [" + string.Join(" | ", p.GetComponentsInChildren<UnityEngine.UI.Text>(true).Select(t => t.text).Where(t => !string.IsNullOrEmpty(t))) + "]");
+        foreach (var p in s_popups.Where(p => !open.Contains(p))) Console.WriteLine("[host] popup closed: " + (p == null ? "(destroyed)" : p.GetType().Name));
+        changed |= !open.SetEquals(s_popups);
+        s_popups.Clear();
+        s_popups.UnionWith(open);
+        s_lastScene = scene;
+        s_quiet = changed ? 0 : s_quiet + 1;
+    }
+
+    static string FsmState(string fsm)
+    {
+        var f = galdetra.LanleRex.JobMaker.getFSM(fsm);
+        return f == null ? null : typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)?.ToString();
+    }
+
+    /// Settled: a second with no scene change, request or popup change, and the home or the slot waiting for
+    /// the player (or a popup open for its button).
+    static bool Settled()
+    {
+        string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+        if (s_quiet < 30 || Time.timeSinceLevelLoad < 2f) return false;
+        if (s_popups.Count > 0) return true;
+        string home = FsmState(galdetra.Slot.FSMDefine.FSM_HOME), slot = FsmState(galdetra.Slot.FSMDefine.MAIN_SLOT_FSM);
+        return (home != null && home.Contains("HOME_WAIT")) || (slot != null && slot.Contains("WAIT_FOR_SPIN"));
+    }
+
+    /// Presses one tap (see Taps).
+    static void Press(string tap)
+    {
+        Console.WriteLine("[host] tap: " + tap);
+        s_quiet = 0;
+        try
+        {
+            if (tap == "slot") galdetra.Slot.SlotUtil.enterSlot(Machine);
+            else if (tap == "spin") { s_spinPressed = true; Object.FindObjectOfType<galdetra.Slot.BottomUIBehaviour>().onBtnSpin(); }
+            else if (tap.StartsWith("admin:"))
+            {
+                CommandModule console = AdminPopup.instance?.commandModule;
+                if (console == null) { Console.WriteLine("[host] no admin console"); return; }
+                var input = (UnityEngine.UI.InputField)typeof(CommandModule).GetField("_commandInput", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(console);
+                input.text = tap.Substring(6);
+                console.onSendButton();
+            }
+            else if (typeof(galdetra.Slot.GlobalEvent).GetField(tap) != null) galdetra.LanleRex.JobMaker.triggerGlobalEvent(tap);
+            else
+            {
+                string[] call = tap.Split(new[] { ':' }, 2);
+                int dot = call[0].LastIndexOf('.');
+                Type type = Find(call[0].Substring(0, dot));
+                Object target = Object.FindObjectsOfType(type).LastOrDefault();
+                if (target == null) { Console.WriteLine("[host] nothing open of " + type.Name); return; }
+                System.Reflection.MethodInfo m = type.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                    .Where(x => x.Name == call[0].Substring(dot + 1)).OrderBy(x => x.GetParameters().Length).First();
+                string[] values = call.Length > 1 ? call[1].Split(',') : new string[0];
+                m.Invoke(target, m.GetParameters().Select((p, i) => i < values.Length ? Convert.ChangeType(values[i], p.ParameterType) : p.DefaultValue).ToArray());
+            }
+        }
+        catch (Exception e) { Console.WriteLine("[host] exception: " + (e is System.Reflection.TargetInvocationException ? e.InnerException : e)); }
+    }
 
     /// The machine's spin results, once the slot scene runs.
     public static galdetra.Slot.SpinResultMan SpinResults()
@@ -272,6 +343,9 @@ public static class Program
     public static int Main(string[] args)
     {
         int frames = args.Length > 0 ? int.Parse(args[0]) : 3000;
+        if (args.Length > 1) Machine = args[1];
+        if (args.Length > 2) Taps = args.Skip(2).ToList();
+        bool spinOnly = args.Length <= 2;
         var server = new GameServer.Server(GameServer.Server.DefaultPort);
         server.Log += Console.WriteLine;
         server.Start();
@@ -281,8 +355,8 @@ public static class Program
         Engine.LoadFirstScene("InitScene");
         int i = 0;
         bool shown = false;
-        for (; i < frames && !Application.HasQuit && !(shown = SpinShown()); i++) { Engine.RunFrame(); Play(); System.Threading.Thread.Sleep(2); }
-        if (shown)
+        for (; i < frames && !Application.HasQuit && !(shown = spinOnly ? SpinShown() : TapsDone()); i++) { Engine.RunFrame(); Play(); System.Threading.Thread.Sleep(2); }
+        if (shown && spinOnly)
         {
             galdetra.Slot.SingleSpinResultInfo spin = SpinResults().getCurrentSpin();
             Console.WriteLine("[host] spin shown: stops " + string.Join(",", Enumerable.Range(0, spin.reelStopPos.Count).Select(r => spin.reelStopPos[r]))

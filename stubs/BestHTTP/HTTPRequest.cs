@@ -45,11 +45,16 @@ namespace BestHTTP
 
         public HTTPRequest(Uri uri, OnRequestFinishedDelegate callback) : this(uri, HTTPMethods.Get, callback) { }
 
+        /// Requests sent and not yet answered (the host waits for them, and their queued callbacks, before the player's next tap).
+        public static int Pending { get { return s_pending; } }
+        static int s_pending;
+
         public void SetHeader(string name, string value) { m_headers[name] = value; }
 
         public HTTPRequest Send()
         {
             m_sent = true;
+            Interlocked.Increment(ref s_pending);
             m_cancel.CancelAfter(m_timeout);
             Task.Run(Run);
             return this;
@@ -91,6 +96,7 @@ namespace BestHTTP
             }
             HTTPResponse answer = response;
             UnityEngine.Engine.RunOnMainThread(() => { if (Callback != null) Callback(this, answer); });
+            Interlocked.Decrement(ref s_pending);
         }
     }
 }

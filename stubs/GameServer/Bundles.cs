@@ -1,7 +1,7 @@
 // Part of the game-server stand-in: the asset-bundle folder under mobileAssetBundleUrl. The
 // manifest bundle (named after the platform, as AssetBundles.Utility names it) is the JSON manifest
 // the engine stand-in reads ({"bundles":[{"name","hash","dependencies"}]}), listing the bundles the
-// client asks for: a prefab bundle for each of AssetDefine's PREFAB_ names, the home scenes, and each
+// client asks for: a prefab bundle for each of AssetDefine's PREFAB_ names (and their season variants), the home scenes, and each
 // machine's scene and icons. No text ("tx_") bundles: no scripts ship. A bundle's bytes are blank.
 using System;
 using System.Collections.Generic;
@@ -18,17 +18,24 @@ namespace GameServer
         static readonly string[] s_platforms = { "Android", "iOS", "WebGL", "Windows", "OSX" };
         static string s_manifest;
 
+        /// The sale seasons the server runs: a prefab's season variant ("<prefab>_<season>", as the
+        /// sale-info, season-event and sale-tag popups name it) has its bundle too.
+        public static readonly string[] Seasons = { "s1" };
+
         public static bool IsManifest(string name) { return s_platforms.Contains(name); }
 
         /// The bundle names, from the client's own AssetDefine where it is built.
         public static List<string> Names()
         {
             var names = new List<string>();
-            Type define = typeof(UnityEngine.Engine).Assembly.GetType("AssetDefine");
+            Type define = typeof(UnityEngine.Engine).Assembly.GetType("galdetra.Slot.AssetDefine");
             if (define != null)
                 foreach (FieldInfo f in define.GetFields(BindingFlags.Public | BindingFlags.Static))
                     if (f.Name.StartsWith("PREFAB_") && f.FieldType == typeof(string) && f.GetValue(null) is string prefab && prefab.Length > 0)
+                    {
                         names.Add("prefab_" + prefab.ToLowerInvariant());
+                        foreach (string season in Seasons) names.Add("prefab_" + prefab.ToLowerInvariant() + "_" + season);
+                    }
             names.Add("scene_home");
             names.Add("scene_home_lounge");
             foreach (Machine m in Machine.All)

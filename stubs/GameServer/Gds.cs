@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 
 namespace GameServer
 {
-    public class Gds
+    public partial class Gds
     {
         public const int ErrSessionExpired = 787200;
         public const int ErrNotEnoughCoins = 787201;
@@ -38,7 +38,19 @@ namespace GameServer
             m_handlers["SlotMachine::GameInfo_Req"] = GameInfo;
             m_answerTypes["SlotMachine::StartSpin_Req"] = (req, user) => Messages.Find(Machine.Find(Messages.GetString(req, "subGameId"))?.AnswerName);
             m_handlers["SlotMachine::StartSpin_Req"] = Spin;
+            RegisterSettings();
+            RegisterPaths();
+            RegisterShop();
+            RegisterHome();
         }
+
+        // Each part's messages, in its own file (Gds.<Part>.cs).
+        partial void RegisterSettings();
+        partial void RegisterPaths();
+        partial void RegisterShop();
+        partial void RegisterHome();
+        /// The home part's additions to a spin's answer (missions, league points, level-up rewards).
+        partial void SpinHome(object req, object res, User u, Machine m, long bet, long win);
 
         /// The answer text for a posted body (one message at a time: they share the users' state).
         public string Answer(string body)
@@ -208,6 +220,7 @@ namespace GameServer
             Messages.Set(res, "userinfo.nowExp", u.Exp);
             Messages.Set(res, "userinfo.minLevelExp", u.MinLevelExp);
             Messages.Set(res, "userinfo.maxLevelExp", u.MaxLevelExp);
+            SpinHome(req, res, u, m, bet, win);
             return 0;
         }
             /// The admin console's cheats that come with a spin ("cheat ..." entries joined by "|"):

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace GameServer
 {
-    public class User
+    public partial class User
     {
         public long Uid;
         public string Key;       // "udid:<id>" or "fb:<id>"

@@ -37,6 +37,8 @@ namespace UnityEngine
 
         /// Queues an action for the main loop (answers from other threads arrive through here).
         public static void RunOnMainThread(Action a) { s_mainThread.Enqueue(a); }
+        /// Actions queued for the main loop and not yet run.
+        public static int QueuedForMainThread { get { return s_mainThread.Count; } }
 
         /// The host's table: the root components that a scene of this name holds.
         public static void RegisterScene(string sceneName, params Type[] rootComponents) { s_scenes[sceneName] = rootComponents; }

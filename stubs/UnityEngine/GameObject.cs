@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -65,7 +66,9 @@ namespace UnityEngine
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (Type req in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
                     if (req != null && !req.IsAbstract && GetComponent(req) == null) AddComponent(req);
-            Component c = (Component)Activator.CreateInstance(type, true);
+            // Unity calls no constructor that takes arguments: a component with none without arguments is made uninitialized.
+            Component c = (Component)(type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type));
             c.m_gameObject = this;
             if (c is Transform) m_components.Insert(0, c); else m_components.Add(c);
             c.OnAdded();

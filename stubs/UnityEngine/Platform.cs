@@ -29,7 +29,14 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived { add { s_log += value; } remove { s_log -= value; } }
         public static event LogCallback logMessageReceivedThreaded { add { s_log += value; } remove { s_log -= value; } }
         [Obsolete] public static void RegisterLogCallback(LogCallback handler) { s_log = handler; }
-        internal static void RaiseLog(string condition, string stackTrace, LogType type) { s_log?.Invoke(condition, stackTrace, type); }
+        /// A handler that throws is reported on the console and the others still run, as in Unity.
+        internal static void RaiseLog(string condition, string stackTrace, LogType type)
+        {
+            if (s_log == null) return;
+            foreach (LogCallback handler in s_log.GetInvocationList())
+                try { handler(condition, stackTrace, type); }
+                catch (Exception e) { Console.Error.WriteLine("[engine] exception in a log handler: " + e); }
+        }
         public static event Action quitting;
 
         public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }

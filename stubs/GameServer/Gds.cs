@@ -49,6 +49,10 @@ namespace GameServer
         partial void RegisterPaths();
         partial void RegisterShop();
         partial void RegisterHome();
+        /// Each part's fields of the login answer.
+        partial void LoginSettings(Telsavex.Dar2.GDS.Login_Res res, User u);
+        partial void LoginShop(Telsavex.Dar2.GDS.Login_Res res, User u);
+        partial void LoginHome(Telsavex.Dar2.GDS.Login_Res res, User u);
         /// The home part's additions to a spin's answer (missions, league points, level-up rewards).
         partial void SpinHome(object req, object res, User u, Machine m, long bet, long win);
 
@@ -130,6 +134,9 @@ namespace GameServer
             res.tokenInfo.token = u.Token;
             res.maxMoney = 100000000000L;
             res.levelMaxBetInfo.Add(new Telsavex.Dar2.GDS._LevelMaxBetPair { level = 1, maxTotalBet = 100000000L });
+            LoginSettings(res, u);
+            LoginShop(res, u);
+            LoginHome(res, u);
             return 0;
         }
 

@@ -13,7 +13,7 @@ using Newtonsoft.Json.Linq;
 
 namespace GameServer
 {
-    public class Server
+    public partial class Server
     {
         public const int DefaultPort = 18080;
 
@@ -94,8 +94,18 @@ namespace GameServer
 
         static string Shorten(string s) { return s.Length > 300 ? s.Substring(0, 300) + "..." : s; }
 
+        // Each part's PHP pages, in its own file (Server.<Part>.cs): an answer set here is sent.
+        partial void RouteSettings(string path, string body, ref string answer);
+        partial void RouteShop(string path, string body, ref string answer);
+        partial void RouteHome(string path, string body, ref string answer);
+
         string Route(string path, string body, ref int status, ref string contentType)
         {
+            string part = null;
+            RouteSettings(path, body, ref part);
+            RouteShop(path, body, ref part);
+            RouteHome(path, body, ref part);
+            if (part != null) return part;
             if (path == "/checkVersion.php") return CheckVersion(Form(body));
             if (path == "/gs/Gateway/GDS/Server" || path == "/web/share/gameserver/relay.php") return Gds.Answer(body);
             if (path == "/web/boomboom/mobile/joinMobile.php") return Join(Form(body));

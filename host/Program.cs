@@ -187,12 +187,12 @@ public static partial class Program
                 ?? typeof(Engine).Assembly.GetType("SlotFramework." + name + "Behaviour") ?? typeof(Engine).Assembly.GetType("SlotFramework." + name) ?? typeof(Engine).Assembly.GetType(name);
             if (t != null && typeof(Component).IsAssignableFrom(t)) Engine.RegisterPrefab(name, t);
         }
-        foreach (string row in Prefabs.Concat(SettingsPrefabs).Concat(PathsPrefabs).Concat(ShopPrefabs).Concat(HomePrefabs))
+        foreach (string row in Prefabs.Concat(SettingsPrefabs).Concat(PathsPrefabs).Concat(ShopPrefabs).Concat(HomePrefabs).Concat(LobbyPrefabs))
         {
             string[] p = row.Split(':');
             Engine.RegisterPrefab(p[0], Array.ConvertAll(p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries), Find));
         }
-        foreach (string row in FieldObjects.Concat(SettingsFieldObjects).Concat(PathsFieldObjects).Concat(ShopFieldObjects).Concat(HomeFieldObjects)) RegisterFields(row, true);
+        foreach (string row in FieldObjects.Concat(SettingsFieldObjects).Concat(PathsFieldObjects).Concat(ShopFieldObjects).Concat(HomeFieldObjects).Concat(LobbyFieldObjects)) RegisterFields(row, true);
         Engine.SceneChanged -= RegisterSceneFields;
         Engine.SceneChanged += RegisterSceneFields;
     }

@@ -1,4 +1,4 @@
-// The host's rows for the home scene's friends, gifts, missions, league, lounge, login popups, time bonus and notices: the content of the scene and prefab files
+// The host's rows for the home scene's friends, gifts, missions, league and level-up popups: the content of the scene and prefab files
 // that are not in the tree (see Program.Prefabs and Program.FieldObjects for the row format).
 public static partial class Program
 {

@@ -42,6 +42,7 @@ namespace GameServer
             RegisterPaths();
             RegisterShop();
             RegisterHome();
+            RegisterLobby();
         }
 
         // Each part's messages, in its own file (Gds.<Part>.cs).
@@ -49,12 +50,15 @@ namespace GameServer
         partial void RegisterPaths();
         partial void RegisterShop();
         partial void RegisterHome();
+        partial void RegisterLobby();
         /// Each part's fields of the login answer.
         partial void LoginSettings(Telsavex.Dar2.GDS.Login_Res res, User u);
         partial void LoginShop(Telsavex.Dar2.GDS.Login_Res res, User u);
         partial void LoginHome(Telsavex.Dar2.GDS.Login_Res res, User u);
-        /// The home part's additions to a spin's answer (missions, league points, level-up rewards).
+        partial void LoginLobby(Telsavex.Dar2.GDS.Login_Res res, User u);
+        /// The home and lobby parts' additions to a spin's answer (missions, league points, level-up rewards; jackpots).
         partial void SpinHome(object req, object res, User u, Machine m, long bet, long win);
+        partial void SpinLobby(object req, object res, User u, Machine m, long bet, long win);
 
         /// The answer text for a posted body (one message at a time: they share the users' state).
         public string Answer(string body)
@@ -137,6 +141,7 @@ namespace GameServer
             LoginSettings(res, u);
             LoginShop(res, u);
             LoginHome(res, u);
+            LoginLobby(res, u);
             return 0;
         }
 
@@ -228,6 +233,7 @@ namespace GameServer
             Messages.Set(res, "userinfo.minLevelExp", u.MinLevelExp);
             Messages.Set(res, "userinfo.maxLevelExp", u.MaxLevelExp);
             SpinHome(req, res, u, m, bet, win);
+            SpinLobby(req, res, u, m, bet, win);
             return 0;
         }
             /// The admin console's cheats that come with a spin ("cheat ..." entries joined by "|"):

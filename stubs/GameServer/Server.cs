@@ -98,6 +98,7 @@ namespace GameServer
         partial void RouteSettings(string path, string body, ref string answer);
         partial void RouteShop(string path, string body, ref string answer);
         partial void RouteHome(string path, string body, ref string answer);
+        partial void RouteLobby(string path, string body, ref string answer);
 
         string Route(string path, string body, ref int status, ref string contentType)
         {
@@ -105,6 +106,7 @@ namespace GameServer
             RouteSettings(path, body, ref part);
             RouteShop(path, body, ref part);
             RouteHome(path, body, ref part);
+            RouteLobby(path, body, ref part);
             if (part != null) return part;
             if (path == "/checkVersion.php") return CheckVersion(Form(body));
             if (path == "/gs/Gateway/GDS/Server" || path == "/web/share/gameserver/relay.php") return Gds.Answer(body);

@@ -82,6 +82,7 @@ public static partial class Program
         "PopupBonusEnter: BonusEnterEffect",
         "BigWins: BigWinBehaviour",
         "Symbol: SymbolTag Symbol",
+        "FreeSpinModeEnter: PopupFreeSpinModeEnterBehaviour",
     };
 
     /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
@@ -183,8 +184,10 @@ public static partial class Program
         foreach (var f in typeof(galdetra.Slot.AssetDefine).GetFields())
         {
             if (!f.Name.StartsWith("PREFAB_") || !(f.GetValue(null) is string name)) continue;
-            Type t = typeof(Engine).Assembly.GetType("galdetra.Slot." + name + "Behaviour") ?? typeof(Engine).Assembly.GetType("galdetra.Slot." + name)
-                ?? typeof(Engine).Assembly.GetType("SlotFramework." + name + "Behaviour") ?? typeof(Engine).Assembly.GetType("SlotFramework." + name) ?? typeof(Engine).Assembly.GetType(name);
+            // Type names as the prefab names them, in any case (the files' class names differ in case at places).
+            Type t = null;
+            foreach (string ns in new[] { "galdetra.Slot.", "SlotFramework.", "" })
+                t = t ?? typeof(Engine).Assembly.GetType(ns + name + "Behaviour", false, true) ?? typeof(Engine).Assembly.GetType(ns + name, false, true);
             if (t != null && typeof(Component).IsAssignableFrom(t)) Engine.RegisterPrefab(name, t);
         }
         foreach (string row in Prefabs.Concat(SettingsPrefabs).Concat(PathsPrefabs).Concat(ShopPrefabs).Concat(HomePrefabs).Concat(LobbyPrefabs))

@@ -16,8 +16,9 @@ public static partial class Program
     public static void RegisterScenes()
     {
         Engine.RegisterScene("InitScene", typeof(InitSceneManager), typeof(galdetra.JSEngine));
-        // HomeLoadingManager sits on InitialLoadManager's _goHomeLoading, switched on when InitialLoadFSM ends.
-        Engine.RegisterScene("HomeLoadingScene", typeof(InitialLoadManager));
+        // HomeLoadingManager sits on InitialLoadManager's _goHomeLoading, switched on when InitialLoadFSM ends; the scene's
+        // popup layer (PopupManager) shows InitialLoadFSM's popups (maintenance, version update) before that.
+        Engine.RegisterScene("HomeLoadingScene", typeof(InitialLoadManager), typeof(SlotFramework.PopupManager));
         Engine.RegisterFieldObject(typeof(InitialLoadManager), "_goHomeLoading", false, typeof(galdetra.Slot.HomeLoadingManager));
         Engine.RegisterScene("home", typeof(galdetra.Slot.HomeNormalManager));
         Engine.RegisterScene("home_lounge", typeof(galdetra.Slot.HomeLoungeManager));

@@ -4,9 +4,13 @@ public static partial class Program
 {
     static readonly string[] SettingsPrefabs =
     {
+        "PopupVersionUpdate: PopupVersionBehaviour",
     };
 
     static readonly string[] SettingsFieldObjects =
     {
+        "PopupSettingsBehaviour: _ToggleBGM=Toggle _ToggleSFX=Toggle _TogglePush=Toggle _TxtUID=Text _TxtVersion=Text _TxtFBName=Text _FBPic=Image"
+            + " _IssueType=Dropdown _Email=InputField _Details=InputField _BtnFanPage=Button+OpenURLButton _BtnTOS=Button+OpenURLButton"
+            + " _BtnPrivacy=Button+OpenURLButton _BtnSignOut=Button",
     };
 }

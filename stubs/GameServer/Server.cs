@@ -141,7 +141,7 @@ namespace GameServer
         }
 
         /// What PHPCheckVersionAction reads: the service state, the servers' addresses (all here)
-        /// and the versions (the client's own, so no update is asked).
+        /// and the versions (MinAppVersion and RecomAppVersion if set, else the client's own, so no update is asked).
         string CheckVersion(Dictionary<string, string> form)
         {
             form.TryGetValue("appVersion", out string appVersion);
@@ -166,8 +166,8 @@ namespace GameServer
                 ["mobileAccessKey"] = Guid.NewGuid().ToString("N"),
                 ["versionInfo"] = new JObject
                 {
-                    ["minAppVersion"] = appVersion ?? "",
-                    ["recomAppVersion"] = appVersion ?? "",
+                    ["minAppVersion"] = MinAppVersion ?? appVersion ?? "",
+                    ["recomAppVersion"] = RecomAppVersion ?? appVersion ?? "",
                     ["minassetBundleVersionNum"] = "0",
                     ["assetBundleVersionNum"] = "0",
                 },

@@ -1,0 +1,108 @@
+// The settings popup, the admin console, the boot popups and the paylines, from the host's start
+// (StartChainTests.StartChain and the player's taps).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using galdetra.Slot;
+using SlotFramework;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class SettingsTests
+{
+    static T Field<T>(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            var f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            if (f != null) return (T)f.GetValue(o);
+        }
+        throw new ArgumentException(name);
+    }
+
+    /// The open message popup that shows this text, or null.
+    static PopupMsgBehaviour Message(string text)
+    {
+        return Object.FindObjectsOfType<PopupMsgBehaviour>().FirstOrDefault(p => p.GetComponentsInChildren<Text>(true).Any(t => t.text == text));
+    }
+
+    [Fact]
+    public void SettingsPopup_ShowsUserAndVersion_SavesThePushToggleOnTheServer_AndSendsTheSupportMail()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string> { "BUTTON_OPTION" };
+            Assert.True(StartChainTests.Run(Program.TapsDone), "the settings popup did not open");
+            var popup = Object.FindObjectOfType<PopupSettingsBehaviour>();
+            Assert.Equal("ID:" + GlobalInfo.userinfo.uid, popup._TxtUID.GetComponent<Text>().text);
+            Assert.Equal("VER." + GlobalInfo.getVersion(), popup._TxtVersion.GetComponent<Text>().text);
+            GameServer.User user = server.Users.Find(long.Parse(GlobalInfo.userinfo.uid));
+
+            // Push off: saved in the game's config and on the server's user.
+            Assert.True(popup._TogglePush.GetComponent<Toggle>().isOn);
+            popup._TogglePush.GetComponent<Toggle>().isOn = false;
+            Assert.True(StartChainTests.Run(() => user.PushOnOff == 0, 600), "the server did not store the push setting");
+            Assert.False(GlobalInfo.gameConfig.bPush);
+
+            // The support mail: an empty email is refused by the popup, a filled form is posted.
+            popup.onCSPageButton();
+            popup.onSendCSButton();
+            PopupMsgBehaviour message = null;
+            Assert.True(StartChainTests.Run(() => (message = Message("Please enter your email address.")) != null, 300));
+            message.onOK();
+            popup._Email.GetComponent<InputField>().text = "player@example.com";
+            popup._Details.GetComponent<InputField>().text = "My coins did not arrive.";
+            var issue = popup._IssueType.GetComponent<Dropdown>();
+            // The prefab's options, in the order the popup's issue list keeps.
+            issue.AddOptions(Field<List<string>>(popup, "m_lstIssue"));
+            issue.value = 4;
+            popup.onSendCSButton();
+            Assert.True(StartChainTests.Run(() => Message("Your inquiry has been submitted successfully.\nOur support team will respond soon.") != null, 600));
+            Dictionary<string, string> mail = server.SentMails.Single();
+            Assert.Equal("player@example.com", mail["replyTo"]);
+            Assert.Equal("Coins", mail["issueType"]);
+            Assert.Equal(GlobalInfo.userinfo.uid, mail["uid"]);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void BootPopups_MaintenanceRetriesTheCheck_ForcedUpdateBlocksAndOpensTheStore_RecommendedLaterGoesOn()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => s.ServiceStatus = 1);
+        try
+        {
+            PopupMaintenanceBehaviour maintenance = null;
+            Assert.True(StartChainTests.Run(() => (maintenance = Object.FindObjectOfType<PopupMaintenanceBehaviour>()) != null, 600), "no maintenance popup");
+            // Still under maintenance: the retry checks again and shows it again.
+            maintenance.retryProceed();
+            Assert.True(StartChainTests.Run(() => maintenance == null && Object.FindObjectOfType<PopupMaintenanceBehaviour>() != null, 600));
+
+            // Open, but this app is below the minimum version: the update popup blocks the start.
+            server.ServiceStatus = 0;
+            server.MinAppVersion = "99.0.0";
+            Object.FindObjectOfType<PopupMaintenanceBehaviour>().retryProceed();
+            PopupVersionBehaviour update = null;
+            Assert.True(StartChainTests.Run(() => (update = Object.FindObjectOfType<PopupVersionBehaviour>()) != null, 600), "no update popup");
+            update.onButtonUpdate();
+            Assert.Contains(server.Root + "web/store", Application.OpenedUrls);
+            Assert.False(StartChainTests.Run(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == AssetDefine.SCENE_HOME, 300));
+            Assert.NotNull(update);
+        }
+        finally { server.Stop(); }
+
+        // A newer recommended version: Later goes on to the home.
+        server = StartChainTests.StartChain(s => s.RecomAppVersion = "99.0.0");
+        try
+        {
+            PopupVersionBehaviour update = null;
+            Assert.True(StartChainTests.Run(() => (update = Object.FindObjectOfType<PopupVersionBehaviour>()) != null, 600), "no update popup");
+            update.onButtonLater();
+            Assert.True(StartChainTests.Run(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == AssetDefine.SCENE_HOME, 3000));
+        }
+        finally { server.Stop(); }
+    }
+}

@@ -1,5 +1,7 @@
 // The host's rows for the settings popup, the admin console, the boot popups and the paylines: the content of the scene and prefab files
 // that are not in the tree (see Program.Prefabs and Program.FieldObjects for the row format).
+using System.Linq;
+
 public static partial class Program
 {
     static readonly string[] SettingsPrefabs =
@@ -7,10 +9,13 @@ public static partial class Program
         "PopupVersionUpdate: PopupVersionBehaviour",
     };
 
-    static readonly string[] SettingsFieldObjects =
+    static readonly string[] SettingsFieldObjects = new[]
     {
         "PopupSettingsBehaviour: _ToggleBGM=Toggle _ToggleSFX=Toggle _TogglePush=Toggle _TxtUID=Text _TxtVersion=Text _TxtFBName=Text _FBPic=Image"
             + " _IssueType=Dropdown _Email=InputField _Details=InputField _BtnFanPage=Button+OpenURLButton _BtnTOS=Button+OpenURLButton"
             + " _BtnPrivacy=Button+OpenURLButton _BtnSignOut=Button",
-    };
+    }
+    // Each machine's scene: its payline renderer's object holds the PaylineXMLAsset whose text asset is the payline XML of
+    // the server's machine (src/Resources/Scenes/slot_<id>/PaylineXMLAsset.PaylineXml.xml).
+    .Concat(GameServer.Machine.All.Select(m => "SlotManager_" + m.Family + ": m_payLineRedererGO=PayLineRenderer+PaylineXMLAsset")).ToArray();
 }

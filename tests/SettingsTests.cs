@@ -105,4 +105,31 @@ public class SettingsTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void WinningSpin_LightsItsWinningPaylines_FromTheScenesPaylineXml()
+    {
+        // MAGICLAMP shows its winning lines (PaylineShowType.Line; DIAMONDCLASSIC's PaylineShowType is None: no line drawn).
+        GameServer.Machine machine = GameServer.Machine.Find("MAGICLAMP");
+        uint len = (uint)machine.StripLength;
+        uint[] stops = Enumerable.Range(0, int.MaxValue)
+            .Select(n => Enumerable.Range(0, machine.Reels).Select(r => (uint)(n / (int)Math.Pow(len, r) % len)).ToArray())
+            .First(s => machine.Wins(s, 1).Count > 0);
+        string was = Program.Machine;
+        Program.Machine = machine.Id;
+        GameServer.Server server = StartChainTests.StartChain(s => s.Gds.ForcedStops[machine.Id] = stops);
+        try
+        {
+            Assert.True(StartChainTests.Run(() => Program.SpinResults()?.spinResultCount() > 0), "no spin answer");
+            var renderer = Field<PayLineRendererCS>(PayLineRenderer.gs_oInstance, "m_payLine");
+            var lines = Field<Dictionary<int, Vectrosity.VectorLine>>(renderer, "m_dicPayLines");
+            // Every line of the server's machine is built from the scene's XML.
+            Assert.Equal(machine.Paylines.Count, lines.Count);
+            Assert.Equal(machine.Paylines.Count, renderer.maxLines);
+            int[] won = machine.Wins(stops, 1).Select(w => w.Item1).ToArray();
+            Assert.True(StartChainTests.Run(() => won.All(n => lines[n].active), 1000), "the winning lines were not lit");
+            Assert.All(lines.Keys.Except(won), n => Assert.False(lines[n].active));
+        }
+        finally { server.Stop(); Program.Machine = was; }
+    }
 }

@@ -76,6 +76,7 @@ namespace UnityEngine
                     if (ft == typeof(string)) v = "";
                     else if (ft.IsArray) v = FieldArray(target.GetType(), f, owner, depth) ?? Array.CreateInstance(ft.GetElementType(), 0);
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
+                    else if (ft == typeof(TextAsset)) v = SceneText(target.GetType(), f.Name);
                     else if (typeof(Object).IsAssignableFrom(ft)) v = FieldSelf(target, f, owner) ?? FieldPlaceholder(ft, f.Name, owner, depth, FieldObject(target.GetType(), f));
                     else if (IsSerializableClass(ft) && depth < PlaceholderDepth)
                     {
@@ -85,6 +86,13 @@ namespace UnityEngine
                     if (v != null) f.SetValue(target, v);
                 }
             }
+        }
+
+        /// The text asset a scene's object holds at a field (its data, such as a machine's payline XML, ships under
+        /// src/Resources as Scenes/<scene>/<Owner>.<field>.xml or .txt...); null when the scene holds none.
+        static TextAsset SceneText(Type owner, string field)
+        {
+            return CurrentSceneName == null ? null : Resources.Load<TextAsset>("Scenes/" + CurrentSceneName + "/" + owner.Name + "." + field);
         }
 
         static readonly Dictionary<Type, Type> s_concrete = new Dictionary<Type, Type>

@@ -15,7 +15,8 @@ public static partial class Program
     /// The scenes of the game and the root components each holds (what the engine's scene files would hold).
     public static void RegisterScenes()
     {
-        Engine.RegisterScene("InitScene", typeof(InitSceneManager), typeof(galdetra.JSEngine));
+        // The admin console (AdminPopup, kept across scenes) sits in the first scene; the version check enables it.
+        Engine.RegisterScene("InitScene", typeof(InitSceneManager), typeof(galdetra.JSEngine), typeof(AdminPopup));
         // HomeLoadingManager sits on InitialLoadManager's _goHomeLoading, switched on when InitialLoadFSM ends; the scene's
         // popup layer (PopupManager) shows InitialLoadFSM's popups (maintenance, version update) before that.
         Engine.RegisterScene("HomeLoadingScene", typeof(InitialLoadManager), typeof(SlotFramework.PopupManager));
@@ -87,7 +88,8 @@ public static partial class Program
     };
 
     /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
-    /// "field[n]=..." for an array of n such objects, "field=self" for a component of the owner's own object),
+    /// "field[n]=..." for an array of n such objects, "field=self" for a component of the owner's own object,
+    /// "field=1" for a serialized value, "./Child=Component" for a child found by name, "." for the owner's own object),
     /// as far as the game reads components off them.
     static readonly string[] FieldObjects =
     {
@@ -210,6 +212,9 @@ public static partial class Program
             string[] kv = field.Split('=');
             int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
             if (kv[1] == "self") { Engine.RegisterFieldSelf(Find(p[0]), kv[0]); continue; }
+            // "field=1", "field=true", "field=\"text\"": a serialized value; "./Child/Path=Component+...": an object found by name ("." its own).
+            if (kv[1] == "true" || kv[1] == "false" || "-0123456789\"[".IndexOf(kv[1][0]) >= 0) { Engine.RegisterFieldValue(Find(p[0]), kv[0], kv[1]); continue; }
+            if (kv[0].StartsWith(".")) { Engine.RegisterNamedObject(Find(p[0]), kv[0].Substring(1).Trim('/'), held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0]); continue; }
             Type[] components = held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0];
             if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
             else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), held ? int.Parse(kv[0].Substring(n + 1).TrimEnd(']')) : 0, components);

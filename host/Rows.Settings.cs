@@ -14,6 +14,13 @@ public static partial class Program
         "PopupSettingsBehaviour: _ToggleBGM=Toggle _ToggleSFX=Toggle _TogglePush=Toggle _TxtUID=Text _TxtVersion=Text _TxtFBName=Text _FBPic=Image"
             + " _IssueType=Dropdown _Email=InputField _Details=InputField _BtnFanPage=Button+OpenURLButton _BtnTOS=Button+OpenURLButton"
             + " _BtnPrivacy=Button+OpenURLButton _BtnSignOut=Button",
+        // The admin console: a root of the first scene kept across scenes; its panel holds the command module, whose
+        // list is a vertical scroll view (Viewport/Content) of one item a row.
+        "AdminPopup: .=DoNotDestory _rtAdminPopup=RectTransform+CommandModule _rtReelSettingPopup=RectTransform",
+        "CommandModule: _commandList=CommandList _commandInput=InputField _commandAlert=CommandAlert",
+        "CommandList: _list=UIExtention.UIListEx+ScrollRect _listItem=RectTransform+CommandListItem",
+        "UIExtention.UIListEx: _ContainerSize=1 ./Viewport=RectTransform ./Viewport/Content=RectTransform",
+        "CommandAlert: _textAlert=Text",
     }
     // Each machine's scene: its payline renderer's object holds the PaylineXMLAsset whose text asset is the payline XML of
     // the server's machine (src/Resources/Scenes/slot_<id>/PaylineXMLAsset.PaylineXml.xml).

@@ -132,4 +132,49 @@ public class SettingsTests
         }
         finally { server.Stop(); Program.Machine = was; }
     }
+
+    /// A line typed into the admin console and sent, as the host's "admin:" tap does.
+    static void Type(string line)
+    {
+        CommandModule console = AdminPopup.instance.commandModule;
+        Field<InputField>(console, "_commandInput").text = line;
+        console.onSendButton();
+    }
+
+    [Fact]
+    public void AdminConsole_OpensWithItsKey_CheatCoinIsAppliedByTheServer_AndAMalformedNumberIsRefused()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "admin:cheat coin 5000000", "spin" };
+            Assert.True(StartChainTests.Run(Program.SpinShown), "the spin's answer was not shown");
+            SpinResultMan results = Program.SpinResults();
+            long bet = results.getTotalBet(), win = results.getCurrentSpin().payLineResult.lstWinningInfo.Sum(w => w.llPrize);
+            GameServer.User user = server.Users.Find(long.Parse(GlobalInfo.userinfo.uid));
+            // The server set the coins before the spin; the slot counts the bet and win on its own bankroll.
+            Assert.Equal(5000000 - bet + win, user.Coin);
+            Assert.Equal(1000000 - bet + win, GlobalInfo.userinfo.coin);
+            // The console's "restart" logs in again: the home shows the server's coins.
+            Program.Taps.Add("admin:restart");
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == AssetDefine.SCENE_HOME));
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+            Assert.Equal(user.Coin, GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
+
+            // The Up arrow opens the console (the version check's DEV zone enabled it), Escape closes it.
+            Input.Release(KeyCode.UpArrow);
+            StartChainTests.Run(() => AdminPopup.instance.isVisible(), 5);
+            Assert.True(AdminPopup.instance.isVisible());
+            Input.Release(KeyCode.Escape);
+            StartChainTests.Run(() => !AdminPopup.instance.isVisible(), 5);
+            Assert.False(AdminPopup.instance.isVisible());
+
+            // A port that is no number: the code's Convert throws (the engine logs it); the console goes on.
+            Assert.Throws<FormatException>(() => Type("logport abc"));
+            Type("uid");
+            var chat = Field<List<CommandList.CommandItem>>(Field<CommandList>(AdminPopup.instance.commandModule, "_commandList"), "m_lstCommands");
+            Assert.Equal("uid is " + GlobalInfo.userinfo.uid, chat.Last().strCommand);
+        }
+        finally { server.Stop(); }
+    }
 }

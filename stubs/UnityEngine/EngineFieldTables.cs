@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine, continued: what the host's table says a missing scene or prefab held at an
-// array field (its objects) or at a field referring to a component of its own object.
+// array field (its objects), at a field referring to a component of its own object, at a plain serialized field
+// (its value), and on objects found by name (the component's own object or a child at a path).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -28,6 +29,46 @@ namespace UnityEngine
             for (Type t = target.GetType(); t != null && t != typeof(object); t = t.BaseType)
                 if (s_fieldSelf.Contains(t.FullName + "." + f.Name)) return owner.GetComponent(f.FieldType);
             return null;
+        }
+
+        static readonly Dictionary<string, string> s_fieldValues = new Dictionary<string, string>();
+
+        /// The host's table: serialized field `field` of a component of type `owner` holds this value (JSON).
+        public static void RegisterFieldValue(Type owner, string field, string json) { s_fieldValues[owner.FullName + "." + field] = json; }
+
+        static readonly Dictionary<Type, List<KeyValuePair<string, Type[]>>> s_namedObjects = new Dictionary<Type, List<KeyValuePair<string, Type[]>>>();
+
+        /// The host's table: next to a component of type `owner`, the object at `path` ("" for the component's own
+        /// object, else a child path such as "Viewport/Content", made if missing) holds these components.
+        public static void RegisterNamedObject(Type owner, string path, params Type[] components)
+        {
+            if (!s_namedObjects.TryGetValue(owner, out var list)) s_namedObjects[owner] = list = new List<KeyValuePair<string, Type[]>>();
+            list.RemoveAll(e => e.Key == path);
+            list.Add(new KeyValuePair<string, Type[]>(path, components));
+        }
+
+        /// Sets the registered values of a component's serialized fields and makes its registered named objects.
+        static void FillRegistered(object target, GameObject owner)
+        {
+            for (Type t = target.GetType(); t != null && t != typeof(object); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (s_fieldValues.TryGetValue(t.FullName + "." + f.Name, out string json))
+                        f.SetValue(target, Newtonsoft.Json.JsonConvert.DeserializeObject(json, f.FieldType, UnityJson));
+                if (owner == null || !s_namedObjects.TryGetValue(t, out var named)) continue;
+                foreach (var entry in named)
+                {
+                    Transform at = owner.transform;
+                    foreach (string part in entry.Key.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        Transform next = at.Find(part);
+                        if (next == null) { next = new GameObject(part).transform; next.SetParent(at, false); }
+                        at = next;
+                    }
+                    foreach (Type e in entry.Value)
+                        if (at.gameObject.GetComponent(e) == null) { Component x = at.gameObject.AddComponent(e); if (x != null) FillSerializedFields(x, at.gameObject, 0); }
+                }
+            }
         }
 
         /// The registered array of a field, its elements placeholder children of the owner; null when none is registered.

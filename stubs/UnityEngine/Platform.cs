@@ -207,10 +207,12 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> s_down = new HashSet<KeyCode>(), s_up = new HashSet<KeyCode>();
         static int s_frame = -1;
         public static Vector3 mousePosition { get; set; }
-        static void Sync() { if (s_frame != Time.frameCount) { s_down.Clear(); s_up.Clear(); s_frame = Time.frameCount; } }
-        /// Test/host hook: the key goes down now (GetKeyDown true this frame) and up on Release.
-        public static void Press(KeyCode key) { Sync(); s_held.Add(key); s_down.Add(key); }
-        public static void Release(KeyCode key) { Sync(); s_held.Remove(key); s_up.Add(key); }
+        static readonly HashSet<KeyCode> s_nextDown = new HashSet<KeyCode>(), s_nextUp = new HashSet<KeyCode>();
+        /// A key pressed or released is seen by the next frame (the engine polls input before the frame's updates).
+        static void Sync() { if (s_frame != Time.frameCount) { s_down.Clear(); s_up.Clear(); s_down.UnionWith(s_nextDown); s_up.UnionWith(s_nextUp); s_nextDown.Clear(); s_nextUp.Clear(); s_frame = Time.frameCount; } }
+        /// Test/host hook: the key goes down (GetKeyDown true in the next frame) and up on Release.
+        public static void Press(KeyCode key) { Sync(); s_held.Add(key); s_nextDown.Add(key); }
+        public static void Release(KeyCode key) { Sync(); s_held.Remove(key); s_nextUp.Add(key); }
         public static bool GetKey(KeyCode key) { return s_held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { Sync(); return s_down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { Sync(); return s_up.Contains(key); }

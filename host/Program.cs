@@ -289,7 +289,7 @@ public static partial class Program
         if (s_quiet < 30 || Time.timeSinceLevelLoad < 2f) return false;
         if (s_popups.Count > 0) return true;
         string home = FsmState(galdetra.Slot.FSMDefine.FSM_HOME), slot = FsmState(galdetra.Slot.FSMDefine.MAIN_SLOT_FSM);
-        return (home != null && home.Contains("HOME_WAIT")) || (slot != null && slot.Contains("WAIT_FOR_SPIN"));
+        return home == "HOME_WAIT" || slot == "WAIT_FOR_SPIN";
     }
 
     /// Presses one tap (see Taps).

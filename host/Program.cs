@@ -209,6 +209,7 @@ public static partial class Program
             string[] kv = field.Split('=');
             int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
             if (kv[1] == "self") { Engine.RegisterFieldSelf(Find(p[0]), kv[0]); continue; }
+            if (kv[0].StartsWith("/")) { Engine.RegisterChildObject(Find(p[0]), kv[0].Substring(1), held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0]); continue; }
             Type[] components = held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0];
             if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
             else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), held ? int.Parse(kv[0].Substring(n + 1).TrimEnd(']')) : 0, components);

@@ -66,6 +66,7 @@ namespace UnityEngine
         /// placeholder children (a child object holding the field's component type) for engine references.
         internal static void FillSerializedFields(object target, GameObject owner, int depth)
         {
+            if (target is Component && owner != null) AddChildObjects(target.GetType(), owner, depth);
             for (Type t = target.GetType(); t != null && t != typeof(object) && !(t.Namespace ?? "").StartsWith("UnityEngine"); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine, continued: what the host's table says a missing scene or prefab held at an
-// array field (its objects) or at a field referring to a component of its own object.
+// array field (its objects), at a field referring to a component of its own object, or in named child objects.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -43,6 +43,44 @@ namespace UnityEngine
                 return a;
             }
             return null;
+        }
+
+        static readonly Dictionary<string, List<KeyValuePair<string, Type[]>>> s_childObjects = new Dictionary<string, List<KeyValuePair<string, Type[]>>>();
+
+        /// The host's table: the object of a component of type `owner` has a child object at `path` ("Viewport/Content",
+        /// the objects on the way created with those names) holding these components (what the transform hierarchy of
+        /// the prefab held, where the game finds objects by name).
+        public static void RegisterChildObject(Type owner, string path, params Type[] components)
+        {
+            if (!s_childObjects.TryGetValue(owner.FullName, out var list)) s_childObjects[owner.FullName] = list = new List<KeyValuePair<string, Type[]>>();
+            list.RemoveAll(e => e.Key == path);
+            list.Add(new KeyValuePair<string, Type[]>(path, components));
+        }
+
+        /// Adds the registered named children of a component's object (once each).
+        static void AddChildObjects(Type ownerType, GameObject owner, int depth)
+        {
+            for (Type t = ownerType; t != null && t != typeof(object); t = t.BaseType)
+            {
+                if (!s_childObjects.TryGetValue(t.FullName, out var list)) continue;
+                foreach (var entry in list)
+                {
+                    Transform at = owner.transform;
+                    foreach (string name in entry.Key.Split('/'))
+                    {
+                        Transform next = at.Find(name);
+                        if (next == null)
+                        {
+                            var go = new GameObject(name);
+                            go.transform.SetParent(at, false);
+                            next = go.transform;
+                        }
+                        at = next;
+                    }
+                    foreach (Type e in entry.Value)
+                        if (at.gameObject.GetComponent(e) == null) { Component x = at.gameObject.AddComponent(e); if (x != null && depth < PlaceholderDepth) FillSerializedFields(x, at.gameObject, depth + 1); }
+                }
+            }
         }
     }
 }

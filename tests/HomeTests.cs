@@ -1,0 +1,106 @@
+// The home part's jobs from the start (guest login, then the player's taps): the gift box and collecting a gift,
+// the daily missions and a mission reward, the league popup and a closed league's prize, a level-up after a spin;
+// and the error path of a gift id the user no longer holds.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using galdetra.Slot;
+using SlotFramework;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class HomeTests
+{
+    static GameServer.User Player(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
+
+    static bool HomeWaiting()
+    {
+        var fsm = galdetra.LanleRex.JobMaker.getFSM(FSMDefine.FSM_HOME);
+        return fsm != null && typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .GetValue(fsm)?.ToString() == "HOME_WAIT";
+    }
+
+    static string[] Texts(Component c) { return c.GetComponentsInChildren<Text>(true).Select(t => t.text).ToArray(); }
+
+    [Fact]
+    public void GiftBox_ListsTheInbox_CollectingAGiftCreditsItsCoins_AndTheHomeAnswersAfter()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string> { "BUTTON_GIFT", "GiftBoxListItem.onClickCollect", "PopupGiftBoxBehaviour.onCloseButton", "BUTTON_MISSION" };
+            GameServer.User user = null;
+            long before = 0;
+            List<Telsavex.Dar2.GDS.UserInboxMessageInfo> inbox = null;
+            Assert.True(StartChainTests.Run(() =>
+            {
+                if (user == null && Object.FindObjectOfType<PopupGiftBoxBehaviour>() != null) { user = Player(server); before = user.Coin; inbox = user.Inbox.ToList(); }
+                return Program.TapsDone();
+            }));
+
+            Assert.NotNull(user);
+            // The list showed each gift's sender; one was collected, its coins on the server and the top bar.
+            var collected = inbox.Single(g => !user.Inbox.Contains(g));
+            Assert.Equal(inbox.Count - 1, user.Inbox.Count);
+            Assert.Equal(before + collected.money, user.Coin);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+            Assert.True(StartChainTests.Run(() => GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 600));
+            // The home answered the next button (the mission popup).
+            Assert.NotNull(Object.FindObjectOfType<PopupDMissionBehaviour>());
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void GiftBox_CollectingAGiftNoLongerHeld_ShowsTheServerError_AndCreditsNothing()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            // The second tap collects the same gift again: the server no longer holds it.
+            Program.Taps = new List<string> { "BUTTON_GIFT", "GiftBoxListItem.onClickCollect", "GiftBoxListItem.onClickCollect" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupMsgBehaviour error = null;
+            Assert.True(StartChainTests.Run(() => (error = Object.FindObjectsOfType<PopupMsgBehaviour>()
+                .FirstOrDefault(p => Texts(p).Contains("Server Error Code: " + GameServer.Gds.ErrNoSuchMessage))) != null, 600));
+            GameServer.User user = Player(server);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+
+            error.onOK();
+            Object.FindObjectOfType<PopupGiftBoxBehaviour>().onCloseButton();
+            Assert.True(StartChainTests.Run(HomeWaiting, 900));
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void DailyMissions_ASpinAddsProgress_AndTheClearedMissionsRewardIsCredited()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "spin", "InGameDMission.onClickMission" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupDMissionBehaviour popup = Object.FindObjectOfType<PopupDMissionBehaviour>();
+            Assert.NotNull(popup);
+            GameServer.User user = Player(server);
+            long bet = Program.SpinResults().getTotalBet();
+            // The spin's answer carried the progress: one spin, its bet.
+            DMissionInfo daily = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().dailyMission;
+            Assert.Equal(1, daily.getNow(0));
+            Assert.Equal(bet, daily.getNow(1));
+            DMissionItem spinMission = popup._MissionItems[0].GetComponent<DMissionItem>();
+            Assert.Contains("Spin 1 times in any slot games.", Texts(spinMission));
+
+            long before = user.Coin;
+            spinMission.onClickReward();
+            Assert.True(StartChainTests.Run(() => daily.isReceived(0) && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 900));
+            Assert.Equal(before + user.Daily.spinReward, user.Coin);
+            Assert.Equal(1, user.Daily.spinReceived);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+}

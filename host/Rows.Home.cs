@@ -5,6 +5,8 @@ public static partial class Program
     static readonly string[] HomePrefabs =
     {
         "PopupGiftBox: PopupGiftBoxBehaviour UIExtention.TabView",
+        "PopupLevelUpNormal: PopupLevelUpBehaviour",
+        "PopupLevelUpBoost: PopupLevelUpBehaviour",
     };
 
     static readonly string[] HomeFieldObjects =
@@ -18,6 +20,14 @@ public static partial class Program
         "GiftBoxListItem: _ImageBG=Image _ImgPicFrame=Image _Picture=Image _TxtWatchRemainTime=Text _TxtName[1]=Text _TxtDesc[1]=Text _TxtExpire[1]=Text",
         "PopupDMissionBehaviour: _TxtReward1=Text _TxtReward2=Text _TxtProgress=Text _BtnReward=Button _LocalTouchHook=LocalTouchHook"
             + " _Steps[4]=DMissionNormalStep _MissionItems[7]=DMissionItem+SpriteChanger",
+        "PopupLeagueInfoBehaviour: _TxtReamin=Text _TxtPlayers=Text _TxtMyInfoRank=Text _TxtMyInfoPoint=Text _TxtPrepareForNext=Text _TxtBtnSwitch=Text"
+            + " _MyPicFrame=LeaguePicFrame _PrefabPicFrame=LeaguePicFrame _GrpBody=Animator _GrpReward[4]=LeagueReward _TxtUserInfoRank[1]=Text _TxtUserInfoPoint[1]=Text"
+            + " _PicFloors[6]=RectTransform /_PicFloors0/Pic=RectTransform /_PicFloors1/Pic=RectTransform /_PicFloors2/Pic=RectTransform"
+            + " /_PicFloors3/Pic=RectTransform /_PicFloors4/Pic=RectTransform /_PicFloors5/Pic=RectTransform",
+        "PopupLeagueResultBehaviour: _TxtMyRank=Text _TxtRewardCoin=Text _TxtLoungePass=Text _TxtButton=Text",
+        "LeagueReward: _TxtCoin=Text _TxtLoungePass=Text _TxtPoint=Text _TxtDate=Text",
+        "LeaguePicFrame: _ImgPic=Image _ImgTierColor=Image",
+        "PopupLevelUpBehaviour: _TxtLevel=Text _TxtLevelMoney=Text _TxtMaxBet=Text _TxtLVMultiplier=Text _TxtVIPPoint=Text _TxtToLevel=Text _TxtFromLevel=Text",
         "DMissionItem: _TxtNo=Text _TxtMission=Text _TxtReward=Text _TxtProgress=Text _BtnReward=Button _ImgProgress=Image _BtnLink=Button",
     };
 }

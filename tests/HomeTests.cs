@@ -103,4 +103,58 @@ public class HomeTests
         }
         finally { server.Stop(); }
     }
+
+    /// The device's account, joined before the game starts (a returning player whose state the test sets).
+    static GameServer.User ReturningPlayer(GameServer.Server server) { return server.Users.Join(SystemInfo.deviceUniqueIdentifier, ""); }
+
+    [Fact]
+    public void League_AClosedLeaguesPrizeIsCollectedAtLogin_AndTheLeaguePopupShowsTheRunningLeague()
+    {
+        GameServer.User user = null;
+        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.ClosedLeagues["LG1"] = 30000; });
+        try
+        {
+            Program.Taps = new List<string> { "PopupLeagueResultBehaviour.onCloseButton", "BUTTON_LEAGUE" };
+            bool shown = false;
+            Assert.True(StartChainTests.Run(() => { shown |= Object.FindObjectOfType<PopupLeagueResultBehaviour>() != null; return Program.TapsDone(); }));
+            Assert.True(shown);
+            // Third of five with 30,000 points: a tenth of the pool (1,000,000 + 10 a point).
+            Assert.Empty(user.ClosedLeagues);
+            Assert.Equal(1000000 + 130000, user.Coin);
+            Assert.True(StartChainTests.Run(() => GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 600));
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+
+            PopupLeagueInfoBehaviour league = Object.FindObjectOfType<PopupLeagueInfoBehaviour>();
+            Assert.NotNull(league);
+            Assert.Contains("5 PLAYERS", Texts(league));
+            Assert.Contains(Texts(league), t => t.Contains("RANK: #5"));
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void LevelUp_ASpinPastTheLevelsExpShowsTheLevelUpPopup_WhoseMoneyIsCreditedOnClose()
+    {
+        GameServer.User user = null;
+        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.Exp = 999000; });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "spin", "PopupLevelUpBehaviour.onCloseButton" };
+            bool shown = false;
+            long coinsAtPopup = 0;
+            Assert.True(StartChainTests.Run(() =>
+            {
+                if (!shown && (shown = Object.FindObjectOfType<PopupLevelUpBehaviour>() != null)) coinsAtPopup = GlobalInfo.userinfo.coin;
+                return Program.TapsDone();
+            }));
+            Assert.True(shown);
+            Assert.Equal(2, user.Level);
+            Assert.Equal(2, GlobalInfo.userinfo.level);
+            // Level 2's money (10,000 a level): on the server with the spin, on the top bar once the popup closes.
+            Assert.True(StartChainTests.Run(() => GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 600));
+            Assert.Equal(coinsAtPopup + 20000, GlobalInfo.userinfo.coin);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
 }

@@ -48,7 +48,22 @@ namespace GameServer
             m_handlers["GDS::GetMissionInfo_Req"] = MissionInfo;
             m_handlers["GDS::AcceptMissionReward_Req"] = AcceptMissionReward;
             m_handlers["GDS::GetCurrentLeagueInfo_Req"] = LeagueInfo;
+            m_handlers["GDS::GetLeagueSpinResInfo_Req"] = LeagueSpinInfo;
             m_handlers["GDS::GetMyLeaguePrize_Req"] = LeaguePrize;
+            // The notice poll is the lobby part's message; its answer's home fields are NotiHomeFields'.
+            m_handlers["GDS::GetNoti_Req"] = (req, res, u) => { NotiHomeFields((GetNoti_Res)res, u); return 0; };
+        }
+
+        /// The home part's fields of the notice answer: the gift count (when asked), the user's closed leagues
+        /// (whose prize CollectLeagueRewardFSM then collects) and the running league's start and end.
+        void NotiHomeFields(GetNoti_Res res, User u)
+        {
+            HomeState(u);
+            if (res.requestGiftRemain) res.giftRemain = u.Inbox.Count(m => m.expireDate > Now());
+            res.closedLeagues.Clear();
+            res.closedLeagues.AddRange(u.ClosedLeagues.Keys);
+            res.normalLGStartTime = u.LeagueStart;
+            res.normalLGEndTime = u.LeagueEnd;
         }
 
         partial void LoginHome(Login_Res res, User u)
@@ -177,6 +192,36 @@ namespace GameServer
         /// The prize of a rank: the pool's half, fifth and tenth for the first three, a little for the rest.
         static long Prize(long pool, int rank) { return rank == 1 ? pool / 2 : rank == 2 ? pool / 5 : rank == 3 ? pool / 10 : pool / 100; }
 
+        /// The league's players, the user among them, by rank.
+        static List<_LeagueUserInfo> Players(User u)
+        {
+            var players = Rivals.Select(r => new _LeagueUserInfo { uid = r.uid, name = r.name, point = r.point })
+                .Concat(new[] { new _LeagueUserInfo { uid = u.Uid, name = "GUEST " + u.Uid, point = u.LeaguePoints } })
+                .OrderByDescending(p => p.point).ToList();
+            for (int i = 0; i < players.Count; i++) players[i].rank = i + 1;
+            return players;
+        }
+
+        /// The running league and its players as the slot's league display takes them (LGbaseinfo, LGusers).
+        static void LeagueStanding(object owner, User u)
+        {
+            Messages.Set(owner, "LGbaseinfo.leagueID", u.LeagueId);
+            Messages.Set(owner, "LGbaseinfo.startUTCTime", u.LeagueStart);
+            Messages.Set(owner, "LGbaseinfo.endUTCTime", u.LeagueEnd);
+            Messages.Set(owner, "LGbaseinfo.nextLeagueStartTime", u.LeagueEnd);
+            Messages.Set(owner, "LGbaseinfo.prizePool", PrizePool(u));
+            Messages.Set(owner, "LGbaseinfo.totalPlayer", Rivals.Length + 1);
+            Messages.Set(owner, "LGbaseinfo.mypoint", u.LeaguePoints);
+            (Messages.Get(owner, "LGusers") as List<_LeagueUserInfo>)?.AddRange(Players(u));
+        }
+
+        int LeagueSpinInfo(object request, object answer, User u)
+        {
+            HomeState(u);
+            LeagueStanding(answer, u);
+            return 0;
+        }
+
         int LeagueInfo(object request, object answer, User u)
         {
             var res = (GetCurrentLeagueInfo_Res)answer;
@@ -188,10 +233,7 @@ namespace GameServer
             info.nextLeagueStartTime = u.LeagueEnd;
             info.prizePool = PrizePool(u);
             info.totalPlayer = Rivals.Length + 1;
-            var players = Rivals.Select(r => new _LeagueUserInfo { uid = r.uid, name = r.name, point = r.point })
-                .Concat(new[] { new _LeagueUserInfo { uid = u.Uid, name = "GUEST " + u.Uid, point = u.LeaguePoints } })
-                .OrderByDescending(p => p.point).ToList();
-            for (int i = 0; i < players.Count; i++) players[i].rank = i + 1;
+            List<_LeagueUserInfo> players = Players(u);
             info.myinfo = players.First(p => p.uid == u.Uid);
             info.first = players[0];
             info.second = players[1];
@@ -233,6 +275,8 @@ namespace GameServer
                     u.Level = prevLevel;
                     u.AddExp(bet);
                 }
+                // "cheat league end": the running league closes now (its prize waits in the user's closed leagues).
+                if (words.Length == 3 && words[0] == "cheat" && words[1] == "league" && words[2] == "end") { u.LeagueEnd = Now(); HomeState(u); }
             }
 
             // Daily missions: spins, total bet, big wins (a win of ten bets or more); all clear once the seven are reached.
@@ -253,13 +297,7 @@ namespace GameServer
             // League: a point a hundred coins bet.
             long points = bet / 100;
             u.LeaguePoints += points;
-            Messages.Set(res, "userinfo.LGbaseinfo.leagueID", u.LeagueId);
-            Messages.Set(res, "userinfo.LGbaseinfo.startUTCTime", u.LeagueStart);
-            Messages.Set(res, "userinfo.LGbaseinfo.endUTCTime", u.LeagueEnd);
-            Messages.Set(res, "userinfo.LGbaseinfo.nextLeagueStartTime", u.LeagueEnd);
-            Messages.Set(res, "userinfo.LGbaseinfo.prizePool", PrizePool(u));
-            Messages.Set(res, "userinfo.LGbaseinfo.totalPlayer", Rivals.Length + 1);
-            Messages.Set(res, "userinfo.LGbaseinfo.mypoint", u.LeaguePoints);
+            LeagueStanding(Messages.Get(res, "userinfo"), u);
 
             // Level-up money for each level gained; VIP points a thousand coins bet, a tier each VipStep points.
             long levelUpMoney = 0;

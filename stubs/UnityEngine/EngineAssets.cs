@@ -66,7 +66,6 @@ namespace UnityEngine
         /// placeholder children (a child object holding the field's component type) for engine references.
         internal static void FillSerializedFields(object target, GameObject owner, int depth)
         {
-            if (target is Component && owner != null) AddChildObjects(target.GetType(), owner, depth);
             for (Type t = target.GetType(); t != null && t != typeof(object) && !(t.Namespace ?? "").StartsWith("UnityEngine"); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -86,6 +85,7 @@ namespace UnityEngine
                     if (v != null) f.SetValue(target, v);
                 }
             }
+            if (target is Component && owner != null) AddChildObjects(target.GetType(), owner, depth);
         }
 
         static readonly Dictionary<Type, Type> s_concrete = new Dictionary<Type, Type>

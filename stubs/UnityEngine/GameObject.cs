@@ -68,12 +68,25 @@ namespace UnityEngine
                     if (req != null && !req.IsAbstract && GetComponent(req) == null) AddComponent(req);
             // Unity calls no constructor that takes arguments: a component with none without arguments is made uninitialized.
             Component c = (Component)(type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
-                ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type));
+                ? Activator.CreateInstance(type, true) : Uninitialized(type));
             c.m_gameObject = this;
             if (c is Transform) m_components.Insert(0, c); else m_components.Add(c);
             c.OnAdded();
             Engine.ComponentAdded(c);
             return c;
+        }
+
+        /// An object of the type made without its constructor, but with its nearest base's parameterless one run
+        /// (the engine's own state of a component: its coroutine and Invoke lists).
+        static object Uninitialized(Type type)
+        {
+            object o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+            for (Type b = type.BaseType; b != null; b = b.BaseType)
+            {
+                ConstructorInfo ctor = b.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                if (ctor != null) { ctor.Invoke(o, null); break; }
+            }
+            return o;
         }
 
         /// Unity swaps a Transform for a RectTransform (and back) in place, keeping the hierarchy and placement.

@@ -5,6 +5,7 @@ public static partial class Program
     static readonly string[] HomePrefabs =
     {
         "PopupGiftBox: PopupGiftBoxBehaviour UIExtention.TabView",
+        "PopupFMissionMap: PopupFMissionMapBehaviour ScrollRect",
         "PopupLevelUpNormal: PopupLevelUpBehaviour",
         "PopupLevelUpBoost: PopupLevelUpBehaviour",
     };
@@ -28,6 +29,8 @@ public static partial class Program
         "LeagueReward: _TxtCoin=Text _TxtLoungePass=Text _TxtPoint=Text _TxtDate=Text",
         "LeaguePicFrame: _ImgPic=Image _ImgTierColor=Image",
         "PopupLevelUpBehaviour: _TxtLevel=Text _TxtLevelMoney=Text _TxtMaxBet=Text _TxtLVMultiplier=Text _TxtVIPPoint=Text _TxtToLevel=Text _TxtFromLevel=Text",
+        "PopupFMissionMapBehaviour: _TxtRemain=Text _FMSteps[5]=FMissionStep _PrefabSlotItem=SlotIconListItemCS",
+        "FMissionStep: _PosSlotItem=Image _RewardPopup=Button",
         "DMissionItem: _TxtNo=Text _TxtMission=Text _TxtReward=Text _TxtProgress=Text _BtnReward=Button _ImgProgress=Image _BtnLink=Button",
     };
 }

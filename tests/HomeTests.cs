@@ -157,4 +157,27 @@ public class HomeTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void FirstMissions_TheMapShowsTheSteps_AndASpinOnTheStepsGameAddsProgress()
+    {
+        GameServer.User user = null;
+        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.First = GameServer.Gds.NewFirstMission(); });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "spin", "InGameFMission.onClickFMission" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            FMissionInfo first = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().firstMission;
+            // The spin on step 1's game: one of its spins; the map shows the steps' games and the time left.
+            Assert.Equal(1, first.getCurNow(0));
+            Assert.Equal(1, user.First.quest1Now);
+            Assert.Equal("DIAMONDCLASSIC", first.getCurSlotId());
+            PopupFMissionMapBehaviour map = Object.FindObjectOfType<PopupFMissionMapBehaviour>();
+            Assert.NotNull(map);
+            Assert.Equal(new[] { "DIAMONDCLASSIC", "FORTUNEPOT", "EGYPTIONTREASURE", "DOUBLESHOT", "CANDYRUSH" },
+                map._FMSteps.Select(s => s.GetComponentInChildren<SlotIconListItemCS>(true).slotid));
+            Assert.True(StartChainTests.Run(() => Texts(map).Any(t => t.EndsWith(" LEFT")), 120));
+        }
+        finally { server.Stop(); }
+    }
 }

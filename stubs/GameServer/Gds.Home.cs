@@ -16,6 +16,8 @@ namespace GameServer
         public int GiftsToday;
         /// Today's daily missions: goals, progress, rewards and what was received.
         public DailyMissionInfo Daily;
+        /// The first-time missions, while they run (null: none, or all five steps done): the step's game, quests, end time.
+        public FirstMissionInfo First;
         /// The running league: its id, start and end, and the user's points in it.
         public string LeagueId;
         public long LeagueStart, LeagueEnd, LeaguePoints;
@@ -144,6 +146,7 @@ namespace GameServer
             var res = (GetMissionInfo_Res)answer;
             HomeState(u);
             res.dailyMissionInfo.Add(u.Daily);
+            if (u.First != null && u.First.firstMissionEndUTCTime > Now()) res.firstMissionInfo.Add(u.First);
             return 0;
         }
 
@@ -165,6 +168,7 @@ namespace GameServer
                 case MissionRequestType.MS_SHOPBONUS: reward = Receive(ref d.shopBonusCollectReceived, d.shopBonusCollectNow >= d.shopBonusCollectGoal, d.shopBonusCollectReward); break;
                 case MissionRequestType.MS_SOCIALBONUS: reward = Receive(ref d.socialGiftCollectReceived, d.socialGiftCollectNow >= d.socialGiftCollectGoal, d.socialGiftCollectReward); break;
                 case MissionRequestType.MS_ALLCLEAR: reward = Receive(ref d.allClearReceived, d.allClearNow != 0, d.allClearReward); break;
+                case MissionRequestType.MS_FIRSTMISSION: reward = FirstStepReward(u); break;
                 default: reward = 0; break;
             }
             if (reward == 0) return ErrMissionNotCleared;
@@ -175,6 +179,37 @@ namespace GameServer
             res.levelBoomPlier = 1f;
             res.vipBoomPlier = 1f;
             return 0;
+        }
+
+        /// The first-time missions' steps: five games, a step's quests (spins on its game, winning spins, big wins).
+        static readonly string[] FirstGames = { "DIAMONDCLASSIC", "FORTUNEPOT", "EGYPTIONTREASURE", "DOUBLESHOT", "CANDYRUSH" };
+
+        /// A player's first-time missions from step 1, running for a week.
+        public static FirstMissionInfo NewFirstMission()
+        {
+            var f = new FirstMissionInfo { firstMissionEndUTCTime = Now() + 7 * 24 * 3600 };
+            f.gameIds.AddRange(FirstGames);
+            FirstStepGoals(f);
+            return f;
+        }
+
+        /// mainProgress is twice the step's index, plus one once its quests are done.
+        static void FirstStepGoals(FirstMissionInfo f)
+        {
+            int step = f.mainProgress / 2 + 1;
+            f.quest1Goal = 5 * step; f.quest2Goal = step; f.quest3Goal = 1;
+            f.quest1Now = f.quest2Now = f.quest3Now = 0;
+        }
+
+        /// The reward of a done first-mission step (the next step starts; after the fifth the missions end).
+        static long FirstStepReward(User u)
+        {
+            FirstMissionInfo f = u.First;
+            if (f == null || f.mainProgress % 2 == 0) return 0;
+            long reward = 50000L * (f.mainProgress / 2 + 1);
+            f.mainProgress++;
+            if (f.mainProgress >= 2 * FirstGames.Length) u.First = null; else FirstStepGoals(f);
+            return reward;
         }
 
         static long Receive(ref int received, bool cleared, long reward)
@@ -293,6 +328,20 @@ namespace GameServer
             Messages.Set(res, "userinfo.DMS_Bet", d.betNow);
             Messages.Set(res, "userinfo.DMS_BigWin", d.bigwinNow);
             if (cleared) Messages.AddValue(res, "userinfo.DMS_Cleared", d);
+
+            // First-time missions: spins, winning spins and big wins on the running step's game.
+            FirstMissionInfo f = u.First;
+            if (f != null && f.firstMissionEndUTCTime > Now())
+            {
+                if (f.mainProgress % 2 == 0 && f.gameIds[f.mainProgress / 2] == m.Id)
+                {
+                    f.quest1Now = Math.Min(f.quest1Goal, f.quest1Now + 1);
+                    if (win > 0) f.quest2Now = Math.Min(f.quest2Goal, f.quest2Now + 1);
+                    if (win >= bet * 10) f.quest3Now = Math.Min(f.quest3Goal, f.quest3Now + 1);
+                    if (f.quest1Now >= f.quest1Goal && f.quest2Now >= f.quest2Goal && f.quest3Now >= f.quest3Goal) f.mainProgress++;
+                }
+                Messages.AddValue(Messages.Get(res, "userinfo"), "fmInfo", f);
+            }
 
             // League: a point a hundred coins bet.
             long points = bet / 100;

@@ -66,7 +66,7 @@ namespace UnityEngine
         /// placeholder children (a child object holding the field's component type) for engine references.
         internal static void FillSerializedFields(object target, GameObject owner, int depth)
         {
-            FillRegistered(target, owner);
+            FillRegistered(target, owner, false);
             for (Type t = target.GetType(); t != null && t != typeof(object) && !(t.Namespace ?? "").StartsWith("UnityEngine"); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -87,6 +87,7 @@ namespace UnityEngine
                     if (v != null) f.SetValue(target, v);
                 }
             }
+            FillRegistered(target, owner, true);
         }
 
         /// The text asset a scene's object holds at a field (its data, such as a machine's payline XML, ships under

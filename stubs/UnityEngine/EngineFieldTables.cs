@@ -47,15 +47,16 @@ namespace UnityEngine
             list.Add(new KeyValuePair<string, Type[]>(path, components));
         }
 
-        /// Sets the registered values of a component's serialized fields and makes its registered named objects.
-        static void FillRegistered(object target, GameObject owner)
+        /// Sets the registered values of a component's serialized fields (before its other fields are filled), or makes
+        /// its registered named objects (after: a named object may sit under a field's object).
+        static void FillRegistered(object target, GameObject owner, bool objects)
         {
             for (Type t = target.GetType(); t != null && t != typeof(object); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (s_fieldValues.TryGetValue(t.FullName + "." + f.Name, out string json))
+                    if (!objects && s_fieldValues.TryGetValue(t.FullName + "." + f.Name, out string json))
                         f.SetValue(target, Newtonsoft.Json.JsonConvert.DeserializeObject(json, f.FieldType, UnityJson));
-                if (owner == null || !s_namedObjects.TryGetValue(t, out var named)) continue;
+                if (!objects || owner == null || !s_namedObjects.TryGetValue(t, out var named)) continue;
                 foreach (var entry in named)
                 {
                     Transform at = owner.transform;

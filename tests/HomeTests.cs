@@ -1,0 +1,183 @@
+// The home part's jobs from the start (guest login, then the player's taps): the gift box and collecting a gift,
+// the daily missions and a mission reward, the league popup and a closed league's prize, a level-up after a spin;
+// and the error path of a gift id the user no longer holds.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using galdetra.Slot;
+using SlotFramework;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class HomeTests
+{
+    static GameServer.User Player(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
+
+    static bool HomeWaiting()
+    {
+        var fsm = galdetra.LanleRex.JobMaker.getFSM(FSMDefine.FSM_HOME);
+        return fsm != null && typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .GetValue(fsm)?.ToString() == "HOME_WAIT";
+    }
+
+    static string[] Texts(Component c) { return c.GetComponentsInChildren<Text>(true).Select(t => t.text).ToArray(); }
+
+    [Fact]
+    public void GiftBox_ListsTheInbox_CollectingAGiftCreditsItsCoins_AndTheHomeAnswersAfter()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string> { "BUTTON_GIFT", "GiftBoxListItem.onClickCollect", "PopupGiftBoxBehaviour.onCloseButton", "BUTTON_MISSION" };
+            GameServer.User user = null;
+            long before = 0;
+            List<Telsavex.Dar2.GDS.UserInboxMessageInfo> inbox = null;
+            Assert.True(StartChainTests.Run(() =>
+            {
+                if (user == null && Object.FindObjectOfType<PopupGiftBoxBehaviour>() != null) { user = Player(server); before = user.Coin; inbox = user.Inbox.ToList(); }
+                return Program.TapsDone();
+            }));
+
+            Assert.NotNull(user);
+            // The list showed each gift's sender; one was collected, its coins on the server and the top bar.
+            var collected = inbox.Single(g => !user.Inbox.Contains(g));
+            Assert.Equal(inbox.Count - 1, user.Inbox.Count);
+            Assert.Equal(before + collected.money, user.Coin);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+            Assert.True(StartChainTests.Run(() => GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 600));
+            // The home answered the next button (the mission popup).
+            Assert.NotNull(Object.FindObjectOfType<PopupDMissionBehaviour>());
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void GiftBox_CollectingAGiftNoLongerHeld_ShowsTheServerError_AndCreditsNothing()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            // The second tap collects the same gift again: the server no longer holds it.
+            Program.Taps = new List<string> { "BUTTON_GIFT", "GiftBoxListItem.onClickCollect", "GiftBoxListItem.onClickCollect" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupMsgBehaviour error = null;
+            Assert.True(StartChainTests.Run(() => (error = Object.FindObjectsOfType<PopupMsgBehaviour>()
+                .FirstOrDefault(p => Texts(p).Contains("Server Error Code: " + GameServer.Gds.ErrNoSuchMessage))) != null, 600));
+            GameServer.User user = Player(server);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+
+            error.onOK();
+            Object.FindObjectOfType<PopupGiftBoxBehaviour>().onCloseButton();
+            Assert.True(StartChainTests.Run(HomeWaiting, 900));
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void DailyMissions_ASpinAddsProgress_AndTheClearedMissionsRewardIsCredited()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "spin", "InGameDMission.onClickMission" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupDMissionBehaviour popup = Object.FindObjectOfType<PopupDMissionBehaviour>();
+            Assert.NotNull(popup);
+            GameServer.User user = Player(server);
+            long bet = Program.SpinResults().getTotalBet();
+            // The spin's answer carried the progress: one spin, its bet.
+            DMissionInfo daily = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().dailyMission;
+            Assert.Equal(1, daily.getNow(0));
+            Assert.Equal(bet, daily.getNow(1));
+            DMissionItem spinMission = popup._MissionItems[0].GetComponent<DMissionItem>();
+            Assert.Contains("Spin 1 times in any slot games.", Texts(spinMission));
+
+            long before = user.Coin;
+            spinMission.onClickReward();
+            Assert.True(StartChainTests.Run(() => daily.isReceived(0) && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 900));
+            Assert.Equal(before + user.Daily.spinReward, user.Coin);
+            Assert.Equal(1, user.Daily.spinReceived);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    /// The device's account, joined before the game starts (a returning player whose state the test sets).
+    static GameServer.User ReturningPlayer(GameServer.Server server) { return server.Users.Join(SystemInfo.deviceUniqueIdentifier, ""); }
+
+    [Fact]
+    public void League_AClosedLeaguesPrizeIsCollectedAtLogin_AndTheLeaguePopupShowsTheRunningLeague()
+    {
+        GameServer.User user = null;
+        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.ClosedLeagues["LG1"] = 30000; });
+        try
+        {
+            Program.Taps = new List<string> { "PopupLeagueResultBehaviour.onCloseButton", "BUTTON_LEAGUE" };
+            bool shown = false;
+            Assert.True(StartChainTests.Run(() => { shown |= Object.FindObjectOfType<PopupLeagueResultBehaviour>() != null; return Program.TapsDone(); }));
+            Assert.True(shown);
+            // Third of five with 30,000 points: a tenth of the pool (1,000,000 + 10 a point).
+            Assert.Empty(user.ClosedLeagues);
+            Assert.Equal(1000000 + 130000, user.Coin);
+            Assert.True(StartChainTests.Run(() => GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 600));
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+
+            PopupLeagueInfoBehaviour league = Object.FindObjectOfType<PopupLeagueInfoBehaviour>();
+            Assert.NotNull(league);
+            Assert.Contains("5 PLAYERS", Texts(league));
+            Assert.Contains(Texts(league), t => t.Contains("RANK: #5"));
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void LevelUp_ASpinPastTheLevelsExpShowsTheLevelUpPopup_WhoseMoneyIsCreditedOnClose()
+    {
+        GameServer.User user = null;
+        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.Exp = 999000; });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "spin", "PopupLevelUpBehaviour.onCloseButton" };
+            bool shown = false;
+            long coinsAtPopup = 0;
+            Assert.True(StartChainTests.Run(() =>
+            {
+                if (!shown && (shown = Object.FindObjectOfType<PopupLevelUpBehaviour>() != null)) coinsAtPopup = GlobalInfo.userinfo.coin;
+                return Program.TapsDone();
+            }));
+            Assert.True(shown);
+            Assert.Equal(2, user.Level);
+            Assert.Equal(2, GlobalInfo.userinfo.level);
+            // Level 2's money (10,000 a level): on the server with the spin, on the top bar once the popup closes.
+            Assert.True(StartChainTests.Run(() => GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 600));
+            Assert.Equal(coinsAtPopup + 20000, GlobalInfo.userinfo.coin);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void FirstMissions_TheMapShowsTheSteps_AndASpinOnTheStepsGameAddsProgress()
+    {
+        GameServer.User user = null;
+        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.First = GameServer.Gds.NewFirstMission(); });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "spin", "InGameFMission.onClickFMission" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            FMissionInfo first = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().firstMission;
+            // The spin on step 1's game: one of its spins; the map shows the steps' games and the time left.
+            Assert.Equal(1, first.getCurNow(0));
+            Assert.Equal(1, user.First.quest1Now);
+            Assert.Equal("DIAMONDCLASSIC", first.getCurSlotId());
+            PopupFMissionMapBehaviour map = Object.FindObjectOfType<PopupFMissionMapBehaviour>();
+            Assert.NotNull(map);
+            Assert.Equal(new[] { "DIAMONDCLASSIC", "FORTUNEPOT", "EGYPTIONTREASURE", "DOUBLESHOT", "CANDYRUSH" },
+                map._FMSteps.Select(s => s.GetComponentInChildren<SlotIconListItemCS>(true).slotid));
+            Assert.True(StartChainTests.Run(() => Texts(map).Any(t => t.EndsWith(" LEFT")), 120));
+        }
+        finally { server.Stop(); }
+    }
+}

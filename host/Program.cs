@@ -86,7 +86,8 @@ public static partial class Program
     };
 
     /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
-    /// "field[n]=..." for an array of n such objects, "field=self" for a component of the owner's own object),
+    /// "field[n]=..." for an array of n such objects, "field=self" for a component of the owner's own object,
+    /// "field/n=..." for n children of the field's object, "Owner@object: field='text'" for a text value),
     /// as far as the game reads components off them.
     static readonly string[] FieldObjects =
     {
@@ -169,7 +170,7 @@ public static partial class Program
     /// A type of the game or the engine by its short name.
     static Type Find(string name)
     {
-        foreach (string ns in new[] { "galdetra.Slot.", "SlotFramework.", "UnityEngine.", "UnityEngine.UI.", "" })
+        foreach (string ns in new[] { "galdetra.Slot.", "SlotFramework.", "UIExtention.", "UnityEngine.", "UnityEngine.UI.", "" })
         {
             Type t = typeof(Engine).Assembly.GetType(ns + name);
             if (t != null) return t;
@@ -203,12 +204,15 @@ public static partial class Program
     /// Registers a FieldObjects row (or, when !held, registers its fields as holding nothing).
     static void RegisterFields(string row, bool held)
     {
-        string[] p = row.Split(':');
+        string[] p = row.Split(':'), at = p[0].Split('@');   // "Owner@object": text values on that object only
         foreach (string field in p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
         {
             string[] kv = field.Split('=');
             int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
             if (kv[1] == "self") { Engine.RegisterFieldSelf(Find(p[0]), kv[0]); continue; }
+            if (kv[1].StartsWith("'")) { Engine.RegisterFieldValue(Find(at[0]), kv[0], at.Length > 1 ? at[1] : null, kv[1].Trim('\'')); continue; }   // "name='text'"
+            int slash = kv[0].IndexOf('/');   // "name/count": the object at name holds that many children
+            if (slash > 0) { Engine.RegisterFieldChildren(Find(p[0]), kv[0].Substring(0, slash), held ? int.Parse(kv[0].Substring(slash + 1)) : 0, Array.ConvertAll(kv[1].Split('+'), Find)); continue; }
             Type[] components = held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0];
             if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
             else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), held ? int.Parse(kv[0].Substring(n + 1).TrimEnd(']')) : 0, components);

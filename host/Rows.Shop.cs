@@ -8,5 +8,17 @@ public static partial class Program
 
     static readonly string[] ShopFieldObjects =
     {
+        // The coin shop: four tab buttons (regular and high-roller coins, boosters, sale), the tab views' node.
+        "PopupTabControlBehaviour: _TabButtons[4]=Button _NodeTabView=RectTransform",
+        "PopupTabViewCoin: _TabViewRegular=CoinSubTabViewRegular _TabViewHighRoller=CoinSubTabViewHighRoller _SubTabButton[2]=Button"
+            + " _GoNextTier=Image _VipTier[7]=Image _ImgVipGauge=Image _TxtVipGauge=Text _GrpGauge=Image _TxtMyBP=Text _TxtRemainSec[1]=Text"
+            + " _GoBanners[2]=Image _GoNodeSaleBanners=RectTransform _BottomBonusArea=Button+Image _BottomBonusAniAxis=RectTransform"
+            + " _GoShopBonus=Button _TxtShopBonus=Text _GoRewardVideo=Button _TxtRewardVideoBonus=Text",
+        // A coin list: its item prefab and the eight slot points the items are laid on.
+        "CoinItemListView: _PrefabCoinItem=BuyCoinItem+CoinBuyItemButton+Button _NodeCoinItemList=RectTransform _NodeCoinItemList/8=RectTransform",
+        "BuyCoinItem: _BgGlow=Image _BgType[4]=Image _TxtCoin[1]=Text _TxtCoinDesc[1]=Text _WasLine[1]=Image _WhiteType[1]=Image _BlackType[1]=Image"
+            + " _ImgDice=Image _GrpCoinArea=RectTransform _More=Image _MorePrecent=Text _BonusColor[4]=Image _GrpBenefit=Text _TypeRibon[3]=Image"
+            + " _TxtVIPPt=Text _Lounge=Image _LoungeUnlimited=Image _TxtLoungePt=Text _TxtPriceBuy[1]=Text",
+        "CoinBuyItemButton: _BuyButtons[1]=Button _ObjectsToScale=RectTransform",
     };
 }

@@ -111,9 +111,6 @@ namespace GameServer
             if (path == "/checkVersion.php") return CheckVersion(Form(body));
             if (path == "/gs/Gateway/GDS/Server" || path == "/web/share/gameserver/relay.php") return Gds.Answer(body);
             if (path == "/web/boomboom/mobile/joinMobile.php") return Join(Form(body));
-            // Purchases are never paid here.
-            if (path == "/web/boomboom/mobile/MobilePurchase.php" || path == "/web/boomboom/payment/payment_order_place.php")
-                return new JObject { ["errorCode"] = 1, ["errorMsg"] = "payment not verified" }.ToString(Newtonsoft.Json.Formatting.None);
             if (path.StartsWith("/web/") && path.EndsWith(".php")) return new JObject { ["errorCode"] = 0 }.ToString(Newtonsoft.Json.Formatting.None);
             if (path.StartsWith("/ab/") || path.StartsWith("/img/"))
             {

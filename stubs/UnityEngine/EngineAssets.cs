@@ -73,7 +73,7 @@ namespace UnityEngine
                     if (!IsSerializedField(f) || !ReferenceEquals(f.GetValue(target), null)) continue;
                     Type ft = f.FieldType;
                     object v = null;
-                    if (ft == typeof(string)) v = "";
+                    if (ft == typeof(string)) v = FieldValue(target.GetType(), f, owner) ?? "";
                     else if (ft.IsArray) v = FieldArray(target.GetType(), f, owner, depth) ?? Array.CreateInstance(ft.GetElementType(), 0);
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(ft);
                     else if (typeof(Object).IsAssignableFrom(ft)) v = FieldSelf(target, f, owner) ?? FieldPlaceholder(ft, f.Name, owner, depth, FieldObject(target.GetType(), f));
@@ -98,7 +98,7 @@ namespace UnityEngine
 
         static Type Concrete(Type t) { return t.IsAbstract ? (s_concrete.TryGetValue(t, out Type c) ? c : null) : t; }
 
-        sealed class FieldObjectInfo { public bool active; public Type[] components; }
+        sealed class FieldObjectInfo { public bool active; public Type[] components; public int children; public Type[] childComponents; }
         static readonly Dictionary<string, FieldObjectInfo> s_fieldObjects = new Dictionary<string, FieldObjectInfo>();
 
         /// The host's table for what a missing scene or prefab held at a serialized field: the object that
@@ -106,7 +106,8 @@ namespace UnityEngine
         /// (For example, a manager that sits on an object another root component activates later.)
         public static void RegisterFieldObject(Type owner, string field, bool active, params Type[] components)
         {
-            s_fieldObjects[owner.FullName + "." + field] = new FieldObjectInfo { active = active, components = components };
+            s_fieldObjects.TryGetValue(owner.FullName + "." + field, out FieldObjectInfo old);
+            s_fieldObjects[owner.FullName + "." + field] = new FieldObjectInfo { active = active, components = components, children = old?.children ?? 0, childComponents = old?.childComponents };
         }
 
         static FieldObjectInfo FieldObject(Type ownerType, FieldInfo f)
@@ -129,6 +130,7 @@ namespace UnityEngine
                 {
                     child.m_activeSelf = info.active;
                     foreach (Type e in info.components) { Component x = child.GetComponent(e) ?? child.AddComponent(e); if (x != null) FillSerializedFields(x, child, 0); }
+                    AddChildren(child, fieldName, info);
                 }
                 if (t == typeof(GameObject)) return child;
                 Component c = child.GetComponent(t) ?? child.AddComponent(t);

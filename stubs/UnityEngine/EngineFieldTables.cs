@@ -44,5 +44,40 @@ namespace UnityEngine
             }
             return null;
         }
+            /// The host's table: the object at field `field` of a component of type `owner` holds `count` children
+        /// with these components (the points a list lays its items on).
+        public static void RegisterFieldChildren(Type owner, string field, int count, params Type[] components)
+        {
+            string key = owner.FullName + "." + field;
+            if (!s_fieldObjects.TryGetValue(key, out FieldObjectInfo info)) s_fieldObjects[key] = info = new FieldObjectInfo { active = true, components = new Type[0] };
+            info.children = count;
+            info.childComponents = components;
+        }
+
+        static void AddChildren(GameObject obj, string fieldName, FieldObjectInfo info)
+        {
+            for (int i = 0; i < info.children; i++)
+            {
+                var child = new GameObject(fieldName + i);
+                child.transform.SetParent(obj.transform, false);
+                foreach (Type e in info.childComponents) { Component x = child.GetComponent(e) ?? child.AddComponent(e); if (x != null) FillSerializedFields(x, child, 0); }
+            }
+        }
+
+        static readonly Dictionary<string, string> s_fieldValues = new Dictionary<string, string>();
+
+        /// The host's table: text field `field` of a component of type `owner` holds `value` (on the object
+        /// named `objectName` only, when one is given).
+        public static void RegisterFieldValue(Type owner, string field, string objectName, string value)
+        {
+            s_fieldValues[owner.FullName + "." + field + (objectName == null ? "" : "@" + objectName)] = value;
+        }
+
+        static string FieldValue(Type ownerType, FieldInfo f, GameObject owner)
+        {
+            for (Type t = ownerType; t != null && t != typeof(object); t = t.BaseType)
+                if ((owner != null && s_fieldValues.TryGetValue(t.FullName + "." + f.Name + "@" + owner.name, out string v)) || s_fieldValues.TryGetValue(t.FullName + "." + f.Name, out v)) return v;
+            return null;
+        }
     }
 }

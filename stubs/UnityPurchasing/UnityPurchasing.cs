@@ -1,7 +1,9 @@
 // Stand-in for Unity IAP (UnityEngine.Purchasing): a billing service, so nothing is paid. Initialize reports
 // the products that the ConfigurationBuilder was given; InitiatePurchase answers OnPurchaseFailed
-// (PurchasingUnavailable), unless a test's own ApproveNextPurchaseForTest call let that one purchase through.
-// Answers reach the listener on the engine's main loop, as the store's do.
+// (PurchasingUnavailable), unless a test's own ApproveNextPurchaseForTest call let that one purchase through:
+// then it hands ProcessPurchase the product with a receipt in the store's form ({"Store","TransactionID","Payload"},
+// the payload naming the store's product id). A purchase left pending is handed again after the next Initialize
+// (as the store does after a restart). Answers reach the listener on the engine's main loop, as the store's do.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -131,32 +133,44 @@ namespace UnityEngine.Purchasing
 
     public static class UnityPurchasing
     {
-        static readonly Queue<KeyValuePair<string, string>> s_approved = new Queue<KeyValuePair<string, string>>();
+        static readonly Queue<string> s_approved = new Queue<string>();
+        /// Paid purchases not yet confirmed: store product id to its transaction id and receipt (kept by the store).
+        static readonly Dictionary<string, KeyValuePair<string, string>> s_unfinished = new Dictionary<string, KeyValuePair<string, string>>();
 
-        /// Reports the builder's products to the listener on the main loop.
+        /// Reports the builder's products to the listener on the main loop, then hands it each unfinished purchase.
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
             if (listener == null) throw new ArgumentNullException("listener");
             var store = new StoreController(listener, builder.products.Select(d => new Product(d, new ProductMetadata("", d.id, "", "", 0m))));
             Engine.RunOnMainThread(() =>
             {
-                if (store.products.all.Length == 0) listener.OnInitializeFailed(InitializationFailureReason.NoProductsAvailable);
-                else listener.OnInitialized(store, store);
+                if (store.products.all.Length == 0) { listener.OnInitializeFailed(InitializationFailureReason.NoProductsAvailable); return; }
+                listener.OnInitialized(store, store);
+                foreach (Product p in store.products.all)
+                    if (s_unfinished.TryGetValue(p.definition.storeSpecificId, out KeyValuePair<string, string> paid)) store.Deliver(p, paid.Key, paid.Value);
             });
         }
 
-        /// A test's own approval: the next purchase succeeds with this transaction id and receipt.
-        public static void ApproveNextPurchaseForTest(string transactionId, string receipt)
+        /// A test's own approval: the next purchase is paid, with this transaction id.
+        public static void ApproveNextPurchaseForTest(string transactionId)
         {
-            s_approved.Enqueue(new KeyValuePair<string, string>(transactionId, receipt));
+            s_approved.Enqueue(transactionId);
         }
 
-        internal static bool TakeApproval(out KeyValuePair<string, string> approval)
+        internal static bool TakeApproval(out string transactionId)
         {
-            approval = default(KeyValuePair<string, string>);
+            transactionId = null;
             if (s_approved.Count == 0) return false;
-            approval = s_approved.Dequeue();
+            transactionId = s_approved.Dequeue();
             return true;
+        }
+
+        /// The store's receipt of a paid product.
+        static string Receipt(Product product, string transactionId)
+        {
+            string json = new Newtonsoft.Json.Linq.JObject { ["orderId"] = transactionId, ["productId"] = product.definition.storeSpecificId, ["purchaseState"] = 0 }.ToString(Newtonsoft.Json.Formatting.None);
+            string payload = new Newtonsoft.Json.Linq.JObject { ["json"] = json, ["signature"] = "" }.ToString(Newtonsoft.Json.Formatting.None);
+            return new Newtonsoft.Json.Linq.JObject { ["Store"] = GooglePlay.Name, ["TransactionID"] = transactionId, ["Payload"] = payload }.ToString(Newtonsoft.Json.Formatting.None);
         }
 
         sealed class StoreController : IStoreController, IExtensionProvider, IAppleExtensions
@@ -177,13 +191,26 @@ namespace UnityEngine.Purchasing
                 {
                     if (product == null || !product.availableToPurchase) { m_listener.OnPurchaseFailed(product, PurchaseFailureReason.ProductUnavailable); return; }
                     if (m_pending.Contains(product)) { m_listener.OnPurchaseFailed(product, PurchaseFailureReason.ExistingPurchasePending); return; }
-                    if (!TakeApproval(out KeyValuePair<string, string> approval)) { m_listener.OnPurchaseFailed(product, PurchaseFailureReason.PurchasingUnavailable); return; }
-                    product.transactionID = approval.Key; product.receipt = approval.Value;
-                    if (m_listener.ProcessPurchase(new PurchaseEventArgs(product)) == PurchaseProcessingResult.Pending) m_pending.Add(product);
+                    if (!TakeApproval(out string transactionId)) { m_listener.OnPurchaseFailed(product, PurchaseFailureReason.PurchasingUnavailable); return; }
+                    Deliver(product, transactionId, Receipt(product, transactionId));
                 });
             }
 
-            public void ConfirmPendingPurchase(Product product) { if (product != null) m_pending.Remove(product); }
+            /// Hands a paid product to the listener; it stays unfinished until confirmed (or the listener completes it).
+            internal void Deliver(Product product, string transactionId, string receipt)
+            {
+                product.transactionID = transactionId; product.receipt = receipt;
+                s_unfinished[product.definition.storeSpecificId] = new KeyValuePair<string, string>(transactionId, receipt);
+                if (m_listener.ProcessPurchase(new PurchaseEventArgs(product)) == PurchaseProcessingResult.Pending) m_pending.Add(product);
+                else ConfirmPendingPurchase(product);
+            }
+
+            public void ConfirmPendingPurchase(Product product)
+            {
+                if (product == null) return;
+                m_pending.Remove(product);
+                s_unfinished.Remove(product.definition.storeSpecificId);
+            }
 
             public T GetExtension<T>() where T : IStoreExtension { return this is T t ? t : default(T); }
 

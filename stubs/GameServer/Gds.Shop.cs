@@ -1,0 +1,159 @@
+// Part of the game-server stand-in: the coin shop, deals, piggy bank, VIP and purchases. The server's product
+// list (coin packs of DEFAULT_MAINSHOP and DEFAULT_MAINSHOP_HIGHROLLER, boosters, the piggy bank, deals) goes out
+// with the login; a store receipt posted to MobilePurchase.php is checked against that list and credited once.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using Telsavex.Dar2.SlotMachine;
+
+namespace GameServer
+{
+    public partial class User
+    {
+        public int VipPoint;
+        public int PurchaseCount;
+        public int PiggyTier = 1;
+        public long PiggyDeposit = 250000;
+        /// Items by id (boosters) and the time each ends.
+        public readonly Dictionary<string, long> ItemEnds = new Dictionary<string, long>();
+    }
+
+    public partial class Gds
+    {
+        /// The errorCode MobilePurchase.php answers for a receipt it has already credited.
+        public const int ErrReceiptUsed = 786963;
+        public const int ErrReceipt = 786960;
+        /// The VIP tiers' lowest points (tier n from VipTiers[n - 1]).
+        static readonly int[] VipTiers = { 20, 500, 2000, 10000, 100000, 1000000 };
+        public const long PiggyMax = 5000000;
+        public const float PiggySaveRate = 0.01f;
+
+        /// Receipts (store transaction ids) already credited.
+        readonly HashSet<string> m_receipts = new HashSet<string>();
+
+        /// A product: id, store id, shop (displayId), type, price, coins, bonus rate, VIP points, days (boosters).
+        public sealed class Product
+        {
+            public string Id, StoreId, Shop, Type; public double Price; public long Coins; public int Bonus, Vip, Days;
+            public ProductMasterInfo Info(long now)
+            {
+                return new ProductMasterInfo
+                {
+                    productId = Id, marketPrdId = StoreId, productName = Id, type = Type, baseMoney = Price, money = Price,
+                    baseCnt = Coins * 100 / (100 + Bonus), bonusRate = Bonus, totCnt = Coins, rewardVipPoint = Vip, displayId = Shop,
+                    saleStart = (int)(now - 86400), saleEnd = (int)(now + 365L * 86400), logProductID = Id, category = Type,
+                    addLoungeHour = Days * 24,
+                };
+            }
+        }
+
+        static Product Pack(string shop, int n, double price, long coins, int bonus, int vip)
+        {
+            string id = (shop.EndsWith("_HIGHROLLER") ? "coin_hr_" : "coin_") + n;
+            return new Product { Id = id, StoreId = "com.boomboom.slots." + id, Shop = shop, Type = "money", Price = price, Coins = coins, Bonus = bonus, Vip = vip };
+        }
+
+        static Product Booster(string shop, int days, double price)
+        {
+            string id = shop.ToLowerInvariant() + "_" + days;
+            return new Product { Id = id, StoreId = "com.boomboom.slots." + id, Shop = shop, Type = "booster", Price = price, Days = days, Vip = (int)price };
+        }
+
+        /// The server's product list.
+        public static readonly Product[] Products =
+        {
+            Pack("DEFAULT_MAINSHOP", 1, 1.99, 200000, 0, 2), Pack("DEFAULT_MAINSHOP", 2, 4.99, 600000, 20, 5),
+            Pack("DEFAULT_MAINSHOP", 3, 9.99, 1300000, 30, 10), Pack("DEFAULT_MAINSHOP", 4, 19.99, 3000000, 50, 20),
+            Pack("DEFAULT_MAINSHOP", 5, 49.99, 8000000, 60, 50), Pack("DEFAULT_MAINSHOP", 6, 99.99, 20000000, 100, 100),
+            Pack("DEFAULT_MAINSHOP_HIGHROLLER", 1, 19.99, 4000000, 0, 20), Pack("DEFAULT_MAINSHOP_HIGHROLLER", 2, 49.99, 12000000, 20, 50),
+            Pack("DEFAULT_MAINSHOP_HIGHROLLER", 3, 99.99, 30000000, 50, 100), Pack("DEFAULT_MAINSHOP_HIGHROLLER", 4, 199.99, 80000000, 100, 200),
+            Booster("SPEED_BOOM", 7, 9.99), Booster("SPEED_BOOM", 3, 4.99), Booster("TOSS_BOOM", 7, 9.99), Booster("TOSS_BOOM", 3, 4.99),
+            Booster("LEVEL_BOOM", 7, 9.99), Booster("LEVEL_BOOM", 3, 4.99),
+            new Product { Id = "piggy_1", StoreId = "com.boomboom.slots.piggy_1", Shop = "PIGGY", Type = "piggy", Price = 2.99, Vip = 3 },
+            new Product { Id = "deal_1", StoreId = "com.boomboom.slots.deal_1", Shop = "DEALSHOP", Type = "deal", Price = 4.99, Coins = 2000000, Bonus = 200, Vip = 5 },
+        };
+
+        public static Product FindProduct(string id) { return Products.FirstOrDefault(p => p.Id == id); }
+
+        public static int VipTier(int points) { int t = 0; while (t < VipTiers.Length && points >= VipTiers[t]) t++; return t; }
+        static int VipTierMin(int tier) { return tier == 0 ? 0 : VipTiers[tier - 1]; }
+        static int VipTierMax(int tier) { return tier < VipTiers.Length ? VipTiers[tier] : 0; }
+
+        partial void RegisterShop()
+        {
+        }
+
+        partial void LoginShop(Telsavex.Dar2.GDS.Login_Res res, User u)
+        {
+            long now = Now();
+            res.productList.infoList.AddRange(Products.Select(p => p.Info(now)));
+            res.purchaseCount = u.PurchaseCount;
+            res.gameUserMaster.purchaseCount = u.PurchaseCount;
+            res.gameUserMaster.vipPoint = u.VipPoint;
+            res.gameUserMaster.vipTier = VipTier(u.VipPoint);
+            res.minVIPTierPoint = VipTierMin(VipTier(u.VipPoint));
+            res.maxVIPTierPoint = VipTierMax(VipTier(u.VipPoint));
+            res.vipBoomPlier = VipBoomPlier(VipTier(u.VipPoint));
+            res.piggyTier = u.PiggyTier;
+            res.piggyNowDeposit = u.PiggyDeposit;
+            res.piggyMaxDeposit = PiggyMax;
+            res.piggySaveRate = PiggySaveRate;
+        }
+
+        /// MobilePurchase.php: the store's receipt ({"Store","TransactionID","Payload"}, the payload naming the
+        /// store's product id) is checked against the product list and the form's product, credited once.
+        public string Purchase(Dictionary<string, string> form)
+        {
+            lock (m_users)
+            {
+                form.TryGetValue("uid", out string uidText);
+                form.TryGetValue("receipt", out string receipt);
+                form.TryGetValue("productId", out string productId);
+                User u = long.TryParse(uidText, out long uid) ? m_users.Find(uid) : null;
+                if (u == null) return Error(ErrSessionExpired, "unknown user");
+                string transaction, storeId;
+                try
+                {
+                    JObject r = JObject.Parse(receipt ?? "");
+                    transaction = (string)r["TransactionID"];
+                    JObject payload = JObject.Parse((string)r["Payload"]);
+                    storeId = (string)JObject.Parse((string)payload["json"])["productId"];
+                }
+                catch (Exception) { return Error(ErrReceipt, "bad receipt"); }
+                Product p = Products.FirstOrDefault(x => x.StoreId == storeId);
+                if (string.IsNullOrEmpty(transaction) || p == null) return Error(ErrReceipt, "receipt of no product");
+                // A restart verifies a pending receipt without its product id: the receipt's store id names it.
+                if (!string.IsNullOrEmpty(productId) && Products.All(x => x.Id != productId || x.StoreId != storeId)) return Error(ErrReceipt, "receipt of another product");
+                if (!m_receipts.Add(transaction)) return Error(ErrReceiptUsed, "receipt already used");
+                return Credit(u, p).ToString(Newtonsoft.Json.Formatting.None);
+            }
+        }
+
+        static string Error(int code, string msg) { return new JObject { ["errorCode"] = code, ["errorMsg"] = msg }.ToString(Newtonsoft.Json.Formatting.None); }
+
+        /// Credits a paid product and answers what Billing_PHPVerifyAction reads.
+        JObject Credit(User u, Product p)
+        {
+            int wasTier = VipTier(u.VipPoint);
+            long coins = p.Coins;
+            if (p.Type == "piggy") { coins = u.PiggyDeposit; u.PiggyDeposit = 0; u.PiggyTier++; }
+            u.Coin += coins;
+            u.VipPoint += p.Vip;
+            u.PurchaseCount++;
+            if (p.Days > 0) u.ItemEnds[p.Shop] = Math.Max(u.ItemEnds.TryGetValue(p.Shop, out long end) ? end : 0, Now()) + p.Days * 86400L;
+            int tier = VipTier(u.VipPoint);
+            return new JObject
+            {
+                ["errorCode"] = 0, ["errorMsg"] = "", ["productId"] = p.Id, ["addMoney"] = coins, ["addVIPPoint"] = p.Vip, ["addLoungePoint"] = 0,
+                ["currentVIPTier"] = tier, ["minVIPTierPoint"] = VipTierMin(tier), ["maxVIPTierPoint"] = VipTierMax(tier),
+                ["currentVipBoomPlier"] = VipBoomPlier(tier), ["currentLevelBoomPlier"] = 1f, ["wasVipBoomPlier"] = VipBoomPlier(wasTier), ["wasLevelBoomPlier"] = 1f,
+                ["piggyTier"] = u.PiggyTier, ["piggyNowDeposit"] = u.PiggyDeposit, ["piggyMaxDeposit"] = PiggyMax, ["piggySaveRate"] = PiggySaveRate,
+                ["finalMoney"] = u.Coin, ["loungeEnterInfo"] = new JArray(),
+            };
+        }
+
+        /// The VIP tier's boomplier (a tenth more a tier).
+        static float VipBoomPlier(int tier) { return 1f + tier / 10f; }
+    }
+}

@@ -1,0 +1,73 @@
+// The coin shop, its purchases, deals, piggy bank and VIP popups, run from the start chain with the host's taps.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using galdetra.Slot;
+using SlotFramework;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class ShopTests
+{
+    /// A new process: the store connection that InAppPurchaser keeps in statics is not yet made.
+    static GameServer.Server Start(params string[] taps)
+    {
+        foreach (string f in new[] { "storeController", "extensionProvider" })
+            typeof(InAppPurchaser).GetField(f, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        Program.Taps = taps.ToList();
+        return server;
+    }
+
+    static string[] Texts(Component c) { return c.GetComponentsInChildren<Text>(true).Select(t => t.text).ToArray(); }
+
+    static GameServer.User ServerUser(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
+
+    [Fact]
+    public void CoinShop_Opens_WithTheServersCoinPacks()
+    {
+        GameServer.Server server = Start("BUTTON_MAINSHOP");
+        try
+        {
+            Assert.True(StartChainTests.Run(Program.TapsDone), "the shop did not open");
+            PopupCoinShopBehaviour shop = Object.FindObjectOfType<PopupCoinShopBehaviour>();
+            Assert.NotNull(shop);
+            foreach (var (list, displayId) in new (CoinItemListView, string)[] { (shop.GetComponentInChildren<CoinSubTabViewRegular>(), "DEFAULT_MAINSHOP"), (shop.GetComponentInChildren<CoinSubTabViewHighRoller>(), "DEFAULT_MAINSHOP_HIGHROLLER") })
+            {
+                GameServer.Gds.Product[] packs = GameServer.Gds.Products.Where(p => p.Shop == displayId).ToArray();
+                BuyCoinItem[] items = list.GetComponentsInChildren<BuyCoinItem>().Where(i => i.transform.parent.parent == list._NodeCoinItemList.transform).ToArray();
+                Assert.Equal(packs.Select(p => CurrencyFormatter.formatNumber(p.Coins)), items.Select(i => i._TxtCoin[0].GetComponent<Text>().text));
+                Assert.Equal(packs.Select(p => string.Format("${0:0.##}", p.Price)), items.Select(i => i._TxtPriceBuy[0].GetComponent<Text>().text));
+            }
+            // The store was set up with the server's products.
+            Assert.True(Controller.getInappPurchaser().IsInitialized());
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void CoinShop_UnpaidPurchase_ShowsTheStoresFailure_AndTheShopStaysUsable()
+    {
+        GameServer.Server server = Start("BUTTON_MAINSHOP", "BuyCoinItem.onClickBuy");
+        try
+        {
+            Assert.True(StartChainTests.Run(Program.TapsDone), "taps not done");
+            PopupMsgBehaviour failure = null;
+            Assert.True(StartChainTests.Run(() => (failure = Object.FindObjectOfType<PopupMsgBehaviour>()) != null, 600), "no failure popup");
+            Assert.Contains("PurchasingUnavailable", Texts(failure));
+            failure.onOK();
+            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupMsgBehaviour>() == null && galdetra.LanleRex.JobMaker.getFSM("PurchaseFSM") == null, 600), "the failure path did not end");
+            Assert.Equal(1000000, GlobalInfo.userinfo.coin);
+            Assert.Equal(1000000, ServerUser(server).Coin);
+
+            // The shop is still open and buys again: a product the server did not list is not found.
+            Object.FindObjectOfType<PopupTabViewCoin>().onPurchaseProduct("coin_99", false);
+            Assert.True(StartChainTests.Run(() => (failure = Object.FindObjectOfType<PopupMsgBehaviour>()) != null, 600), "the shop no longer buys");
+            Assert.Contains("Cannot find product.", Texts(failure));
+            Assert.NotNull(Object.FindObjectOfType<PopupCoinShopBehaviour>());
+        }
+        finally { server.Stop(); }
+    }
+}

@@ -20,5 +20,7 @@ public static partial class Program
             + " _ImgDice=Image _GrpCoinArea=RectTransform _More=Image _MorePrecent=Text _BonusColor[4]=Image _GrpBenefit=Text _TypeRibon[3]=Image"
             + " _TxtVIPPt=Text _Lounge=Image _LoungeUnlimited=Image _TxtLoungePt=Text _TxtPriceBuy[1]=Text",
         "CoinBuyItemButton: _BuyButtons[1]=Button _ObjectsToScale=RectTransform",
+        // The buy-complete popups: coins, VIP points, lounge pass; an item's type and days.
+        "PopupCoinBuyCompleteBehaviour: _GoTxtCoin=Text _GoVip=Text _GoLounge=Text",
     };
 }

@@ -70,4 +70,36 @@ public class ShopTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void CoinShop_TestPaidPurchase_CreditsThePacksCoinsOnce_ARepeatedReceiptIsRefused()
+    {
+        GameServer.Server server = Start("BUTTON_MAINSHOP", "BuyCoinItem.onClickBuy");
+        UnityEngine.Purchasing.UnityPurchasing.ApproveNextPurchaseForTest("GPA.0001");
+        try
+        {
+            PopupCoinBuyCompleteBehaviour done = null;
+            Assert.True(StartChainTests.Run(() => (done = Object.FindObjectOfType<PopupCoinBuyCompleteBehaviour>()) != null), "no buy-complete popup");
+            GameServer.User user = ServerUser(server);
+            long paid = user.Coin - 1000000;
+            Assert.Contains(GameServer.Gds.Products, p => p.Shop.StartsWith("DEFAULT_MAINSHOP") && p.Coins == paid);
+            Assert.Equal(CurrencyFormatter.formatNumber(paid), done._GoTxtCoin.GetComponent<Text>().text);
+            Assert.Equal(user.VipPoint, GlobalInfo.userinfo.vipPoint);
+
+            done.onCloseButton();
+            Assert.True(StartChainTests.Run(() => galdetra.LanleRex.JobMaker.getFSM("PurchaseFSM") == null && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 1200), "the top bar does not show the coins");
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+
+            // The same receipt again: the server refuses it, nothing is credited and no popup shows.
+            UnityEngine.Purchasing.UnityPurchasing.ApproveNextPurchaseForTest("GPA.0001");
+            Object.FindObjectsOfType<BuyCoinItem>().Last().onClickBuy();
+            Assert.True(StartChainTests.Run(() => galdetra.LanleRex.JobMaker.getFSM("PurchaseFSM") != null, 60));
+            Assert.True(StartChainTests.Run(() => galdetra.LanleRex.JobMaker.getFSM("PurchaseFSM") == null, 1200), "the refused purchase did not end");
+            Assert.Null(Object.FindObjectOfType<PopupCoinBuyCompleteBehaviour>());
+            Assert.Null(Object.FindObjectOfType<PopupMsgBehaviour>());
+            Assert.Equal(1000000 + paid, user.Coin);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
 }

@@ -43,7 +43,6 @@ namespace GameServer
                     productId = Id, marketPrdId = StoreId, productName = Id, type = Type, baseMoney = Price, money = Price,
                     baseCnt = Coins * 100 / (100 + Bonus), bonusRate = Bonus, totCnt = Coins, rewardVipPoint = Vip, displayId = Shop,
                     saleStart = (int)(now - 86400), saleEnd = (int)(now + 365L * 86400), logProductID = Id, category = Type,
-                    addLoungeHour = Days * 24,
                 };
             }
         }
@@ -57,7 +56,7 @@ namespace GameServer
         static Product Booster(string shop, int days, double price)
         {
             string id = shop.ToLowerInvariant() + "_" + days;
-            return new Product { Id = id, StoreId = "com.boomboom.slots." + id, Shop = shop, Type = "booster", Price = price, Days = days, Vip = (int)price };
+            return new Product { Id = id, StoreId = "com.boomboom.slots." + id, Shop = shop, Type = "item", Price = price, Days = days, Vip = (int)price };
         }
 
         /// The server's product list.

@@ -12,11 +12,14 @@ using Object = UnityEngine.Object;
 public class ShopTests
 {
     /// A new process: the store connection that InAppPurchaser keeps in statics is not yet made.
-    static GameServer.Server Start(params string[] taps)
+    static GameServer.Server Start(params string[] taps) { return Start(u => { }, taps); }
+
+    /// The same, the device's account set up on the server first.
+    static GameServer.Server Start(Action<GameServer.User> account, params string[] taps)
     {
         foreach (string f in new[] { "storeController", "extensionProvider" })
             typeof(InAppPurchaser).GetField(f, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
-        GameServer.Server server = StartChainTests.StartChain(s => { });
+        GameServer.Server server = StartChainTests.StartChain(s => account(s.Users.Join(SystemInfo.deviceUniqueIdentifier, "")));
         Program.Taps = taps.ToList();
         return server;
     }
@@ -99,6 +102,37 @@ public class ShopTests
             Assert.Null(Object.FindObjectOfType<PopupMsgBehaviour>());
             Assert.Equal(1000000 + paid, user.Coin);
             Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void VipPopup_Opens_WithTheServersTierAndPoints()
+    {
+        GameServer.Server server = Start(u => u.VipPoint = 750, "BUTTON_GNB_VIP");
+        try
+        {
+            PopupVipInfoBehaviour vip = null;
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (vip = Object.FindObjectOfType<PopupVipInfoBehaviour>()) != null), "the VIP popup did not open");
+            Assert.Equal(2, GameServer.Gds.VipTier(750));
+            Assert.Equal(new[] { false, false, true, false, false, false, false }, vip._Vipimg_list_obj.Select(g => g.activeSelf));
+            Assert.Equal("750 / 2,000", vip._gauge_num_obj.GetComponent<Text>().text);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void PiggyPopup_Opens_WithTheServersDepositAndTiersPrice()
+    {
+        GameServer.Server server = Start(u => { u.PiggyTier = 2; u.PiggyDeposit = 3000000; }, "BUTTON_GNB_PIGGY");
+        try
+        {
+            PopupPiggyBehaviour piggy = null;
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (piggy = Object.FindObjectOfType<PopupPiggyBehaviour>()) != null), "the piggy popup did not open");
+            // Three fifths full: the half-full piggy (step 1) shows the deposit and the tier-2 piggy's price.
+            Assert.True(piggy.m_mainaniGo[1].activeSelf && !piggy.m_mainaniGo[0].activeSelf);
+            Assert.Equal("3,000,000", piggy.m_coinGo[1].GetComponent<Text>().text);
+            Assert.Equal("$4.99", piggy.m_lightmoneyGo[1].GetComponent<Text>().text);
         }
         finally { server.Stop(); }
     }

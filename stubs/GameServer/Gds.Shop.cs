@@ -27,7 +27,8 @@ namespace GameServer
         /// The VIP tiers' lowest points (tier n from VipTiers[n - 1]).
         static readonly int[] VipTiers = { 20, 500, 2000, 10000, 100000, 1000000 };
         public const long PiggyMax = 5000000;
-        public const float PiggySaveRate = 0.01f;
+        /// The piggy bank's fill (deposit over its most).
+        static float PiggySaveRate(User u) { return (float)u.PiggyDeposit / PiggyMax; }
 
         /// Receipts (store transaction ids) already credited.
         readonly HashSet<string> m_receipts = new HashSet<string>();
@@ -59,6 +60,12 @@ namespace GameServer
             return new Product { Id = id, StoreId = "com.boomboom.slots." + id, Shop = shop, Type = "item", Price = price, Days = days, Vip = (int)price };
         }
 
+        /// The piggy bank of a tier (type "piggy<tier>"): its price breaks the bank, the deposit is paid.
+        static Product Piggy(int tier, double price)
+        {
+            return new Product { Id = "piggy_" + tier, StoreId = "com.boomboom.slots.piggy_" + tier, Shop = "PIGGY", Type = "piggy" + tier, Price = price, Vip = (int)price };
+        }
+
         /// The server's product list.
         public static readonly Product[] Products =
         {
@@ -69,7 +76,7 @@ namespace GameServer
             Pack("DEFAULT_MAINSHOP_HIGHROLLER", 3, 99.99, 30000000, 50, 100), Pack("DEFAULT_MAINSHOP_HIGHROLLER", 4, 199.99, 80000000, 100, 200),
             Booster("SPEED_BOOM", 7, 9.99), Booster("SPEED_BOOM", 3, 4.99), Booster("TOSS_BOOM", 7, 9.99), Booster("TOSS_BOOM", 3, 4.99),
             Booster("LEVEL_BOOM", 7, 9.99), Booster("LEVEL_BOOM", 3, 4.99),
-            new Product { Id = "piggy_1", StoreId = "com.boomboom.slots.piggy_1", Shop = "PIGGY", Type = "piggy", Price = 2.99, Vip = 3 },
+            Piggy(1, 2.99), Piggy(2, 4.99), Piggy(3, 9.99),
             new Product { Id = "deal_1", StoreId = "com.boomboom.slots.deal_1", Shop = "DEALSHOP", Type = "deal", Price = 4.99, Coins = 2000000, Bonus = 200, Vip = 5 },
         };
 
@@ -97,7 +104,7 @@ namespace GameServer
             res.piggyTier = u.PiggyTier;
             res.piggyNowDeposit = u.PiggyDeposit;
             res.piggyMaxDeposit = PiggyMax;
-            res.piggySaveRate = PiggySaveRate;
+            res.piggySaveRate = PiggySaveRate(u);
         }
 
         /// MobilePurchase.php: the store's receipt ({"Store","TransactionID","Payload"}, the payload naming the
@@ -136,7 +143,7 @@ namespace GameServer
         {
             int wasTier = VipTier(u.VipPoint);
             long coins = p.Coins;
-            if (p.Type == "piggy") { coins = u.PiggyDeposit; u.PiggyDeposit = 0; u.PiggyTier++; }
+            if (p.Shop == "PIGGY") { coins = u.PiggyDeposit; u.PiggyDeposit = 0; u.PiggyTier = Math.Min(u.PiggyTier + 1, 3); }
             u.Coin += coins;
             u.VipPoint += p.Vip;
             u.PurchaseCount++;
@@ -147,7 +154,7 @@ namespace GameServer
                 ["errorCode"] = 0, ["errorMsg"] = "", ["productId"] = p.Id, ["addMoney"] = coins, ["addVIPPoint"] = p.Vip, ["addLoungePoint"] = 0,
                 ["currentVIPTier"] = tier, ["minVIPTierPoint"] = VipTierMin(tier), ["maxVIPTierPoint"] = VipTierMax(tier),
                 ["currentVipBoomPlier"] = VipBoomPlier(tier), ["currentLevelBoomPlier"] = 1f, ["wasVipBoomPlier"] = VipBoomPlier(wasTier), ["wasLevelBoomPlier"] = 1f,
-                ["piggyTier"] = u.PiggyTier, ["piggyNowDeposit"] = u.PiggyDeposit, ["piggyMaxDeposit"] = PiggyMax, ["piggySaveRate"] = PiggySaveRate,
+                ["piggyTier"] = u.PiggyTier, ["piggyNowDeposit"] = u.PiggyDeposit, ["piggyMaxDeposit"] = PiggyMax, ["piggySaveRate"] = PiggySaveRate(u),
                 ["finalMoney"] = u.Coin, ["loungeEnterInfo"] = new JArray(),
             };
         }

@@ -26,6 +26,9 @@ public static partial class Program
         "PopupVipInfoBehaviour: _Vipimg_list_obj[7]=Image _Vipimg_s_list_obj[6]=Image _Vipsel_list_obj[7]=Image _Popup_list_obj[2]=RectTransform"
             + " _boomplier_num_obj=Text _gauge_num_obj=Text _gauge_img_obj=Image _gauge_edge_obj=Image _GoShopBonus=Button _GoTextShopBonus=Text"
             + " _normaltier_obj=RectTransform _toptier_obj=RectTransform",
+        // The deals: a buy button each; the single deal's coins, price, VIP points, sale rate, time left.
+        "PopupDealBaseBehaviour: _BtnBuy[1]=Button",
+        "PopupSingleDealBehaviour: _TxtWasCoin=Text _TxtCoin=Text _TxtPrice=Text _TxtVip=Text _GoLounge=Text _TxtSalePro=Text _GoTxtReamin=Text",
         // The piggy bank: each deposit step's piggy, coins, VIP points, buy button and price.
         "PopupPiggyBehaviour: m_mainaniGo[2]=Animator m_coinGo[2]=Text m_resultcoinGo[2]=Text m_startvpGo[2]=Text m_resultvpGo[2]=Text"
             + " m_lightbtnGo[2]=Button m_lightmoneyGo[2]=Text m_arrow[2]=Image m_closebth=Button m_collectbth=Button",

@@ -136,4 +136,21 @@ public class ShopTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void DealShop_Opens_WithTheServersDeal()
+    {
+        GameServer.Server server = Start(u => u.Deal.Products[0] = "deal_2", "BUTTON_DEALSHOP");
+        try
+        {
+            PopupSingleDealBehaviour deal = null;
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (deal = Object.FindObjectOfType<PopupSingleDealBehaviour>()) != null), "the deal popup did not open");
+            Assert.Equal("5,000,000", deal._TxtCoin.GetComponent<Text>().text);
+            Assert.Equal("$9.99", deal._TxtPrice.GetComponent<Text>().text);
+            DealInfo shown = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().getDealShop();
+            Assert.Equal(Telsavex.Dar2.SlotMachine.DealGroupKind.DEAL, shown.getDealKind());
+            Assert.Equal(ServerUser(server).Deal.End, shown.expireDate);
+        }
+        finally { server.Stop(); }
+    }
 }

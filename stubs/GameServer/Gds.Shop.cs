@@ -17,6 +17,17 @@ namespace GameServer
         public long PiggyDeposit = 250000;
         /// Items by id (boosters) and the time each ends.
         public readonly Dictionary<string, long> ItemEnds = new Dictionary<string, long>();
+        /// The deal on offer (the deal shop's, or the one offered when the shop closes) and the secret deal:
+        /// kind, end time and products (none once bought or ended).
+        public Deal Deal = new Deal { Kind = Telsavex.Dar2.SlotMachine.DealGroupKind.DEAL, Products = { "deal_1" } };
+        public Deal SecretDeal = new Deal { Kind = Telsavex.Dar2.SlotMachine.DealGroupKind.SECRET_DEAL, Products = { "secret_1" } };
+    }
+
+    public class Deal
+    {
+        public Telsavex.Dar2.SlotMachine.DealGroupKind Kind;
+        public long End;
+        public readonly List<string> Products = new List<string>();
     }
 
     public partial class Gds
@@ -78,6 +89,8 @@ namespace GameServer
             Booster("LEVEL_BOOM", 7, 9.99), Booster("LEVEL_BOOM", 3, 4.99),
             Piggy(1, 2.99), Piggy(2, 4.99), Piggy(3, 9.99),
             new Product { Id = "deal_1", StoreId = "com.boomboom.slots.deal_1", Shop = "DEALSHOP", Type = "deal", Price = 4.99, Coins = 2000000, Bonus = 200, Vip = 5 },
+            new Product { Id = "deal_2", StoreId = "com.boomboom.slots.deal_2", Shop = "DEALSHOP", Type = "deal", Price = 9.99, Coins = 5000000, Bonus = 250, Vip = 10 },
+            new Product { Id = "secret_1", StoreId = "com.boomboom.slots.secret_1", Shop = "SECRETDEAL", Type = "deal", Price = 2.99, Coins = 1500000, Bonus = 300, Vip = 3 },
         };
 
         public static Product FindProduct(string id) { return Products.FirstOrDefault(p => p.Id == id); }
@@ -86,8 +99,48 @@ namespace GameServer
         static int VipTierMin(int tier) { return tier == 0 ? 0 : VipTiers[tier - 1]; }
         static int VipTierMax(int tier) { return tier < VipTiers.Length ? VipTiers[tier] : 0; }
 
+        /// How long a deal runs once offered.
+        public const long DealSeconds = 4 * 3600;
+
         partial void RegisterShop()
         {
+            m_handlers["GDS::GetMyDealshopProductInfo_Req"] = DealShop;
+            m_handlers["GDS::GetSecretDealInfo_Req"] = (req, res, u) => { FillDeal(((Telsavex.Dar2.GDS.GetSecretDealInfo_Res)res).secretDeal, u.SecretDeal); return 0; };
+            m_handlers["GDS::GetMainShopCloseDealOffer_Req"] = CloseDealOffer;
+        }
+
+        /// A deal's answer: its kind, end (a deal without one starts now) and products; an ended deal is sent as none.
+        static void FillDeal(_DealInfo info, Deal d)
+        {
+            long now = Now();
+            if (d.End == 0) d.End = now + DealSeconds;
+            if (d.End <= now || d.Products.Count == 0) return;
+            info.kind = d.Kind;
+            info.expireUTCTime = d.End;
+            info.regDate = d.End - DealSeconds;
+            info.dealProducts.infoList.AddRange(d.Products.Select(id => FindProduct(id).Info(now)));
+        }
+
+        /// The deal shop's product: the first of the user's deal, while it runs.
+        int DealShop(object req, object answer, User u)
+        {
+            var info = new _DealInfo();
+            FillDeal(info, u.Deal);
+            if (info.dealProducts.infoList.Count > 0) ((Telsavex.Dar2.GDS.GetMyDealshopProductInfo_Res)answer).dealShopProductInfo = info.dealProducts.infoList[0];
+            return 0;
+        }
+
+        /// The deal offered when the shop closes: the product the admin's "cheat deal <product>" names, else the user's deal.
+        int CloseDealOffer(object request, object answer, User u)
+        {
+            var req = (Telsavex.Dar2.GDS.GetMainShopCloseDealOffer_Req)request;
+            if (!string.IsNullOrEmpty(req.productId))
+            {
+                if (FindProduct(req.productId) == null) return ErrReceipt;
+                u.Deal = new Deal { Kind = DealGroupKind.DEAL, Products = { req.productId } };
+            }
+            FillDeal(((Telsavex.Dar2.GDS.GetMainShopCloseDealOffer_Res)answer).dealInfo, u.Deal);
+            return 0;
         }
 
         partial void LoginShop(Telsavex.Dar2.GDS.Login_Res res, User u)
@@ -101,6 +154,8 @@ namespace GameServer
             res.minVIPTierPoint = VipTierMin(VipTier(u.VipPoint));
             res.maxVIPTierPoint = VipTierMax(VipTier(u.VipPoint));
             res.vipBoomPlier = VipBoomPlier(VipTier(u.VipPoint));
+            FillDeal(res.dealInfo, u.Deal);
+            FillDeal(res.secretDeal, u.SecretDeal);
             res.piggyTier = u.PiggyTier;
             res.piggyNowDeposit = u.PiggyDeposit;
             res.piggyMaxDeposit = PiggyMax;
@@ -147,6 +202,7 @@ namespace GameServer
             u.Coin += coins;
             u.VipPoint += p.Vip;
             u.PurchaseCount++;
+            foreach (Deal d in new[] { u.Deal, u.SecretDeal }) if (d.Products.Remove(p.Id) && d.Products.Count == 0) d.End = Now();
             if (p.Days > 0) u.ItemEnds[p.Shop] = Math.Max(u.ItemEnds.TryGetValue(p.Shop, out long end) ? end : 0, Now()) + p.Days * 86400L;
             int tier = VipTier(u.VipPoint);
             return new JObject

@@ -24,9 +24,8 @@ namespace galdetra.Slot
             res.LoadJSON(resJsonObj);
 
             // 상점 데이타
-            BillingModel billingModel = globalDataBox.getData<BillingModel>();
-            // This replaces the previous deal shop data with the server's list.
-            billingModel.setDealShopProduct(res.dealShopProductInfo);
+            // This replaces the deal shop's products (the deal the popup shows) with the server's product.
+            globalDataBox.getData<HomeModel>().getDealShop().dealProducts = new Telsavex.Dar2.SlotMachine.ProductMasterInfoList { infoList = { res.dealShopProductInfo } };
         }
     }
 }

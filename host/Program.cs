@@ -87,7 +87,8 @@ public static partial class Program
 
     /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
     /// "field[n]=..." for an array of n such objects, "field=self" for a component of the owner's own object,
-    /// "field/n=..." for n children of the field's object, "Owner@object: field='text'" for a text value),
+    /// "field/n=..." for n children of the field's object, "!field=..." for an object that starts inactive,
+    /// "Owner@object: field='text'" for a text value),
     /// as far as the game reads components off them.
     static readonly string[] FieldObjects =
     {
@@ -214,7 +215,7 @@ public static partial class Program
             int slash = kv[0].IndexOf('/');   // "name/count": the object at name holds that many children
             if (slash > 0) { Engine.RegisterFieldChildren(Find(p[0]), kv[0].Substring(0, slash), held ? int.Parse(kv[0].Substring(slash + 1)) : 0, Array.ConvertAll(kv[1].Split('+'), Find)); continue; }
             Type[] components = held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0];
-            if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
+            if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0].TrimStart('!'), !kv[0].StartsWith("!"), components);   // "!name": starts inactive
             else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), held ? int.Parse(kv[0].Substring(n + 1).TrimEnd(']')) : 0, components);
         }
     }

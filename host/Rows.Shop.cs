@@ -20,8 +20,15 @@ public static partial class Program
             + " _ImgDice=Image _GrpCoinArea=RectTransform _More=Image _MorePrecent=Text _BonusColor[4]=Image _GrpBenefit=Text _TypeRibon[3]=Image"
             + " _TxtVIPPt=Text _Lounge=Image _LoungeUnlimited=Image _TxtLoungePt=Text _TxtPriceBuy[1]=Text",
         "CoinBuyItemButton: _BuyButtons[1]=Button _ObjectsToScale=RectTransform",
+        // The booster tab: a booster each with its display id (its products), time left and two prices; the toss guide.
+        "PopupTabViewBooster: _SpeedBoom=CoinShopBoosterItem _TossBoom=CoinShopBoosterItem _LevelBoom=CoinShopBoosterItem !_TossGuide=Image",
+        "CoinShopBoosterItem: _TimeLeft=Image _TxtTimeLeft=Text _Price7day=Text _Price3day=Text",
+        "CoinShopBoosterItem@_SpeedBoom: _DisplayId='SPEED_BOOM'",
+        "CoinShopBoosterItem@_TossBoom: _DisplayId='TOSS_BOOM'",
+        "CoinShopBoosterItem@_LevelBoom: _DisplayId='LEVEL_BOOM'",
         // The buy-complete popups: coins, VIP points, lounge pass; an item's type and days.
         "PopupCoinBuyCompleteBehaviour: _GoTxtCoin=Text _GoVip=Text _GoLounge=Text",
+        "PopupItemBuyCompleteBehaviour: _GoType[3]=Image _GoDays[3]=Image _GoPlural=Text _GoBG[1]=Image _GoTxtVip=Text _GoLounge=Text",
         // The VIP popup: each tier's image and selection, its two pages, boomplier, gauge, shop bonus.
         "PopupVipInfoBehaviour: _Vipimg_list_obj[7]=Image _Vipimg_s_list_obj[6]=Image _Vipsel_list_obj[7]=Image _Popup_list_obj[2]=RectTransform"
             + " _boomplier_num_obj=Text _gauge_num_obj=Text _gauge_img_obj=Image _gauge_edge_obj=Image _GoShopBonus=Button _GoTextShopBonus=Text"

@@ -15,7 +15,7 @@ namespace GameServer
         public int PurchaseCount;
         public int PiggyTier = 1;
         public long PiggyDeposit = 250000;
-        /// Items by id (boosters) and the time each ends.
+        /// The boosters bought, by item id ("i_speed_boom"...), and the time each ends.
         public readonly Dictionary<string, long> ItemEnds = new Dictionary<string, long>();
         /// The deal on offer (the deal shop's, or the one offered when the shop closes) and the secret deal:
         /// kind, end time and products (none once bought or ended).
@@ -67,7 +67,7 @@ namespace GameServer
 
         static Product Booster(string shop, int days, double price)
         {
-            string id = shop.ToLowerInvariant() + "_" + days;
+            string id = shop.ToLowerInvariant() + "_" + days + "d_1";
             return new Product { Id = id, StoreId = "com.boomboom.slots." + id, Shop = shop, Type = "item", Price = price, Days = days, Vip = (int)price };
         }
 
@@ -107,6 +107,19 @@ namespace GameServer
             m_handlers["GDS::GetMyDealshopProductInfo_Req"] = DealShop;
             m_handlers["GDS::GetSecretDealInfo_Req"] = (req, res, u) => { FillDeal(((Telsavex.Dar2.GDS.GetSecretDealInfo_Res)res).secretDeal, u.SecretDeal); return 0; };
             m_handlers["GDS::GetMainShopCloseDealOffer_Req"] = CloseDealOffer;
+            // Every answer that carries the user's items holds the boosters bought (after what an earlier part answers).
+            foreach (string msgid in Messages.ByName.Keys.Where(n => AnswerType(n)?.GetField("itemResults") != null && n != "GDS::Login_Req").ToList())
+            {
+                m_handlers.TryGetValue(msgid, out var before);
+                m_handlers[msgid] = (req, res, u) => { int e = before == null ? 0 : before(req, res, u); if (e == 0) AddBoosters(res, u); return e; };
+            }
+        }
+
+        static void AddBoosters(object res, User u)
+        {
+            long no = 1000;
+            foreach (var item in u.ItemEnds.Where(i => i.Value > Now()))
+                Messages.AddValue(res, "itemResults.itemInfoList", new Telsavex.Dar2.Odin.UserManager.ItemInfo { itemUniqueNo = ++no, itemId = item.Key, type = "booster", totCnt = 1, curCnt = 1, expireDate = item.Value, regDate = item.Value - 7 * 86400L });
         }
 
         /// A deal's answer: its kind, end (a deal without one starts now) and products; an ended deal is sent as none.
@@ -154,6 +167,7 @@ namespace GameServer
             res.minVIPTierPoint = VipTierMin(VipTier(u.VipPoint));
             res.maxVIPTierPoint = VipTierMax(VipTier(u.VipPoint));
             res.vipBoomPlier = VipBoomPlier(VipTier(u.VipPoint));
+            AddBoosters(res, u);
             FillDeal(res.dealInfo, u.Deal);
             FillDeal(res.secretDeal, u.SecretDeal);
             res.piggyTier = u.PiggyTier;
@@ -203,7 +217,8 @@ namespace GameServer
             u.VipPoint += p.Vip;
             u.PurchaseCount++;
             foreach (Deal d in new[] { u.Deal, u.SecretDeal }) if (d.Products.Remove(p.Id) && d.Products.Count == 0) d.End = Now();
-            if (p.Days > 0) u.ItemEnds[p.Shop] = Math.Max(u.ItemEnds.TryGetValue(p.Shop, out long end) ? end : 0, Now()) + p.Days * 86400L;
+            string item = "i_" + p.Shop.ToLowerInvariant();
+            if (p.Days > 0) u.ItemEnds[item] = Math.Max(u.ItemEnds.TryGetValue(item, out long end) ? end : 0, Now()) + p.Days * 86400L;
             int tier = VipTier(u.VipPoint);
             return new JObject
             {

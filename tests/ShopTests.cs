@@ -153,4 +153,31 @@ public class ShopTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void BoosterTab_WithTossGuide_ShowsTheServersPrices_APaidBoosterIsTheUsersItem()
+    {
+        GameServer.Server server = Start("BUTTON_BOOSTER_WITH_GUIDE_TOSS");
+        try
+        {
+            PopupTabViewBooster tab = null;
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (tab = Object.FindObjectOfType<PopupTabViewBooster>()) != null), "the booster tab did not open");
+            Assert.True(tab._TossGuide.activeSelf);
+            CoinShopBoosterItem speed = tab._SpeedBoom.GetComponent<CoinShopBoosterItem>();
+            Assert.Equal("$9.99", speed._Price7day.GetComponent<Text>().text);
+
+            UnityEngine.Purchasing.UnityPurchasing.ApproveNextPurchaseForTest("GPA.0002");
+            speed.onButtonBuy7Day();
+            PopupItemBuyCompleteBehaviour done = null;
+            Assert.True(StartChainTests.Run(() => (done = Object.FindObjectOfType<PopupItemBuyCompleteBehaviour>()) != null, 1200), "no item buy-complete popup");
+            Assert.True(done._GoType[0].activeSelf && done._GoDays[2].activeSelf);
+
+            // The next answer with the user's items (the slot's asset refresh) holds the booster.
+            done.onCloseButton();
+            Program.Taps.Add("slot");
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().getItemInfo(ItemInfo.SPEEDBOOM) != null, 3000), "the booster is not among the user's items");
+            Assert.Equal(ServerUser(server).ItemEnds[ItemInfo.SPEEDBOOM], galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().getItemInfo(ItemInfo.SPEEDBOOM).expireDate);
+        }
+        finally { server.Stop(); }
+    }
 }

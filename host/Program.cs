@@ -190,7 +190,10 @@ public static partial class Program
             Type t = null;
             foreach (string ns in new[] { "galdetra.Slot.", "SlotFramework.", "" })
                 t = t ?? typeof(Engine).Assembly.GetType(ns + name + "Behaviour", false, true) ?? typeof(Engine).Assembly.GetType(ns + name, false, true);
-            if (t != null && typeof(Component).IsAssignableFrom(t)) Engine.RegisterPrefab(name, t);
+            if (t == null || !typeof(Component).IsAssignableFrom(t)) continue;
+            Engine.RegisterPrefab(name, t);
+            // A sale season's variant of the prefab ("<prefab>_<season>", as the manifest lists them) holds the same.
+            foreach (string season in GameServer.Bundles.Seasons) Engine.RegisterPrefab(name + "_" + season, t);
         }
         foreach (string row in Prefabs.Concat(SettingsPrefabs).Concat(PathsPrefabs).Concat(ShopPrefabs).Concat(HomePrefabs).Concat(LobbyPrefabs))
         {

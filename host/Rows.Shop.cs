@@ -36,6 +36,12 @@ public static partial class Program
         // The deals: a buy button each; the single deal's coins, price, VIP points, sale rate, time left.
         "PopupDealBaseBehaviour: _BtnBuy[1]=Button",
         "PopupSingleDealBehaviour: _TxtWasCoin=Text _TxtCoin=Text _TxtPrice=Text _TxtVip=Text _GoLounge=Text _TxtSalePro=Text _GoTxtReamin=Text",
+        "PopupSecretDealBehaviour: _TxtG1Coin=Text _TxtG1Price=Text _TxtG1SalePro=Text _GoBtnG1=Button _TxtG1VIPPt=Text _GoG1LoungePass=Text"
+            + " _TxtG2Coin=Text _TxtG2Price=Text _TxtG2SalePro=Text _GoBtnG2=Button _TxtG2VIPPt=Text _GoG2LoungePass=Text _TxtTimeMin=Text _TxtTimeSec=Text _AniRemainTime=Animator",
+        // The slot's secret deal button: its time left.
+        "InGameSecretDeal: _TxtTimeMin=Text _TxtTimeSec=Text _AniRemainTime=Animator",
+        // The sale-info popup: its four sale variants and the sale's end.
+        "PopupSaleInfoBehaviour: _GoSaleNo[4]=Image _TxtExpireTime=Text",
         // The piggy bank: each deposit step's piggy, coins, VIP points, buy button and price.
         "PopupPiggyBehaviour: m_mainaniGo[2]=Animator m_coinGo[2]=Text m_resultcoinGo[2]=Text m_startvpGo[2]=Text m_resultvpGo[2]=Text"
             + " m_lightbtnGo[2]=Button m_lightmoneyGo[2]=Text m_arrow[2]=Image m_closebth=Button m_collectbth=Button",

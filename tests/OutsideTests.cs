@@ -163,6 +163,8 @@ public class OutsideTests
     static void StartGame()
     {
         FreshPlayer();
+        // A new process: no store connection yet (InAppPurchaser keeps it in statics; a chain test's login made one).
+        foreach (string f in new[] { "storeController", "extensionProvider" }) typeof(InAppPurchaser).GetField(f, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
         JobMaker.destroy();
         JobMaker.init();
         Controller.onControllerInit();

@@ -180,4 +180,53 @@ public class ShopTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void PaidPurchaseTheServerRefused_IsVerifiedAgainAtTheNextStart_ByItsReceiptsProduct()
+    {
+        GameServer.Server server = Start("BUTTON_MAINSHOP", "BuyCoinItem.onClickBuy");
+        server.Gds.ForcedErrors["MobilePurchase.php"] = 1;
+        UnityEngine.Purchasing.UnityPurchasing.ApproveNextPurchaseForTest("GPA.0003");
+        PopupMsgBehaviour refused = null;
+        try
+        {
+            Assert.True(StartChainTests.Run(() => (refused = Object.FindObjectOfType<PopupMsgBehaviour>()) != null), "no refusal popup");
+            Assert.Contains("Server Error : purchase refused", Texts(refused));
+            Assert.Equal(1000000, ServerUser(server).Coin);
+        }
+        finally { server.Stop(); }
+
+        // The next start: the store hands the unfinished purchase back; the lobby verifies it without a product id.
+        server = Start();
+        try
+        {
+            PopupCoinBuyCompleteBehaviour done = null;
+            Assert.True(StartChainTests.Run(() => (done = Object.FindObjectOfType<PopupCoinBuyCompleteBehaviour>()) != null), "the unfinished purchase was not verified");
+            long paid = ServerUser(server).Coin - 1000000;
+            Assert.Contains(GameServer.Gds.Products, p => p.Shop.StartsWith("DEFAULT_MAINSHOP") && p.Coins == paid);
+            Assert.Equal(CurrencyFormatter.formatNumber(paid), done._GoTxtCoin.GetComponent<Text>().text);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void LoginPopups_ShowTheServersSaleSeason_ThenItsSecretDeal()
+    {
+        GameServer.Server server = Start(u => u.Level = 2);
+        server.Gds.SaleSeason = "s1";
+        try
+        {
+            PopupSaleInfoBehaviour sale = null;
+            Assert.True(StartChainTests.Run(() => (sale = Object.FindObjectOfType<PopupSaleInfoBehaviour>()) != null), "no sale-info popup");
+            Assert.Equal("PopupSaleInfo_s1(Clone)", sale.name);
+            Assert.True(sale._TxtExpireTime.activeSelf);
+            sale.onCloseButton();
+
+            PopupSecretDealBehaviour deal = null;
+            Assert.True(StartChainTests.Run(() => (deal = Object.FindObjectOfType<PopupSecretDealBehaviour>()) != null, 1200), "no secret-deal popup");
+            Assert.Equal("1,500,000 coins", deal._TxtG1Coin.GetComponent<Text>().text);
+            Assert.Equal("$6.99", deal._TxtG2Price.GetComponent<Text>().text);
+        }
+        finally { server.Stop(); }
+    }
 }

@@ -20,7 +20,7 @@ namespace GameServer
         /// The deal on offer (the deal shop's, or the one offered when the shop closes) and the secret deal:
         /// kind, end time and products (none once bought or ended).
         public Deal Deal = new Deal { Kind = Telsavex.Dar2.SlotMachine.DealGroupKind.DEAL, Products = { "deal_1" } };
-        public Deal SecretDeal = new Deal { Kind = Telsavex.Dar2.SlotMachine.DealGroupKind.SECRET_DEAL, Products = { "secret_1" } };
+        public Deal SecretDeal = new Deal { Kind = Telsavex.Dar2.SlotMachine.DealGroupKind.SECRET_DEAL, Products = { "secret_1", "secret_2" } };
     }
 
     public class Deal
@@ -28,6 +28,7 @@ namespace GameServer
         public Telsavex.Dar2.SlotMachine.DealGroupKind Kind;
         public long End;
         public readonly List<string> Products = new List<string>();
+        public readonly List<string> SoldOut = new List<string>();
     }
 
     public partial class Gds
@@ -91,6 +92,7 @@ namespace GameServer
             new Product { Id = "deal_1", StoreId = "com.boomboom.slots.deal_1", Shop = "DEALSHOP", Type = "deal", Price = 4.99, Coins = 2000000, Bonus = 200, Vip = 5 },
             new Product { Id = "deal_2", StoreId = "com.boomboom.slots.deal_2", Shop = "DEALSHOP", Type = "deal", Price = 9.99, Coins = 5000000, Bonus = 250, Vip = 10 },
             new Product { Id = "secret_1", StoreId = "com.boomboom.slots.secret_1", Shop = "SECRETDEAL", Type = "deal", Price = 2.99, Coins = 1500000, Bonus = 300, Vip = 3 },
+            new Product { Id = "secret_2", StoreId = "com.boomboom.slots.secret_2", Shop = "SECRETDEAL", Type = "deal", Price = 6.99, Coins = 4000000, Bonus = 350, Vip = 7 },
         };
 
         public static Product FindProduct(string id) { return Products.FirstOrDefault(p => p.Id == id); }
@@ -98,6 +100,10 @@ namespace GameServer
         public static int VipTier(int points) { int t = 0; while (t < VipTiers.Length && points >= VipTiers[t]) t++; return t; }
         static int VipTierMin(int tier) { return tier == 0 ? 0 : VipTiers[tier - 1]; }
         static int VipTierMax(int tier) { return tier < VipTiers.Length ? VipTiers[tier] : 0; }
+
+        /// The season whose sale the server runs (one of Bundles.Seasons; null: none), and how long it runs.
+        public string SaleSeason;
+        public const long SaleSeconds = 7 * 86400;
 
         /// How long a deal runs once offered.
         public const long DealSeconds = 4 * 3600;
@@ -122,24 +128,27 @@ namespace GameServer
                 Messages.AddValue(res, "itemResults.itemInfoList", new Telsavex.Dar2.Odin.UserManager.ItemInfo { itemUniqueNo = ++no, itemId = item.Key, type = "booster", totCnt = 1, curCnt = 1, expireDate = item.Value, regDate = item.Value - 7 * 86400L });
         }
 
-        /// A deal's answer: its kind, end (a deal without one starts now) and products; an ended deal is sent as none.
+        /// A deal's answer: its kind, end (a deal without one starts now), products and those sold out; an ended deal
+        /// (or one all sold) is sent as none.
         static void FillDeal(_DealInfo info, Deal d)
         {
             long now = Now();
             if (d.End == 0) d.End = now + DealSeconds;
-            if (d.End <= now || d.Products.Count == 0) return;
+            if (d.End <= now || d.Products.All(d.SoldOut.Contains)) return;
             info.kind = d.Kind;
             info.expireUTCTime = d.End;
             info.regDate = d.End - DealSeconds;
             info.dealProducts.infoList.AddRange(d.Products.Select(id => FindProduct(id).Info(now)));
+            info.soldoutIds.AddRange(d.SoldOut);
         }
 
-        /// The deal shop's product: the first of the user's deal, while it runs.
+        /// The deal shop's product: the first unsold one of the user's deal, while it runs.
         int DealShop(object req, object answer, User u)
         {
             var info = new _DealInfo();
             FillDeal(info, u.Deal);
-            if (info.dealProducts.infoList.Count > 0) ((Telsavex.Dar2.GDS.GetMyDealshopProductInfo_Res)answer).dealShopProductInfo = info.dealProducts.infoList[0];
+            ProductMasterInfo first = info.dealProducts.infoList.FirstOrDefault(p => !u.Deal.SoldOut.Contains(p.productId));
+            if (first != null) ((Telsavex.Dar2.GDS.GetMyDealshopProductInfo_Res)answer).dealShopProductInfo = first;
             return 0;
         }
 
@@ -168,6 +177,8 @@ namespace GameServer
             res.maxVIPTierPoint = VipTierMax(VipTier(u.VipPoint));
             res.vipBoomPlier = VipBoomPlier(VipTier(u.VipPoint));
             AddBoosters(res, u);
+            if (SaleSeason != null)
+                res.seasons.Add(new Telsavex.Dar2.GDS.SeasonInfo { seasonID = SaleSeason, seasonStartTime = (int)(now - 3600), seasonEndTime = (int)(now + SaleSeconds), saleInfoPopup = 1 });
             FillDeal(res.dealInfo, u.Deal);
             FillDeal(res.secretDeal, u.SecretDeal);
             res.piggyTier = u.PiggyTier;
@@ -187,6 +198,8 @@ namespace GameServer
                 form.TryGetValue("productId", out string productId);
                 User u = long.TryParse(uidText, out long uid) ? m_users.Find(uid) : null;
                 if (u == null) return Error(ErrSessionExpired, "unknown user");
+                // Tests can force the page's errorCode as they do a message's ("MobilePurchase.php").
+                lock (ForcedErrors) if (ForcedErrors.TryGetValue("MobilePurchase.php", out int forced)) return Error(forced, "purchase refused");
                 string transaction, storeId;
                 try
                 {
@@ -216,7 +229,7 @@ namespace GameServer
             u.Coin += coins;
             u.VipPoint += p.Vip;
             u.PurchaseCount++;
-            foreach (Deal d in new[] { u.Deal, u.SecretDeal }) if (d.Products.Remove(p.Id) && d.Products.Count == 0) d.End = Now();
+            foreach (Deal d in new[] { u.Deal, u.SecretDeal }) if (d.Products.Contains(p.Id)) d.SoldOut.Add(p.Id);
             string item = "i_" + p.Shop.ToLowerInvariant();
             if (p.Days > 0) u.ItemEnds[item] = Math.Max(u.ItemEnds.TryGetValue(item, out long end) ? end : 0, Now()) + p.Days * 86400L;
             int tier = VipTier(u.VipPoint);

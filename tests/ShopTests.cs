@@ -122,7 +122,7 @@ public class ShopTests
     }
 
     [Fact]
-    public void PiggyPopup_Opens_WithTheServersDepositAndTiersPrice()
+    public void PiggyPopup_Opens_WithTheServersDepositAndTiersPrice_ATestPaidPiggyPaysTheDeposit()
     {
         GameServer.Server server = Start(u => { u.PiggyTier = 2; u.PiggyDeposit = 3000000; }, "BUTTON_GNB_PIGGY");
         try
@@ -133,6 +133,16 @@ public class ShopTests
             Assert.True(piggy.m_mainaniGo[1].activeSelf && !piggy.m_mainaniGo[0].activeSelf);
             Assert.Equal("3,000,000", piggy.m_coinGo[1].GetComponent<Text>().text);
             Assert.Equal("$4.99", piggy.m_lightmoneyGo[1].GetComponent<Text>().text);
+
+            // Bought (paid in this test): the deposit is paid out and the server's piggy goes up a tier, empty.
+            UnityEngine.Purchasing.UnityPurchasing.ApproveNextPurchaseForTest("GPA.0004");
+            piggy.Click_light();
+            Assert.True(StartChainTests.Run(() => piggy.getCoinAdd() > 0, 1200), "the piggy was not bought");
+            Assert.Equal(3000000, piggy.getCoinAdd());
+            Assert.Equal("3,000,000", piggy.m_resultcoinGo[1].GetComponent<Text>().text);
+            GameServer.User user = ServerUser(server);
+            Assert.Equal((1000000L + 3000000, 3, 0L), (user.Coin, user.PiggyTier, user.PiggyDeposit));
+            Assert.Equal((3, 0L), (GlobalInfo.userinfo.piggyTier, GlobalInfo.userinfo.piggyNowDeposit));
         }
         finally { server.Stop(); }
     }

@@ -36,6 +36,8 @@ namespace GameServer
         /// The errorCode MobilePurchase.php answers for a receipt it has already credited.
         public const int ErrReceiptUsed = 786963;
         public const int ErrReceipt = 786960;
+        /// The errorcode of a deal asked for a product the server does not sell.
+        public const int ErrNoProduct = 786961;
         /// The VIP tiers' lowest points (tier n from VipTiers[n - 1]).
         static readonly int[] VipTiers = { 20, 500, 2000, 10000, 100000, 1000000 };
         public const long PiggyMax = 5000000;
@@ -158,7 +160,7 @@ namespace GameServer
             var req = (Telsavex.Dar2.GDS.GetMainShopCloseDealOffer_Req)request;
             if (!string.IsNullOrEmpty(req.productId))
             {
-                if (FindProduct(req.productId) == null) return ErrReceipt;
+                if (FindProduct(req.productId) == null) return ErrNoProduct;
                 u.Deal = new Deal { Kind = DealGroupKind.DEAL, Products = { req.productId } };
             }
             FillDeal(((Telsavex.Dar2.GDS.GetMainShopCloseDealOffer_Res)answer).dealInfo, u.Deal);
@@ -239,7 +241,7 @@ namespace GameServer
                 ["currentVIPTier"] = tier, ["minVIPTierPoint"] = VipTierMin(tier), ["maxVIPTierPoint"] = VipTierMax(tier),
                 ["currentVipBoomPlier"] = VipBoomPlier(tier), ["currentLevelBoomPlier"] = 1f, ["wasVipBoomPlier"] = VipBoomPlier(wasTier), ["wasLevelBoomPlier"] = 1f,
                 ["piggyTier"] = u.PiggyTier, ["piggyNowDeposit"] = u.PiggyDeposit, ["piggyMaxDeposit"] = PiggyMax, ["piggySaveRate"] = PiggySaveRate(u),
-                ["finalMoney"] = u.Coin, ["loungeEnterInfo"] = new JArray(),
+                ["loungeEnterInfo"] = new JArray(),
             };
         }
 

@@ -89,7 +89,9 @@ public static partial class Program
 
     /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
     /// "field[n]=..." for an array of n such objects, "field=self" for a component of the owner's own object,
-    /// "field=1" for a serialized value, "./Child=Component" for a child found by name, "." for the owner's own object),
+    /// "field=1" (or "true", "\"text\"", "[...]": JSON) for a serialized value, "Owner@object: field=..." for a value on
+    /// the object of that name only, "./Child=Component" for a child found by name, "." for the owner's own object,
+    /// "field/n=..." for n children of the field's object, "!field=..." for an object that starts inactive),
     /// as far as the game reads components off them.
     static readonly string[] FieldObjects =
     {
@@ -172,7 +174,7 @@ public static partial class Program
     /// A type of the game or the engine by its short name.
     static Type Find(string name)
     {
-        foreach (string ns in new[] { "galdetra.Slot.", "SlotFramework.", "UnityEngine.", "UnityEngine.UI.", "" })
+        foreach (string ns in new[] { "galdetra.Slot.", "SlotFramework.", "UIExtention.", "UnityEngine.", "UnityEngine.UI.", "" })
         {
             Type t = typeof(Engine).Assembly.GetType(ns + name);
             if (t != null) return t;
@@ -191,7 +193,10 @@ public static partial class Program
             Type t = null;
             foreach (string ns in new[] { "galdetra.Slot.", "SlotFramework.", "" })
                 t = t ?? typeof(Engine).Assembly.GetType(ns + name + "Behaviour", false, true) ?? typeof(Engine).Assembly.GetType(ns + name, false, true);
-            if (t != null && typeof(Component).IsAssignableFrom(t)) Engine.RegisterPrefab(name, t);
+            if (t == null || !typeof(Component).IsAssignableFrom(t)) continue;
+            Engine.RegisterPrefab(name, t);
+            // A sale season's variant of the prefab ("<prefab>_<season>", as the manifest lists them) holds the same.
+            foreach (string season in GameServer.Bundles.Seasons) Engine.RegisterPrefab(name + "_" + season, t);
         }
         foreach (string row in Prefabs.Concat(SettingsPrefabs).Concat(PathsPrefabs).Concat(ShopPrefabs).Concat(HomePrefabs).Concat(LobbyPrefabs))
         {
@@ -206,17 +211,19 @@ public static partial class Program
     /// Registers a FieldObjects row (or, when !held, registers its fields as holding nothing).
     static void RegisterFields(string row, bool held)
     {
-        string[] p = row.Split(':');
+        string[] p = row.Split(':'), at = p[0].Split('@');   // "Owner@object": values on that object only
         foreach (string field in p[1].Split(' ', StringSplitOptions.RemoveEmptyEntries))
         {
             string[] kv = field.Split('=');
             int n = kv[0].IndexOf('[');   // "name[count]": an array of that many objects
             if (kv[1] == "self") { Engine.RegisterFieldSelf(Find(p[0]), kv[0]); continue; }
             // "field=1", "field=true", "field=\"text\"": a serialized value; "./Child/Path=Component+...": an object found by name ("." its own).
-            if (kv[1] == "true" || kv[1] == "false" || "-0123456789\"[".IndexOf(kv[1][0]) >= 0) { Engine.RegisterFieldValue(Find(p[0]), kv[0], kv[1]); continue; }
+            if (kv[1] == "true" || kv[1] == "false" || "-0123456789\"[".IndexOf(kv[1][0]) >= 0) { Engine.RegisterFieldValue(Find(at[0]), kv[0], kv[1], at.Length > 1 ? at[1] : null); continue; }
             if (kv[0].StartsWith(".")) { Engine.RegisterNamedObject(Find(p[0]), kv[0].Substring(1).Trim('/'), held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0]); continue; }
+            int slash = kv[0].IndexOf('/');   // "name/count": the object at name holds that many children
+            if (slash > 0) { Engine.RegisterFieldChildren(Find(p[0]), kv[0].Substring(0, slash), held ? int.Parse(kv[0].Substring(slash + 1)) : 0, Array.ConvertAll(kv[1].Split('+'), Find)); continue; }
             Type[] components = held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0];
-            if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0], true, components);
+            if (n < 0) Engine.RegisterFieldObject(Find(p[0]), kv[0].TrimStart('!'), !kv[0].StartsWith("!"), components);   // "!name": starts inactive
             else Engine.RegisterFieldArray(Find(p[0]), kv[0].Substring(0, n), held ? int.Parse(kv[0].Substring(n + 1).TrimEnd(']')) : 0, components);
         }
     }

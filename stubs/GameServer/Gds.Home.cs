@@ -24,8 +24,6 @@ namespace GameServer
         /// The closed leagues whose prize the user has not collected (GetNoti names them in closedLeagues),
         /// each with the user's final points.
         public readonly Dictionary<string, long> ClosedLeagues = new Dictionary<string, long>();
-        /// VIP points and tier.
-        public int VipPoint, VipTier;
     }
 
     public partial class Gds
@@ -37,7 +35,7 @@ namespace GameServer
         /// GetMyLeaguePrize of a league that is not the user's closed one (the code ends quietly on it).
         public const int ErrNoLeaguePrize = 786950;
 
-        const long LeagueLength = 7 * 24 * 3600, VipStep = 1000;
+        const long LeagueLength = 7 * 24 * 3600;
         long m_nextMessageUid = 5000001;
         static readonly string[] Senders = { "MR. BOOMBOOM", "BOOMBOOM TEAM", "LUCKY BOOM" };
         /// The league's other players (uid, name, points) beside the user.
@@ -348,14 +346,13 @@ namespace GameServer
             u.LeaguePoints += points;
             LeagueStanding(Messages.Get(res, "userinfo"), u);
 
-            // Level-up money for each level gained; VIP points a thousand coins bet, a tier each VipStep points.
+            // Level-up money for each level gained; VIP points a thousand coins bet, the tiers as the shop's (Gds.Shop.cs).
             long levelUpMoney = 0;
             for (int level = prevLevel + 1; level <= u.Level; level++) levelUpMoney += 10000L * level;
-            int vipAdd = (int)(bet / 1000);
+            int vipAdd = (int)(bet / 1000), wasTier = VipTier(u.VipPoint);
             u.VipPoint += vipAdd;
-            int tier = u.VipPoint / (int)VipStep;
-            long vipUpMoney = tier > u.VipTier ? 50000L * tier : 0;
-            u.VipTier = Math.Max(u.VipTier, tier);
+            int tier = VipTier(u.VipPoint);
+            long vipUpMoney = tier > wasTier ? 50000L * tier : 0;
             u.Coin += levelUpMoney + vipUpMoney;
             object reward = Messages.AddItem(Messages.Get(res, "userinfo"), "boomReward");
             Messages.Set(reward, "LVUpMoney", levelUpMoney);
@@ -364,9 +361,9 @@ namespace GameServer
             Messages.Set(reward, "LG_PtAdd", (int)points);
             Messages.Set(reward, "LVUpItemMultiplier", 1);
             foreach (string bp in new[] { "wasLV_BP", "wasVip_BP", "nowLV_BP", "nowVip_BP" }) Messages.Set(reward, bp, 1f);
-            Messages.Set(reward, "nowVIP", u.VipTier);
-            Messages.Set(reward, "minVIPPt", u.VipTier * (int)VipStep);
-            Messages.Set(reward, "maxVIPPt", (u.VipTier + 1) * (int)VipStep);
+            Messages.Set(reward, "nowVIP", tier);
+            Messages.Set(reward, "minVIPPt", VipTierMin(tier));
+            Messages.Set(reward, "maxVIPPt", VipTierMax(tier));
             Messages.Set(reward, "next_LVBonus", 10000L * (u.Level + 1));
             Messages.Set(reward, "next_LVBonus_LVBoom", 10000L * (u.Level + 1));
             Messages.Set(res, "userinfo.finalMoney", u.Coin);

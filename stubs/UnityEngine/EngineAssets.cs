@@ -108,7 +108,7 @@ namespace UnityEngine
 
         static Type Concrete(Type t) { return t.IsAbstract ? (s_concrete.TryGetValue(t, out Type c) ? c : null) : t; }
 
-        sealed class FieldObjectInfo { public bool active; public Type[] components; }
+        sealed class FieldObjectInfo { public bool active; public Type[] components; public int children; public Type[] childComponents; }
         static readonly Dictionary<string, FieldObjectInfo> s_fieldObjects = new Dictionary<string, FieldObjectInfo>();
 
         /// The host's table for what a missing scene or prefab held at a serialized field: the object that
@@ -116,7 +116,8 @@ namespace UnityEngine
         /// (For example, a manager that sits on an object another root component activates later.)
         public static void RegisterFieldObject(Type owner, string field, bool active, params Type[] components)
         {
-            s_fieldObjects[owner.FullName + "." + field] = new FieldObjectInfo { active = active, components = components };
+            s_fieldObjects.TryGetValue(owner.FullName + "." + field, out FieldObjectInfo old);
+            s_fieldObjects[owner.FullName + "." + field] = new FieldObjectInfo { active = active, components = components, children = old?.children ?? 0, childComponents = old?.childComponents };
         }
 
         static FieldObjectInfo FieldObject(Type ownerType, FieldInfo f)
@@ -139,6 +140,7 @@ namespace UnityEngine
                 {
                     child.m_activeSelf = info.active;
                     foreach (Type e in info.components) { Component x = child.GetComponent(e) ?? child.AddComponent(e); if (x != null) FillSerializedFields(x, child, 0); }
+                    AddChildren(child, fieldName, info);
                 }
                 if (t == typeof(GameObject)) return child;
                 Component c = child.GetComponent(t) ?? child.AddComponent(t);

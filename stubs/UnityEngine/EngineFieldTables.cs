@@ -33,8 +33,12 @@ namespace UnityEngine
 
         static readonly Dictionary<string, string> s_fieldValues = new Dictionary<string, string>();
 
-        /// The host's table: serialized field `field` of a component of type `owner` holds this value (JSON).
-        public static void RegisterFieldValue(Type owner, string field, string json) { s_fieldValues[owner.FullName + "." + field] = json; }
+        /// The host's table: serialized field `field` of a component of type `owner` holds this value (JSON), on the
+        /// object named `objectName` only when one is given.
+        public static void RegisterFieldValue(Type owner, string field, string json, string objectName = null)
+        {
+            s_fieldValues[owner.FullName + "." + field + (objectName == null ? "" : "@" + objectName)] = json;
+        }
 
         static readonly Dictionary<Type, List<KeyValuePair<string, Type[]>>> s_namedObjects = new Dictionary<Type, List<KeyValuePair<string, Type[]>>>();
 
@@ -54,7 +58,7 @@ namespace UnityEngine
             for (Type t = target.GetType(); t != null && t != typeof(object); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!objects && s_fieldValues.TryGetValue(t.FullName + "." + f.Name, out string json))
+                    if (!objects && ((owner != null && s_fieldValues.TryGetValue(t.FullName + "." + f.Name + "@" + owner.name, out string json)) || s_fieldValues.TryGetValue(t.FullName + "." + f.Name, out json)))
                         f.SetValue(target, Newtonsoft.Json.JsonConvert.DeserializeObject(json, f.FieldType, UnityJson));
                 if (!objects || owner == null || !s_namedObjects.TryGetValue(t, out var named)) continue;
                 foreach (var entry in named)
@@ -85,6 +89,25 @@ namespace UnityEngine
                 return a;
             }
             return null;
+        }
+            /// The host's table: the object at field `field` of a component of type `owner` holds `count` children
+        /// with these components (the points a list lays its items on).
+        public static void RegisterFieldChildren(Type owner, string field, int count, params Type[] components)
+        {
+            string key = owner.FullName + "." + field;
+            if (!s_fieldObjects.TryGetValue(key, out FieldObjectInfo info)) s_fieldObjects[key] = info = new FieldObjectInfo { active = true, components = new Type[0] };
+            info.children = count;
+            info.childComponents = components;
+        }
+
+        static void AddChildren(GameObject obj, string fieldName, FieldObjectInfo info)
+        {
+            for (int i = 0; i < info.children; i++)
+            {
+                var child = new GameObject(fieldName + i);
+                child.transform.SetParent(obj.transform, false);
+                foreach (Type e in info.childComponents) { Component x = child.GetComponent(e) ?? child.AddComponent(e); if (x != null) FillSerializedFields(x, child, 0); }
+            }
         }
     }
 }

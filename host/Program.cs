@@ -255,7 +255,7 @@ public static partial class Program
     static int s_next, s_quiet;
     static bool s_spinPressed;
     static string s_lastScene;
-    static readonly System.Collections.Generic.HashSet<galdetra.Slot.PopupBehaviour> s_popups = new System.Collections.Generic.HashSet<galdetra.Slot.PopupBehaviour>();
+    static readonly System.Collections.Generic.HashSet<MonoBehaviour> s_popups = new System.Collections.Generic.HashSet<MonoBehaviour>();
 
     /// A new player: nothing tapped yet.
     public static void Reset() { s_next = s_quiet = 0; s_spinPressed = false; s_lastScene = null; s_popups.Clear(); Taps = new System.Collections.Generic.List<string>(DefaultTaps); }
@@ -275,7 +275,8 @@ public static partial class Program
     /// Logs each popup that opens (with the texts it shows) or closes; counts the frames with nothing changing.
     static void WatchPopups()
     {
-        var open = new System.Collections.Generic.HashSet<galdetra.Slot.PopupBehaviour>(Object.FindObjectsOfType<galdetra.Slot.PopupBehaviour>());
+        // A popup: a PopupXBehaviour of the game's popups (PopupBehaviour's and the framework's own).
+        var open = new System.Collections.Generic.HashSet<MonoBehaviour>(Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.GetType().Name.StartsWith("Popup") && b.GetType().Name.EndsWith("Behaviour")));
         string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
         bool changed = scene != s_lastScene || BestHTTP.HTTPRequest.Pending > 0 || Engine.QueuedForMainThread > 0;
         foreach (var p in open.Where(p => !s_popups.Contains(p)))

@@ -52,7 +52,9 @@ namespace UnityEngine
             Input.ResetInputAxes();
             Application.OpenedUrls.Clear();
             Application.HasQuit = false;
-            foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
+            // An object made while the others are destroyed (a singleton asked for in an OnDestroy) goes too.
+            for (int pass = 0; pass < 3 && s_objects.Count > 0; pass++)
+                foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);
             s_objects.Clear(); s_destroyQueue.Clear(); s_pendingScene = null; s_pendingOp = null;
             while (s_mainThread.TryDequeue(out _)) { }
             Time.Reset();

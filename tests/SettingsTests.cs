@@ -114,7 +114,7 @@ public class SettingsTests
         uint len = (uint)machine.StripLength;
         uint[] stops = Enumerable.Range(0, int.MaxValue)
             .Select(n => Enumerable.Range(0, machine.Reels).Select(r => (uint)(n / (int)Math.Pow(len, r) % len)).ToArray())
-            .First(s => machine.Wins(s, 1).Count > 0);
+            .First(s => machine.Wins(s, 1).Count > 0 && machine.Wins(s, 1).Sum(w => w.Item4) <= 2);   // a small win: no big-win show
         string was = Program.Machine;
         Program.Machine = machine.Id;
         GameServer.Server server = StartChainTests.StartChain(s => s.Gds.ForcedStops[machine.Id] = stops);
@@ -129,6 +129,7 @@ public class SettingsTests
             int[] won = machine.Wins(stops, 1).Select(w => w.Item1).ToArray();
             Assert.True(StartChainTests.Run(() => won.All(n => lines[n].active), 1000), "the winning lines were not lit");
             Assert.All(lines.Keys.Except(won), n => Assert.False(lines[n].active));
+            Assert.True(StartChainTests.Run(Program.SpinShown), "the spin's win was not paid");
         }
         finally { server.Stop(); Program.Machine = was; }
     }

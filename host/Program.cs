@@ -25,13 +25,16 @@ public static partial class Program
         Engine.RegisterFieldObject(typeof(galdetra.Slot.SlotLoadingScene), "m_goProgImage", true, typeof(UnityEngine.UI.Image));
         Engine.RegisterFieldObject(typeof(galdetra.Slot.SlotLoadingScene), "m_goProgDesc", true, typeof(UnityEngine.UI.Text));
         Engine.RegisterScene("LoungeLoadingScene", typeof(galdetra.Slot.LoadingLoungeManager));
+        Engine.RegisterScene("BackToHome", T("galdetra.Slot.BackToHomeManager"));
+        Engine.RegisterFieldObject(T("galdetra.Slot.BackToHomeManager"), "m_goProgImage", true, typeof(UnityEngine.UI.Image));
+        Engine.RegisterFieldObject(T("galdetra.Slot.BackToHomeManager"), "m_goProgDesc", true, typeof(UnityEngine.UI.Text));
         foreach (GameServer.Machine m in GameServer.Machine.All)
         {
             Type manager = T("galdetra.Slot.SlotManager_" + m.Family);
             Engine.RegisterScene(galdetra.Slot.AssetDefine.getSlotSceneAssetName(m.Id), manager);
             Type machine = typeof(Engine).Assembly.GetType("galdetra.Slot.Machine_" + m.Family) ?? typeof(Engine).Assembly.GetType("galdetra.Slot.StoppableMachine_" + m.Family)
                 ?? (Cascading.Contains(m.Id) ? typeof(galdetra.Slot.CascadingMachine) : typeof(galdetra.Slot.StoppableMachine));
-            Engine.RegisterFieldObject(manager, "m_machineGO", !Cascading.Contains(m.Id), machine, typeof(SlotFramework.SymbolResourceManager));
+            Engine.RegisterFieldObject(manager, "m_machineGO", false, machine, typeof(SlotFramework.SymbolResourceManager));
             Engine.RegisterFieldObject(manager, "m_payLineRedererGO", true, typeof(PayLineRenderer));
             Engine.RegisterFieldObject(manager, "m_payTableGO", true, typeof(SlotFramework.PayTable));
         }
@@ -41,18 +44,20 @@ public static partial class Program
         UnityEngine.SceneManagement.SceneManager.sceneLoaded += AddSymbolSet;
     }
 
-    /// Machines with a cascading board, whose reels take each symbol from the machine's symbol set: the scene's
-    /// SymbolResourceManager holds a symbol prefab (SymbolTag, Symbol) for each symbol of the machine's strips.
-    /// The machine's object wakes once its set is given.
+    /// Machines with a cascading board. Every machine's reels take each symbol from the machine's symbol set: the
+    /// scene's SymbolResourceManager holds a symbol prefab (SymbolTag, Symbol) for each symbol of the machine's
+    /// strips and the wild, scatter, bonus and jackpot symbols the client names. The machine's object wakes once
+    /// its set is given.
     static readonly string[] Cascading = { "CANDYRUSH", "MYSTERYCUBE" };
+    static readonly int[] Specials = { 101, 102, 103, 201, 202, 203, 401, 701 };
 
     static void AddSymbolSet(UnityEngine.SceneManagement.Scene scene, UnityEngine.SceneManagement.LoadSceneMode mode)
     {
         foreach (GameServer.Machine m in GameServer.Machine.All)
-            if (Cascading.Contains(m.Id) && galdetra.Slot.AssetDefine.getSlotSceneAssetName(m.Id) == scene.name)
+            if (galdetra.Slot.AssetDefine.getSlotSceneAssetName(m.Id) == scene.name)
                 foreach (var symbols in Object.FindObjectOfType<galdetra.Slot.SceneManager>().GetComponentsInChildren<SlotFramework.SymbolResourceManager>(true))
                 {
-                    for (int id = 0; id < m.Symbols; id++)
+                    foreach (int id in m.Pays.Select(x => (int)x).Concat(Specials))
                         symbols.symbols.Add(new SlotFramework.SymbolPrefab { symbolID = id, symbolName = "Symbol" + id, symbolPrefab = (GameObject)Engine.Placeholder(typeof(GameObject), "Symbol") });
                     symbols.gameObject.SetActive(true);
                 }
@@ -78,7 +83,7 @@ public static partial class Program
     /// Prefabs whose component is not named after the prefab.
     static readonly string[] Prefabs =
     {
-        "SlotBottomUI: BottomUIBehaviour MoneyIncrease BigwinMoneyIncrease",
+        "SlotBottomUI: Text BottomUIBehaviour MoneyIncrease BigwinMoneyIncrease",
         "PopupBonusEnter: BonusEnterEffect",
         "BigWins: BigWinBehaviour",
         "Symbol: SymbolTag Symbol",
@@ -92,8 +97,14 @@ public static partial class Program
     {
         "GNBBehaviour: m_goBankRoll=Text+CountNumber _GNBLevel=GNBLevel _GNBLounge=GNBLounge _TxtDealTime1=Text _TxtDealTime2=Text",
         "CountNumber: m_text=self",
+        // The bottom bar's win text is its own object's Text, into which its money counters count.
+        "MoneyIncrease: m_text=self",
+        "BigwinMoneyIncrease: m_text=self",
+        // The big-win display's variants (0: free spins' win, 1-3 big, 4-6 amazing, 7-9 incredible) and a slot's paytable pages.
+        "BigWinBehaviour: _TextAni[10]=Text _ButtonDim[10]=Button _MainObJect[10]=Animator _Bigwins[10]=Image",
+        "PayTable: pages[3]=Image",
         "GNBLevel: _AniLevel=Animator _TxtLevel=Text _TxtBoomRemain=Text _LocalTouchHook=LocalTouchHook",
-        "BottomUIBehaviour: m_LocalTouchHook=LocalTouchHook m_TotalBetGO=Text m_WinMoneyGO=Text m_NoticeText=Text m_NoticePopup=Text"
+        "BottomUIBehaviour: m_LocalTouchHook=LocalTouchHook m_TotalBetGO=Text m_WinMoneyGO=self m_NoticeText=Text m_NoticePopup=Text"
             + " m_FSRemainCntGO=Text m_FSRemainCntGO2=Text m_AutoSpinRemainCntGO=Text m_AutoSpinRemainCntGO2=Text"
             + " m_TxtLockDescGO=Text m_TxtLockLevelGO=Text _TxtTakeMeLoungeBtn=Text m_PayTableGO=Button m_ButtonAutoGO=Button"
             + " m_ButtonAutoSpinGO=Button m_ButtonFreeSpinGO=Button m_ButtonMinusGO=Button m_ButtonPlusGO=Button m_ButtonSpinGO=Button"
@@ -108,6 +119,11 @@ public static partial class Program
         // DOUBLESHOT
         "SlotManager_DoubleShot: m_canvas=Canvas+MultiplierMachine_DoubleShot+HitDisplayBoard_DoubleShot",
         "HitDisplayBoard_DoubleShot: reelBackLighting[4]=Transform reelLEDLighting[4]=Transform reelDarkShadow[4]=Transform titleAni=Animator",
+        // FORTUNEPOT
+        "SlotManager_FortunePot: m_effectStartSpin=Animator",
+        // EGYPTIONTREASURE
+        "SlotManager_EgyptianTreasure: m_canvas=Canvas+Guage_EgyptianTreasure",
+        "Guage_EgyptianTreasure: txtNumber=Text",
         // CANDYRUSH (its machine and symbol set: Cascading)
         "SlotManager_CandyRush: m_canvas=Canvas+FreespinGuage_CandyRush+Slotback_Change_CandyRush+BonusGame_CandyRush",
         "BonusGame_CandyRush: m_spinobj[3]=Transform",
@@ -145,16 +161,16 @@ public static partial class Program
         "Slotback_Change_MegaXWheel: m_bg_effect=Animator",
         // RICHCATCH
         "SlotManager_RichCatch: m_canvas=Canvas+Slotback_Change_RichCatch",
-        "Slotback_Change_RichCatch: m_boomcatch_money=Text",
+        "Slotback_Change_RichCatch: m_boomcatch_money=Text m_remaintext1=Text m_remainnumber=Text",
         // CHERRYBOMB
         "SlotManager_CherryBomb: m_canvas=Canvas+Slotback_Change_CherryBomb",
         "Slotback_Change_CherryBomb: m_jackpotreel=Animator m_scoretext=Text",
         // VEGASCATCH
         "SlotManager_VegasCatch: m_canvas=Canvas+Slotback_Change_VegasCatch",
-        "Slotback_Change_VegasCatch: m_boomcatch_money=Text",
+        "Slotback_Change_VegasCatch: m_boomcatch_money=Text m_remaintext1=Text m_remainnumber=Text",
         // PIGGYBLAST
         "SlotManager_PiggyBlast: m_canvas=Canvas+Slotback_Change_PiggyBlast",
-        "Slotback_Change_PiggyBlast: megajackpothit=Animator",
+        "Slotback_Change_PiggyBlast: megajackpothit=Animator spineffect[9]=Animator",
         // SLOT100
         "SlotManager_Slot100: m_canvas=Canvas+Slotback_Change_Slot100",
         "Slotback_Change_Slot100: m_SlotEffect[6]=Animator",
@@ -162,6 +178,7 @@ public static partial class Program
         "SlotManager_SupernineBells: m_canvas=Canvas+Slotback_Change_SupernineBells",
         // GOLDENCROWN
         "SlotManager_GoldenCrown: m_canvas=Canvas+Slotback_Change_GoldenCrown+HitDisplayBoard_GoldenCrown",
+        "Slotback_Change_GoldenCrown: m_sidelight[5]=Animator m_uplight[5]=Animator",
         // TRIPLEWILD
         "SlotManager_TripleWild: m_canvas=Canvas+Slotback_Change_TripleWild+SeMachine_TripleWild",
     };

@@ -1,9 +1,11 @@
-// A spin on each machine but DIAMONDCLASSIC (StartChainTests) through the start chain (guest login, home, slot loading, the machine's scene):
-// the answer is parsed into the machine's own SpinResultMan and its coins are shown.
+// A winning spin on each machine but DIAMONDCLASSIC (StartChainTests) through the start chain (guest login, home, slot loading, the
+// machine's scene): the answer is parsed into the machine's own SpinResultMan, its win counted on the bottom bar and its coins shown.
 using System.Linq;
+using galdetra.Slot;
 using SlotFramework;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 public class MachineSpinTests
 {
@@ -40,20 +42,27 @@ public class MachineSpinTests
     [InlineData("FORTUNEPOTDELUXE")]
     [InlineData("TUNDRAWOLF")]
     [InlineData("FRANKENSTEIN")]
-    public void EachMachine_SpinsAndShowsItsAnswer(string machine)
+    public void EachMachine_WinningSpin_ShowsItsWinOnTheBottomBar(string machine)
     {
         GameServer.Machine m = GameServer.Machine.Find(machine);
-        // Stops that pay no line, so the spin's answer is shown without a win's popups.
-        uint[] stops = System.Linq.Enumerable.Range(0, m.StripLength)
-            .Select(k => System.Linq.Enumerable.Range(0, m.Reels).Select(r => (uint)(k * (r + 1) % m.StripLength)).ToArray())
-            .First(x => m.Wins(x, 1).Count == 0);
+        // Stops that pay a line, less than a big win (five times the bet).
+        var rnd = new System.Random(1);
+        uint[] stops = System.Linq.Enumerable.Range(0, 100000)
+            .Select(k => System.Linq.Enumerable.Range(0, m.Reels).Select(r => (uint)rnd.Next(m.StripLength)).ToArray())
+            .First(x => m.Wins(x, 1).Count > 0 && m.Wins(x, 1).Sum(w => w.Item4) < 5 * m.Paylines.Count);
         string family = m.Family;
         Program.Machine = machine;
         GameServer.Server server = StartChainTests.StartChain(s => s.Gds.ForcedStops[m.Id] = stops);
         try
         {
-            Assert.True(StartChainTests.Run(Program.SpinShown), "the spin's answer was not shown");
+            BottomUIBehaviour bottom = null;
+            long win = -1;
+            Assert.True(StartChainTests.Run(() => Program.SpinShown() && (bottom = Object.FindObjectOfType<BottomUIBehaviour>()) != null
+                && bottom.getUI_WinMoneyText().text == CurrencyFormatter.formatNumber(win = Program.SpinResults().getCurrentSpin().payLineResult.lstWinningInfo.Sum(w => w.llPrize), false)),
+                "the spin's win was not shown: " + bottom?.getUI_WinMoneyText().text + " for " + win);
             Assert.IsType(typeof(Engine).Assembly.GetType("galdetra.Slot.SpinResultMan_" + family, true), Program.SpinResults());
+            Assert.Equal(m.Wins(stops, Program.SpinResults().getTotalBet() / m.Paylines.Count).Sum(w => w.Item4), win);
+            Assert.True(win > 0);
             Assert.Equal(server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)).Coin, GlobalInfo.userinfo.coin);
         }
         finally

@@ -198,7 +198,7 @@ namespace GameServer
             }
             for (int s = 0; s < m.Symbols; s++)
                 for (int n = 3; n <= m.Reels; n++)
-                    res.lstPayoutData.Add(new Telsavex.Dar2.SlotMachine._PayoutData { nSymbolId = (ushort)s, nStreakCount = (byte)n, llPayoutPrize = m.Payout(s, n) });
+                    res.lstPayoutData.Add(new Telsavex.Dar2.SlotMachine._PayoutData { nSymbolId = m.Pays[s], nStreakCount = (byte)n, llPayoutPrize = m.Payout(s, n) });
             return 0;
         }
 

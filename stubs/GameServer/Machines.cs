@@ -1,6 +1,7 @@
 // Part of the game-server stand-in: the slot machines it offers (the ids of galdetra.Slot.SlotGameID),
 // the answer class each machine's spin action reads, and a plain machine of its own for each: reel
-// strips, paylines and payouts (no real pay tables), from which a spin's stops and win are computed.
+// strips of the client's symbol ids (SlotFramework.SymbolDefine: 5xx pictures, 6xx card numbers), paylines
+// and payouts (no real pay tables), from which a spin's stops and win are computed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,20 +16,31 @@ namespace GameServer
         public int Reels;
         public int Rows = 3;
         public int StripLength = 32;
-        public int Symbols = 9;
+        public int Symbols { get { return Pays.Length; } }
+        /// The paying symbols on the strips, best first: the client's ids (SymbolDefine PIC1.., NUM_A..).
+        public ushort[] Pays = Video;
         public List<ushort[]> Strips = new List<ushort[]>();
         public List<byte[]> Paylines = new List<byte[]>();
         public int FreeSpinReelSets, JackpotReelSets;   // the typed reel sets (subFreespinReel, subJackpotModeReel) the client reads
         public long[] CoinSizes = { 100, 200, 500, 1000, 2000, 5000 };
 
-        /// Times the bet per line that a run of `count` of `symbol` from the left pays.
-        public long Payout(int symbol, int count) { return (Symbols - symbol) * (count - 2) * 2L; }
+        /// A five-reel video slot's symbols: four pictures, then A K Q J 10.
+        public static readonly ushort[] Video = { 501, 502, 503, 504, 601, 613, 612, 611, 610 };
+        /// A three-reel classic's symbols (sevens, bars...): the pictures PIC1..PIC5.
+        public static readonly ushort[] Classic = { 501, 502, 503, 504, 505 };
+        /// A one-row machine's symbols: the pictures PIC1..PIC8.
+        public static readonly ushort[] OneRow = { 501, 502, 503, 504, 505, 506, 507, 508 };
+
+        /// Times the bet per line that a run of `count` of the `index`th paying symbol from the left pays.
+        public long Payout(int index, int count) { return (Symbols - index) * (count - 2) * 2L; }
 
         public Machine(string id, string family, string answer, int reels, int rows = 3)
         {
             Id = id; Family = family; AnswerName = "SlotMachine::StartSpin_Ans_" + answer; Reels = reels; Rows = rows;
-            var rnd = new Random(id.GetHashCode() & 0x7fff);
-            for (int r = 0; r < reels; r++) Strips.Add(Enumerable.Range(0, StripLength).Select(_ => (ushort)rnd.Next(Symbols)).ToArray());
+            if (reels == 3) Pays = Classic;
+            if (rows == 1) Pays = OneRow;
+            var rnd = new Random(id.Aggregate(17, (h, c) => h * 31 + c) & 0x7fff);   // the same strips in every run
+            for (int r = 0; r < reels; r++) Strips.Add(Enumerable.Range(0, StripLength).Select(_ => Pays[rnd.Next(Symbols)]).ToArray());
             // One row: its one line. Else middle, top, bottom, V, inverted V.
             if (rows == 1) { Paylines.Add(new byte[reels]); return; }
             Paylines.Add(Enumerable.Repeat((byte)1, reels).ToArray());
@@ -49,7 +61,7 @@ namespace GameServer
             {
                 int first = SymbolAt(0, stops[0], Paylines[l][0]), run = 1;
                 while (run < Reels && SymbolAt(run, stops[run], Paylines[l][run]) == first) run++;
-                if (run >= 3) wins.Add(Tuple.Create(l + 1, first, run, betPerLine * Payout(first, run)));
+                if (run >= 3) wins.Add(Tuple.Create(l + 1, first, run, betPerLine * Payout(Array.IndexOf(Pays, (ushort)first), run)));
             }
             return wins;
         }

@@ -18,15 +18,15 @@ namespace UnityEngine
 
         static readonly HashSet<string> s_fieldSelf = new HashSet<string>();
 
-        /// The host's table: field `field` of a component of type `owner` refers to a component on the owner's own object.
+        /// The host's table: field `field` of a component of type `owner` refers to the owner's own object or a component on it.
         public static void RegisterFieldSelf(Type owner, string field) { s_fieldSelf.Add(owner.FullName + "." + field); }
 
         /// The component of the field's type on the owner's own object, when the field is registered so; else null.
         static Object FieldSelf(object target, FieldInfo f, GameObject owner)
         {
-            if (owner == null || !typeof(Component).IsAssignableFrom(f.FieldType)) return null;
+            if (owner == null || !(typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType == typeof(GameObject))) return null;
             for (Type t = target.GetType(); t != null && t != typeof(object); t = t.BaseType)
-                if (s_fieldSelf.Contains(t.FullName + "." + f.Name)) return owner.GetComponent(f.FieldType);
+                if (s_fieldSelf.Contains(t.FullName + "." + f.Name)) return f.FieldType == typeof(GameObject) ? (Object)owner : owner.GetComponent(f.FieldType);
             return null;
         }
 

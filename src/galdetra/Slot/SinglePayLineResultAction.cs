@@ -73,7 +73,7 @@ namespace galdetra.Slot
             {
                 int nCol = cells[i].nCol;       //열
                 int nRow = cells[i].nRow;       //행
-                SByte symbolID = (SByte)reelsData[nCol][nRow];       //해당 위치의 symbol ID 값을 가져옴.
+                int symbolID = (int)reelsData[nCol][nRow];       //해당 위치의 symbol ID 값을 가져옴.
                 if(!SlotFramework.SymbolDefine.IsWild((int)symbolID))     //와일드 카드가 아니면
                 {
                     nPayLineSymbolID = (int)symbolID;

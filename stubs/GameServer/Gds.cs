@@ -197,7 +197,7 @@ namespace GameServer
                 res.lstPayLineData.Add(line);
             }
             for (int s = 0; s < m.Symbols; s++)
-                for (int n = 3; n <= m.Reels; n++)
+                for (int n = 3; n <= m.Columns; n++)
                     res.lstPayoutData.Add(new Telsavex.Dar2.SlotMachine._PayoutData { nSymbolId = m.Pays[s], nStreakCount = (byte)n, llPayoutPrize = m.Payout(s, n) });
             return 0;
         }
@@ -257,7 +257,7 @@ namespace GameServer
         static bool Skipped(string field)
         {
             string n = field.ToLowerInvariant();
-            return n.Contains("free") || n.Contains("bonus") || n == "userinfo";
+            return n.Contains("free") || n.Contains("bonus") || n.Contains("boomcatch") || n == "userinfo";
         }
 
         static bool IsStops(FieldInfo f)

@@ -13,7 +13,8 @@ namespace GameServer
         public string Id;          // subGameId, e.g. "DIAMONDCLASSIC"; scene "slot_" + id.ToLower()
         public string Family;      // the client's class suffix: SlotManager_<Family>, PacketSpinReqAction_<Family>
         public string AnswerName;  // msgname of the StartSpin answer that PacketSpinReqAction_<Family> reads
-        public int Reels;
+        public int Reels;          // the stops of a spin: the columns of all its boards
+        public int Columns;        // the columns (strips) of one board; a machine of two boards shows the strips twice
         public int Rows = 3;
         public int StripLength = 32;
         public int Symbols { get { return Pays.Length; } }
@@ -34,9 +35,9 @@ namespace GameServer
         /// Times the bet per line that a run of `count` of the `index`th paying symbol from the left pays.
         public long Payout(int index, int count) { return (Symbols - index) * (count - 2) * 2L; }
 
-        public Machine(string id, string family, string answer, int reels, int rows = 3)
+        public Machine(string id, string family, string answer, int reels, int rows = 3, int boards = 1)
         {
-            Id = id; Family = family; AnswerName = "SlotMachine::StartSpin_Ans_" + answer; Reels = reels; Rows = rows;
+            Id = id; Family = family; AnswerName = "SlotMachine::StartSpin_Ans_" + answer; Reels = reels * boards; Columns = reels; Rows = rows;
             if (reels == 3) Pays = Classic;
             if (rows == 1) Pays = OneRow;
             var rnd = new Random(id.Aggregate(17, (h, c) => h * 31 + c) & 0x7fff);   // the same strips in every run
@@ -51,16 +52,16 @@ namespace GameServer
         }
 
         /// The symbol seen at a row of a reel that stopped at `stop` (the stop shows in the top row).
-        public ushort SymbolAt(int reel, uint stop, int row) { return Strips[reel][(int)((stop + row) % StripLength)]; }
+        public ushort SymbolAt(int reel, uint stop, int row) { return Strips[reel % Columns][(int)((stop + row) % StripLength)]; }
 
-        /// The winning lines of the stops: (line number, symbol, run length, prize).
+        /// The winning lines of the stops (on the first board): (line number, symbol, run length, prize).
         public List<Tuple<int, int, int, long>> Wins(uint[] stops, long betPerLine)
         {
             var wins = new List<Tuple<int, int, int, long>>();
             for (int l = 0; l < Paylines.Count; l++)
             {
                 int first = SymbolAt(0, stops[0], Paylines[l][0]), run = 1;
-                while (run < Reels && SymbolAt(run, stops[run], Paylines[l][run]) == first) run++;
+                while (run < Columns && SymbolAt(run, stops[run], Paylines[l][run]) == first) run++;
                 if (run >= 3) wins.Add(Tuple.Create(l + 1, first, run, betPerLine * Payout(Array.IndexOf(Pays, (ushort)first), run)));
             }
             return wins;
@@ -98,7 +99,7 @@ namespace GameServer
             new Machine("TUNDRAWOLF", "TundraWolf", "TundraWolf", 5),
             new Machine("PIGGYBLAST", "PiggyBlast", "PiggyBlast", 9, 1),
             new Machine("SLOT100", "Slot100", "Slot100", 9, 1),
-            new Machine("TRIPLEWILD", "TripleWild", "TripleWild", 3),
+            new Machine("TRIPLEWILD", "TripleWild", "TripleWild", 3, 3, 2),   // its second board (SeMachine_TripleWild) stops at stops 3-5
             new Machine("WRATHOFZEUS", "WrathOfZeus", "WrathOfZeus", 6, 4),
             new Machine("FRANKENSTEIN", "Frankenstein", "FrankenStein", 5),
         };

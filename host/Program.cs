@@ -304,7 +304,7 @@ public static partial class Program
     {
         string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
         if (s_quiet < 30 || Time.timeSinceLevelLoad < 2f) return false;
-        if (s_popups.Count > 0) return true;
+        if (s_popups.Count > 0 || Object.FindObjectOfType<SlotFramework.PopupMsgBehaviour>() != null) return true;   // a message popup is a plain MonoBehaviour
         string home = FsmState(galdetra.Slot.FSMDefine.FSM_HOME), slot = FsmState(galdetra.Slot.FSMDefine.MAIN_SLOT_FSM);
         return home == "HOME_WAIT" || slot == "WAIT_FOR_SPIN";
     }

@@ -31,6 +31,7 @@ public static partial class Program
         "PopupLevelUpBehaviour: _TxtLevel=Text _TxtLevelMoney=Text _TxtMaxBet=Text _TxtLVMultiplier=Text _TxtVIPPoint=Text _TxtToLevel=Text _TxtFromLevel=Text",
         "PopupFMissionMapBehaviour: _TxtRemain=Text _FMSteps[5]=FMissionStep _PrefabSlotItem=SlotIconListItemCS",
         "FMissionStep: _PosSlotItem=Image _RewardPopup=Button",
+        "PopupVipTierUpBehaviour: _VipTier_obj[6]=RectTransform _nowBoomplier=Text _addBoomplier=Text _coingift1=Text _coingift2=Text",
         "DMissionItem: _TxtNo=Text _TxtMission=Text _TxtReward=Text _TxtProgress=Text _BtnReward=Button _ImgProgress=Image _BtnLink=Button",
     };
 }

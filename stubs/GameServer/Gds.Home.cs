@@ -37,7 +37,9 @@ namespace GameServer
         /// GetMyLeaguePrize of a league that is not the user's closed one (the code ends quietly on it).
         public const int ErrNoLeaguePrize = 786950;
 
-        const long LeagueLength = 7 * 24 * 3600, VipStep = 1000;
+        const long LeagueLength = 7 * 24 * 3600, VipPointBet = 10000;
+        /// The VIP points at which each tier starts (tier N from VipTiers[N - 1]).
+        static readonly int[] VipTiers = { 20, 500, 2000, 10000, 100000, 1000000 };
         long m_nextMessageUid = 5000001;
         static readonly string[] Senders = { "MR. BOOMBOOM", "BOOMBOOM TEAM", "LUCKY BOOM" };
         /// The league's other players (uid, name, points) beside the user.
@@ -348,13 +350,13 @@ namespace GameServer
             u.LeaguePoints += points;
             LeagueStanding(Messages.Get(res, "userinfo"), u);
 
-            // Level-up money for each level gained; VIP points a thousand coins bet, a tier each VipStep points.
+            // Level-up money for each level gained; a VIP point each VipPointBet coins bet, the tier by VipTiers.
             long levelUpMoney = 0;
             for (int level = prevLevel + 1; level <= u.Level; level++) levelUpMoney += 10000L * level;
-            int vipAdd = (int)(bet / 1000);
+            int vipAdd = (int)(bet / VipPointBet);
             u.VipPoint += vipAdd;
-            int tier = u.VipPoint / (int)VipStep;
-            long vipUpMoney = tier > u.VipTier ? 50000L * tier : 0;
+            int tier = VipTiers.Count(t => u.VipPoint >= t);
+            long vipUpMoney = tier > u.VipTier ? 100000L * tier : 0;
             u.VipTier = Math.Max(u.VipTier, tier);
             u.Coin += levelUpMoney + vipUpMoney;
             object reward = Messages.AddItem(Messages.Get(res, "userinfo"), "boomReward");
@@ -365,8 +367,8 @@ namespace GameServer
             Messages.Set(reward, "LVUpItemMultiplier", 1);
             foreach (string bp in new[] { "wasLV_BP", "wasVip_BP", "nowLV_BP", "nowVip_BP" }) Messages.Set(reward, bp, 1f);
             Messages.Set(reward, "nowVIP", u.VipTier);
-            Messages.Set(reward, "minVIPPt", u.VipTier * (int)VipStep);
-            Messages.Set(reward, "maxVIPPt", (u.VipTier + 1) * (int)VipStep);
+            Messages.Set(reward, "minVIPPt", u.VipTier == 0 ? 0 : VipTiers[u.VipTier - 1]);
+            Messages.Set(reward, "maxVIPPt", VipTiers[Math.Min(u.VipTier, VipTiers.Length - 1)]);
             Messages.Set(reward, "next_LVBonus", 10000L * (u.Level + 1));
             Messages.Set(reward, "next_LVBonus_LVBoom", 10000L * (u.Level + 1));
             Messages.Set(res, "userinfo.finalMoney", u.Coin);

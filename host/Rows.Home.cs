@@ -6,6 +6,7 @@ public static partial class Program
     {
         "PopupGiftBox: PopupGiftBoxBehaviour UIExtention.TabView",
         "PopupFMissionMap: PopupFMissionMapBehaviour ScrollRect",
+        "PopupLeagueHistory: PopupLeagueHistoryBehaviour UIExtention.TabView",
         "PopupLevelUpNormal: PopupLevelUpBehaviour",
         "PopupLevelUpBoost: PopupLevelUpBehaviour",
     };
@@ -26,6 +27,7 @@ public static partial class Program
             + " _PicFloors[6]=RectTransform /_PicFloors0/Pic=RectTransform /_PicFloors1/Pic=RectTransform /_PicFloors2/Pic=RectTransform"
             + " /_PicFloors3/Pic=RectTransform /_PicFloors4/Pic=RectTransform /_PicFloors5/Pic=RectTransform",
         "PopupLeagueResultBehaviour: _TxtMyRank=Text _TxtRewardCoin=Text _TxtLoungePass=Text _TxtButton=Text",
+        "PopupLeagueHistoryBehaviour: _GrpReward[4]=LeagueReward _GrpNoRecord[4]=Text",
         "LeagueReward: _TxtCoin=Text _TxtLoungePass=Text _TxtPoint=Text _TxtDate=Text",
         "LeaguePicFrame: _ImgPic=Image _ImgTierColor=Image",
         "PopupLevelUpBehaviour: _TxtLevel=Text _TxtLevelMoney=Text _TxtMaxBet=Text _TxtLVMultiplier=Text _TxtVIPPoint=Text _TxtToLevel=Text _TxtFromLevel=Text",

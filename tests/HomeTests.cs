@@ -108,13 +108,19 @@ public class HomeTests
     static GameServer.User ReturningPlayer(GameServer.Server server) { return server.Users.Join(SystemInfo.deviceUniqueIdentifier, ""); }
 
     [Fact]
-    public void League_AClosedLeaguesPrizeIsCollectedAtLogin_AndTheLeaguePopupShowsTheRunningLeague()
+    public void League_AClosedLeaguesPrizeIsCollectedAtLogin_AndTheLeaguePopupShowsTheRunningLeagueAndTheHistory()
     {
         GameServer.User user = null;
-        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.ClosedLeagues["LG1"] = 30000; });
+        // The player's last league ended a day ago with 30,000 points.
+        long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            user = ReturningPlayer(s);
+            user.LeagueId = "LG1"; user.LeagueStart = now - 8 * 86400; user.LeagueEnd = now - 86400; user.LeaguePoints = 30000;
+        });
         try
         {
-            Program.Taps = new List<string> { "PopupLeagueResultBehaviour.onCloseButton", "BUTTON_LEAGUE" };
+            Program.Taps = new List<string> { "PopupLeagueResultBehaviour.onCloseButton", "BUTTON_LEAGUE", "PopupLeagueInfoBehaviour.onClickHistory" };
             bool shown = false;
             Assert.True(StartChainTests.Run(() => { shown |= Object.FindObjectOfType<PopupLeagueResultBehaviour>() != null; return Program.TapsDone(); }));
             Assert.True(shown);
@@ -128,6 +134,8 @@ public class HomeTests
             Assert.NotNull(league);
             Assert.Contains("5 PLAYERS", Texts(league));
             Assert.Contains(Texts(league), t => t.Contains("RANK: #5"));
+            Assert.NotNull(Object.FindObjectOfType<PopupLeagueHistoryBehaviour>());
+            Assert.Equal("LG1", galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().leagueInfo.normalBestInfo.leagueID);
         }
         finally { server.Stop(); }
     }

@@ -24,6 +24,8 @@ namespace GameServer
         /// The closed leagues whose prize the user has not collected (GetNoti names them in closedLeagues),
         /// each with the user's final points.
         public readonly Dictionary<string, long> ClosedLeagues = new Dictionary<string, long>();
+        /// The user's results in the leagues that closed, newest first.
+        public readonly List<_LeagueWinInfo> LeagueHistory = new List<_LeagueWinInfo>();
         /// VIP points and tier.
         public int VipPoint, VipTier;
     }
@@ -53,6 +55,7 @@ namespace GameServer
             m_handlers["GDS::AcceptMissionReward_Req"] = AcceptMissionReward;
             m_handlers["GDS::GetCurrentLeagueInfo_Req"] = LeagueInfo;
             m_handlers["GDS::GetLeagueSpinResInfo_Req"] = LeagueSpinInfo;
+            m_handlers["GDS::GetLeagueHistory_Req"] = LeagueHistory;
             m_handlers["GDS::GetMyLeaguePrize_Req"] = LeaguePrize;
             // The notice poll is the lobby part's message; its answer's home fields are NotiHomeFields'.
             m_handlers["GDS::GetNoti_Req"] = (req, res, u) => { NotiHomeFields((GetNoti_Res)res, u); return 0; };
@@ -103,7 +106,13 @@ namespace GameServer
                 };
             if (u.LeagueId == null || u.LeagueEnd <= now)
             {
-                if (u.LeagueId != null) u.ClosedLeagues[u.LeagueId] = u.LeaguePoints;
+                if (u.LeagueId != null)
+                {
+                    u.ClosedLeagues[u.LeagueId] = u.LeaguePoints;
+                    int rank = Rank(u.LeaguePoints);
+                    u.LeagueHistory.Insert(0, new _LeagueWinInfo { leagueID = u.LeagueId, totalUsers = Rivals.Length + 1, rank = rank, point = u.LeaguePoints,
+                        gameEndUTCTime = u.LeagueEnd, prize = Prize(PrizePool(u), rank), reward = new _LeagueReward { money = Prize(PrizePool(u), rank) } });
+                }
                 u.LeagueStart = now - 3600;
                 u.LeagueEnd = u.LeagueStart + LeagueLength;
                 u.LeagueId = "LG" + u.LeagueStart;
@@ -277,6 +286,17 @@ namespace GameServer
             info.third = players[2];
             info.top5Pcnt.AddRange(players.Skip(3));
             for (int rank = 1; rank <= 4; rank++) info.prizes.Add(new _LeagueReward { money = Prize(info.prizePool, rank) });
+            return 0;
+        }
+
+        /// The user's closed leagues: the best (lowest rank) and the latest.
+        int LeagueHistory(object request, object answer, User u)
+        {
+            var res = (GetLeagueHistory_Res)answer;
+            HomeState(u);
+            res.normalHistory.AddRange(u.LeagueHistory);
+            _LeagueWinInfo best = u.LeagueHistory.OrderBy(h => h.rank).FirstOrDefault();
+            if (best != null) res.normalBestInfo = best;
             return 0;
         }
 

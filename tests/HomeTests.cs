@@ -34,13 +34,18 @@ public class HomeTests
             GameServer.User user = null;
             long before = 0;
             List<Telsavex.Dar2.GDS.UserInboxMessageInfo> inbox = null;
+            var shown = new HashSet<string>();
             Assert.True(StartChainTests.Run(() =>
             {
-                if (user == null && Object.FindObjectOfType<PopupGiftBoxBehaviour>() != null) { user = Player(server); before = user.Coin; inbox = user.Inbox.ToList(); }
+                PopupGiftBoxBehaviour box = Object.FindObjectOfType<PopupGiftBoxBehaviour>();
+                if (user == null && box != null) { user = Player(server); before = user.Coin; inbox = user.Inbox.ToList(); }
+                if (box != null) shown.UnionWith(Texts(box));
                 return Program.TapsDone();
             }));
 
             Assert.NotNull(user);
+            Assert.Subset(shown, new HashSet<string>(inbox.Select(g => g.senderName)));
+            Assert.Contains(shown, t => t.EndsWith(" LEFT"));
             // The list showed each gift's sender; one was collected, its coins on the server and the top bar.
             var collected = inbox.Single(g => !user.Inbox.Contains(g));
             Assert.Equal(inbox.Count - 1, user.Inbox.Count);

@@ -95,7 +95,10 @@ namespace GameServer
                         expireDate = now + (i + 1) * 24 * 3600,
                     });
             }
+            // A new day: new daily missions (the next of the four days), no gifts collected yet.
             if (u.Daily == null || DateTimeOffset.FromUnixTimeSeconds(u.Daily.lastUpdateDate).UtcDateTime.Date != DateTime.UtcNow.Date)
+            {
+                u.GiftsToday = 0;
                 u.Daily = new DailyMissionInfo
                 {
                     nowTryDay = u.Daily == null ? 1 : u.Daily.nowTryDay % 4 + 1, rewardMultiple = 1, lastUpdateDate = now,
@@ -104,6 +107,7 @@ namespace GameServer
                     shopBonusCollectGoal = 1, shopBonusCollectReward = 5000, socialGiftCollectGoal = 1, socialGiftCollectReward = 5000,
                     allClearReward = 100000,
                 };
+            }
             if (u.LeagueId == null || u.LeagueEnd <= now)
             {
                 if (u.LeagueId != null)

@@ -24,6 +24,8 @@ namespace GameServer
         /// The closed leagues whose prize the user has not collected (GetNoti names them in closedLeagues),
         /// each with the user's final points.
         public readonly Dictionary<string, long> ClosedLeagues = new Dictionary<string, long>();
+        /// The user's results in the leagues that closed, newest first.
+        public readonly List<_LeagueWinInfo> LeagueHistory = new List<_LeagueWinInfo>();
     }
 
     public partial class Gds
@@ -35,7 +37,7 @@ namespace GameServer
         /// GetMyLeaguePrize of a league that is not the user's closed one (the code ends quietly on it).
         public const int ErrNoLeaguePrize = 786950;
 
-        const long LeagueLength = 7 * 24 * 3600;
+        const long LeagueLength = 7 * 24 * 3600, VipPointBet = 10000;
         long m_nextMessageUid = 5000001;
         static readonly string[] Senders = { "MR. BOOMBOOM", "BOOMBOOM TEAM", "LUCKY BOOM" };
         /// The league's other players (uid, name, points) beside the user.
@@ -49,6 +51,7 @@ namespace GameServer
             m_handlers["GDS::AcceptMissionReward_Req"] = AcceptMissionReward;
             m_handlers["GDS::GetCurrentLeagueInfo_Req"] = LeagueInfo;
             m_handlers["GDS::GetLeagueSpinResInfo_Req"] = LeagueSpinInfo;
+            m_handlers["GDS::GetLeagueHistory_Req"] = LeagueHistory;
             m_handlers["GDS::GetMyLeaguePrize_Req"] = LeaguePrize;
             // The notice poll is the lobby part's message; its answer's home fields are NotiHomeFields'.
             m_handlers["GDS::GetNoti_Req"] = (req, res, u) => { NotiHomeFields((GetNoti_Res)res, u); return 0; };
@@ -88,7 +91,10 @@ namespace GameServer
                         expireDate = now + (i + 1) * 24 * 3600,
                     });
             }
+            // A new day: new daily missions (the next of the four days), no gifts collected yet.
             if (u.Daily == null || DateTimeOffset.FromUnixTimeSeconds(u.Daily.lastUpdateDate).UtcDateTime.Date != DateTime.UtcNow.Date)
+            {
+                u.GiftsToday = 0;
                 u.Daily = new DailyMissionInfo
                 {
                     nowTryDay = u.Daily == null ? 1 : u.Daily.nowTryDay % 4 + 1, rewardMultiple = 1, lastUpdateDate = now,
@@ -97,9 +103,16 @@ namespace GameServer
                     shopBonusCollectGoal = 1, shopBonusCollectReward = 5000, socialGiftCollectGoal = 1, socialGiftCollectReward = 5000,
                     allClearReward = 100000,
                 };
+            }
             if (u.LeagueId == null || u.LeagueEnd <= now)
             {
-                if (u.LeagueId != null) u.ClosedLeagues[u.LeagueId] = u.LeaguePoints;
+                if (u.LeagueId != null)
+                {
+                    u.ClosedLeagues[u.LeagueId] = u.LeaguePoints;
+                    int rank = Rank(u.LeaguePoints);
+                    u.LeagueHistory.Insert(0, new _LeagueWinInfo { leagueID = u.LeagueId, totalUsers = Rivals.Length + 1, rank = rank, point = u.LeaguePoints,
+                        gameEndUTCTime = u.LeagueEnd, prize = Prize(PrizePool(u), rank), reward = new _LeagueReward { money = Prize(PrizePool(u), rank) } });
+                }
                 u.LeagueStart = now - 3600;
                 u.LeagueEnd = u.LeagueStart + LeagueLength;
                 u.LeagueId = "LG" + u.LeagueStart;
@@ -276,6 +289,17 @@ namespace GameServer
             return 0;
         }
 
+        /// The user's closed leagues: the best (lowest rank) and the latest.
+        int LeagueHistory(object request, object answer, User u)
+        {
+            var res = (GetLeagueHistory_Res)answer;
+            HomeState(u);
+            res.normalHistory.AddRange(u.LeagueHistory);
+            _LeagueWinInfo best = u.LeagueHistory.OrderBy(h => h.rank).FirstOrDefault();
+            if (best != null) res.normalBestInfo = best;
+            return 0;
+        }
+
         /// The prize of one of the user's closed leagues, credited once.
         int LeaguePrize(object request, object answer, User u)
         {
@@ -346,13 +370,13 @@ namespace GameServer
             u.LeaguePoints += points;
             LeagueStanding(Messages.Get(res, "userinfo"), u);
 
-            // Level-up money for each level gained; VIP points a thousand coins bet, the tiers as the shop's (Gds.Shop.cs).
+            // Level-up money for each level gained; a VIP point each VipPointBet coins bet, the tiers as the shop's (Gds.Shop.cs).
             long levelUpMoney = 0;
             for (int level = prevLevel + 1; level <= u.Level; level++) levelUpMoney += 10000L * level;
-            int vipAdd = (int)(bet / 1000), wasTier = VipTier(u.VipPoint);
+            int vipAdd = (int)(bet / VipPointBet), wasTier = VipTier(u.VipPoint);
             u.VipPoint += vipAdd;
             int tier = VipTier(u.VipPoint);
-            long vipUpMoney = tier > wasTier ? 50000L * tier : 0;
+            long vipUpMoney = tier > wasTier ? 100000L * tier : 0;
             u.Coin += levelUpMoney + vipUpMoney;
             object reward = Messages.AddItem(Messages.Get(res, "userinfo"), "boomReward");
             Messages.Set(reward, "LVUpMoney", levelUpMoney);

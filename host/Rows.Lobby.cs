@@ -4,9 +4,14 @@ public static partial class Program
 {
     static readonly string[] LobbyPrefabs =
     {
+        // The home's bottom bar and its time-bonus fuse.
+        "Home_Bottom: HomeBottom TimeBonus",
     };
 
     static readonly string[] LobbyFieldObjects =
     {
+        "TimeBonus: goAniBomb=Animator goTextName=Text goTextName1=Text goTextName2=Text goTextName3=Text goSpeedEffect=Animator"
+            + " m_textbox=BonusTextController m_Localtouch=LocalTouchHook+Image goBonusCountlist[3]=RectTransform goBonusIconlist[3]=RectTransform",
+        "PopupCollectBonusBehaviour: goLobbyMoney=Text goLobbybm=Text",
     };
 }

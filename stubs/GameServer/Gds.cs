@@ -59,6 +59,8 @@ namespace GameServer
         /// The home and lobby parts' additions to a spin's answer (missions, league points, level-up rewards; jackpots).
         partial void SpinHome(object req, object res, User u, Machine m, long bet, long win);
         partial void SpinLobby(object req, object res, User u, Machine m, long bet, long win);
+        /// The lobby part's answer to a request of an ended session (the notice poll answers it with a flag).
+        partial void SessionLobby(string msgid, object req, User user, ref int error);
 
         /// The answer text for a posted body (one message at a time: they share the users' state).
         public string Answer(string body)
@@ -82,6 +84,7 @@ namespace GameServer
             string token = Messages.GetString(req, "token");
             // A request of a known session must carry its token; an unknown uid has no session.
             if (uid != 0 && (user == null || (token != "" && token != user.Token))) error = ErrSessionExpired;
+            SessionLobby(msgid, req, user, ref error);
             lock (ForcedErrors) if (ForcedErrors.TryGetValue(msgid, out int forced)) error = forced;
 
             Type resType = m_answerTypes.TryGetValue(msgid, out var pick) ? pick(req, user) : AnswerType(msgid);

@@ -1,0 +1,157 @@
+// Part of the game-server stand-in: the lobby's messages (the login promotions and the time bonus, the lounge pass
+// and its deposit, the machines' jackpots, the notice poll), answered from the user's state in memory.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Telsavex.Dar2.GDS;
+
+namespace GameServer
+{
+    public partial class User
+    {
+        /// The last login (unix seconds; 0: never). A user back after WelcomeBackDays gets the welcome-back bonus.
+        public long LastLogin;
+        /// Promotions that the next promotion list hands out once (key to bonus; credited when handed out).
+        public readonly Dictionary<string, long> LoginBonuses = new Dictionary<string, long>();
+        /// The time bonus: its step (1..12: 4, 8 and 12 the special ones) and when it is ready (unix seconds; 0: at the first login).
+        public int TimeBonusStep = 1;
+        public long TimeBonusReadyAt;
+        /// Each session token that logged in (a newer login of another session makes an older one "duplicated").
+        public readonly HashSet<string> LoggedInTokens = new HashSet<string>();
+    }
+
+    public partial class Gds
+    {
+        public const int WelcomeBackDays = 3;
+        public const long WelcomeBackBonus = 30000;
+        public const int TimeBonusWaitSec = 600;
+        public const long TimeBonusMoney = 5000;
+        public const int JackpotType = 100;
+        public const int ErrPromotionNotReady = 787210;
+
+        /// The announcement that the notice poll shows (the server's notice board; "" for none).
+        public string Announcement = "";
+        /// Each machine's jackpot (type JackpotType), seeded from its max bet and grown by a part of each bet.
+        readonly Dictionary<string, long> m_jackpots = new Dictionary<string, long>();
+
+        partial void RegisterLobby()
+        {
+            m_handlers["GDS::GetNoti_Req"] = Noti;
+            m_handlers["GDS::GetSlotJackpotInfo_Req"] = Jackpots;
+            Chain("GDS::GetPromotionInfoList_Req", Promotions);
+            m_handlers["GDS::AcceptPromotionPrizeInfo_Req"] = AcceptPrize;
+        }
+
+        /// Runs a message's earlier part's handler (if any) before this part's.
+        void Chain(string msgid, Func<object, object, User, int> handler)
+        {
+            if (!m_handlers.TryGetValue(msgid, out var before)) { m_handlers[msgid] = handler; return; }
+            m_handlers[msgid] = (req, res, u) => { int e = before(req, res, u); return e != 0 ? e : handler(req, res, u); };
+        }
+
+        /// The home part's fields of the notice answer (the gift count when asked, the user's closed leagues).
+        partial void NotiHome(GetNoti_Res res, User u);
+
+        /// A notice poll of a session that a later login replaced, or that the server ended, is answered with the
+        /// flag the client reads (errorcode 0), not the session error.
+        partial void SessionLobby(string msgid, object req, User user, ref int error)
+        {
+            if (msgid == "GDS::GetNoti_Req" && error == ErrSessionExpired && user != null) error = 0;
+        }
+
+        partial void LoginLobby(Login_Res res, User u)
+        {
+            long now = Now();
+            if (u.LastLogin != 0 && now - u.LastLogin >= WelcomeBackDays * 86400L)
+                u.LoginBonuses[PromoWelcomeBack] = WelcomeBackBonus * Math.Max(1, u.Level);
+            u.LastLogin = now;
+            u.LoggedInTokens.Add(u.Token);
+            if (u.TimeBonusReadyAt == 0) u.TimeBonusReadyAt = now;   // a new user's first bonus is ready at once
+            foreach (Machine m in Machine.All) res.jackpotInfoList.subInfoList.Add(JackpotOf(m));
+        }
+
+        partial void SpinLobby(object req, object res, User u, Machine m, long bet, long win)
+        {
+            // A hundredth of each bet goes to the machine's jackpot.
+            JackpotOf(m);
+            m_jackpots[m.Id] += bet / 100;
+        }
+
+        SlotJackpotSubInfo JackpotOf(Machine m)
+        {
+            if (!m_jackpots.ContainsKey(m.Id)) m_jackpots[m.Id] = m.CoinSizes.Last() * m.Paylines.Count * 100;
+            return new SlotJackpotSubInfo { subGameId = m.Id, jackpotType = JackpotType, reserveMoney = m_jackpots[m.Id] };
+        }
+
+        int Jackpots(object req, object answer, User u)
+        {
+            var res = (GetSlotJackpotInfo_Res)answer;
+            foreach (Machine m in Machine.All) res.jackpotInfoList.subInfoList.Add(JackpotOf(m));
+            return 0;
+        }
+
+        int Noti(object request, object answer, User u)
+        {
+            var req = (GetNoti_Req)request;
+            var res = (GetNoti_Res)answer;
+            if (req.token != u.Token)
+            {
+                // Replaced by a later login of the account: duplicated; else the session was ended: expired.
+                if (u.LoggedInTokens.Contains(u.Token)) res.info.duplicatedUser = true;
+                else res.info.tokenExpired = true;
+                return 0;
+            }
+            res.info.announceMsg = Announcement;
+            res.requestGiftRemain = req.requestGiftRemain;
+            NotiHome(res, u);
+            return 0;
+        }
+
+        const string PromoWelcomeBack = "BR_WELCOMEBACK", PromoTimeBonus = "BOOMBOOM_TIMEBONUS";
+
+        /// The user's running promotions (those the request's filter names, if it names any): the time bonus with
+        /// its wait, and the login bonuses due, credited as they are handed out.
+        int Promotions(object request, object answer, User u)
+        {
+            var req = (GetPromotionInfoList_Req)request;
+            var res = (GetPromotionInfoList_Res)answer;
+            Func<string, bool> asked = key => req.targetEventFilter.Count == 0 || req.targetEventFilter.Contains(key);
+            if (asked(PromoTimeBonus)) res.promotionInfoList.infoList.Add(TimeBonusInfo(u));
+            foreach (var bonus in u.LoginBonuses.Where(b => asked(b.Key)).ToList())
+            {
+                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = bonus.Value, levelBoomPlier = 1f, vipBoomPlier = 1f });
+                u.Coin += bonus.Value;
+                u.LoginBonuses.Remove(bonus.Key);
+            }
+            return 0;
+        }
+
+        static string TimeBonusType(int step)
+        {
+            return step == 4 ? "BR_WHEEL_BONUS" : step == 8 ? "BR_LOTTERY_BONUS" : step == 12 ? "BR_SEVEN_BONUS" : "BR_DEFAULT_BOOM_BONUS";
+        }
+
+        static PromotionInfo TimeBonusInfo(User u)
+        {
+            return new PromotionInfo { key = PromoTimeBonus, val1 = u.TimeBonusStep, val3 = TimeBonusWaitSec, waitTimeInSec = (int)Math.Max(0, u.TimeBonusReadyAt - Now()),
+                bonusMoney = TimeBonusMoney * u.Level, levelBoomPlier = 1f, vipBoomPlier = 1f, strVal = TimeBonusType(u.TimeBonusStep) };
+        }
+
+        /// Collecting the time bonus once it is ready: its coins credited, the next step's wait started.
+        int AcceptPrize(object request, object answer, User u)
+        {
+            var req = (AcceptPromotionPrizeInfo_Req)request;
+            var res = (AcceptPromotionPrizeInfo_Res)answer;
+            res.promotionKey = req.promotionKey;
+            res.extraInfo = req.extraInfo;
+            if (req.promotionKey != PromoTimeBonus || u.TimeBonusReadyAt > Now()) return ErrPromotionNotReady;
+            res.resultPromotionInfo = TimeBonusInfo(u);
+            res.resultPromotionInfo.waitTimeInSec = 0;
+            u.Coin += res.resultPromotionInfo.bonusMoney;
+            u.TimeBonusStep = u.TimeBonusStep % 12 + 1;
+            u.TimeBonusReadyAt = Now() + TimeBonusWaitSec;
+            res.nextDisplayPromotionInfo = TimeBonusInfo(u);
+            return 0;
+        }
+    }
+}

@@ -12,6 +12,8 @@ public static partial class Program
     {
         "TimeBonus: goAniBomb=Animator goTextName=Text goTextName1=Text goTextName2=Text goTextName3=Text goSpeedEffect=Animator"
             + " m_textbox=BonusTextController m_Localtouch=LocalTouchHook+Image goBonusCountlist[3]=RectTransform goBonusIconlist[3]=RectTransform",
+        // The top bar's lounge pass: its remaining time.
+        "GNBLounge: _TxtRemainTime=Text+UIExtention.Gradient",
         "PopupCollectBonusBehaviour: goLobbyMoney=Text goLobbybm=Text",
     };
 }

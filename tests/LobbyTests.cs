@@ -65,4 +65,43 @@ public class LobbyTests
         }
         finally { server.Stop(); }
     }
+
+    /// The device's guest account, made before the game's first login so that a test can give it its state.
+    static GameServer.User Guest(GameServer.Server server) { return server.Users.Join(SystemInfo.deviceUniqueIdentifier, ""); }
+
+    static long Now() { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+
+    [Fact]
+    public void LoungePass_ShowsItsTimeOnTheTopBar_AndTheLoungeOpens()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => Guest(s).Items[GameServer.Gds.ItemLoungePass] = Now() + 7200);
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "BUTTON_GNB_LOUNGE" };
+            Assert.True(StartChainTests.Run(Program.TapsDone), "the lounge did not open");
+            Assert.Equal(AssetDefine.SCENE_LOUNGE, UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            Assert.True(StartChainTests.Run(HomeWaits, 600));
+            Text remain = GNBBehaviour.s_gnb._GNBLounge.GetComponent<GNBLounge>()._TxtRemainTime.GetComponent<Text>();
+            Assert.True(StartChainTests.Run(() => remain.text != "", 60));
+            Assert.Matches("^(01:59:..|02:00:00)$", remain.text);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void LoungePass_ExpiredSinceTheLastLogin_ShowsTheExpiredPopupOnce()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => Guest(s).Items[GameServer.Gds.ItemLoungePass] = Now() - 3600);
+        try
+        {
+            PopupLoungeExpiredBehaviour popup = null;
+            Assert.True(StartChainTests.Run(() => (popup = Object.FindObjectOfType<PopupLoungeExpiredBehaviour>()) != null), "no expired-pass popup");
+            Assert.True(StartChainTests.Run(() => ServerUser(server).ExpiredUnseen.Count == 0, 300), "the server was not told the expiry was seen");
+            Assert.Empty(ServerUser(server).Items);
+            popup.onCloseButton();
+            Assert.True(StartChainTests.Run(HomeWaits, 1200));
+            Assert.Null(Object.FindObjectOfType<PopupLoungeExpiredBehaviour>());
+        }
+        finally { server.Stop(); }
+    }
 }

@@ -16,6 +16,11 @@ namespace GameServer
         /// The time bonus: its step (1..12: 4, 8 and 12 the special ones) and when it is ready (unix seconds; 0: at the first login).
         public int TimeBonusStep = 1;
         public long TimeBonusReadyAt;
+        /// The user's time items (the lounge pass "i_lounge_boom", the boosters "i_speed_boom", "i_toss_boom",
+        /// "i_level_boom"): item id to expiry (unix seconds).
+        public readonly Dictionary<string, long> Items = new Dictionary<string, long>();
+        /// Items that expired and whose expiry the user has not yet seen (SetUserAlert clears them).
+        public readonly HashSet<string> ExpiredUnseen = new HashSet<string>();
         /// Each session token that logged in (a newer login of another session makes an older one "duplicated").
         public readonly HashSet<string> LoggedInTokens = new HashSet<string>();
     }
@@ -40,6 +45,10 @@ namespace GameServer
             m_handlers["GDS::GetSlotJackpotInfo_Req"] = Jackpots;
             Chain("GDS::GetPromotionInfoList_Req", Promotions);
             m_handlers["GDS::AcceptPromotionPrizeInfo_Req"] = AcceptPrize;
+            m_handlers["GDS::SetUserAlert_Req"] = SeenAlert;
+            // Every answer that carries the user's items (the client replaces its items with them) holds the user's items.
+            foreach (string msgid in Messages.ByName.Keys.Where(n => AnswerType(n)?.GetField("itemResults") != null && n != "GDS::Login_Req").ToList())
+                Chain(msgid, (req, res, u) => { AddItems(res, u); return 0; });
         }
 
         /// Runs a message's earlier part's handler (if any) before this part's.
@@ -68,6 +77,32 @@ namespace GameServer
             u.LoggedInTokens.Add(u.Token);
             if (u.TimeBonusReadyAt == 0) u.TimeBonusReadyAt = now;   // a new user's first bonus is ready at once
             foreach (Machine m in Machine.All) res.jackpotInfoList.subInfoList.Add(JackpotOf(m));
+            // Items that ran out since are dropped and their expiry alerted; the others are sent with their expiry.
+            foreach (var item in u.Items.Where(i => i.Value <= now).ToList()) { u.Items.Remove(item.Key); u.ExpiredUnseen.Add(item.Key); }
+            AddItems(res, u);
+            res.alert.bNeedAlertLoungeBoomExpire = u.ExpiredUnseen.Contains(ItemLoungePass);
+            res.alert.bNeedAlertSpeedBoomExpire = u.ExpiredUnseen.Contains("i_speed_boom");
+            res.alert.bNeedAlertTossBoomExpire = u.ExpiredUnseen.Contains("i_toss_boom");
+            res.alert.bNeedAlertLevelBoomExpire = u.ExpiredUnseen.Contains("i_level_boom");
+        }
+
+        public const string ItemLoungePass = "i_lounge_boom";
+
+        static void AddItems(object res, User u)
+        {
+            long no = 0;
+            foreach (var item in u.Items)
+                Messages.AddValue(res, "itemResults.itemInfoList", new Telsavex.Dar2.Odin.UserManager.ItemInfo { itemUniqueNo = ++no, itemId = item.Key, type = "T", totCnt = 1, curCnt = 1, expireDate = item.Value });
+        }
+
+        /// The user saw an item's expiry: it is not alerted again.
+        int SeenAlert(object request, object answer, User u)
+        {
+            var req = (SetUserAlert_Req)request;
+            string item = req.kind == AlertKind.SAW_LOUNGE_BOOM ? ItemLoungePass : req.kind == AlertKind.SAW_SPEED_BOOM ? "i_speed_boom"
+                : req.kind == AlertKind.SAW_TOSS_BOOM ? "i_toss_boom" : req.kind == AlertKind.SAW_LEVEL_BOOM ? "i_level_boom" : null;
+            if (item != null && req.set) u.ExpiredUnseen.Remove(item);
+            return 0;
         }
 
         partial void SpinLobby(object req, object res, User u, Machine m, long bet, long win)

@@ -14,6 +14,9 @@ public static partial class Program
             + " m_textbox=BonusTextController m_Localtouch=LocalTouchHook+Image goBonusCountlist[3]=RectTransform goBonusIconlist[3]=RectTransform",
         // The top bar's lounge pass: its remaining time.
         "GNBLounge: _TxtRemainTime=Text+UIExtention.Gradient",
+        // The login popups.
+        "PopupWelcomeBackBehaviour: _TxtName=Text _TxtBaseCoin=Text _TxtBoomPlier1=Text _TxtBoomPlier2=Text _TxtTotalCoins1=Text _TxtTotalCoins2=Text _TxtDate=Text",
+        "PopupBoostExpiredBehaviour: _GOBoosters[4]=RectTransform _GOIcons[3]=RectTransform",
         "PopupCollectBonusBehaviour: goLobbyMoney=Text goLobbybm=Text",
     };
 }

@@ -104,4 +104,32 @@ public class LobbyTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void LoginPopups_OfAReturningUserWithAnExpiredBooster_WelcomeBackCreditsItsBonus_ThenTheBoosterExpiry()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            GameServer.User u = Guest(s);
+            u.LastLogin = Now() - 5 * 86400;
+            u.Items["i_speed_boom"] = Now() - 60;
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "PopupWelcomeBackBehaviour.onCloseButton", "PopupBoostExpiredBehaviour.onCloseButton" };
+            PopupWelcomeBackBehaviour welcome = null;
+            Assert.True(StartChainTests.Run(() => (welcome = Object.FindObjectOfType<PopupWelcomeBackBehaviour>()) != null), "no welcome-back popup");
+            long bonus = GameServer.Gds.WelcomeBackBonus;
+            Assert.Contains(welcome.GetComponentsInChildren<Text>(true), t => t.text == CurrencyFormatter.formatNumber(bonus));
+            Assert.Equal(1000000 + bonus, ServerUser(server).Coin);
+
+            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupBoostExpiredBehaviour>() != null), "no booster-expired popup");
+            Assert.Equal(1000000 + bonus, GlobalInfo.userinfo.coin);
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(HomeWaits, 1200));
+            Assert.Equal(1000000 + bonus, GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
+            Assert.Empty(ServerUser(server).ExpiredUnseen);
+        }
+        finally { server.Stop(); }
+    }
 }

@@ -132,4 +132,20 @@ public class LobbyTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void JackpotPoll_AfterASpin_BringsTheMachinesJackpotGrownByTheBet()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Assert.True(StartChainTests.Run(Program.SpinShown), "the spin's answer was not shown");
+            long grown = server.Gds.Jackpots[Program.Machine];
+            CSlotJackpotInfo shown = GlobalInfo.jackpotInfo.getSlotmachineInfo(Program.Machine);
+            Assert.True(shown.getJackpotMoney(GameServer.Gds.JackpotType) < grown);
+            // The poll comes 180 s after the login.
+            Assert.True(StartChainTests.Run(() => shown.getJackpotMoney(GameServer.Gds.JackpotType) == grown, 6000), "the poll did not bring the grown jackpot");
+        }
+        finally { server.Stop(); }
+    }
 }

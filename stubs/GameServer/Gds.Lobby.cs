@@ -37,12 +37,12 @@ namespace GameServer
         /// The announcement that the notice poll shows (the server's notice board; "" for none).
         public string Announcement = "";
         /// Each machine's jackpot (type JackpotType), seeded from its max bet and grown by a part of each bet.
-        readonly Dictionary<string, long> m_jackpots = new Dictionary<string, long>();
+        public readonly Dictionary<string, long> Jackpots = new Dictionary<string, long>();
 
         partial void RegisterLobby()
         {
             m_handlers["GDS::GetNoti_Req"] = Noti;
-            m_handlers["GDS::GetSlotJackpotInfo_Req"] = Jackpots;
+            m_handlers["GDS::GetSlotJackpotInfo_Req"] = JackpotInfo;
             Chain("GDS::GetPromotionInfoList_Req", Promotions);
             m_handlers["GDS::AcceptPromotionPrizeInfo_Req"] = AcceptPrize;
             m_handlers["GDS::SetUserAlert_Req"] = SeenAlert;
@@ -109,16 +109,16 @@ namespace GameServer
         {
             // A hundredth of each bet goes to the machine's jackpot.
             JackpotOf(m);
-            m_jackpots[m.Id] += bet / 100;
+            Jackpots[m.Id] += bet / 100;
         }
 
         SlotJackpotSubInfo JackpotOf(Machine m)
         {
-            if (!m_jackpots.ContainsKey(m.Id)) m_jackpots[m.Id] = m.CoinSizes.Last() * m.Paylines.Count * 100;
-            return new SlotJackpotSubInfo { subGameId = m.Id, jackpotType = JackpotType, reserveMoney = m_jackpots[m.Id] };
+            if (!Jackpots.ContainsKey(m.Id)) Jackpots[m.Id] = m.CoinSizes.Last() * m.Paylines.Count * 100;
+            return new SlotJackpotSubInfo { subGameId = m.Id, jackpotType = JackpotType, reserveMoney = Jackpots[m.Id] };
         }
 
-        int Jackpots(object req, object answer, User u)
+        int JackpotInfo(object req, object answer, User u)
         {
             var res = (GetSlotJackpotInfo_Res)answer;
             foreach (Machine m in Machine.All) res.jackpotInfoList.subInfoList.Add(JackpotOf(m));

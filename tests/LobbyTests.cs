@@ -148,4 +148,23 @@ public class LobbyTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void RewardVideo_WithNoAdReady_ShowsFailedToPlay_AndPaysNothing()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { GameServer.User u = Guest(s); u.TimeBonusStep = 3; u.TimeBonusReadyAt = Now() + 300; });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "TimeBonus.onClickWatchVideo" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupMsgBehaviour popup = MessagePopup("Failed to play video.\nTry Later.");
+            Assert.NotNull(popup);
+            Assert.NotEqual("", ServerUser(server).AdToken);
+            popup.onOK();
+            Assert.True(StartChainTests.Run(HomeWaits, 600));
+            Assert.Equal(1000000, ServerUser(server).Coin);
+            Assert.Equal(1000000, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
 }

@@ -21,6 +21,10 @@ namespace GameServer
         public readonly Dictionary<string, long> Items = new Dictionary<string, long>();
         /// Items that expired and whose expiry the user has not yet seen (SetUserAlert clears them).
         public readonly HashSet<string> ExpiredUnseen = new HashSet<string>();
+        /// Reward videos the user may still watch today to skip ahead to each special time bonus; the token of the
+        /// last one asked for (its reward is paid when the video's end is reported with it).
+        public int SkipAdsLeft = 3;
+        public string AdToken = "";
         /// Each session token that logged in (a newer login of another session makes an older one "duplicated").
         public readonly HashSet<string> LoggedInTokens = new HashSet<string>();
     }
@@ -46,6 +50,13 @@ namespace GameServer
             Chain("GDS::GetPromotionInfoList_Req", Promotions);
             m_handlers["GDS::AcceptPromotionPrizeInfo_Req"] = AcceptPrize;
             m_handlers["GDS::SetUserAlert_Req"] = SeenAlert;
+            Chain("GDS::GetAdInfo_Req", (req, res, u) =>
+            {
+                var info = ((GetAdInfo_Res)res).info;
+                info.skipToWheelbonusAdRemain = info.skipToBallbonusAdRemain = info.skipToSevenbonusAdRemain = u.SkipAdsLeft;
+                return 0;
+            });
+            m_handlers["GDS::GetAdToken_Req"] = AdToken;
             // Every answer that carries the user's items (the client replaces its items with them) holds the user's items.
             foreach (string msgid in Messages.ByName.Keys.Where(n => AnswerType(n)?.GetField("itemResults") != null && n != "GDS::Login_Req").ToList())
                 Chain(msgid, (req, res, u) => { AddItems(res, u); return 0; });
@@ -139,6 +150,17 @@ namespace GameServer
             res.info.announceMsg = Announcement;
             res.requestGiftRemain = req.requestGiftRemain;
             NotiHome(res, u);
+            return 0;
+        }
+
+        /// A token for the reward video the user is about to watch (none left today: the code's error).
+        int AdToken(object request, object answer, User u)
+        {
+            var req = (GetAdToken_Req)request;
+            var res = (GetAdToken_Res)answer;
+            if (u.SkipAdsLeft <= 0) return ErrPromotionNotReady;
+            res.type = req.type;
+            res.ADToken = u.AdToken = Guid.NewGuid().ToString("N");
             return 0;
         }
 

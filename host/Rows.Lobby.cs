@@ -18,5 +18,10 @@ public static partial class Program
         "PopupWelcomeBackBehaviour: _TxtName=Text _TxtBaseCoin=Text _TxtBoomPlier1=Text _TxtBoomPlier2=Text _TxtTotalCoins1=Text _TxtTotalCoins2=Text _TxtDate=Text",
         "PopupBoostExpiredBehaviour: _GOBoosters[4]=RectTransform _GOIcons[3]=RectTransform",
         "PopupCollectBonusBehaviour: goLobbyMoney=Text goLobbybm=Text",
+        // The special time bonus's wheel.
+        "PopupBonusnormalwheelBehaviour: m_mainaniGo=Animator m_boomboompointGo=Text m_ballpointGo=Text m_CoinGo=Text m_bestpointGo=Text _TxtPrevMultiplier=Text"
+            + " m_playbtnGo=Button m_wheel=BonusWheelSpinController",
+        "PopupBonusmegawheelBehaviour: m_mainaniGo=Animator m_boomboompointGo=Text m_ballpointGo=Text m_CoinGo=Text m_firstvpGo=Text m_firstlpGo=Text m_resultvpGo=Text"
+            + " m_resultlpGo=Text m_megeballarrowpriceGo=Text m_megeballpriceGo=Text m_bestpointGo=Text m_playbtnGo=Button m_wheel=BonusWheelSpinController",
     };
 }

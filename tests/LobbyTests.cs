@@ -17,7 +17,7 @@ public class LobbyTests
         return f == null ? null : typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)?.ToString();
     }
 
-    static bool HomeWaits() { return State(FSMDefine.FSM_HOME)?.Contains("HOME_WAIT") == true && PopupManager.popupCount == 0; }
+    static bool HomeWaits() { return State(FSMDefine.FSM_HOME)?.Contains("HOME_WAIT") == true && Object.FindObjectsOfType<PopupBehaviour>().Length == 0; }
 
     static GameServer.User ServerUser(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
 
@@ -164,6 +164,30 @@ public class LobbyTests
             Assert.True(StartChainTests.Run(HomeWaits, 600));
             Assert.Equal(1000000, ServerUser(server).Coin);
             Assert.Equal(1000000, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void SpecialBonus_TheWheel_PaysTheBonusTimesItsSegment_OnTheServerAndTheTopBar()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => Guest(s).TimeBonusStep = 4);
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "TimeBonus.onButtonCollect", "PopupBonusnormalwheelBehaviour.onButtonShuffle" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupBonusnormalwheelBehaviour wheel = Object.FindObjectOfType<PopupBonusnormalwheelBehaviour>();
+            long won = ServerUser(server).Coin - 1000000;
+            Assert.True(won >= 2 * GameServer.Gds.TimeBonusMoney);
+            Assert.Equal(won, wheel.getFinalAddCoin());
+            // The wheel's coins reach the top bar as it closes; the mega wheel's offer follows (billing answers unpaid).
+            Program.Taps.Add("PopupBonusnormalwheelBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupBonusmegawheelBehaviour>() != null, 300), "no mega wheel offer");
+            Program.Taps.Add("PopupBonusmegawheelBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + won, 1200));
+            Assert.Equal(1000000 + won, GlobalInfo.userinfo.coin);
         }
         finally { server.Stop(); }
     }

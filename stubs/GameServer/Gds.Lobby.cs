@@ -164,6 +164,9 @@ namespace GameServer
             return 0;
         }
 
+        /// The special bonus wheel's segments (PopupBonusnormalwheelBehaviour.SetPrize).
+        static readonly float[] SpecialMultipliers = { 10f, 3.5f, 2.5f, 7f, 4f, 3.7f, 3f, 3.2f, 2f };
+
         const string PromoWelcomeBack = "BR_WELCOMEBACK", PromoTimeBonus = "BOOMBOOM_TIMEBONUS";
 
         /// The user's running promotions (those the request's filter names, if it names any): the time bonus with
@@ -204,6 +207,15 @@ namespace GameServer
             if (req.promotionKey != PromoTimeBonus || u.TimeBonusReadyAt > Now()) return ErrPromotionNotReady;
             res.resultPromotionInfo = TimeBonusInfo(u);
             res.resultPromotionInfo.waitTimeInSec = 0;
+            res.resultPromotionInfo.resultMultiplier = 1f;
+            if (res.resultPromotionInfo.strVal != TimeBonusType(1))
+            {
+                // A special bonus (wheel, ball, seven): the base bonus times a multiplier drawn from its wheel's segments.
+                float multiplier;
+                lock (m_rnd) multiplier = SpecialMultipliers[m_rnd.Next(SpecialMultipliers.Length)];
+                res.resultPromotionInfo.resultMultiplier = multiplier;
+                res.resultPromotionInfo.bonusMoney = (long)(res.resultPromotionInfo.bonusMoney * multiplier);
+            }
             u.Coin += res.resultPromotionInfo.bonusMoney;
             u.TimeBonusStep = u.TimeBonusStep % 12 + 1;
             u.TimeBonusReadyAt = Now() + TimeBonusWaitSec;

@@ -6,6 +6,11 @@ public static partial class Program
     {
         // The home's bottom bar and its time-bonus fuse.
         "Home_Bottom: HomeBottom TimeBonus",
+        // The five-day event's collect popups (day 1, days 2-4, day 5) and its last popup.
+        "PopupFDMCollect1: PopupFDMCollectBehaviour",
+        "PopupFDMCollect2: PopupFDMCollectBehaviour",
+        "PopupFDMCollect3: PopupFDMCollectBehaviour",
+        "PopupFDMComplete: PopupBehaviour",
     };
 
     static readonly string[] LobbyFieldObjects =
@@ -16,6 +21,9 @@ public static partial class Program
         "GNBLounge: _TxtRemainTime=Text+UIExtention.Gradient",
         // The login popups.
         "PopupWelcomeBackBehaviour: _TxtName=Text _TxtBaseCoin=Text _TxtBoomPlier1=Text _TxtBoomPlier2=Text _TxtTotalCoins1=Text _TxtTotalCoins2=Text _TxtDate=Text",
+        "PopupFDMBehaviour: _GoTimeBox=Text _FDMDayInfo[5]=FDMDayInfo",
+        "FDMDayInfo: _TxtCoin=Text _TxtDay=Text _GoComplete=Animator",
+        "PopupFDMCollectBehaviour: _TxtBaseCoin=Text _TxtBP=Text _TxtRewardCoin[1]=Text _GoBooster[3]=RectTransform",
         "PopupBoostExpiredBehaviour: _GOBoosters[4]=RectTransform _GOIcons[3]=RectTransform",
         "PopupCollectBonusBehaviour: goLobbyMoney=Text goLobbybm=Text",
         // The special time bonus's wheel.

@@ -191,4 +191,31 @@ public class LobbyTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void FiveDayEvent_OnItsSecondDay_ShowsAtLogin_AndCollectingTheDayCreditsIt()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            GameServer.User u = Guest(s);
+            u.FiveDayStart = Now() - 86400 - 60;
+            u.FiveDayCollected[0] = true;
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "PopupFDMBehaviour.onCloseButton" };
+            PopupFDMBehaviour fdm = null;
+            Assert.True(StartChainTests.Run(() => (fdm = Object.FindObjectOfType<PopupFDMBehaviour>()) != null), "no five-day popup");
+            Assert.True(StartChainTests.Run(() => fdm.GetComponentsInChildren<Text>(true).Any(t => t.text == "TODAY"), 30), "today is not shown");
+            // Closing it collects today's coins; their popup follows.
+            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupFDMCollectBehaviour>() != null), "no collect popup");
+            Program.Taps.Add("PopupFDMCollectBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            long day2 = 2 * GameServer.Gds.FiveDayMoney;
+            Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + day2, 1200));
+            Assert.Equal(1000000 + day2, ServerUser(server).Coin);
+            Assert.True(ServerUser(server).FiveDayCollected[1]);
+        }
+        finally { server.Stop(); }
+    }
 }

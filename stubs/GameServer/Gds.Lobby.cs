@@ -25,6 +25,9 @@ namespace GameServer
         /// last one asked for (its reward is paid when the video's end is reported with it).
         public int SkipAdsLeft = 3;
         public string AdToken = "";
+        /// The five-day event the user is in (its start, unix seconds; 0: none) and the days collected.
+        public long FiveDayStart;
+        public readonly bool[] FiveDayCollected = new bool[5];
         /// Each session token that logged in (a newer login of another session makes an older one "duplicated").
         public readonly HashSet<string> LoggedInTokens = new HashSet<string>();
     }
@@ -57,6 +60,8 @@ namespace GameServer
                 return 0;
             });
             m_handlers["GDS::GetAdToken_Req"] = AdToken;
+            m_handlers["GDS::GetFiveDayEvent_Req"] = FiveDay;
+            m_handlers["GDS::GetFiveDayEventReward_Req"] = FiveDayReward;
             // Every answer that carries the user's items (the client replaces its items with them) holds the user's items.
             foreach (string msgid in Messages.ByName.Keys.Where(n => AnswerType(n)?.GetField("itemResults") != null && n != "GDS::Login_Req").ToList())
                 Chain(msgid, (req, res, u) => { AddItems(res, u); return 0; });
@@ -164,6 +169,65 @@ namespace GameServer
             return 0;
         }
 
+        public const string PromoFiveDay = "FIVEDAY_EVENT";
+        public const long FiveDayMoney = 20000;
+
+        /// The day (1..5) of the user's running five-day event, or 0 when none runs (not started, over, or all collected).
+        static int FiveDayDay(User u)
+        {
+            long now = Now();
+            if (u.FiveDayStart == 0 || now >= u.FiveDayStart + 5 * 86400L || u.FiveDayCollected.All(c => c)) return 0;
+            return (int)((now - u.FiveDayStart) / 86400) + 1;
+        }
+
+        /// The event's promotion: val3 set while a day up to today waits to be collected (the client then shows the event).
+        static PromotionInfo FiveDayInfo(User u)
+        {
+            int day = FiveDayDay(u);
+            bool due = Enumerable.Range(0, day).Any(d => !u.FiveDayCollected[d]);
+            return new PromotionInfo { key = PromoFiveDay, val1 = day, val3 = due ? 1 : 0, waitTimeInSec = (int)Math.Max(0, u.FiveDayStart + 5 * 86400L - Now()), levelBoomPlier = 1f, vipBoomPlier = 1f };
+        }
+
+        int FiveDay(object request, object answer, User u)
+        {
+            var res = (GetFiveDayEvent_Res)answer;
+            res.nowDay = FiveDayDay(u);
+            res.day1Received = u.FiveDayCollected[0] ? 1 : 0;
+            res.day2Received = u.FiveDayCollected[1] ? 1 : 0;
+            res.day3Received = u.FiveDayCollected[2] ? 1 : 0;
+            res.day4Received = u.FiveDayCollected[3] ? 1 : 0;
+            res.day5Received = u.FiveDayCollected[4] ? 1 : 0;
+            for (int d = 1; d <= 5; d++) res.rewardMoney.Add(FiveDayMoney * d);
+            res.regDate = u.FiveDayStart;
+            res.lastDayChangedUTCTime = u.FiveDayStart + (Math.Max(1, res.nowDay) - 1) * 86400L;
+            res.endUTCTime = u.FiveDayStart + 5 * 86400L;
+            return 0;
+        }
+
+        /// Collecting a day up to today that is not yet collected: its coins credited.
+        int FiveDayReward(object request, object answer, User u)
+        {
+            var req = (GetFiveDayEventReward_Req)request;
+            var res = (GetFiveDayEventReward_Res)answer;
+            int day = FiveDayDay(u);
+            if (req.collectDay < 1 || req.collectDay > day || u.FiveDayCollected[req.collectDay - 1]) return ErrPromotionNotReady;
+            u.FiveDayCollected[req.collectDay - 1] = true;
+            res.rewardMoney = FiveDayMoney * req.collectDay;
+            u.Coin += res.rewardMoney;
+            res.collectDay = req.collectDay;
+            res.nowDay = day;
+            res.day1Received = u.FiveDayCollected[0] ? 1 : 0;
+            res.day2Received = u.FiveDayCollected[1] ? 1 : 0;
+            res.day3Received = u.FiveDayCollected[2] ? 1 : 0;
+            res.day4Received = u.FiveDayCollected[3] ? 1 : 0;
+            res.day5Received = u.FiveDayCollected[4] ? 1 : 0;
+            res.baseMoney = res.rewardMoney;
+            res.boomplier = 1f;
+            res.complete = u.FiveDayCollected.All(c => c);
+            res.promotionInfo = FiveDayInfo(u);
+            return 0;
+        }
+
         /// The special bonus wheel's segments (PopupBonusnormalwheelBehaviour.SetPrize).
         static readonly float[] SpecialMultipliers = { 10f, 3.5f, 2.5f, 7f, 4f, 3.7f, 3f, 3.2f, 2f };
 
@@ -177,6 +241,7 @@ namespace GameServer
             var res = (GetPromotionInfoList_Res)answer;
             Func<string, bool> asked = key => req.targetEventFilter.Count == 0 || req.targetEventFilter.Contains(key);
             if (asked(PromoTimeBonus)) res.promotionInfoList.infoList.Add(TimeBonusInfo(u));
+            if (asked(PromoFiveDay) && FiveDayDay(u) > 0) res.promotionInfoList.infoList.Add(FiveDayInfo(u));
             foreach (var bonus in u.LoginBonuses.Where(b => asked(b.Key)).ToList())
             {
                 res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = bonus.Value, levelBoomPlier = 1f, vipBoomPlier = 1f });

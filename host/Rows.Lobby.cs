@@ -11,6 +11,9 @@ public static partial class Program
         "PopupFDMCollect2: PopupFDMCollectBehaviour",
         "PopupFDMCollect3: PopupFDMCollectBehaviour",
         "PopupFDMComplete: PopupBehaviour",
+        // The season event's popup (its variant for season s1) and the pin-to-top offer.
+        "PopupSeasonEvent_s1: PopupSeasonEventBehaviour",
+        "PopupPinToTop: PopupBehaviour",
     };
 
     static readonly string[] LobbyFieldObjects =
@@ -24,6 +27,8 @@ public static partial class Program
         "PopupFDMBehaviour: _GoTimeBox=Text _FDMDayInfo[5]=FDMDayInfo",
         "FDMDayInfo: _TxtCoin=Text _TxtDay=Text _GoComplete=Animator",
         "PopupFDMCollectBehaviour: _TxtBaseCoin=Text _TxtBP=Text _TxtRewardCoin[1]=Text _GoBooster[3]=RectTransform",
+        "PopupSeasonEventBehaviour: _TxtExpireTime=Text",
+        "PopupFreeCoinBehaviour: _TxtBoomplier1=Text _TxtBoomplier2=Text _TxtTotalCoin1=Text _TxtTotalCoin2=Text _TxtBaseCoin=Text",
         "PopupBoostExpiredBehaviour: _GOBoosters[4]=RectTransform _GOIcons[3]=RectTransform",
         "PopupCollectBonusBehaviour: goLobbyMoney=Text goLobbybm=Text",
         // The special time bonus's wheel.

@@ -106,25 +106,37 @@ public class LobbyTests
     }
 
     [Fact]
-    public void LoginPopups_OfAReturningUserWithAnExpiredBooster_WelcomeBackCreditsItsBonus_ThenTheBoosterExpiry()
+    public void LoginPopups_OfAReturningUser_WelcomeBackCreditsItsBonus_ThenTheSeasonEvent_PinToTop_AndTheExpiredBooster()
     {
         GameServer.Server server = StartChainTests.StartChain(s =>
         {
             GameServer.User u = Guest(s);
             u.LastLogin = Now() - 5 * 86400;
+            u.LoginCount = GameServer.Gds.PinToTopLogin - 1;
+            u.Level = 2;
+            u.Exp = u.MinLevelExp;
             u.Items["i_speed_boom"] = Now() - 60;
+            s.Gds.SeasonEvent = GameServer.Bundles.Seasons[0];
         });
         try
         {
-            Program.Taps = new System.Collections.Generic.List<string> { "PopupWelcomeBackBehaviour.onCloseButton", "PopupBoostExpiredBehaviour.onCloseButton" };
+            Program.Taps = new System.Collections.Generic.List<string>();
             PopupWelcomeBackBehaviour welcome = null;
             Assert.True(StartChainTests.Run(() => (welcome = Object.FindObjectOfType<PopupWelcomeBackBehaviour>()) != null), "no welcome-back popup");
-            long bonus = GameServer.Gds.WelcomeBackBonus;
+            long bonus = GameServer.Gds.WelcomeBackBonus * 2;
             Assert.Contains(welcome.GetComponentsInChildren<Text>(true), t => t.text == CurrencyFormatter.formatNumber(bonus));
             Assert.Equal(1000000 + bonus, ServerUser(server).Coin);
 
-            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupBoostExpiredBehaviour>() != null), "no booster-expired popup");
+            // Each popup in the chain's order, closed by the player.
+            foreach (Type next in new[] { typeof(PopupSeasonEventBehaviour), typeof(PopupBehaviour), typeof(PopupBoostExpiredBehaviour) })
+            {
+                string close = Object.FindObjectsOfType<PopupBehaviour>().Last().GetType().Name + ".onCloseButton";
+                Program.Taps.Add(close);
+                Assert.True(StartChainTests.Run(Program.TapsDone));
+                Assert.True(StartChainTests.Run(() => Object.FindObjectsOfType<PopupBehaviour>().Any(p => p.GetType() == next)), "no " + next.Name);
+            }
             Assert.Equal(1000000 + bonus, GlobalInfo.userinfo.coin);
+            Program.Taps.Add("PopupBoostExpiredBehaviour.onCloseButton");
             Assert.True(StartChainTests.Run(Program.TapsDone));
             Assert.True(StartChainTests.Run(HomeWaits, 1200));
             Assert.Equal(1000000 + bonus, GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
@@ -217,5 +229,31 @@ public class LobbyTests
             Assert.True(ServerUser(server).FiveDayCollected[1]);
         }
         finally { server.Stop(); }
+    }
+
+    static readonly System.Reflection.FieldInfo s_launchToken = typeof(OneSignalDelegate).GetField("s_strLaunchToken", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+
+    [Fact]
+    public void FreeCoinLink_InAPushTheUserOpened_ShowsItsCoinsAtLogin_CreditedOnTheServer()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            s.Gds.FreeCoinLinks["link1"] = 25000;
+            // A push carrying the link reaches the game's handler, as the push service hands it on.
+            var push = new OSNotification();
+            push.payload.additionalData = new System.Collections.Generic.Dictionary<string, object> { { "token", "link1" } };
+            typeof(OneSignalDelegate).GetMethod("HandleNotificationReceived", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { push });
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string>();
+            PopupFreeCoinBehaviour popup = null;
+            Assert.True(StartChainTests.Run(() => (popup = Object.FindObjectOfType<PopupFreeCoinBehaviour>()) != null), "no free-coin popup");
+            Assert.Equal(1000000 + 25000, ServerUser(server).Coin);
+            Program.Taps.Add("PopupFreeCoinBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + 25000, 1200));
+        }
+        finally { server.Stop(); s_launchToken.SetValue(null, null); }
     }
 }

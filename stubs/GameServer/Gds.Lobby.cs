@@ -28,6 +28,11 @@ namespace GameServer
         /// The five-day event the user is in (its start, unix seconds; 0: none) and the days collected.
         public long FiveDayStart;
         public readonly bool[] FiveDayCollected = new bool[5];
+        /// Logins so far (the pin-to-top offer comes at the PinToTopLogin-th); free-coin links the user claimed; whether the
+        /// user has yet to see the renewed lounge's info (shown as the user comes back from the lounge).
+        public int LoginCount;
+        public readonly HashSet<string> ClaimedLinks = new HashSet<string>();
+        public bool NeedLoungeInfo;
         /// Each session token that logged in (a newer login of another session makes an older one "duplicated").
         public readonly HashSet<string> LoggedInTokens = new HashSet<string>();
     }
@@ -43,6 +48,12 @@ namespace GameServer
 
         /// The announcement that the notice poll shows (the server's notice board; "" for none).
         public string Announcement = "";
+        /// The season event running this week (one of Bundles.Seasons; "" for none): its popup for users past level 1.
+        public string SeasonEvent = "";
+        /// The free-coin links handed out (link token to coins); each user claims a link once.
+        public readonly Dictionary<string, long> FreeCoinLinks = new Dictionary<string, long>();
+        public const int PinToTopLogin = 3;
+        public const long FacebookLinkBonus = 100000;
         /// Each machine's jackpot (type JackpotType), seeded from its max bet and grown by a part of each bet.
         public readonly Dictionary<string, long> Jackpots = new Dictionary<string, long>();
 
@@ -90,6 +101,15 @@ namespace GameServer
             if (u.LastLogin != 0 && now - u.LastLogin >= WelcomeBackDays * 86400L)
                 u.LoginBonuses[PromoWelcomeBack] = WelcomeBackBonus * Math.Max(1, u.Level);
             u.LastLogin = now;
+            if (++u.LoginCount == 1 && u.Key.StartsWith("fb:")) u.LoginBonuses[PromoFacebookLink] = FacebookLinkBonus;
+            res.bShowPinToTopPopup = u.LoginCount == PinToTopLogin;
+            res.alert.bNeedSeeLoungeInfoPopup = u.NeedLoungeInfo;
+            if (SeasonEvent != "")
+            {
+                // This week's season: from its Monday (UTC) for seven days.
+                long monday = now - (now / 86400 + 3) % 7 * 86400 - now % 86400;
+                res.seasons.Add(new SeasonInfo { seasonID = SeasonEvent, seasonStartTime = (int)monday, seasonEndTime = (int)(monday + 7 * 86400), seasonalEventInfoPopup = 1 });
+            }
             u.LoggedInTokens.Add(u.Token);
             if (u.TimeBonusReadyAt == 0) u.TimeBonusReadyAt = now;   // a new user's first bonus is ready at once
             foreach (Machine m in Machine.All) res.jackpotInfoList.subInfoList.Add(JackpotOf(m));
@@ -115,6 +135,7 @@ namespace GameServer
         int SeenAlert(object request, object answer, User u)
         {
             var req = (SetUserAlert_Req)request;
+            if (req.kind == AlertKind.SAW_LOUNGE_INFO_POPUP && req.set) u.NeedLoungeInfo = false;
             string item = req.kind == AlertKind.SAW_LOUNGE_BOOM ? ItemLoungePass : req.kind == AlertKind.SAW_SPEED_BOOM ? "i_speed_boom"
                 : req.kind == AlertKind.SAW_TOSS_BOOM ? "i_toss_boom" : req.kind == AlertKind.SAW_LEVEL_BOOM ? "i_level_boom" : null;
             if (item != null && req.set) u.ExpiredUnseen.Remove(item);
@@ -231,7 +252,7 @@ namespace GameServer
         /// The special bonus wheel's segments (PopupBonusnormalwheelBehaviour.SetPrize).
         static readonly float[] SpecialMultipliers = { 10f, 3.5f, 2.5f, 7f, 4f, 3.7f, 3f, 3.2f, 2f };
 
-        const string PromoWelcomeBack = "BR_WELCOMEBACK", PromoTimeBonus = "BOOMBOOM_TIMEBONUS";
+        const string PromoWelcomeBack = "BR_WELCOMEBACK", PromoTimeBonus = "BOOMBOOM_TIMEBONUS", PromoFacebookLink = "BR_FACEBOOK_LINK", PromoFreeCoin = "TOKEN_FREE_COIN";
 
         /// The user's running promotions (those the request's filter names, if it names any): the time bonus with
         /// its wait, and the login bonuses due, credited as they are handed out.
@@ -241,6 +262,13 @@ namespace GameServer
             var res = (GetPromotionInfoList_Res)answer;
             Func<string, bool> asked = key => req.targetEventFilter.Count == 0 || req.targetEventFilter.Contains(key);
             if (asked(PromoTimeBonus)) res.promotionInfoList.infoList.Add(TimeBonusInfo(u));
+            // A free-coin link the request brings: its coins once per user (0 for a link unknown or claimed: the client's "outdated" message).
+            foreach (var link in req.eventParams.Where(p => p.eventkey == PromoFreeCoin))
+            {
+                long coins = FreeCoinLinks.TryGetValue(link.param ?? "", out long c) && u.ClaimedLinks.Add(link.param) ? c : 0;
+                res.promotionInfoList.infoList.Add(new PromotionInfo { key = PromoFreeCoin, bonusMoney = coins, levelBoomPlier = 1f, vipBoomPlier = 1f });
+                u.Coin += coins;
+            }
             if (asked(PromoFiveDay) && FiveDayDay(u) > 0) res.promotionInfoList.infoList.Add(FiveDayInfo(u));
             foreach (var bonus in u.LoginBonuses.Where(b => asked(b.Key)).ToList())
             {

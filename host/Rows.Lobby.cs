@@ -14,6 +14,9 @@ public static partial class Program
         // The season event's popup (its variant for season s1) and the pin-to-top offer.
         "PopupSeasonEvent_s1: PopupSeasonEventBehaviour",
         "PopupPinToTop: PopupBehaviour",
+        // The lounge jackpots' wheel popups (the pot display on the popup).
+        "PopupLoungeJackpotDiamond: PopupLoungeJackpotDiaBehaviour JackpotDisplay",
+        "PopupLoungeJackpotStar: PopupLoungeJackpotStarBehaviour JackpotDisplay",
     };
 
     static readonly string[] LobbyFieldObjects =
@@ -30,6 +33,11 @@ public static partial class Program
         "PopupSeasonEventBehaviour: _TxtExpireTime=Text",
         "PopupFreeCoinBehaviour: _TxtBoomplier1=Text _TxtBoomplier2=Text _TxtTotalCoin1=Text _TxtTotalCoin2=Text _TxtBaseCoin=Text",
         "PopupBoostExpiredBehaviour: _GOBoosters[4]=RectTransform _GOIcons[3]=RectTransform",
+        // The lounge slot's jackpot gauges (diamond, star) and their spin buttons.
+        "InGameLoungeJackpot: _TxtDiaPercent=Text _ImgDiaProg=Image _TxtStarPercent=Text _ImgStarProg=Image _GrpDia=JackpotDisplay _GrpStar=JackpotDisplay",
+        "PopupLoungeJackpotBase: CloseButtonGO[1]=Button _TxtWinResult=Text+MoneyIncrease _TxtWinResult2=Text _JPItems[3]=Animator _WheelController[3]=LoungeJackpotWheelController+Animator"
+            + " _TxtProgress=Text _TxtWinnerName=Text _TxtWinnerDate=Text _TxtWinnerPot=Text _ImgProgress=Image _W1Wedge[8]=Text _W2Wedge[10]=Text _W3Wedge[12]=Text",
+        "LoungeJackpotWheelController: _GoWheelAxis=RectTransform _GoWinEff=RectTransform",
         "PopupCollectBonusBehaviour: goLobbyMoney=Text goLobbybm=Text",
         // The special time bonus's wheel.
         "PopupBonusnormalwheelBehaviour: m_mainaniGo=Animator m_boomboompointGo=Text m_ballpointGo=Text m_CoinGo=Text m_bestpointGo=Text _TxtPrevMultiplier=Text"

@@ -231,6 +231,41 @@ public class LobbyTests
         finally { server.Stop(); }
     }
 
+    [Fact]
+    public void LoungeJackpot_ADepositFilledByALoungeSpin_OffersItsWheel_WhoseWinIsCredited()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            GameServer.User u = Guest(s);
+            u.Items[GameServer.Gds.ItemLoungePass] = Now() + 7200;
+            u.DiaDeposit = GameServer.Gds.DiaMax - 10;
+            u.StarDeposit = GameServer.Gds.StarMax - 10;
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "BUTTON_GNB_LOUNGE", "slot", "spin" };
+            Assert.True(StartChainTests.Run(Program.TapsDone), "no lounge spin");
+            Assert.Equal(GameServer.Gds.StarMax, ServerUser(server).StarDeposit);
+            HomeModel home = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>();
+            Assert.True(home.ljInfo.isSpinable(Telsavex.Dar2.GDS.LoungeJackpotType.LJT_STAR));
+            long before = ServerUser(server).Coin;
+
+            // The slot's gauge (the star jackpot at this bet) offers its wheel; the wheel's win is paid.
+            Program.Taps.AddRange(new[] { "InGameLoungeJackpot.onClickSpin", "PopupLoungeJackpotBase.onClickSpin" });
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(() => ServerUser(server).StarDeposit == 0, 600), "no lounge jackpot spin");
+            long win = ServerUser(server).Coin - before;
+            Assert.True(win > 0);
+            Program.Taps.Add("PopupLoungeJackpotBase.onClickCollect");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            // A pot's win stays up to be shared until closed.
+            if (Object.FindObjectOfType<PopupLoungeJackpotBase>() != null) { Program.Taps.Add("PopupLoungeJackpotBase.onCloseButton"); Assert.True(StartChainTests.Run(Program.TapsDone)); }
+            long coins = ServerUser(server).Coin;
+            Assert.True(StartChainTests.Run(() => GlobalInfo.userinfo.coin == coins && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == coins, 600), "the win is not on the top bar");
+        }
+        finally { server.Stop(); }
+    }
+
     static readonly System.Reflection.FieldInfo s_launchToken = typeof(OneSignalDelegate).GetField("s_strLaunchToken", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
 
     [Fact]

@@ -33,6 +33,8 @@ namespace GameServer
         public int LoginCount;
         public readonly HashSet<string> ClaimedLinks = new HashSet<string>();
         public bool NeedLoungeInfo;
+        /// The lounge jackpots' deposits (diamond, star): each lounge spin puts a part of its bet in; at its limit the jackpot's wheel may be spun.
+        public long DiaDeposit, StarDeposit;
         /// Each session token that logged in (a newer login of another session makes an older one "duplicated").
         public readonly HashSet<string> LoggedInTokens = new HashSet<string>();
     }
@@ -71,6 +73,8 @@ namespace GameServer
                 return 0;
             });
             m_handlers["GDS::GetAdToken_Req"] = AdToken;
+            m_handlers["GDS::GetLoungeJackpotInfo_Req"] = LoungeJackpotInfo;
+            m_handlers["GDS::SpinLoungeJackpot_Req"] = SpinLoungeJackpot;
             m_handlers["GDS::GetFiveDayEvent_Req"] = FiveDay;
             m_handlers["GDS::GetFiveDayEventReward_Req"] = FiveDayReward;
             // Every answer that carries the user's items (the client replaces its items with them) holds the user's items.
@@ -116,6 +120,10 @@ namespace GameServer
             // Items that ran out since are dropped and their expiry alerted; the others are sent with their expiry.
             foreach (var item in u.Items.Where(i => i.Value <= now).ToList()) { u.Items.Remove(item.Key); u.ExpiredUnseen.Add(item.Key); }
             AddItems(res, u);
+            res.LJInfo.DiaDeposit = u.DiaDeposit;
+            res.LJInfo.DiaMax = DiaMax;
+            res.LJInfo.StarDeposit = u.StarDeposit;
+            res.LJInfo.StarMax = StarMax;
             res.alert.bNeedAlertLoungeBoomExpire = u.ExpiredUnseen.Contains(ItemLoungePass);
             res.alert.bNeedAlertSpeedBoomExpire = u.ExpiredUnseen.Contains("i_speed_boom");
             res.alert.bNeedAlertTossBoomExpire = u.ExpiredUnseen.Contains("i_toss_boom");
@@ -123,6 +131,57 @@ namespace GameServer
         }
 
         public const string ItemLoungePass = "i_lounge_boom";
+        public const long DiaMax = 1000000, StarMax = 500000;
+
+        /// A lounge jackpot's pots (one, two, three symbols) and its three wheels: money wedges and one symbol wedge each.
+        static _LoungeJackpotInfo LoungeWheels(LoungeJackpotType type)
+        {
+            long scale = type == LoungeJackpotType.LJT_DIAMOND ? 2 : 1;
+            var info = new _LoungeJackpotInfo { type = type, symbol1Reserve = 500000 * scale, symbol2Reserve = 2000000 * scale, symbol3Reserve = 10000000 * scale };
+            // The wheels hold 8, 10 and 12 wedges (as the client's wheels are cut).
+            foreach (var (wheel, wedges) in new[] { (info.wheel1, 8), (info.wheel2, 10), (info.wheel3, 12) })
+            {
+                for (int w = 1; w < wedges; w++) wheel.Add(new _WedgeInfo { type = WedgeType.WT_MONNEY, value = 10000 * w * scale });
+                wheel.Add(new _WedgeInfo { type = WedgeType.WT_SYMBOL1, value = 0 });
+            }
+            return info;
+        }
+
+        int LoungeJackpotInfo(object request, object answer, User u)
+        {
+            var res = (GetLoungeJackpotInfo_Res)answer;
+            res.type = ((GetLoungeJackpotInfo_Req)request).type;
+            res.info = LoungeWheels(res.type);
+            return 0;
+        }
+
+        /// A full deposit's spin: a wedge drawn on each wheel; the money wedges paid, and the pot of the symbols' count.
+        int SpinLoungeJackpot(object request, object answer, User u)
+        {
+            var req = (SpinLoungeJackpot_Req)request;
+            var res = (SpinLoungeJackpot_Res)answer;
+            bool dia = req.type == LoungeJackpotType.LJT_DIAMOND;
+            if (req.type == LoungeJackpotType.LJT_NONE || (dia ? u.DiaDeposit < DiaMax : u.StarDeposit < StarMax)) return ErrPromotionNotReady;
+            _LoungeJackpotInfo info = LoungeWheels(req.type);
+            var drawn = new List<WedgeResult>();
+            foreach (var wheel in new[] { info.wheel1, info.wheel2, info.wheel3 })
+            {
+                _WedgeInfo w;
+                lock (m_rnd) w = wheel[m_rnd.Next(wheel.Count)];
+                drawn.Add(new WedgeResult { wType = w.type, money = w.value });
+            }
+            res.type = req.type;
+            res.w1 = drawn[0]; res.w2 = drawn[1]; res.w3 = drawn[2];
+            res.winSymbolCount = drawn.Count(d => d.wType != WedgeType.WT_MONNEY);
+            res.jackpotMoney = res.winSymbolCount == 3 ? info.symbol3Reserve : res.winSymbolCount == 2 ? info.symbol2Reserve : res.winSymbolCount == 1 ? info.symbol1Reserve : 0;
+            res.totalWinMoney = drawn.Sum(d => d.money) + res.jackpotMoney;
+            u.Coin += res.totalWinMoney;
+            if (dia) u.DiaDeposit = 0; else u.StarDeposit = 0;
+            res.nowDiaDeposit = u.DiaDeposit;
+            res.nowStarDeposit = u.StarDeposit;
+            res.userFinalMoney = u.Coin;
+            return 0;
+        }
 
         static void AddItems(object res, User u)
         {
@@ -144,9 +203,16 @@ namespace GameServer
 
         partial void SpinLobby(object req, object res, User u, Machine m, long bet, long win)
         {
-            // A hundredth of each bet goes to the machine's jackpot.
+            // A hundredth of each bet goes to the machine's jackpot; in the lounge a tenth (a twentieth) to the diamond (star) deposit.
             JackpotOf(m);
             Jackpots[m.Id] += bet / 100;
+            if (Messages.Get(req, "loungeMode") is bool lounge && lounge)
+            {
+                u.DiaDeposit = Math.Min(DiaMax, u.DiaDeposit + bet / 10);
+                u.StarDeposit = Math.Min(StarMax, u.StarDeposit + bet / 20);
+            }
+            Messages.Set(res, "userinfo.diaDeposit", u.DiaDeposit);
+            Messages.Set(res, "userinfo.starDeposit", u.StarDeposit);
         }
 
         SlotJackpotSubInfo JackpotOf(Machine m)

@@ -35,7 +35,7 @@ public static partial class Program
         "PopupBoostExpiredBehaviour: _GOBoosters[4]=RectTransform _GOIcons[3]=RectTransform",
         // The lounge slot's jackpot gauges (diamond, star) and their spin buttons.
         "InGameLoungeJackpot: _TxtDiaPercent=Text _ImgDiaProg=Image _TxtStarPercent=Text _ImgStarProg=Image _GrpDia=JackpotDisplay _GrpStar=JackpotDisplay",
-        "PopupLoungeJackpotBase: CloseButtonGO[1]=Button _TxtWinResult=Text+MoneyIncrease _TxtWinResult2=Text _JPItems[3]=Animator _WheelController[3]=LoungeJackpotWheelController+Animator"
+        "PopupLoungeJackpotBase: CloseButtonGO[2]=Button _TxtWinResult=Text+MoneyIncrease _TxtWinResult2=Text _JPItems[3]=Animator _WheelController[3]=LoungeJackpotWheelController+Animator"
             + " _TxtProgress=Text _TxtWinnerName=Text _TxtWinnerDate=Text _TxtWinnerPot=Text _ImgProgress=Image _W1Wedge[8]=Text _W2Wedge[10]=Text _W3Wedge[12]=Text",
         "LoungeJackpotWheelController: _GoWheelAxis=RectTransform _GoWinEff=RectTransform",
         "PopupCollectBonusBehaviour: goLobbyMoney=Text goLobbybm=Text",

@@ -261,7 +261,8 @@ public class LobbyTests
             // A pot's win stays up to be shared until closed.
             if (Object.FindObjectOfType<PopupLoungeJackpotBase>() != null) { Program.Taps.Add("PopupLoungeJackpotBase.onCloseButton"); Assert.True(StartChainTests.Run(Program.TapsDone)); }
             long coins = ServerUser(server).Coin;
-            Assert.True(StartChainTests.Run(() => GlobalInfo.userinfo.coin == coins && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == coins, 600), "the win is not on the top bar");
+            Assert.True(StartChainTests.Run(() => GlobalInfo.userinfo.coin == coins && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == coins, 600),
+                "the win is not on the top bar: client " + GlobalInfo.userinfo.coin + ", shown " + GNBBehaviour.s_gnb.getCurrentBankrollDisplay() + ", server " + coins + ", won " + win);
         }
         finally { server.Stop(); }
     }

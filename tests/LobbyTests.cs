@@ -72,15 +72,25 @@ public class LobbyTests
     static long Now() { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
 
     [Fact]
-    public void LoungePass_ShowsItsTimeOnTheTopBar_AndTheLoungeOpens()
+    public void LoungePass_ShowsItsTimeOnTheTopBar_AndTheLoungeOpensWithItsRenewalInfoOnce()
     {
-        GameServer.Server server = StartChainTests.StartChain(s => Guest(s).Items[GameServer.Gds.ItemLoungePass] = Now() + 7200);
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            GameServer.User u = Guest(s);
+            u.Items[GameServer.Gds.ItemLoungePass] = Now() + 7200;
+            u.NeedLoungeInfo = true;
+        });
         try
         {
             Program.Taps = new System.Collections.Generic.List<string> { "BUTTON_GNB_LOUNGE" };
             Assert.True(StartChainTests.Run(Program.TapsDone), "the lounge did not open");
             Assert.Equal(AssetDefine.SCENE_LOUNGE, UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            // The renewed lounge's info, which the server then knows was seen.
+            Assert.NotNull(Object.FindObjectOfType<PopupLoungeRenewalBehaviour>());
+            Program.Taps.Add("PopupLoungeRenewalBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
             Assert.True(StartChainTests.Run(HomeWaits, 600));
+            Assert.False(ServerUser(server).NeedLoungeInfo);
             Text remain = GNBBehaviour.s_gnb._GNBLounge.GetComponent<GNBLounge>()._TxtRemainTime.GetComponent<Text>();
             Assert.True(StartChainTests.Run(() => remain.text != "", 60));
             Assert.Matches("^(01:59:..|02:00:00)$", remain.text);

@@ -61,18 +61,20 @@ namespace GameServer
 
         partial void RegisterLobby()
         {
-            m_handlers["GDS::GetNoti_Req"] = Noti;
+            // Messages another part may answer too run its handler first; a prize of another promotion is its part's.
+            Chain("GDS::GetNoti_Req", Noti);
             m_handlers["GDS::GetSlotJackpotInfo_Req"] = JackpotInfo;
             Chain("GDS::GetPromotionInfoList_Req", Promotions);
-            m_handlers["GDS::AcceptPromotionPrizeInfo_Req"] = AcceptPrize;
-            m_handlers["GDS::SetUserAlert_Req"] = SeenAlert;
+            m_handlers.TryGetValue("GDS::AcceptPromotionPrizeInfo_Req", out var otherPrize);
+            m_handlers["GDS::AcceptPromotionPrizeInfo_Req"] = (req, res, u) => Messages.GetString(req, "promotionKey") == PromoTimeBonus || otherPrize == null ? AcceptPrize(req, res, u) : otherPrize(req, res, u);
+            Chain("GDS::SetUserAlert_Req", SeenAlert);
             Chain("GDS::GetAdInfo_Req", (req, res, u) =>
             {
                 var info = ((GetAdInfo_Res)res).info;
                 info.skipToWheelbonusAdRemain = info.skipToBallbonusAdRemain = info.skipToSevenbonusAdRemain = u.SkipAdsLeft;
                 return 0;
             });
-            m_handlers["GDS::GetAdToken_Req"] = AdToken;
+            Chain("GDS::GetAdToken_Req", AdToken);
             m_handlers["GDS::GetLoungeJackpotInfo_Req"] = LoungeJackpotInfo;
             m_handlers["GDS::SpinLoungeJackpot_Req"] = SpinLoungeJackpot;
             m_handlers["GDS::GetFiveDayEvent_Req"] = FiveDay;
@@ -250,7 +252,8 @@ namespace GameServer
         {
             var req = (GetAdToken_Req)request;
             var res = (GetAdToken_Res)answer;
-            if (u.SkipAdsLeft <= 0) return ErrPromotionNotReady;
+            bool skip = req.type == AdType.AD_SKIP_TO_WHEEL || req.type == AdType.AD_SKIP_TO_BALL || req.type == AdType.AD_SKIP_TO_SEVEN;
+            if (skip && u.SkipAdsLeft <= 0) return ErrPromotionNotReady;
             res.type = req.type;
             res.ADToken = u.AdToken = Guid.NewGuid().ToString("N");
             return 0;

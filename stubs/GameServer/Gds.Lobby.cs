@@ -22,14 +22,14 @@ namespace GameServer
         /// Items that expired and whose expiry the user has not yet seen (SetUserAlert clears them).
         public readonly HashSet<string> ExpiredUnseen = new HashSet<string>();
         /// Reward videos the user may still watch today to skip ahead to each special time bonus; the token of the
-        /// last one asked for (its reward is paid when the video's end is reported with it).
+        /// last video asked for.
         public int SkipAdsLeft = 3;
         public string AdToken = "";
         /// The five-day event the user is in (its start, unix seconds; 0: none) and the days collected.
         public long FiveDayStart;
         public readonly bool[] FiveDayCollected = new bool[5];
         /// Logins so far (the pin-to-top offer comes at the PinToTopLogin-th); free-coin links the user claimed; whether the
-        /// user has yet to see the renewed lounge's info (shown as the user comes back from the lounge).
+        /// user has yet to see the renewed lounge's info (shown as the user enters the lounge).
         public int LoginCount;
         public readonly HashSet<string> ClaimedLinks = new HashSet<string>();
         public bool NeedLoungeInfo;

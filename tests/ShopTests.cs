@@ -186,7 +186,7 @@ public class ShopTests
             done.onCloseButton();
             Program.Taps.Add("slot");
             Assert.True(StartChainTests.Run(() => Program.TapsDone() && galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().getItemInfo(ItemInfo.SPEEDBOOM) != null, 3000), "the booster is not among the user's items");
-            Assert.Equal(ServerUser(server).ItemEnds[ItemInfo.SPEEDBOOM], galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().getItemInfo(ItemInfo.SPEEDBOOM).expireDate);
+            Assert.Equal(ServerUser(server).Items[ItemInfo.SPEEDBOOM], galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().getItemInfo(ItemInfo.SPEEDBOOM).expireDate);
         }
         finally { server.Stop(); }
     }

@@ -1,0 +1,305 @@
+// The lobby's jobs run as the host runs them (the start chain and the player's taps): the time bonus, the notice
+// poll, the jackpot poll, the login popups and the lounge, and the error paths they rest on.
+using System;
+using System.Linq;
+using galdetra.Slot;
+using SlotFramework;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class LobbyTests
+{
+    static string State(string fsm)
+    {
+        var f = galdetra.LanleRex.JobMaker.getFSM(fsm);
+        return f == null ? null : typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)?.ToString();
+    }
+
+    static bool HomeWaits() { return State(FSMDefine.FSM_HOME)?.Contains("HOME_WAIT") == true && Object.FindObjectsOfType<PopupBehaviour>().Length == 0; }
+
+    static GameServer.User ServerUser(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
+
+    static PopupMsgBehaviour MessagePopup(string text)
+    {
+        return Object.FindObjectsOfType<PopupMsgBehaviour>().FirstOrDefault(p => p.GetComponentsInChildren<Text>(true).Any(t => t.text == text));
+    }
+
+    [Fact]
+    public void TimeBonus_CollectedWhenReady_CreditsItOnTheServerAndTheTopBar_AndStartsTheNextWait()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "TimeBonus.onButtonCollect" };
+            Assert.True(StartChainTests.Run(Program.TapsDone), "the bonus popup did not open");
+            Assert.NotNull(Object.FindObjectOfType<PopupCollectBonusBehaviour>());
+            // The popup closes by itself and its coins reach the top bar.
+            long expected = 1000000 + GameServer.Gds.TimeBonusMoney;
+            Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == expected, 1500));
+            Assert.Equal(expected, GlobalInfo.userinfo.coin);
+            Assert.Equal(expected, ServerUser(server).Coin);
+            // The next step's wait runs.
+            PromoInfo next = galdetra.LanleRex.JobMaker.globalDataBox.getData<PromotionModel>().findPromoInfo(PromotionModel.PROMO_TIMEBONUS);
+            Assert.Equal(2, next.val1);
+            Assert.True(next.getRemainSec() > GameServer.Gds.TimeBonusWaitSec - 60);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void NoticePoll_OfAnEndedSession_ShowsTheRestartPopup()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string>();
+            Assert.True(StartChainTests.Run(HomeWaits));
+            server.Users.ExpireSessions();
+            PopupMsgBehaviour popup = null;
+            Assert.True(StartChainTests.Run(() => (popup = MessagePopup("Your session has expired.\nPlease restart.")) != null, 1500), "no session popup");
+            Assert.Contains("POLLNOTI_ERR_TOKEN", State("PollNotiFSM"));
+            popup.onOK();
+            Assert.True(StartChainTests.Run(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == AssetDefine.SCENE_HOMELOADING, 600));
+        }
+        finally { server.Stop(); }
+    }
+
+    /// The device's guest account, made before the game's first login so that a test can give it its state.
+    static GameServer.User Guest(GameServer.Server server) { return server.Users.Join(SystemInfo.deviceUniqueIdentifier, ""); }
+
+    static long Now() { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+
+    [Fact]
+    public void LoungePass_ShowsItsTimeOnTheTopBar_AndTheLoungeOpensWithItsRenewalInfoOnce()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            GameServer.User u = Guest(s);
+            u.Items[GameServer.Gds.ItemLoungePass] = Now() + 7200;
+            u.NeedLoungeInfo = true;
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "BUTTON_GNB_LOUNGE" };
+            Assert.True(StartChainTests.Run(Program.TapsDone), "the lounge did not open");
+            Assert.Equal(AssetDefine.SCENE_LOUNGE, UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            // The renewed lounge's info, which the server then knows was seen.
+            Assert.NotNull(Object.FindObjectOfType<PopupLoungeRenewalBehaviour>());
+            Program.Taps.Add("PopupLoungeRenewalBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(HomeWaits, 600));
+            Assert.False(ServerUser(server).NeedLoungeInfo);
+            Text remain = GNBBehaviour.s_gnb._GNBLounge.GetComponent<GNBLounge>()._TxtRemainTime.GetComponent<Text>();
+            Assert.True(StartChainTests.Run(() => remain.text != "", 60));
+            Assert.Matches("^(01:59:..|02:00:00)$", remain.text);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void LoungePass_ExpiredSinceTheLastLogin_ShowsTheExpiredPopupOnce()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => Guest(s).Items[GameServer.Gds.ItemLoungePass] = Now() - 3600);
+        try
+        {
+            PopupLoungeExpiredBehaviour popup = null;
+            Assert.True(StartChainTests.Run(() => (popup = Object.FindObjectOfType<PopupLoungeExpiredBehaviour>()) != null), "no expired-pass popup");
+            Assert.True(StartChainTests.Run(() => ServerUser(server).ExpiredUnseen.Count == 0, 300), "the server was not told the expiry was seen");
+            Assert.Empty(ServerUser(server).Items);
+            popup.onCloseButton();
+            Assert.True(StartChainTests.Run(HomeWaits, 1200));
+            Assert.Null(Object.FindObjectOfType<PopupLoungeExpiredBehaviour>());
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void LoginPopups_OfAReturningUser_WelcomeBackCreditsItsBonus_ThenTheSeasonEvent_PinToTop_AndTheExpiredBooster()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            GameServer.User u = Guest(s);
+            u.LastLogin = Now() - 5 * 86400;
+            u.LoginCount = GameServer.Gds.PinToTopLogin - 1;
+            u.Level = 2;
+            u.Exp = u.MinLevelExp;
+            u.Items["i_speed_boom"] = Now() - 60;
+            s.Gds.SeasonEvent = GameServer.Bundles.Seasons[0];
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string>();
+            PopupWelcomeBackBehaviour welcome = null;
+            Assert.True(StartChainTests.Run(() => (welcome = Object.FindObjectOfType<PopupWelcomeBackBehaviour>()) != null), "no welcome-back popup");
+            long bonus = GameServer.Gds.WelcomeBackBonus * 2;
+            Assert.Contains(welcome.GetComponentsInChildren<Text>(true), t => t.text == CurrencyFormatter.formatNumber(bonus));
+            Assert.Equal(1000000 + bonus, ServerUser(server).Coin);
+
+            // Each popup in the chain's order, closed by the player.
+            foreach (Type next in new[] { typeof(PopupSeasonEventBehaviour), typeof(PopupSecretDealBehaviour), typeof(PopupBehaviour), typeof(PopupBoostExpiredBehaviour) })
+            {
+                string close = Object.FindObjectsOfType<PopupBehaviour>().Last().GetType().Name + ".onCloseButton";
+                Program.Taps.Add(close);
+                Assert.True(StartChainTests.Run(Program.TapsDone));
+                Assert.True(StartChainTests.Run(() => Object.FindObjectsOfType<PopupBehaviour>().Any(p => p.GetType() == next)), "no " + next.Name);
+            }
+            Assert.Equal(1000000 + bonus, GlobalInfo.userinfo.coin);
+            Program.Taps.Add("PopupBoostExpiredBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(HomeWaits, 1200));
+            Assert.Equal(1000000 + bonus, GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
+            Assert.Empty(ServerUser(server).ExpiredUnseen);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void JackpotPoll_AfterASpin_BringsTheMachinesJackpotGrownByTheBet()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Assert.True(StartChainTests.Run(Program.SpinShown), "the spin's answer was not shown");
+            long grown = server.Gds.Jackpots[Program.Machine];
+            CSlotJackpotInfo shown = GlobalInfo.jackpotInfo.getSlotmachineInfo(Program.Machine);
+            Assert.True(shown.getJackpotMoney(GameServer.Gds.JackpotType) < grown);
+            // The poll comes 180 s after the login.
+            Assert.True(StartChainTests.Run(() => shown.getJackpotMoney(GameServer.Gds.JackpotType) == grown, 6000), "the poll did not bring the grown jackpot");
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void RewardVideo_WithNoAdReady_ShowsFailedToPlay_AndPaysNothing()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { GameServer.User u = Guest(s); u.TimeBonusStep = 3; u.TimeBonusReadyAt = Now() + 300; });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "TimeBonus.onClickWatchVideo" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupMsgBehaviour popup = MessagePopup("Failed to play video.\nTry Later.");
+            Assert.NotNull(popup);
+            Assert.NotEqual("", ServerUser(server).AdToken);
+            popup.onOK();
+            Assert.True(StartChainTests.Run(HomeWaits, 600));
+            Assert.Equal(1000000, ServerUser(server).Coin);
+            Assert.Equal(1000000, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void SpecialBonus_TheWheel_PaysTheBonusTimesItsSegment_OnTheServerAndTheTopBar()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => Guest(s).TimeBonusStep = 4);
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "TimeBonus.onButtonCollect", "PopupBonusnormalwheelBehaviour.onButtonShuffle" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupBonusnormalwheelBehaviour wheel = Object.FindObjectOfType<PopupBonusnormalwheelBehaviour>();
+            long won = ServerUser(server).Coin - 1000000;
+            Assert.True(won >= 2 * GameServer.Gds.TimeBonusMoney);
+            Assert.Equal(won, wheel.getFinalAddCoin());
+            // The wheel's coins reach the top bar as it closes; the mega wheel's offer follows (billing answers unpaid).
+            Program.Taps.Add("PopupBonusnormalwheelBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupBonusmegawheelBehaviour>() != null, 300), "no mega wheel offer");
+            Program.Taps.Add("PopupBonusmegawheelBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + won, 1200));
+            Assert.Equal(1000000 + won, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void FiveDayEvent_OnItsSecondDay_ShowsAtLogin_AndCollectingTheDayCreditsIt()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            GameServer.User u = Guest(s);
+            u.FiveDayStart = Now() - 86400 - 60;
+            u.FiveDayCollected[0] = true;
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "PopupFDMBehaviour.onCloseButton" };
+            PopupFDMBehaviour fdm = null;
+            Assert.True(StartChainTests.Run(() => (fdm = Object.FindObjectOfType<PopupFDMBehaviour>()) != null), "no five-day popup");
+            Assert.True(StartChainTests.Run(() => fdm.GetComponentsInChildren<Text>(true).Any(t => t.text == "TODAY"), 30), "today is not shown");
+            // Closing it collects today's coins; their popup follows.
+            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupFDMCollectBehaviour>() != null), "no collect popup");
+            Program.Taps.Add("PopupFDMCollectBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            long day2 = 2 * GameServer.Gds.FiveDayMoney;
+            Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + day2, 1200));
+            Assert.Equal(1000000 + day2, ServerUser(server).Coin);
+            Assert.True(ServerUser(server).FiveDayCollected[1]);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void LoungeJackpot_ADepositFilledByALoungeSpin_OffersItsWheel_WhoseWinIsCredited()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            GameServer.User u = Guest(s);
+            u.Items[GameServer.Gds.ItemLoungePass] = Now() + 7200;
+            u.DiaDeposit = GameServer.Gds.DiaMax - 10;
+            u.StarDeposit = GameServer.Gds.StarMax - 10;
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "BUTTON_GNB_LOUNGE", "slot", "spin" };
+            Assert.True(StartChainTests.Run(Program.TapsDone), "no lounge spin");
+            Assert.Equal(GameServer.Gds.StarMax, ServerUser(server).StarDeposit);
+            HomeModel home = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>();
+            Assert.True(home.ljInfo.isSpinable(Telsavex.Dar2.GDS.LoungeJackpotType.LJT_STAR));
+            long before = ServerUser(server).Coin;
+
+            // The slot's gauge (the star jackpot at this bet) offers its wheel; the wheel's win is paid.
+            Program.Taps.AddRange(new[] { "InGameLoungeJackpot.onClickSpin", "PopupLoungeJackpotBase.onClickSpin" });
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(() => ServerUser(server).StarDeposit == 0, 600), "no lounge jackpot spin");
+            long win = ServerUser(server).Coin - before;
+            Assert.True(win > 0);
+            Program.Taps.Add("PopupLoungeJackpotBase.onClickCollect");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            // A pot's win stays up to be shared until closed.
+            if (Object.FindObjectOfType<PopupLoungeJackpotBase>() != null) { Program.Taps.Add("PopupLoungeJackpotBase.onCloseButton"); Assert.True(StartChainTests.Run(Program.TapsDone)); }
+            long coins = ServerUser(server).Coin;
+            Assert.True(StartChainTests.Run(() => GlobalInfo.userinfo.coin == coins && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == coins, 600),
+                "the win is not on the top bar: client " + GlobalInfo.userinfo.coin + ", shown " + GNBBehaviour.s_gnb.getCurrentBankrollDisplay() + ", server " + coins + ", won " + win);
+        }
+        finally { server.Stop(); }
+    }
+
+    static readonly System.Reflection.FieldInfo s_launchToken = typeof(OneSignalDelegate).GetField("s_strLaunchToken", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+
+    [Fact]
+    public void FreeCoinLink_InAPushTheUserOpened_ShowsItsCoinsAtLogin_CreditedOnTheServer()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s =>
+        {
+            s.Gds.FreeCoinLinks["link1"] = 25000;
+            // A push carrying the link reaches the game's handler, as the push service hands it on.
+            var push = new OSNotification();
+            push.payload.additionalData = new System.Collections.Generic.Dictionary<string, object> { { "token", "link1" } };
+            typeof(OneSignalDelegate).GetMethod("HandleNotificationReceived", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { push });
+        });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string>();
+            PopupFreeCoinBehaviour popup = null;
+            Assert.True(StartChainTests.Run(() => (popup = Object.FindObjectOfType<PopupFreeCoinBehaviour>()) != null), "no free-coin popup");
+            Assert.Equal(1000000 + 25000, ServerUser(server).Coin);
+            Program.Taps.Add("PopupFreeCoinBehaviour.onCloseButton");
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + 25000, 1200));
+        }
+        finally { server.Stop(); s_launchToken.SetValue(null, null); }
+    }
+}

@@ -1,8 +1,11 @@
 // The host's rows for the lounge, the login popup chain, the time bonus, jackpot polling and notices: the content of the scene and prefab files
 // that are not in the tree (see Program.Prefabs and Program.FieldObjects for the row format).
+using System.Linq;
+
 public static partial class Program
 {
-    static readonly string[] LobbyPrefabs =
+    // Each machine's new-slot popup ("PopupNewSlot_<id>"), besides these.
+    static readonly string[] LobbyPrefabs = GameServer.Machine.All.Select(m => "PopupNewSlot_" + m.Id + ": PopupNewSlotBehaviour").Concat(new[]
     {
         // The home's bottom bar and its time-bonus fuse.
         "Home_Bottom: HomeBottom TimeBonus",
@@ -17,13 +20,14 @@ public static partial class Program
         // The lounge jackpots' wheel popups (the pot display on the popup).
         "PopupLoungeJackpotDiamond: PopupLoungeJackpotDiaBehaviour JackpotDisplay",
         "PopupLoungeJackpotStar: PopupLoungeJackpotStarBehaviour JackpotDisplay",
-    };
+    }).ToArray();
 
     static readonly string[] LobbyFieldObjects =
     {
         "TimeBonus: goAniBomb=Animator goTextName=Text goTextName1=Text goTextName2=Text goTextName3=Text goSpeedEffect=Animator"
             + " m_textbox=BonusTextController m_Localtouch=LocalTouchHook+Image goBonusCountlist[3]=RectTransform goBonusIconlist[3]=RectTransform",
-        // The top bar's lounge pass: its remaining time.
+        // The top bar's announcement banner (it hides itself when it wakes) and its lounge pass: its remaining time.
+        "GNBBehaviour: ./AnnounceMsg=AnnounceMsg",
         "GNBLounge: _TxtRemainTime=Text+UIExtention.Gradient",
         // The login popups.
         "PopupWelcomeBackBehaviour: _TxtName=Text _TxtBaseCoin=Text _TxtBoomPlier1=Text _TxtBoomPlier2=Text _TxtTotalCoins1=Text _TxtTotalCoins2=Text _TxtDate=Text",

@@ -49,13 +49,14 @@ public class LobbyTests
     }
 
     [Fact]
-    public void NoticePoll_OfAnEndedSession_ShowsTheRestartPopup()
+    public void NoticePoll_ShowsTheServersAnnouncement_AndOfAnEndedSession_TheRestartPopup()
     {
-        GameServer.Server server = StartChainTests.StartChain(s => { });
+        GameServer.Server server = StartChainTests.StartChain(s => s.Gds.Announcement = "New slots this week");
         try
         {
             Program.Taps = new System.Collections.Generic.List<string>();
             Assert.True(StartChainTests.Run(HomeWaits));
+            Assert.True(StartChainTests.Run(() => Object.FindObjectsOfType<AnnounceMsg>().Any(a => a.GetComponentInChildren<Text>().text == "New slots this week"), 1500), "no announcement");
             server.Users.ExpireSessions();
             PopupMsgBehaviour popup = null;
             Assert.True(StartChainTests.Run(() => (popup = MessagePopup("Your session has expired.\nPlease restart.")) != null, 1500), "no session popup");
@@ -116,7 +117,7 @@ public class LobbyTests
     }
 
     [Fact]
-    public void LoginPopups_OfAReturningUser_WelcomeBackCreditsItsBonus_ThenTheSeasonEvent_PinToTop_AndTheExpiredBooster()
+    public void LoginPopups_OfAReturningUser_WelcomeBackCreditsItsBonus_ThenTheSeasonEvent_SecretDeal_PinToTop_NewSlot_AndTheExpiredBooster()
     {
         GameServer.Server server = StartChainTests.StartChain(s =>
         {
@@ -127,6 +128,7 @@ public class LobbyTests
             u.Exp = u.MinLevelExp;
             u.Items["i_speed_boom"] = Now() - 60;
             s.Gds.SeasonEvent = GameServer.Bundles.Seasons[0];
+            s.Gds.NewSlot = "MEDUSA";
         });
         try
         {
@@ -138,7 +140,7 @@ public class LobbyTests
             Assert.Equal(1000000 + bonus, ServerUser(server).Coin);
 
             // Each popup in the chain's order, closed by the player.
-            foreach (Type next in new[] { typeof(PopupSeasonEventBehaviour), typeof(PopupSecretDealBehaviour), typeof(PopupBehaviour), typeof(PopupBoostExpiredBehaviour) })
+            foreach (Type next in new[] { typeof(PopupSeasonEventBehaviour), typeof(PopupSecretDealBehaviour), typeof(PopupBehaviour), typeof(PopupNewSlotBehaviour), typeof(PopupBoostExpiredBehaviour) })
             {
                 string close = Object.FindObjectsOfType<PopupBehaviour>().Last().GetType().Name + ".onCloseButton";
                 Program.Taps.Add(close);

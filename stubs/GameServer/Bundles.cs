@@ -2,7 +2,7 @@
 // manifest bundle (named after the platform, as AssetBundles.Utility names it) is the JSON manifest
 // the engine stand-in reads ({"bundles":[{"name","hash","dependencies"}]}), listing the bundles the
 // client asks for: a prefab bundle for each of AssetDefine's PREFAB_ names (and their season variants), the home scenes, and each
-// machine's scene and icons. No text ("tx_") bundles: no scripts ship. A bundle's bytes are blank.
+// machine's scene, icons and new-slot popup. No text ("tx_") bundles: no scripts ship. A bundle's bytes are blank.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,6 +44,7 @@ namespace GameServer
                 names.Add("scene_slot_" + id);
                 names.Add("sloticon_b_" + id);
                 names.Add("sloticon_s_" + id);
+                names.Add("prefab_popupnewslot_" + id);   // the popup that announces it as new (Gds.NewSlot)
             }
             return names.Distinct().ToList();
         }

@@ -52,6 +52,8 @@ namespace GameServer
         public string Announcement = "";
         /// The season event running this week (one of Bundles.Seasons; "" for none): its popup for users past level 1.
         public string SeasonEvent = "";
+        /// The machine the server announces as new ("" for none): its popup (prefab "PopupNewSlot_<id>") at each login.
+        public string NewSlot = "";
         /// The free-coin links handed out (link token to coins); each user claims a link once.
         public readonly Dictionary<string, long> FreeCoinLinks = new Dictionary<string, long>();
         public const int PinToTopLogin = 3;
@@ -112,6 +114,11 @@ namespace GameServer
                 // This week's season: from its Monday (UTC) for seven days.
                 long monday = now - (now / 86400 + 3) % 7 * 86400 - now % 86400;
                 res.seasons.Add(new SeasonInfo { seasonID = SeasonEvent, seasonStartTime = (int)monday, seasonEndTime = (int)(monday + 7 * 86400), seasonalEventInfoPopup = 1 });
+            }
+            if (NewSlot != "")
+            {
+                res.newSlotInfo.subGameID = NewSlot;
+                res.newSlotInfo.prefabFileName = "PopupNewSlot_" + NewSlot;
             }
             u.LoggedInTokens.Add(u.Token);
             if (u.TimeBonusReadyAt == 0) u.TimeBonusReadyAt = now;   // a new user's first bonus is ready at once

@@ -71,7 +71,7 @@ public static partial class Program
             {
                 var go = new GameObject(layer);
                 go.transform.SetParent(manager.transform, false);
-                if (layer == galdetra.Slot.AssetDefine.LAYER_POPUP) go.AddComponent<SlotFramework.PopupManager>();
+                if (layer == galdetra.Slot.AssetDefine.LAYER_POPUP || layer == galdetra.Slot.AssetDefine.LAYER_INGAMEPOPUP) go.AddComponent<SlotFramework.PopupManager>();
             }
     }
 

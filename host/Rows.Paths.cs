@@ -4,9 +4,16 @@ public static partial class Program
 {
     static readonly string[] PathsPrefabs =
     {
+        "PopupFreespinResult: PopupFreeSpinResultBehaviour MoneyIncrease",
+        // The top bar holds the screen's touch blocker that result popups hook a tap on.
+        "GNB: GNBBehaviour RawImage OneTouchHook",
     };
 
     static readonly string[] PathsFieldObjects =
     {
+        "PopupFreeSpinModeEnterBehaviour: _TextFreespinCount=Text",
+        "PopupFreeSpinResultBehaviour: _TxtFreespinCount=Text",
+        // ALICEINWONDERLAND
+        "SlotManager_AliceInWonderLand: m_canvas=Canvas+Slotback_Change_AliceInWonderLand",
     };
 }

@@ -214,16 +214,19 @@ namespace GameServer
             uint[] stops;
             lock (m_rnd) stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_rnd.Next(m.StripLength)).ToArray();
             if (ForcedStops.TryGetValue(m.Id, out uint[] forced)) stops = (uint[])forced.Clone();
-            Cheats(Messages.GetString(req, "strChatMsg"), m, u, stops);
+            string path = Cheats(Messages.GetString(req, "strChatMsg"), m, u, stops);
+            if (path == null) ForcedPaths.TryGetValue(m.Id, out path);
             if (u.Coin < bet) return ErrNotEnoughCoins;
 
             var wins = m.Wins(stops, perLine);
             long win = wins.Sum(w => w.Item4);
-            u.Coin = u.Coin - bet + win;
-            u.AddExp(bet);
 
             // The base game's result: its stops, and its winning lines where it keeps them.
             if (!FillSpin(res, m, stops, wins, 0)) Console.Error.WriteLine("[server] " + res.GetType().Name + ": no stop positions to fill");
+            // The path the cheat or the test asks for: its spins and their wins.
+            if (path != null) win += FillPath(res, m, path, perLine);
+            u.Coin = u.Coin - bet + win;
+            u.AddExp(bet);
             Messages.Set(res, "userinfo.finalMoney", u.Coin);
             Messages.Set(res, "userinfo.addSlotWinMoney", win);
             Messages.Set(res, "userinfo.nBetLineCount", m.Paylines.Count);
@@ -236,13 +239,16 @@ namespace GameServer
             SpinLobby(req, res, u, m, bet, win);
             return 0;
         }
-            /// The admin console's cheats that come with a spin ("cheat ..." entries joined by "|"):
-        /// "cheat coin N" sets the user's coins, "cheat stop a,b,c,..." sets the reel stops.
-        static void Cheats(string buffer, Machine m, User u, uint[] stops)
+        /// The admin console's cheats that come with a spin ("cheat ..." entries joined by "|"):
+        /// "cheat coin N" sets the user's coins, "cheat stop a,b,c,..." sets the reel stops, "cheat <path>"
+        /// (one of PathWords) asks for a machine's own path, which is returned.
+        static string Cheats(string buffer, Machine m, User u, uint[] stops)
         {
+            string path = null;
             foreach (string entry in (buffer ?? "").Split('|'))
             {
                 string[] words = entry.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 2 && words[0] == "cheat" && PathWords.Contains(words[1])) path = words[1];
                 if (words.Length < 3 || words[0] != "cheat") continue;
                 if (words[1] == "coin" && long.TryParse(words[2], out long coin)) u.Coin = coin;
                 else if (words[1] == "stop")
@@ -252,6 +258,7 @@ namespace GameServer
                         if (uint.TryParse(values[r].Trim(), out uint stop)) stops[r] = stop % (uint)m.StripLength;
                 }
             }
+            return path;
         }
 
         static bool Skipped(string field)

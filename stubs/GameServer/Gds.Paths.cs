@@ -1,0 +1,104 @@
+// Part of the game-server stand-in: the machines' own paths (free spins, respins, bonus and pick games,
+// jackpot games, jackpot-spin mode, cascades, wheels). When a spin's cheat text ("cheat freespin", ...)
+// or a test (ForcedPaths) asks for a path, the spin's answer gets the fields that trigger it on the
+// client, filled from the machine and the request: the spins that follow are drawn on the machine's
+// strips, counted down, and their wins added to the user's coins with the base spin's.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace GameServer
+{
+    public partial class Gds
+    {
+        /// The cheat words, one a path.
+        public static readonly string[] PathWords = { "freespin", "respin", "bonus", "jackpot", "cascade", "wheel", "pick", "jackpotspin" };
+        /// The path (a PathWords word) that the next spins of a machine (by subGameId) take.
+        public readonly Dictionary<string, string> ForcedPaths = new Dictionary<string, string>();
+        /// How many spins a free-spin, respin or bonus-spin path holds.
+        public const int PathSpins = 3;
+        /// The client's symbol ids (SlotFramework.SymbolDefine).
+        const int Wild = 101, Scatter = 201, Bonus = 401;
+
+        partial void RegisterPaths() { }
+
+        /// Stops drawn at random until they pay a line, at most the total bet (a path's spins pay, so their
+        /// wins are seen counted, and its few spins stay below a big win); else stops that pay nothing.
+        uint[] DrawStops(Machine m)
+        {
+            uint[] none = null;
+            lock (m_rnd)
+                for (int tries = 0; tries < 5000; tries++)
+                {
+                    uint[] stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_rnd.Next(m.StripLength)).ToArray();
+                    long pays = m.Wins(stops, 1).Sum(w => w.Item4);
+                    if (pays > 0 && pays <= m.Paylines.Count) return stops;
+                    if (pays == 0) none = none ?? stops;
+                }
+            return none;
+        }
+
+        /// Fills one more drawn spin into a result entry; its win.
+        long AddSpin(object entry, Machine m, long perLine)
+        {
+            uint[] stops = DrawStops(m);
+            var wins = m.Wins(stops, perLine);
+            FillSpin(entry, m, stops, wins, 0);
+            return wins.Sum(w => w.Item4);
+        }
+
+        /// The path's fields in a spin's answer; the win of the spins it adds.
+        long FillPath(object res, Machine m, string path, long perLine)
+        {
+            long win = 0;
+            switch (path)
+            {
+                case "freespin":
+                    var (owner, field) = FindList(res, n => n.Contains("free"), 0);
+                    if (owner == null) break;
+                    for (int i = 0; i < PathSpins; i++) win += AddSpin(Messages.AddItem(owner, field.Name), m, perLine);
+                    // The count the client shows: the scatters' free spins in the base result.
+                    object scatter = Messages.AddItem(FirstWith(res, "lstSpecialSymbolInfo"), "lstSpecialSymbolInfo");
+                    Messages.Set(scatter, "nSymbolId", Scatter);
+                    Messages.Set(scatter, "nCount", 3);
+                    Messages.Set(scatter, "nFreeSpinCount", PathSpins);
+                    break;
+            }
+            return win;
+        }
+
+        /// The first result (the answer or a filled result below it, outside the free/bonus parts) that holds the field.
+        static object FirstWith(object o, string field, int depth = 0)
+        {
+            if (o == null || depth > 5) return null;
+            if (Messages.Has(o, field)) return o;
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (Skipped(f.Name) || !IsMessage(Inner(f.FieldType))) continue;
+                object v = f.GetValue(o);
+                object found = FirstWith(v is IList list ? (list.Count > 0 ? list[0] : null) : v, field, depth + 1);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// The first list field (through the answer's filled results) whose lower-case name matches and
+        /// whose entries hold stops.
+        static (object, FieldInfo) FindList(object o, Func<string, bool> name, int depth)
+        {
+            if (o == null || depth > 5) return (null, null);
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                if (f.GetValue(o) is IList && IsMessage(Inner(f.FieldType)) && name(f.Name.ToLowerInvariant()) && HoldsStops(Inner(f.FieldType), 0)) return (o, f);
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!IsMessage(Inner(f.FieldType)) || f.Name == "userinfo") continue;
+                object v = f.GetValue(o);
+                var found = FindList(v is IList list ? (list.Count > 0 ? list[0] : null) : v, name, depth + 1);
+                if (found.Item1 != null) return found;
+            }
+            return (null, null);
+        }
+    }
+}

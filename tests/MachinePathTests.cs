@@ -1,0 +1,57 @@
+// The machines' own paths, each through the start as the host runs it (guest login, the machine's slot, a spin
+// that the server answers with the path, as the admin console's "cheat <path>" asks; the popups' buttons as
+// the player taps them): the path runs to its end, the machine is back waiting for a spin and its coins (client,
+// top bar and server) agree, with the path's wins counted.
+using System.Collections.Generic;
+using System.Linq;
+using galdetra.Slot;
+using SlotFramework;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class MachinePathTests
+{
+    static string MainState()
+    {
+        var fsm = galdetra.LanleRex.JobMaker.getFSM(FSMDefine.MAIN_SLOT_FSM);
+        return typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(fsm)?.ToString();
+    }
+
+    /// Plays `path` on `machine` with the taps that close its popups; returns the popups that showed on the way.
+    static HashSet<string> RunPath(string machine, string path, params string[] taps)
+    {
+        Program.Machine = machine;
+        GameServer.Server server = StartChainTests.StartChain(s => s.Gds.ForcedPaths[machine] = path);
+        try
+        {
+            Program.Taps = new List<string> { "slot", "spin" }.Concat(taps).ToList();
+            var seen = new HashSet<string>();
+            Assert.True(StartChainTests.Run(() =>
+            {
+                seen.UnionWith(Object.FindObjectsOfType<PopupBehaviour>().Select(p => p.GetType().Name));
+                return Program.TapsDone() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == GlobalInfo.userinfo.coin;
+            }, 12000), "the path did not end");
+            Assert.Contains("WAIT_FOR_SPIN", MainState());
+            Assert.Empty(Object.FindObjectsOfType<PopupBehaviour>());
+            SpinResultMan results = Program.SpinResults();
+            Assert.Null(results.getNextSpin());
+            long coin = server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)).Coin;
+            Assert.Equal(coin, GlobalInfo.userinfo.coin);
+            // The path's spins paid (the server draws paying stops for them).
+            Assert.True(coin > 1000000 - results.getTotalBet(), "the path's wins were not counted");
+            return seen;
+        }
+        finally
+        {
+            server.Stop();
+            Program.Machine = "DIAMONDCLASSIC";
+        }
+    }
+
+    [Fact]
+    public void FreeSpins_EnterRunTheirSpinsShowTheResultAndReturnToIdle()
+    {
+        Assert.Contains("PopupFreeSpinResultBehaviour", RunPath("ALICEINWONDERLAND", "freespin",
+            "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton"));
+    }
+}

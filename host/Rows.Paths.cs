@@ -13,6 +13,8 @@ public static partial class Program
     {
         "PopupFreeSpinModeEnterBehaviour: _TextFreespinCount=Text",
         "PopupFreeSpinResultBehaviour: _TxtFreespinCount=Text",
+        // PIGGYBLAST: a light and a lock on each of its nine reels, the four jackpot hits
+        "Slotback_Change_PiggyBlast: spineffect[9]=Transform respinlock[9]=Transform normaljackpothit[4]=Transform",
         // ALICEINWONDERLAND
         "SlotManager_AliceInWonderLand: m_canvas=Canvas+Slotback_Change_AliceInWonderLand",
     };

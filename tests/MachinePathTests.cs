@@ -17,8 +17,9 @@ public class MachinePathTests
         return typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(fsm)?.ToString();
     }
 
-    /// Plays `path` on `machine` with the taps that close its popups; returns the popups that showed on the way.
-    static HashSet<string> RunPath(string machine, string path, params string[] taps)
+    /// Plays `path` on `machine` with the taps that close its popups; returns the popups that showed on the way
+    /// and the spins the answer queued.
+    static (HashSet<string> popups, int spins) RunPath(string machine, string path, params string[] taps)
     {
         Program.Machine = machine;
         GameServer.Server server = StartChainTests.StartChain(s => s.Gds.ForcedPaths[machine] = path);
@@ -39,7 +40,7 @@ public class MachinePathTests
             Assert.Equal(coin, GlobalInfo.userinfo.coin);
             // The path's spins paid (the server draws paying stops for them).
             Assert.True(coin > 1000000 - results.getTotalBet(), "the path's wins were not counted");
-            return seen;
+            return (seen, results.spinResultCount());
         }
         finally
         {
@@ -52,6 +53,15 @@ public class MachinePathTests
     public void FreeSpins_EnterRunTheirSpinsShowTheResultAndReturnToIdle()
     {
         Assert.Contains("PopupFreeSpinResultBehaviour", RunPath("ALICEINWONDERLAND", "freespin",
-            "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton"));
+            "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton").popups);
+    }
+
+    /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.
+    [Theory]
+    [InlineData("MAGICLAMP", "respin")]
+    [InlineData("CANDYRUSH", "cascade")]
+    public void RespinsAndCascades_PlayEachFollowingSpinAndReturnToIdle(string machine, string path)
+    {
+        Assert.Equal(1 + GameServer.Gds.PathSpins, RunPath(machine, path).spins);
     }
 }

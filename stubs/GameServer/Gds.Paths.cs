@@ -24,17 +24,21 @@ namespace GameServer
 
         partial void RegisterPaths() { }
 
-        /// Stops drawn at random until they pay a line, at most the total bet (a path's spins pay, so their
-        /// wins are seen counted, and its few spins stay below a big win); else stops that pay nothing.
+        /// What a path's spins may still pay, in bets per line: below five total bets, so the path's win stays below a big win.
+        long m_pathBudget;
+
+        /// Stops drawn at random until they pay a line within the path's budget (a path's spins pay, so their wins
+        /// are seen counted); else stops that pay nothing.
         uint[] DrawStops(Machine m)
         {
             uint[] none = null;
+            long most = Math.Min(m_pathBudget, Math.Max(m.Paylines.Count, 2));
             lock (m_rnd)
                 for (int tries = 0; tries < 5000; tries++)
                 {
                     uint[] stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_rnd.Next(m.StripLength)).ToArray();
                     long pays = m.Wins(stops, 1).Sum(w => w.Item4);
-                    if (pays > 0 && pays <= m.Paylines.Count) return stops;
+                    if (pays > 0 && pays <= most) { m_pathBudget -= pays; return stops; }
                     if (pays == 0) none = none ?? stops;
                 }
             return none;
@@ -47,6 +51,13 @@ namespace GameServer
             var wins = m.Wins(stops, perLine);
             FillSpin(entry, m, stops, wins, 0);
             return wins.Sum(w => w.Item4);
+        }
+
+        /// The base spin's stops for a path: a cascade starts from a paying board (its winning symbols fall away).
+        uint[] PathStops(Machine m, string path, uint[] stops)
+        {
+            m_pathBudget = 4 * m.Paylines.Count;
+            return path == "cascade" ? DrawStops(m) : stops;
         }
 
         /// The path's fields in a spin's answer; the win of the spins it adds.
@@ -64,6 +75,18 @@ namespace GameServer
                     Messages.Set(scatter, "nSymbolId", Scatter);
                     Messages.Set(scatter, "nCount", 3);
                     Messages.Set(scatter, "nFreeSpinCount", PathSpins);
+                    break;
+                case "respin":
+                case "cascade":
+                    // The base game's own list of spins (its first entry is the base spin): the respins or cascade steps follow it.
+                    var (steps, list) = FindList(res, n => !Skipped(n), 0);
+                    if (steps == null) break;
+                    for (int i = 1; i <= PathSpins; i++)
+                    {
+                        object step = Messages.AddItem(steps, list.Name);
+                        Messages.Set(step, "nRespinCount", i);
+                        win += AddSpin(step, m, perLine);
+                    }
                     break;
             }
             return win;
@@ -85,12 +108,12 @@ namespace GameServer
         }
 
         /// The first list field (through the answer's filled results) whose lower-case name matches and
-        /// whose entries hold stops.
+        /// whose entries hold stops or winning lines (a cascade's steps).
         static (object, FieldInfo) FindList(object o, Func<string, bool> name, int depth)
         {
             if (o == null || depth > 5) return (null, null);
             foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-                if (f.GetValue(o) is IList && IsMessage(Inner(f.FieldType)) && name(f.Name.ToLowerInvariant()) && HoldsStops(Inner(f.FieldType), 0)) return (o, f);
+                if (f.GetValue(o) is IList && IsMessage(Inner(f.FieldType)) && name(f.Name.ToLowerInvariant()) && (HoldsStops(Inner(f.FieldType), 0) || HoldsWins(Inner(f.FieldType)))) return (o, f);
             foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
                 if (!IsMessage(Inner(f.FieldType)) || f.Name == "userinfo") continue;

@@ -49,11 +49,13 @@ public class MachinePathTests
         }
     }
 
-    [Fact]
-    public void FreeSpins_EnterRunTheirSpinsShowTheResultAndReturnToIdle()
+    /// Free spins, a jackpot game...: the mode enters, runs, and its result popup shows and closes on its button.
+    [Theory]
+    [InlineData("ALICEINWONDERLAND", "freespin", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
+    [InlineData("DIAMONDCLASSIC", "jackpot", "PopupJackpotResultBehaviour", "PopupJackpotResultBehaviour.onCloseButton")]
+    public void PathsWithAResultPopup_RunToTheirEndAndReturnToIdle(string machine, string path, string resultPopup, params string[] taps)
     {
-        Assert.Contains("PopupFreeSpinResultBehaviour", RunPath("ALICEINWONDERLAND", "freespin",
-            "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton").popups);
+        Assert.Contains(resultPopup, RunPath(machine, path, taps).popups);
     }
 
     /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.

@@ -21,6 +21,8 @@ namespace GameServer
         public const int PathSpins = 3;
         /// The client's symbol ids (SlotFramework.SymbolDefine).
         const int Wild = 101, Scatter = 201, Bonus = 401;
+        /// Jackpot.Type.MINI.
+        const int JackpotMini = 100;
 
         partial void RegisterPaths() { }
 
@@ -87,6 +89,14 @@ namespace GameServer
                         Messages.Set(step, "nRespinCount", i);
                         win += AddSpin(step, m, perLine);
                     }
+                    break;
+                case "jackpot":
+                    // The base result hits a jackpot (the mini one) of ten total bets.
+                    object hit = FirstWith(res, "eJackpotType");
+                    if (hit == null) break;
+                    Messages.Set(hit, "eJackpotType", JackpotMini);
+                    long prize = 10 * perLine * m.Paylines.Count;
+                    if (Messages.Set(hit, "llJackpotPrize", prize)) win += prize;
                     break;
             }
             return win;

@@ -66,6 +66,7 @@ public static partial class Program
         var manager = scene.GetRootGameObjects().Select(g => g.GetComponentInChildren<galdetra.Slot.SceneManager>(true)).FirstOrDefault(m => m != null);
         if (manager == null) return;
         manager.gameObject.AddComponent<Canvas>();
+        if (manager is galdetra.Slot.SlotManager) manager.gameObject.AddComponent<SlotFramework.SlotCanvasLayer>();
         foreach (var f in typeof(galdetra.Slot.AssetDefine).GetFields())
             if (f.Name.Contains("LAYER_") && f.GetValue(null) is string layer)
             {

@@ -20,5 +20,30 @@ public static partial class Program
         "Slotback_Change_PiggyBlast: spineffect[9]=Transform respinlock[9]=Transform normaljackpothit[4]=Transform",
         // ALICEINWONDERLAND
         "SlotManager_AliceInWonderLand: m_canvas=Canvas+Slotback_Change_AliceInWonderLand",
+        // SABANGSHIN: the free spins' remaining count
+        "Slotback_Change_Sabangshin: m_remaintext1=Text m_remainnumber=Text",
+        // GOLDENBUFFALO: the backdrop with the collect counter and the four marks
+        "SlotManager_GoldenBuffalo: m_canvas=Canvas+Slotback_Controller_GoldenBuffalo",
+        "Slotback_Controller_GoldenBuffalo: m_Complete=Animator m_NumberHit=Animator m_collect_text=Text m_fromsymbol[4]=Transform m_marksymbol[4]=Image+Animator",
+        // LETSGO: the backdrop and the jackpot game's controller
+        "SlotManager_LetsGo: m_canvas=Canvas+Slotback_Change_LetsGo+JackPotController_LetsGo",
+        // MEGAXWHEEL: the wheel bonus under the backdrop
+        "SlotManager_MegaXWheel: m_canvas=Canvas+Slotback_Change_MegaXWheel+BonusGame_MegaXWheel",
+        "BonusGame_MegaXWheel: m_bgeff=Animator m_lighteff=Animator m_number=Animator m_moneyobj=Text m_multiobj=Text m_spin=FreeSpinWheel_MegaXWheel",
+        // FRANKENSTEIN: the wheel bonus under the backdrop
+        "SlotManager_Frankenstein: m_canvas=Canvas+Slotback_Change_Frankenstein+BonusGame_Frankenstein",
+        "BonusGame_Frankenstein: m_bgeff=Animator m_lighteff=Animator m_number=Animator m_moneyobj=Text m_multiobj=Text m_spin=FreeSpinWheel_Frankenstein",
+        // NUDGEWILD, TUNDRAWOLF: the backdrops
+        "SlotManager_NudgeWild: m_canvas=Canvas+Slotback_Change_NudgeWild",
+        "SlotManager_TundraWolf: m_canvas=Canvas+Slotback_Change_TundraWolf",
+        // RICHCATCH, VEGASCATCH: the free spins' remaining count
+        "Slotback_Change_RichCatch: m_remaintext1=Text m_remainnumber=Text",
+        "Slotback_Change_VegasCatch: m_remaintext1=Text m_remainnumber=Text",
+        // GOLDENCROWN: a light over each reel
+        "Slotback_Change_GoldenCrown: m_uplight[5]=Transform",
+        // WRATHOFZEUS: the backdrop with the bonus coin round, and the treasure gauge
+        "SlotManager_WrathOfZeus: m_canvas=Canvas+Slotback_Change_WrathOfZeus+Guage_WrathOfZeus",
+        "Slotback_Change_WrathOfZeus: m_bonusani=Animator m_btn1=Button m_btn2=Button m_btn3=Button m_money=Text m_popup_multi=Text m_popup_bonusmoney=Text",
+        "Guage_WrathOfZeus: guageProg=RectTransform+Image txtNumber=Text",
     };
 }

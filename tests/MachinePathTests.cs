@@ -31,7 +31,7 @@ public class MachinePathTests
             {
                 seen.UnionWith(Object.FindObjectsOfType<PopupBehaviour>().Select(p => p.GetType().Name));
                 return Program.TapsDone() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == GlobalInfo.userinfo.coin;
-            }, 12000), "the path did not end");
+            }, 12000), "the path did not end: " + MainState() + ", coins " + GlobalInfo.userinfo.coin + " shown " + GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
             Assert.Contains("WAIT_FOR_SPIN", MainState());
             Assert.Empty(Object.FindObjectsOfType<PopupBehaviour>());
             SpinResultMan results = Program.SpinResults();
@@ -49,10 +49,12 @@ public class MachinePathTests
         }
     }
 
-    /// Free spins, a jackpot game...: the mode enters, runs, and its result popup shows and closes on its button.
+    /// Free spins, a jackpot game, a wheel: the mode enters, runs, and its result popup shows and closes on its button.
     [Theory]
     [InlineData("ALICEINWONDERLAND", "freespin", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
     [InlineData("DIAMONDCLASSIC", "jackpot", "PopupJackpotResultBehaviour", "PopupJackpotResultBehaviour.onCloseButton")]
+    // The wheel after the free spins' result multiplies their win.
+    [InlineData("MEGAXWHEEL", "wheel", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
     public void PathsWithAResultPopup_RunToTheirEndAndReturnToIdle(string machine, string path, string resultPopup, params string[] taps)
     {
         Assert.Contains(resultPopup, RunPath(machine, path, taps).popups);

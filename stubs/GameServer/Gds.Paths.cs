@@ -28,6 +28,8 @@ namespace GameServer
 
         /// What a path's spins may still pay, in bets per line: below five total bets, so the path's win stays below a big win.
         long m_pathBudget;
+        /// A path's draws, the same for each spin of a machine's path (a path plays the same way each time it is asked for).
+        Random m_pathRnd;
 
         /// Stops drawn at random until they pay a line within the path's budget (a path's spins pay, so their wins
         /// are seen counted); else stops that pay nothing.
@@ -35,11 +37,13 @@ namespace GameServer
         {
             uint[] none = null;
             long most = Math.Min(m_pathBudget, Math.Max(m.Paylines.Count, 2));
-            lock (m_rnd)
                 for (int tries = 0; tries < 5000; tries++)
                 {
-                    uint[] stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_rnd.Next(m.StripLength)).ToArray();
-                    long pays = m.Wins(stops, 1).Sum(w => w.Item4);
+                    uint[] stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_pathRnd.Next(m.StripLength)).ToArray();
+                    var wins = m.Wins(stops, 1);
+                    long pays = wins.Sum(w => w.Item4);
+                    // (a line of symbol 0 is read by the client as a line of wilds only)
+                    if (wins.Any(w => w.Item2 == 0)) continue;
                     if (pays > 0 && pays <= most) { m_pathBudget -= pays; return stops; }
                     if (pays == 0) none = none ?? stops;
                 }
@@ -55,11 +59,16 @@ namespace GameServer
             return wins.Sum(w => w.Item4);
         }
 
-        /// The base spin's stops for a path: a cascade starts from a paying board (its winning symbols fall away).
+        /// The base spin's stops for a path: a cascade starts from a paying board (its winning symbols fall away);
+        /// another path from a board that pays nothing, so the path's own wins are what is counted.
         uint[] PathStops(Machine m, string path, uint[] stops)
         {
             m_pathBudget = 4 * m.Paylines.Count;
-            return path == "cascade" ? DrawStops(m) : stops;
+            m_pathRnd = new Random((m.Id + path).Sum(c => c * 31));
+            if (path == "cascade") return DrawStops(m);
+                for (int tries = 0; tries < 5000 && m.Wins(stops, 1).Count > 0; tries++)
+                    stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_pathRnd.Next(m.StripLength)).ToArray();
+            return stops;
         }
 
         /// The path's fields in a spin's answer; the win of the spins it adds.
@@ -69,14 +78,20 @@ namespace GameServer
             switch (path)
             {
                 case "freespin":
+                case "wheel":
                     var (owner, field) = FindList(res, n => n.Contains("free"), 0);
                     if (owner == null) break;
-                    for (int i = 0; i < PathSpins; i++) win += AddSpin(Messages.AddItem(owner, field.Name), m, perLine);
-                    // The count the client shows: the scatters' free spins in the base result.
+                    long free = 0;
+                    for (int i = 0; i < PathSpins; i++) free += AddSpin(Messages.AddItem(owner, field.Name), m, perLine);
+                    // The count the client shows: five scatters' free spins in the base result.
                     object scatter = Messages.AddItem(FirstWith(res, "lstSpecialSymbolInfo"), "lstSpecialSymbolInfo");
                     Messages.Set(scatter, "nSymbolId", Scatter);
-                    Messages.Set(scatter, "nCount", 3);
+                    Messages.Set(scatter, "nCount", 5);
                     Messages.Set(scatter, "nFreeSpinCount", PathSpins);
+                    Messages.Set(scatter, "nPrizeMultiplier", 1);
+                    // A wheel after the free spins multiplies their win (x2 for "wheel"; x1 for plain free spins).
+                    if (Messages.Set(res, "freespinMultiplier", path == "wheel" ? 2 : 1) && path == "wheel") free *= 2;
+                    win += free;
                     break;
                 case "respin":
                 case "cascade":

@@ -6,6 +6,7 @@ public static partial class Program
     {
         "PopupFreespinResult: PopupFreeSpinResultBehaviour MoneyIncrease",
         "PopupJackpotResult: PopupJackpotResultBehaviour MoneyIncrease Animator",
+        "PopupBonusResult: PopupBonusResultBehaviour MoneyIncrease",
         // The top bar holds the screen's touch blocker that result popups hook a tap on.
         "GNB: GNBBehaviour RawImage OneTouchHook",
     };

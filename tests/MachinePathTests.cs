@@ -11,15 +11,36 @@ using Object = UnityEngine.Object;
 
 public class MachinePathTests
 {
-    static string MainState()
+    static string MainState() { return State(galdetra.LanleRex.JobMaker.getFSM(FSMDefine.MAIN_SLOT_FSM)); }
+
+    /// An FSM's state, with the state of each FSM running in it ("A { B { C } }").
+    static string State(galdetra.LanleRex.JMFSM fsm)
     {
-        var fsm = galdetra.LanleRex.JobMaker.getFSM(FSMDefine.MAIN_SLOT_FSM);
-        return typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(fsm)?.ToString();
+        var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        var state = (galdetra.LanleRex.JMState)typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", flags).GetValue(fsm);
+        var inner = ((System.Collections.IEnumerable)typeof(galdetra.LanleRex.JMState).GetField("m_actions", flags).GetValue(state)).Cast<galdetra.LanleRex.JMActionInfo>()
+            .Where(a => !a.isFinished).Select(a => a.action is galdetra.LanleRex.JMFSM f ? State(f) : a.action.GetType().Name);
+        return state + " { " + string.Join(", ", inner) + " }";
     }
+
+    /// Presses a tap as the host does (a handler of the newest object of a class).
+    static void Press(string tap)
+    {
+        typeof(Program).GetMethod("Press", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { tap });
+    }
+
+    /// The newest object of a type in the scene.
+    static T Newest<T>() where T : UnityEngine.Object { return Object.FindObjectsOfType<T>().LastOrDefault(); }
 
     /// Plays `path` on `machine` with the taps that close its popups; returns the popups that showed on the way
     /// and the spins the answer queued.
     static (HashSet<string> popups, int spins) RunPath(string machine, string path, params string[] taps)
+    {
+        return RunPath(machine, path, taps, new (System.Func<bool>, string)[0]);
+    }
+
+    /// The same, with the buttons of an in-scene game (not a popup), each pressed once its game shows it.
+    static (HashSet<string> popups, int spins) RunPath(string machine, string path, string[] taps, params (System.Func<bool> ready, string tap)[] sceneTaps)
     {
         Program.Machine = machine;
         GameServer.Server server = StartChainTests.StartChain(s => s.Gds.ForcedPaths[machine] = path);
@@ -27,10 +48,12 @@ public class MachinePathTests
         {
             Program.Taps = new List<string> { "slot", "spin" }.Concat(taps).ToList();
             var seen = new HashSet<string>();
+            int next = 0;
             Assert.True(StartChainTests.Run(() =>
             {
                 seen.UnionWith(Object.FindObjectsOfType<PopupBehaviour>().Select(p => p.GetType().Name));
-                return Program.TapsDone() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == GlobalInfo.userinfo.coin;
+                if (next < sceneTaps.Length && sceneTaps[next].ready()) Press(sceneTaps[next++].tap);
+                return next == sceneTaps.Length && Program.TapsDone() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == GlobalInfo.userinfo.coin;
             }, 12000), "the path did not end: " + MainState() + ", coins " + GlobalInfo.userinfo.coin + " shown " + GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
             Assert.Contains("WAIT_FOR_SPIN", MainState());
             Assert.Empty(Object.FindObjectsOfType<PopupBehaviour>());
@@ -58,6 +81,25 @@ public class MachinePathTests
     public void PathsWithAResultPopup_RunToTheirEndAndReturnToIdle(string machine, string path, string resultPopup, params string[] taps)
     {
         Assert.Contains(resultPopup, RunPath(machine, path, taps).popups);
+    }
+
+    /// Bonus games: the bonus popup's button starts the bonus spins (SABANGSHIN); the coin round's start, stop and
+    /// continue buttons play it (WRATHOFZEUS).
+    [Fact]
+    public void BonusSpins_RunAfterTheBonusPopupsButtonAndReturnToIdle()
+    {
+        RunPath("SABANGSHIN", "bonus", new[] { "PopupBonusResultBehaviour.onCloseButton" },
+            (() => Newest<Slotback_Change_Sabangshin>()?.m_bonuspopup.activeSelf == true, "Slotback_Change_Sabangshin.Button_Click"));
+    }
+
+    [Fact]
+    public void BonusCoinRound_PlaysOnItsButtonsAndReturnsToIdle()
+    {
+        int frames = 0;
+        RunPath("WRATHOFZEUS", "bonus", new string[0],
+            (() => Newest<Slotback_Change_WrathOfZeus>()?.m_bonusgame.activeSelf == true, "Slotback_Change_WrathOfZeus.Button_Start"),
+            (() => ++frames > 120, "Slotback_Change_WrathOfZeus.Button_Stop"),
+            (() => Newest<Slotback_Change_WrathOfZeus>().m_bonuspopup.activeSelf, "Slotback_Change_WrathOfZeus.Button_Continue"));
     }
 
     /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.

@@ -105,6 +105,20 @@ namespace GameServer
                         win += AddSpin(step, m, perLine);
                     }
                     break;
+                case "bonus":
+                    // Bonus spins: the answer's own list of them, each a respin of the bonus mode.
+                    var (bonus, spins) = FindList(res, n => n.Contains("bonus"), 0);
+                    if (bonus != null)
+                        for (int i = 1; i <= PathSpins; i++)
+                        {
+                            object spin = Messages.AddItem(bonus, spins.Name);
+                            Messages.Set(spin, "nRespinCount", i);
+                            win += AddSpin(spin, m, perLine);
+                        }
+                    // A bonus coin round: its money (one total bet) times its multiplier.
+                    long coins = perLine * m.Paylines.Count;
+                    if (Messages.Set(res, "zapMultiplier", 2) && Messages.Set(res, "zapBonusMoney", coins)) win += coins * 2;
+                    break;
                 case "jackpot":
                     // The base result hits a jackpot (the mini one) of ten total bets.
                     object hit = FirstWith(res, "eJackpotType");

@@ -1,0 +1,166 @@
+// Part of the game-server stand-in: the machines' own paths (free spins, respins, bonus and pick games,
+// jackpot games, jackpot-spin mode, cascades, wheels). When a spin's cheat text ("cheat freespin", ...)
+// or a test (ForcedPaths) asks for a path, the spin's answer gets the fields that trigger it on the
+// client, filled from the machine and the request: the spins that follow are drawn on the machine's
+// strips, counted down, and their wins added to the user's coins with the base spin's.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace GameServer
+{
+    public partial class Gds
+    {
+        /// The cheat words, one a path.
+        public static readonly string[] PathWords = { "freespin", "respin", "bonus", "jackpot", "cascade", "wheel", "pick", "jackpotspin" };
+        /// The path (a PathWords word) that the next spins of a machine (by subGameId) take.
+        public readonly Dictionary<string, string> ForcedPaths = new Dictionary<string, string>();
+        /// How many spins a free-spin, respin or bonus-spin path holds.
+        public const int PathSpins = 3;
+        /// The client's symbol ids (SlotFramework.SymbolDefine).
+        const int Wild = 101, Scatter = 201, Bonus = 401;
+        /// Jackpot.Type.MINI.
+        const int JackpotMini = 100;
+
+        partial void RegisterPaths() { }
+
+        /// What a path's spins may still pay, in bets per line: below five total bets, so the path's win stays below a big win.
+        long m_pathBudget;
+        /// A path's draws, the same for each spin of a machine's path (a path plays the same way each time it is asked for).
+        Random m_pathRnd;
+
+        /// Stops drawn at random until they pay a line within the path's budget (a path's spins pay, so their wins
+        /// are seen counted); else stops that pay nothing.
+        uint[] DrawStops(Machine m)
+        {
+            uint[] none = null;
+            long most = Math.Min(m_pathBudget, Math.Max(m.Paylines.Count, 2));
+                for (int tries = 0; tries < 5000; tries++)
+                {
+                    uint[] stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_pathRnd.Next(m.StripLength)).ToArray();
+                    var wins = m.Wins(stops, 1);
+                    long pays = wins.Sum(w => w.Item4);
+                    // (a line of symbol 0 is read by the client as a line of wilds only)
+                    if (wins.Any(w => w.Item2 == 0)) continue;
+                    if (pays > 0 && pays <= most) { m_pathBudget -= pays; return stops; }
+                    if (pays == 0) none = none ?? stops;
+                }
+            return none;
+        }
+
+        /// Fills one more drawn spin into a result entry; its win.
+        long AddSpin(object entry, Machine m, long perLine)
+        {
+            uint[] stops = DrawStops(m);
+            var wins = m.Wins(stops, perLine);
+            FillSpin(entry, m, stops, wins, 0);
+            return wins.Sum(w => w.Item4);
+        }
+
+        /// The base spin's stops for a path: a cascade starts from a paying board (its winning symbols fall away);
+        /// another path from a board that pays nothing, so the path's own wins are what is counted.
+        uint[] PathStops(Machine m, string path, uint[] stops)
+        {
+            m_pathBudget = 4 * m.Paylines.Count;
+            m_pathRnd = new Random((m.Id + path).Sum(c => c * 31));
+            if (path == "cascade") return DrawStops(m);
+                for (int tries = 0; tries < 5000 && m.Wins(stops, 1).Count > 0; tries++)
+                    stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_pathRnd.Next(m.StripLength)).ToArray();
+            return stops;
+        }
+
+        /// The path's fields in a spin's answer; the win of the spins it adds.
+        long FillPath(object res, Machine m, string path, long perLine)
+        {
+            long win = 0;
+            switch (path)
+            {
+                case "freespin":
+                case "wheel":
+                    var (owner, field) = FindList(res, n => n.Contains("free"), 0);
+                    if (owner == null) break;
+                    long free = 0;
+                    for (int i = 0; i < PathSpins; i++) free += AddSpin(Messages.AddItem(owner, field.Name), m, perLine);
+                    // The count the client shows: five scatters' free spins in the base result.
+                    object scatter = Messages.AddItem(FirstWith(res, "lstSpecialSymbolInfo"), "lstSpecialSymbolInfo");
+                    Messages.Set(scatter, "nSymbolId", Scatter);
+                    Messages.Set(scatter, "nCount", 5);
+                    Messages.Set(scatter, "nFreeSpinCount", PathSpins);
+                    Messages.Set(scatter, "nPrizeMultiplier", 1);
+                    // A wheel after the free spins multiplies their win (x2 for "wheel"; x1 for plain free spins).
+                    if (Messages.Set(res, "freespinMultiplier", path == "wheel" ? 2 : 1) && path == "wheel") free *= 2;
+                    win += free;
+                    break;
+                case "respin":
+                case "cascade":
+                    // The base game's own list of spins (its first entry is the base spin): the respins or cascade steps follow it.
+                    var (steps, list) = FindList(res, n => !Skipped(n), 0);
+                    if (steps == null) break;
+                    for (int i = 1; i <= PathSpins; i++)
+                    {
+                        object step = Messages.AddItem(steps, list.Name);
+                        Messages.Set(step, "nRespinCount", i);
+                        win += AddSpin(step, m, perLine);
+                    }
+                    break;
+                case "bonus":
+                    // Bonus spins: the answer's own list of them, each a respin of the bonus mode.
+                    var (bonus, spins) = FindList(res, n => n.Contains("bonus"), 0);
+                    if (bonus != null)
+                        for (int i = 1; i <= PathSpins; i++)
+                        {
+                            object spin = Messages.AddItem(bonus, spins.Name);
+                            Messages.Set(spin, "nRespinCount", i);
+                            win += AddSpin(spin, m, perLine);
+                        }
+                    // A bonus coin round: its money (one total bet) times its multiplier.
+                    long coins = perLine * m.Paylines.Count;
+                    if (Messages.Set(res, "zapMultiplier", 2) && Messages.Set(res, "zapBonusMoney", coins)) win += coins * 2;
+                    break;
+                case "jackpot":
+                    // The base result hits a jackpot (the mini one) of ten total bets.
+                    object hit = FirstWith(res, "eJackpotType");
+                    if (hit == null) break;
+                    Messages.Set(hit, "eJackpotType", JackpotMini);
+                    long prize = 10 * perLine * m.Paylines.Count;
+                    if (Messages.Set(hit, "llJackpotPrize", prize)) win += prize;
+                    break;
+            }
+            return win;
+        }
+
+        /// The first result (the answer or a filled result below it, outside the free/bonus parts) that holds the field.
+        static object FirstWith(object o, string field, int depth = 0)
+        {
+            if (o == null || depth > 5) return null;
+            if (Messages.Has(o, field)) return o;
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (Skipped(f.Name) || !IsMessage(Inner(f.FieldType))) continue;
+                object v = f.GetValue(o);
+                object found = FirstWith(v is IList list ? (list.Count > 0 ? list[0] : null) : v, field, depth + 1);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// The first list field (through the answer's filled results) whose lower-case name matches and
+        /// whose entries hold stops or winning lines (a cascade's steps).
+        static (object, FieldInfo) FindList(object o, Func<string, bool> name, int depth)
+        {
+            if (o == null || depth > 5) return (null, null);
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                if (f.GetValue(o) is IList && IsMessage(Inner(f.FieldType)) && name(f.Name.ToLowerInvariant()) && (HoldsStops(Inner(f.FieldType), 0) || HoldsWins(Inner(f.FieldType)))) return (o, f);
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!IsMessage(Inner(f.FieldType)) || f.Name == "userinfo") continue;
+                object v = f.GetValue(o);
+                var found = FindList(v is IList list ? (list.Count > 0 ? list[0] : null) : v, name, depth + 1);
+                if (found.Item1 != null) return found;
+            }
+            return (null, null);
+        }
+    }
+}

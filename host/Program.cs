@@ -314,12 +314,11 @@ public static partial class Program
     }
 
     /// Settled: a second with no scene change, request or popup change, and the home or the slot waiting for
-    /// the player (or a popup open for its button), or five seconds with nothing changing.
+    /// the player (or a popup open for its button).
     static bool Settled()
     {
         if (s_quiet < 30 || Time.timeSinceLevelLoad < 2f) return false;
-        // Five seconds with nothing changing: the game waits for the player (a big win's tap).
-        if (s_popups.Count > 0 || s_quiet >= 150) return true;
+        if (s_popups.Count > 0) return true;
         string home = FsmState(galdetra.Slot.FSMDefine.FSM_HOME), slot = FsmState(galdetra.Slot.FSMDefine.MAIN_SLOT_FSM);
         return home == "HOME_WAIT" || slot == "WAIT_FOR_SPIN";
     }

@@ -307,7 +307,8 @@ public static partial class Program
         s_quiet = changed ? 0 : s_quiet + 1;
     }
 
-    static string FsmState(string fsm)
+    /// The name of an FSM's current state (null when no FSM of that name runs).
+    public static string FsmState(string fsm)
     {
         var f = galdetra.LanleRex.JobMaker.getFSM(fsm);
         return f == null ? null : typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)?.ToString();

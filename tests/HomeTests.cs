@@ -10,17 +10,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
+using static StartChainTests;
 
 public class HomeTests
 {
-    static GameServer.User Player(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
-
-    static bool HomeWaiting()
-    {
-        var fsm = galdetra.LanleRex.JobMaker.getFSM(FSMDefine.FSM_HOME);
-        return fsm != null && typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-            .GetValue(fsm)?.ToString() == "HOME_WAIT";
-    }
+    static bool HomeWaiting() { return Program.FsmState(FSMDefine.FSM_HOME) == "HOME_WAIT"; }
 
     static string[] Texts(Component c) { return c.GetComponentsInChildren<Text>(true).Select(t => t.text).ToArray(); }
 
@@ -38,7 +32,7 @@ public class HomeTests
             Assert.True(StartChainTests.Run(() =>
             {
                 PopupGiftBoxBehaviour box = Object.FindObjectOfType<PopupGiftBoxBehaviour>();
-                if (user == null && box != null) { user = Player(server); before = user.Coin; inbox = user.Inbox.ToList(); }
+                if (user == null && box != null) { user = ServerUser(server); before = user.Coin; inbox = user.Inbox.ToList(); }
                 if (box != null) shown.UnionWith(Texts(box));
                 return Program.TapsDone();
             }));
@@ -70,7 +64,7 @@ public class HomeTests
             PopupMsgBehaviour error = null;
             Assert.True(StartChainTests.Run(() => (error = Object.FindObjectsOfType<PopupMsgBehaviour>()
                 .FirstOrDefault(p => Texts(p).Contains("Server Error Code: " + GameServer.Gds.ErrNoSuchMessage))) != null, 600));
-            GameServer.User user = Player(server);
+            GameServer.User user = ServerUser(server);
             Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
 
             error.onOK();
@@ -90,7 +84,7 @@ public class HomeTests
             Assert.True(StartChainTests.Run(Program.TapsDone));
             PopupDMissionBehaviour popup = Object.FindObjectOfType<PopupDMissionBehaviour>();
             Assert.NotNull(popup);
-            GameServer.User user = Player(server);
+            GameServer.User user = ServerUser(server);
             long bet = Program.SpinResults().getTotalBet();
             // The spin's answer carried the progress: one spin, its bet.
             DMissionInfo daily = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().dailyMission;
@@ -110,7 +104,6 @@ public class HomeTests
     }
 
     /// The device's account, joined before the game starts (a returning player whose state the test sets).
-    static GameServer.User ReturningPlayer(GameServer.Server server) { return server.Users.Join(SystemInfo.deviceUniqueIdentifier, ""); }
 
     [Fact]
     public void League_AClosedLeaguesPrizeIsCollectedAtLogin_AndTheLeaguePopupShowsTheRunningLeagueAndTheHistory()
@@ -120,7 +113,7 @@ public class HomeTests
         long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         GameServer.Server server = StartChainTests.StartChain(s =>
         {
-            user = ReturningPlayer(s);
+            user = Guest(s);
             user.LeagueId = "LG1"; user.LeagueStart = now - 8 * 86400; user.LeagueEnd = now - 86400; user.LeaguePoints = 30000;
         });
         try
@@ -149,7 +142,7 @@ public class HomeTests
     public void LevelUp_ASpinPastTheLevelsExpShowsTheLevelUpPopup_WhoseMoneyIsCreditedOnClose()
     {
         GameServer.User user = null;
-        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.Exp = 999000; });
+        GameServer.Server server = StartChainTests.StartChain(s => { user = Guest(s); user.Exp = 999000; });
         try
         {
             Program.Taps = new List<string> { "slot", "spin", "PopupLevelUpBehaviour.onCloseButton" };
@@ -175,7 +168,7 @@ public class HomeTests
     public void FirstMissions_TheMapShowsTheSteps_AndASpinOnTheStepsGameAddsProgress()
     {
         GameServer.User user = null;
-        GameServer.Server server = StartChainTests.StartChain(s => { user = ReturningPlayer(s); user.First = GameServer.Gds.NewFirstMission(); });
+        GameServer.Server server = StartChainTests.StartChain(s => { user = Guest(s); user.First = GameServer.Gds.NewFirstMission(); });
         try
         {
             Program.Taps = new List<string> { "slot", "spin", "InGameFMission.onClickFMission" };

@@ -8,23 +8,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
+using static StartChainTests;
 
 public class LobbyTests
 {
-    static string State(string fsm)
-    {
-        var f = galdetra.LanleRex.JobMaker.getFSM(fsm);
-        return f == null ? null : typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)?.ToString();
-    }
-
-    static bool HomeWaits() { return State(FSMDefine.FSM_HOME)?.Contains("HOME_WAIT") == true && Object.FindObjectsOfType<PopupBehaviour>().Length == 0; }
-
-    static GameServer.User ServerUser(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
-
-    static PopupMsgBehaviour MessagePopup(string text)
-    {
-        return Object.FindObjectsOfType<PopupMsgBehaviour>().FirstOrDefault(p => p.GetComponentsInChildren<Text>(true).Any(t => t.text == text));
-    }
+    static bool HomeWaits() { return Program.FsmState(FSMDefine.FSM_HOME)?.Contains("HOME_WAIT") == true && Object.FindObjectsOfType<PopupBehaviour>().Length == 0; }
 
     [Fact]
     public void TimeBonus_CollectedWhenReady_CreditsItOnTheServerAndTheTopBar_AndStartsTheNextWait()
@@ -60,15 +48,12 @@ public class LobbyTests
             server.Users.ExpireSessions();
             PopupMsgBehaviour popup = null;
             Assert.True(StartChainTests.Run(() => (popup = MessagePopup("Your session has expired.\nPlease restart.")) != null, 1500), "no session popup");
-            Assert.Contains("POLLNOTI_ERR_TOKEN", State("PollNotiFSM"));
+            Assert.Contains("POLLNOTI_ERR_TOKEN", Program.FsmState("PollNotiFSM"));
             popup.onOK();
             Assert.True(StartChainTests.Run(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == AssetDefine.SCENE_HOMELOADING, 600));
         }
         finally { server.Stop(); }
     }
-
-    /// The device's guest account, made before the game's first login so that a test can give it its state.
-    static GameServer.User Guest(GameServer.Server server) { return server.Users.Join(SystemInfo.deviceUniqueIdentifier, ""); }
 
     static long Now() { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
 

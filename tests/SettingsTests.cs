@@ -9,6 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
+using static StartChainTests;
 
 public class SettingsTests
 {
@@ -20,12 +21,6 @@ public class SettingsTests
             if (f != null) return (T)f.GetValue(o);
         }
         throw new ArgumentException(name);
-    }
-
-    /// The open message popup that shows this text, or null.
-    static PopupMsgBehaviour Message(string text)
-    {
-        return Object.FindObjectsOfType<PopupMsgBehaviour>().FirstOrDefault(p => p.GetComponentsInChildren<Text>(true).Any(t => t.text == text));
     }
 
     [Fact]
@@ -51,7 +46,7 @@ public class SettingsTests
             popup.onCSPageButton();
             popup.onSendCSButton();
             PopupMsgBehaviour message = null;
-            Assert.True(StartChainTests.Run(() => (message = Message("Please enter your email address.")) != null, 300));
+            Assert.True(StartChainTests.Run(() => (message = MessagePopup("Please enter your email address.")) != null, 300));
             message.onOK();
             popup._Email.GetComponent<InputField>().text = "player@example.com";
             popup._Details.GetComponent<InputField>().text = "My coins did not arrive.";
@@ -60,7 +55,7 @@ public class SettingsTests
             issue.AddOptions(Field<List<string>>(popup, "m_lstIssue"));
             issue.value = 4;
             popup.onSendCSButton();
-            Assert.True(StartChainTests.Run(() => Message("Your inquiry has been submitted successfully.\nOur support team will respond soon.") != null, 600));
+            Assert.True(StartChainTests.Run(() => MessagePopup("Your inquiry has been submitted successfully.\nOur support team will respond soon.") != null, 600));
             Dictionary<string, string> mail = server.SentMails.Single();
             Assert.Equal("player@example.com", mail["replyTo"]);
             Assert.Equal("Coins", mail["issueType"]);

@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
+using static StartChainTests;
 
 public class ShopTests
 {
@@ -26,7 +27,6 @@ public class ShopTests
 
     static string[] Texts(Component c) { return c.GetComponentsInChildren<Text>(true).Select(t => t.text).ToArray(); }
 
-    static GameServer.User ServerUser(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
 
     [Fact]
     public void CoinShop_Opens_WithTheServersCoinPacks()

@@ -34,6 +34,18 @@ public class StartChainTests
         galdetra.LanleRex.JobMaker.destroy();
     }
 
+    /// The server's account of the player logged in.
+    internal static GameServer.User ServerUser(GameServer.Server server) { return server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)); }
+
+    /// The device's guest account, made before the game's first login so that a test can give it its state.
+    internal static GameServer.User Guest(GameServer.Server server) { return server.Users.Join(SystemInfo.deviceUniqueIdentifier, ""); }
+
+    /// The open message popup that shows this text, or null.
+    internal static PopupMsgBehaviour MessagePopup(string text)
+    {
+        return Object.FindObjectsOfType<PopupMsgBehaviour>().FirstOrDefault(p => p.GetComponentsInChildren<Text>(true).Any(t => t.text == text));
+    }
+
     internal static GameServer.Server StartChain(Action<GameServer.Server> setUp)
     {
         Engine.Reset();

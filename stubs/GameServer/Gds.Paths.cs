@@ -65,14 +65,21 @@ namespace GameServer
         {
             m_pathBudget = 4 * m.Paylines.Count;
             m_pathRnd = new Random((m.Id + path).Sum(c => c * 31));
-            if (path == "cascade") return DrawStops(m);
+            if (path == "cascade")
+                for (int tries = 0; tries < 20000; tries++)
+                {
+                    uint[] draw = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_pathRnd.Next(m.StripLength)).ToArray();
+                    var chain = Cascade(m, draw);
+                    // A base win and a step after it, no line of symbol 0 (the client reads it as wilds only), below a big win.
+                    if (chain.Count >= 2 && chain.All(l => l.All(w => w.Item2 != 0)) && chain.Sum(l => l.Sum(w => w.Item4)) <= m_pathBudget) return draw;
+                }
                 for (int tries = 0; tries < 5000 && m.Wins(stops, 1).Count > 0; tries++)
                     stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_pathRnd.Next(m.StripLength)).ToArray();
             return stops;
         }
 
         /// The path's fields in a spin's answer; the win of the spins it adds.
-        long FillPath(object res, Machine m, string path, long perLine)
+        long FillPath(object res, Machine m, string path, long perLine, uint[] stops)
         {
             long win = 0;
             switch (path)
@@ -94,15 +101,28 @@ namespace GameServer
                     win += free;
                     break;
                 case "respin":
-                case "cascade":
-                    // The base game's own list of spins (its first entry is the base spin): the respins or cascade steps follow it.
-                    var (steps, list) = FindList(res, n => !Skipped(n), 0);
-                    if (steps == null) break;
+                    // The base game's own list of spins (its first entry is the base spin): the respins follow it.
+                    var (respins, list) = FindList(res, n => !Skipped(n), 0);
+                    if (respins == null) break;
                     for (int i = 1; i <= PathSpins; i++)
                     {
-                        object step = Messages.AddItem(steps, list.Name);
+                        object step = Messages.AddItem(respins, list.Name);
                         Messages.Set(step, "nRespinCount", i);
                         win += AddSpin(step, m, perLine);
+                    }
+                    break;
+                case "cascade":
+                    // The base game's own list of steps: each step's winning symbols fall away, the symbols above drop
+                    // and new ones come from the strip above the stop, as the client's cascading reels do.
+                    var (steps, stepList) = FindList(res, n => !Skipped(n), 0);
+                    if (steps == null) break;
+                    foreach (var lines in Cascade(m, stops).Skip(1))
+                    {
+                        object step = Messages.AddItem(steps, stepList.Name);
+                        Messages.Set(step, "nRespinCount", Messages.GetLong(step, "nRespinCount") + 1);
+                        var wins = lines.Select(w => Tuple.Create(w.Item1, w.Item2, w.Item3, w.Item4 * perLine)).ToList();
+                        FillSpin(step, m, stops, wins, 0);
+                        win += wins.Sum(w => w.Item4);
                     }
                     break;
                 case "bonus":
@@ -129,6 +149,50 @@ namespace GameServer
                     break;
             }
             return win;
+        }
+
+        /// What a run of a symbol pays a line bet, as the machine's Wins counts it.
+        static long Prize(Machine m, int symbol, int run)
+        {
+            uint[] stops = new uint[m.Reels];
+            for (int c = 0; c < m.Reels; c++)
+            {
+                int at = Array.IndexOf(m.Strips[c], (ushort)symbol);
+                // the run's symbol on the top line's first `run` reels, another on the next
+                stops[c] = (uint)(c < run ? at : Array.FindIndex(m.Strips[c], x => x != symbol));
+            }
+            var line = m.Wins(stops, 1).FirstOrDefault(w => w.Item2 == symbol && w.Item3 == run);
+            return line == null ? 0 : line.Item4;
+        }
+
+        /// A cascade's steps from the stops: each step's winning lines (line, symbol, run, prize per line bet), the
+        /// first the stops' own; a step's winning cells fall away, the symbols above drop and new ones are read off
+        /// the strip upward from above the stop; the cascade ends on a step that wins nothing (left out) or at PathSpins steps after the first.
+        static List<List<Tuple<int, int, int, long>>> Cascade(Machine m, uint[] stops)
+        {
+            var board = Enumerable.Range(0, m.Reels).Select(c => Enumerable.Range(0, m.Rows).Select(r => (int)m.SymbolAt(c, stops[c], r)).ToArray()).ToArray();
+            var next = Enumerable.Range(0, m.Reels).Select(c => (int)stops[c] - 1).ToArray();
+            var chain = new List<List<Tuple<int, int, int, long>>>();
+            while (chain.Count <= PathSpins)
+            {
+                var wins = new List<Tuple<int, int, int, long>>();
+                for (int l = 0; l < m.Paylines.Count; l++)
+                {
+                    int first = board[0][m.Paylines[l][0]], run = 1;
+                    while (run < m.Reels && board[run][m.Paylines[l][run]] == first) run++;
+                    if (run >= 3) wins.Add(Tuple.Create(l + 1, first, run, Prize(m, first, run)));
+                }
+                if (wins.Count == 0) break;
+                chain.Add(wins);
+                for (int c = 0; c < m.Reels; c++)
+                {
+                    var gone = new HashSet<int>(wins.Where(w => w.Item3 > c).Select(w => (int)m.Paylines[w.Item1 - 1][c]));
+                    var kept = Enumerable.Range(0, m.Rows).Where(r => !gone.Contains(r)).Select(r => board[c][r]).ToList();
+                    while (kept.Count < m.Rows) kept.Insert(0, m.Strips[c][((next[c]-- % m.StripLength) + m.StripLength) % m.StripLength]);
+                    board[c] = kept.ToArray();
+                }
+            }
+            return chain;
         }
 
         /// The first result (the answer or a filled result below it, outside the free/bonus parts) that holds the field.

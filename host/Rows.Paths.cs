@@ -34,6 +34,11 @@ public static partial class Program
         // FRANKENSTEIN: the wheel bonus under the backdrop
         "SlotManager_Frankenstein: m_canvas=Canvas+Slotback_Change_Frankenstein+BonusGame_Frankenstein",
         "BonusGame_Frankenstein: m_bgeff=Animator m_lighteff=Animator m_number=Animator m_moneyobj=Text m_multiobj=Text m_spin=FreeSpinWheel_Frankenstein",
+        // FORTUNEPOTDELUXE: the backdrop with its pot, and the jackpot game of twelve coins to pick (mini, minor, major, mega faces)
+        "SlotManager_FortunePotDeluxe: m_canvas=Canvas+Slotback_Change_FortunePotDeluxe m_jackpotMode=JackpotGameManager_FortunePotDeluxe",
+        "Slotback_Change_FortunePotDeluxe: m_pot=Animator m_top=Animator m_flyingbats[4]=Transform m_potmoney[3]=Transform",
+        "JackpotGameManager_FortunePotDeluxe: m_coins[12]=Image+JPCoin_FortunePotDeluxe",
+        "JPCoin_FortunePotDeluxe: Coinaniobj=Animator Coinimg[4]=Transform",
         // NUDGEWILD, TUNDRAWOLF: the backdrops
         "SlotManager_NudgeWild: m_canvas=Canvas+Slotback_Change_NudgeWild",
         "SlotManager_TundraWolf: m_canvas=Canvas+Slotback_Change_TundraWolf",

@@ -17,7 +17,8 @@ public class MachinePathTests
     static string State(galdetra.LanleRex.JMFSM fsm)
     {
         var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-        var state = (galdetra.LanleRex.JMState)typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", flags).GetValue(fsm);
+        var state = fsm == null ? null : (galdetra.LanleRex.JMState)typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", flags).GetValue(fsm);
+        if (state == null) return "";
         var inner = ((System.Collections.IEnumerable)typeof(galdetra.LanleRex.JMState).GetField("m_actions", flags).GetValue(state)).Cast<galdetra.LanleRex.JMActionInfo>()
             .Where(a => !a.isFinished).Select(a => a.action is galdetra.LanleRex.JMFSM f ? State(f) : a.action.GetType().Name);
         return state + " { " + string.Join(", ", inner) + " }";
@@ -36,11 +37,11 @@ public class MachinePathTests
     /// and the spins the answer queued.
     static (HashSet<string> popups, int spins) RunPath(string machine, string path, params string[] taps)
     {
-        return RunPath(machine, path, taps, new (System.Func<bool>, string)[0]);
+        return RunPath(machine, path, taps, new (System.Func<bool>, System.Action)[0]);
     }
 
     /// The same, with the buttons of an in-scene game (not a popup), each pressed once its game shows it.
-    static (HashSet<string> popups, int spins) RunPath(string machine, string path, string[] taps, params (System.Func<bool> ready, string tap)[] sceneTaps)
+    static (HashSet<string> popups, int spins) RunPath(string machine, string path, string[] taps, params (System.Func<bool> ready, System.Action press)[] sceneTaps)
     {
         Program.Machine = machine;
         GameServer.Server server = StartChainTests.StartChain(s => s.Gds.ForcedPaths[machine] = path);
@@ -52,7 +53,7 @@ public class MachinePathTests
             Assert.True(StartChainTests.Run(() =>
             {
                 seen.UnionWith(Object.FindObjectsOfType<PopupBehaviour>().Select(p => p.GetType().Name));
-                if (next < sceneTaps.Length && sceneTaps[next].ready()) Press(sceneTaps[next++].tap);
+                if (next < sceneTaps.Length && sceneTaps[next].ready()) sceneTaps[next++].press();
                 return next == sceneTaps.Length && Program.TapsDone() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == GlobalInfo.userinfo.coin;
             }, 12000), "the path did not end: " + MainState() + ", coins " + GlobalInfo.userinfo.coin + " shown " + GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
             Assert.Contains("WAIT_FOR_SPIN", MainState());
@@ -89,7 +90,7 @@ public class MachinePathTests
     public void BonusSpins_RunAfterTheBonusPopupsButtonAndReturnToIdle()
     {
         RunPath("SABANGSHIN", "bonus", new[] { "PopupBonusResultBehaviour.onCloseButton" },
-            (() => Newest<Slotback_Change_Sabangshin>()?.m_bonuspopup.activeSelf == true, "Slotback_Change_Sabangshin.Button_Click"));
+            (() => Newest<Slotback_Change_Sabangshin>()?.m_bonuspopup.activeSelf == true, () => Press("Slotback_Change_Sabangshin.Button_Click")));
     }
 
     [Fact]
@@ -97,9 +98,22 @@ public class MachinePathTests
     {
         int frames = 0;
         RunPath("WRATHOFZEUS", "bonus", new string[0],
-            (() => Newest<Slotback_Change_WrathOfZeus>()?.m_bonusgame.activeSelf == true, "Slotback_Change_WrathOfZeus.Button_Start"),
-            (() => ++frames > 120, "Slotback_Change_WrathOfZeus.Button_Stop"),
-            (() => Newest<Slotback_Change_WrathOfZeus>().m_bonuspopup.activeSelf, "Slotback_Change_WrathOfZeus.Button_Continue"));
+            (() => Newest<Slotback_Change_WrathOfZeus>()?.m_bonusgame.activeSelf == true, () => Press("Slotback_Change_WrathOfZeus.Button_Start")),
+            (() => ++frames > 120, () => Press("Slotback_Change_WrathOfZeus.Button_Stop")),
+            (() => Newest<Slotback_Change_WrathOfZeus>().m_bonuspopup.activeSelf, () => Press("Slotback_Change_WrathOfZeus.Button_Continue")));
+    }
+
+    /// A pick game: FORTUNEPOTDELUXE's jackpot game, its coins picked one after the other until three faces match,
+    /// then the jackpot's result popup.
+    [Fact]
+    public void PickGame_CoinsPickedUntilThreeMatch_ShowsTheJackpotAndReturnsToIdle()
+    {
+        bool started = false;
+        int frames = 0;
+        var picks = Enumerable.Range(0, 12).Select(i => ((System.Func<bool>)(() =>
+            (started |= MainState().Contains("JPMODE_GAME")) && ++frames % 60 == 0),
+            (System.Action)(() => { var game = Newest<JackpotGameManager_FortunePotDeluxe>(); game.OnClick(game.m_coins[i]); }))).ToArray();
+        Assert.Contains("PopupJackpotResultBehaviour", RunPath("FORTUNEPOTDELUXE", "jackpot", new[] { "PopupJackpotResultBehaviour.onCloseButton" }, picks).popups);
     }
 
     /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.

@@ -39,6 +39,8 @@ public static partial class Program
         "Slotback_Change_FortunePotDeluxe: m_pot=Animator m_top=Animator m_flyingbats[4]=Transform m_potmoney[3]=Transform",
         "JackpotGameManager_FortunePotDeluxe: m_coins[12]=Image+JPCoin_FortunePotDeluxe",
         "JPCoin_FortunePotDeluxe: Coinaniobj=Animator Coinimg[4]=Transform",
+        // MYSTERYCUBE: the jackpot-spin mode's start popup (its two kinds)
+        "Slotback_Change_MisticCube: m_popuptype[2]=Transform",
         // NUDGEWILD, TUNDRAWOLF: the backdrops
         "SlotManager_NudgeWild: m_canvas=Canvas+Slotback_Change_NudgeWild",
         "SlotManager_TundraWolf: m_canvas=Canvas+Slotback_Change_TundraWolf",

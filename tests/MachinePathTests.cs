@@ -116,6 +116,14 @@ public class MachinePathTests
         Assert.Contains("PopupJackpotResultBehaviour", RunPath("FORTUNEPOTDELUXE", "jackpot", new[] { "PopupJackpotResultBehaviour.onCloseButton" }, picks).popups);
     }
 
+    /// Jackpot-spin mode: MYSTERYCUBE's seven full jewels enter it, its start popup's button starts its spins.
+    [Fact]
+    public void JackpotSpinMode_EntersOnTheJewelsRunsItsSpinsAndReturnsToIdle()
+    {
+        RunPath("MYSTERYCUBE", "jackpotspin", new[] { "spin" },
+            (() => Newest<Slotback_Change_MisticCube>()?.m_jackpotstart.activeSelf == true, () => Press("Slotback_Change_MisticCube.Button_Click")));
+    }
+
     /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.
     [Theory]
     [InlineData("MAGICLAMP", "respin")]

@@ -11,6 +11,12 @@ using System.Reflection;
 
 namespace GameServer
 {
+    public partial class User
+    {
+        /// The last spin entered jackpot-spin mode: the next spin is answered as its spins.
+        public bool JackpotSpinNext;
+    }
+
     public partial class Gds
     {
         /// The cheat words, one a path.
@@ -79,11 +85,35 @@ namespace GameServer
         }
 
         /// The path's fields in a spin's answer; the win of the spins it adds.
-        long FillPath(object res, Machine m, string path, long perLine, uint[] stops)
+        long FillPath(object res, Machine m, string path, long perLine, uint[] stops, User u)
         {
             long win = 0;
+            // The jackpot-spin mode that the last spin entered: this spin is its spins.
+            if (u.JackpotSpinNext && Messages.Set(res, "bIsJackpotMode", true))
+            {
+                u.JackpotSpinNext = false;
+                // Its spins and its jackpot (one total bet) stay below a big win.
+                m_pathBudget = 2 * m.Paylines.Count;
+                var (spins, list) = FindList(res, n => !Skipped(n), 0);
+                for (int i = 1; spins != null && i <= PathSpins; i++)
+                {
+                    object spin = Messages.AddItem(spins, list.Name);
+                    win += AddSpin(spin, m, perLine);
+                }
+                long prize = perLine * m.Paylines.Count;
+                if (Messages.Set(res, "llJackpotPrize", prize)) win += prize;
+                return win;
+            }
             switch (path)
             {
+                case "jackpotspin":
+                    // The base result fills the seven jewels' counts (three each): the client enters jackpot-spin mode,
+                    // whose spins the user's next spin answers.
+                    object jewels = FirstWith(res, "lstJewelryCount");
+                    if (jewels == null) break;
+                    for (int i = 0; i < 7; i++) Messages.Set(Messages.AddItem(jewels, "lstJewelryCount"), "llPrize", 3);
+                    u.JackpotSpinNext = true;
+                    break;
                 case "freespin":
                 case "wheel":
                     var (owner, field) = FindList(res, n => n.Contains("free"), 0);

@@ -170,7 +170,9 @@ namespace GameServer
                     if (Messages.Set(res, "zapMultiplier", 2) && Messages.Set(res, "zapBonusMoney", coins)) win += coins * 2;
                     break;
                 case "jackpot":
-                    // The base result hits a jackpot (the mini one) of ten total bets.
+                case "pick":
+                    // The base result hits a jackpot (the mini one) of ten total bets; where the machine's jackpot game is a
+                    // pick game (FORTUNEPOTDELUXE's coins), the player picks it out.
                     object hit = FirstWith(res, "eJackpotType");
                     if (hit == null) break;
                     Messages.Set(hit, "eJackpotType", JackpotMini);

@@ -47,8 +47,12 @@ public static partial class Program
         // RICHCATCH, VEGASCATCH: the free spins' remaining count
         "Slotback_Change_RichCatch: m_remaintext1=Text m_remainnumber=Text",
         "Slotback_Change_VegasCatch: m_remaintext1=Text m_remainnumber=Text",
-        // GOLDENCROWN: a light over each reel
-        "Slotback_Change_GoldenCrown: m_uplight[5]=Transform",
+        // GOLDENCROWN: a light over and beside each reel
+        "Slotback_Change_GoldenCrown: m_uplight[5]=Transform m_sidelight[5]=Transform",
+        // WRATHOFZEUS: the free spins' sticky wilds' layer
+        "Machine_WrathOfZeus: goStickySymbolsLayer=StickySymbolLayer_WrathOfZeus",
+        // FORTUNEPOT: the spin start effect and the jackpot game
+        "SlotManager_FortunePot: m_effectStartSpin=Animator m_jackpotMode=Animator+JackpotGameManager_FortunePot",
         // WRATHOFZEUS: the backdrop with the bonus coin round, and the treasure gauge
         "SlotManager_WrathOfZeus: m_canvas=Canvas+Slotback_Change_WrathOfZeus+Guage_WrathOfZeus",
         "Slotback_Change_WrathOfZeus: m_bonusani=Animator m_btn1=Button m_btn2=Button m_btn3=Button m_money=Text m_popup_multi=Text m_popup_bonusmoney=Text",

@@ -163,7 +163,7 @@ public static partial class Program
         // BOOMBURST
         "SlotManager_BoomBurst: m_canvas=Canvas+Slotback_Change_BoomBurst+HitDisplayBoard_BoomBurst",
         // MEGAXWHEEL
-        "SlotManager_MegaXWheel: m_canvas=Canvas+Slotback_Change_MegaXWheel",
+        "SlotManager_MegaXWheel: m_canvas=Canvas+Slotback_Change_MegaXWheel+BonusGame_MegaXWheel",
         "Slotback_Change_MegaXWheel: m_bg_effect=Animator",
         // RICHCATCH
         "SlotManager_RichCatch: m_canvas=Canvas+Slotback_Change_RichCatch",
@@ -176,7 +176,7 @@ public static partial class Program
         "Slotback_Change_VegasCatch: m_boomcatch_money=Text m_remaintext1=Text m_remainnumber=Text",
         // PIGGYBLAST
         "SlotManager_PiggyBlast: m_canvas=Canvas+Slotback_Change_PiggyBlast",
-        "Slotback_Change_PiggyBlast: megajackpothit=Animator spineffect[9]=Animator",
+        "Slotback_Change_PiggyBlast: megajackpothit=Animator spineffect[9]=Animator respinlock[9]=Transform normaljackpothit[4]=Transform",
         // SLOT100
         "SlotManager_Slot100: m_canvas=Canvas+Slotback_Change_Slot100",
         "Slotback_Change_Slot100: m_SlotEffect[6]=Animator",

@@ -17,8 +17,6 @@ public static partial class Program
         "PopupFreeSpinResultBehaviour: _TxtFreespinCount=Text",
         // the jackpot result's title of each tier: mini, minor, major, mega, grand
         "PopupJackpotResultBehaviour: m_jacktype[5]=Transform",
-        // PIGGYBLAST: a light and a lock on each of its nine reels, the four jackpot hits
-        "Slotback_Change_PiggyBlast: spineffect[9]=Transform respinlock[9]=Transform normaljackpothit[4]=Transform",
         // ALICEINWONDERLAND
         "SlotManager_AliceInWonderLand: m_canvas=Canvas+Slotback_Change_AliceInWonderLand",
         // SABANGSHIN: the free spins' remaining count
@@ -28,20 +26,28 @@ public static partial class Program
         "Slotback_Controller_GoldenBuffalo: m_Complete=Animator m_NumberHit=Animator m_collect_text=Text m_fromsymbol[4]=Transform m_marksymbol[4]=Image+Animator",
         // LETSGO: the backdrop and the jackpot game's controller
         "SlotManager_LetsGo: m_canvas=Canvas+Slotback_Change_LetsGo+JackPotController_LetsGo",
-        // MEGAXWHEEL: the wheel bonus under the backdrop
-        "SlotManager_MegaXWheel: m_canvas=Canvas+Slotback_Change_MegaXWheel+BonusGame_MegaXWheel",
+        // MEGAXWHEEL: the wheel bonus under the backdrop (Program.cs's machine rows)
         "BonusGame_MegaXWheel: m_bgeff=Animator m_lighteff=Animator m_number=Animator m_moneyobj=Text m_multiobj=Text m_spin=FreeSpinWheel_MegaXWheel",
         // FRANKENSTEIN: the wheel bonus under the backdrop
         "SlotManager_Frankenstein: m_canvas=Canvas+Slotback_Change_Frankenstein+BonusGame_Frankenstein",
         "BonusGame_Frankenstein: m_bgeff=Animator m_lighteff=Animator m_number=Animator m_moneyobj=Text m_multiobj=Text m_spin=FreeSpinWheel_Frankenstein",
+        // FORTUNEPOTDELUXE: the backdrop with its pot, and the jackpot game of twelve coins to pick (mini, minor, major, mega faces)
+        "SlotManager_FortunePotDeluxe: m_canvas=Canvas+Slotback_Change_FortunePotDeluxe m_jackpotMode=JackpotGameManager_FortunePotDeluxe",
+        "Slotback_Change_FortunePotDeluxe: m_pot=Animator m_top=Animator m_flyingbats[4]=Transform m_potmoney[3]=Transform",
+        "JackpotGameManager_FortunePotDeluxe: m_coins[12]=Image+JPCoin_FortunePotDeluxe",
+        "JPCoin_FortunePotDeluxe: Coinaniobj=Animator Coinimg[4]=Transform",
+        // MYSTERYCUBE: the jackpot-spin mode's start popup (its two kinds)
+        "Slotback_Change_MisticCube: m_popuptype[2]=Transform",
         // NUDGEWILD, TUNDRAWOLF: the backdrops
         "SlotManager_NudgeWild: m_canvas=Canvas+Slotback_Change_NudgeWild",
         "SlotManager_TundraWolf: m_canvas=Canvas+Slotback_Change_TundraWolf",
         // RICHCATCH, VEGASCATCH: the free spins' remaining count
         "Slotback_Change_RichCatch: m_remaintext1=Text m_remainnumber=Text",
         "Slotback_Change_VegasCatch: m_remaintext1=Text m_remainnumber=Text",
-        // GOLDENCROWN: a light over each reel
-        "Slotback_Change_GoldenCrown: m_uplight[5]=Transform",
+        // WRATHOFZEUS: the free spins' sticky wilds' layer
+        "Machine_WrathOfZeus: goStickySymbolsLayer=StickySymbolLayer_WrathOfZeus",
+        // FORTUNEPOT: the spin start effect and the jackpot game
+        "SlotManager_FortunePot: m_effectStartSpin=Animator m_jackpotMode=Animator+JackpotGameManager_FortunePot",
         // WRATHOFZEUS: the backdrop with the bonus coin round, and the treasure gauge
         "SlotManager_WrathOfZeus: m_canvas=Canvas+Slotback_Change_WrathOfZeus+Guage_WrathOfZeus",
         "Slotback_Change_WrathOfZeus: m_bonusani=Animator m_btn1=Button m_btn2=Button m_btn3=Button m_money=Text m_popup_multi=Text m_popup_bonusmoney=Text",

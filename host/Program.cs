@@ -287,7 +287,7 @@ public static partial class Program
         var chooseLogin = Object.FindObjectOfType<galdetra.Slot.PopupChooseLoginBehaviour>();
         if (chooseLogin != null) chooseLogin.onButtonGuest();
         WatchPopups();
-        if (s_next < Taps.Count && Settled()) Press(Taps[s_next++]);
+        if (s_next < Taps.Count && (Settled() || (s_quiet >= 90 && Open(Taps[s_next])))) Press(Taps[s_next++]);
     }
 
     /// Logs each popup that opens (with the texts it shows) or closes; counts the frames with nothing changing.
@@ -322,6 +322,14 @@ public static partial class Program
         if (s_popups.Count > 0) return true;
         string home = FsmState(galdetra.Slot.FSMDefine.FSM_HOME), slot = FsmState(galdetra.Slot.FSMDefine.MAIN_SLOT_FSM);
         return home == "HOME_WAIT" || slot == "WAIT_FOR_SPIN";
+    }
+
+    /// Whether a "Class.method" tap's object is open: after three quiet seconds its button is pressed though the slot
+    /// is not waiting for a spin (a game in the scene waiting for its own buttons).
+    static bool Open(string tap)
+    {
+        int dot = tap.Split(':')[0].LastIndexOf('.');
+        return !tap.StartsWith("admin:") && dot > 0 && Object.FindObjectsOfType(Find(tap.Substring(0, dot))).Length > 0;
     }
 
     /// Presses one tap (see Taps).

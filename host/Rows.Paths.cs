@@ -44,6 +44,10 @@ public static partial class Program
         // RICHCATCH, VEGASCATCH: the free spins' remaining count
         "Slotback_Change_RichCatch: m_remaintext1=Text m_remainnumber=Text",
         "Slotback_Change_VegasCatch: m_remaintext1=Text m_remainnumber=Text",
+        // MEDUSA: the pick game of twelve cards (its result boards copy them), the three multipliers to pick after three Medusas
+        "Bonusgame_Controller_Medusa: m_slotframe=Transform m_bonusframe=Transform m_selectcard_frame=Transform m_cardlist/12=Button+BonusGameCard_Controller_Medusa m_symbollist/3=Button+BonusMedusaSymbol_Controller_Medusa m_Medusawin_frame[3]=Transform m_Pegasus_frame[2]=Transform m_multisymbol[3]=Transform m_freesymbol[3]=Transform m_mmultisymbol[3]=Transform m_mfreesymbol[3]=Transform m_pmultisymbol[3]=Transform m_pfreesymbol[3]=Transform m_normainumber[1]=Text m_multinumber[1]=Text m_freenumber[1]=Text m_medusamulti[3]=Button+BonusMedusaSymbol_Controller_Medusa m_mmedusamulti[3]=Button+BonusMedusaSymbol_Controller_Medusa m_dim[1]=RectTransform m_selCard[12]=BonusGameCard_Controller_Medusa m_meusaCard[12]=BonusGameCard_Controller_Medusa m_pegasusCard[12]=BonusGameCard_Controller_Medusa",
+        "BonusGameCard_Controller_Medusa: m_card=Transform m_money=Transform m_medusa=Transform m_pegasus=Transform",
+        "BonusMedusaSymbol_Controller_Medusa: m_symbol=Transform m_multi=Transform m_1x=Transform m_2x=Transform m_3x=Transform m_1txt=Image m_2txt=Image m_3txt=Image",
         // WRATHOFZEUS: the free spins' sticky wilds' layer
         "Machine_WrathOfZeus: goStickySymbolsLayer=StickySymbolLayer_WrathOfZeus",
         // FORTUNEPOT: the spin start effect and the jackpot game

@@ -116,6 +116,22 @@ public class MachinePathTests
         Assert.Contains("PopupJackpotResultBehaviour", RunPath("FORTUNEPOTDELUXE", "jackpot", new[] { "PopupJackpotResultBehaviour.onCloseButton" }, picks).popups);
     }
 
+    /// A pick game of cards: MEDUSA's cards picked until three Medusas, then a multiplier picked (the cards' money
+    /// multiplied); three Pegasuses instead give the free spins that follow.
+    [Theory]
+    [InlineData("pick", "PopupBonusResultBehaviour.onCloseButton")]
+    [InlineData("freespin", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
+    public void CardPickGame_CardsPickedUntilThreeMatch_PaysOrGivesFreeSpinsAndReturnsToIdle(string path, params string[] taps)
+    {
+        int frames = 0;
+        System.Func<Bonusgame_Controller_Medusa> game = () => Newest<Bonusgame_Controller_Medusa>();
+        System.Action<UnityEngine.GameObject, int> press = (list, i) => list.GetComponentsInChildren<UnityEngine.UI.Button>()[i].onClick.Invoke();
+        var picks = Enumerable.Range(0, 4).Select(i => ((System.Func<bool>)(() => game()?.m_selectcard_frame.activeSelf == true && ++frames % 60 == 0),
+            (System.Action)(() => press(game().m_cardlist, i))));
+        if (path == "pick") picks = picks.Append((() => game().m_Medusawin_frame[0].activeSelf, () => press(game().m_symbollist, 0)));
+        Assert.Contains(taps.Last().Split('.')[0], RunPath("MEDUSA", path, taps, picks.ToArray()).popups);
+    }
+
     /// Jackpot-spin mode: MYSTERYCUBE's seven full jewels enter it, its start popup's button starts its spins.
     [Fact]
     public void JackpotSpinMode_EntersOnTheJewelsRunsItsSpinsAndReturnsToIdle()

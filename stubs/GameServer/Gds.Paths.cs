@@ -104,6 +104,20 @@ namespace GameServer
                 if (Messages.Set(res, "llJackpotPrize", prize)) win += prize;
                 return win;
             }
+            // A pick game of cards (MEDUSA's bonus): three Medusas after a money card multiply its money ("pick"); three
+            // Pegasuses after it give the free spins that follow ("freespin").
+            object picks = Messages.Get(res, "bonusInfo");
+            if (picks != null && Messages.Has(picks, "pickedList") && (path == "pick" || path == "freespin"))
+            {
+                int face = path == "pick" ? 1 : 2;
+                foreach (long v in new long[] { 100, face, face, face }) Messages.AddValue(picks, "pickedList", v);
+                long money = perLine * m.Paylines.Count, multi = face == 1 ? 2 : 1;
+                Messages.Set(picks, face == 1 ? "MultiplyModePickCount" : "FreespinModePickCount", 3);
+                Messages.Set(picks, "MultiplyVal", multi);
+                Messages.Set(picks, "TotalMoneyPicked", money);
+                win += money * multi;
+                if (path == "pick") return win;
+            }
             switch (path)
             {
                 case "jackpotspin":

@@ -137,7 +137,9 @@ public static partial class Program
         "SlotManager_GoldScatter: m_canvas=Canvas+HitDisplayBoard_GoldScatter+FreeSpinEvent_GoldScatter",
         "HitDisplayBoard_GoldScatter: m_hitscatter[10]=HitBoardController_GoldScatter m_hitscatter_freespin[10]=HitBoardController_GoldScatter"
             + " m_noramljackpot=HitBoardController_GoldScatter m_freespinjackpot=HitBoardController_GoldScatter",
-        "FreeSpinEvent_GoldScatter: wheelback=Image",
+        "FreeSpinEvent_GoldScatter: wheelback=Image freespinwheellight=Transform freespinwheelSet_in=Animator !freespinwheelSet_ing=Transform freespinwheelSet_ing/1=FreeSpinWheel_GoldScatter"
+            + " freespinwheelSet_end=Animator freespin_multi_in[6]=Transform deco_wheel=Transform freespin_reel=Transform freespin_reelani=Animator"
+            + " normal_display=Transform free_display=Transform displayline=Transform",
         // SABANGSHIN
         "SlotManager_Sabangshin: m_canvas=Canvas+Slotback_Change_Sabangshin+SuperSizeSymbol_Sabangshin",
         // WILDWOLF

@@ -76,6 +76,8 @@ public class MachinePathTests
     /// Free spins, a jackpot game, a wheel: the mode enters, runs, and its result popup shows and closes on its button.
     [Theory]
     [InlineData("ALICEINWONDERLAND", "freespin", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
+    [InlineData("PIGGYBLAST", "freespin", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
+    [InlineData("GOLDSCATTER", "freespin", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
     [InlineData("DIAMONDCLASSIC", "jackpot", "PopupJackpotResultBehaviour", "PopupJackpotResultBehaviour.onCloseButton")]
     // The wheel after the free spins' result multiplies their win.
     [InlineData("MEGAXWHEEL", "wheel", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]

@@ -30,7 +30,11 @@ namespace GameServer
         /// Jackpot.Type.MINI.
         const int JackpotMini = 100;
 
-        partial void RegisterPaths() { }
+        partial void RegisterPaths()
+        {
+            // PIGGYBLAST's free spins start from a SCATTER2 on its board (copied onto reels 2, 4, 6): its last strip holds one.
+            Machine.All.First(x => x.Id == "PIGGYBLAST").Strips[8][31] = Scatter + 1;
+        }
 
         /// What a path's spins may still pay, in bets per line: below five total bets, so the path's win stays below a big win.
         long m_pathBudget;
@@ -81,6 +85,12 @@ namespace GameServer
                 }
                 for (int tries = 0; tries < 5000 && m.Wins(stops, 1).Count > 0; tries++)
                     stops = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_pathRnd.Next(m.StripLength)).ToArray();
+            // Free spins: a strip's scatter shows on the board.
+            for (int c = 0; c < m.Reels && path == "freespin"; c++)
+            {
+                int at = Array.FindIndex(m.Strips[c % m.Columns], x => x == Scatter || x == Scatter + 1);
+                if (at >= 0) stops[c] = (uint)at;
+            }
             return stops;
         }
 

@@ -128,7 +128,9 @@ public static partial class Program
         // FORTUNEPOT
         "SlotManager_FortunePot: m_effectStartSpin=Animator",
         // EGYPTIONTREASURE
-        "SlotManager_EgyptianTreasure: m_canvas=Canvas+Guage_EgyptianTreasure",
+        "SlotManager_EgyptianTreasure: m_canvas=Canvas+Guage_EgyptianTreasure+Jackpot_EgyptianTreasure",
+        "Jackpot_EgyptianTreasure: jackpotGame=Animator goPopupLayer=Transform goPickLayer=Transform goDecoHit=Transform goTutankaInAni=Transform"
+            + " goPopupIn=Transform goPopupResult=Transform goPopupAni=Transform gosymbols[10]=Transform goName=Text goMoney=Text",
         "Guage_EgyptianTreasure: txtNumber=Text",
         // CANDYRUSH (its machine and symbol set: Cascading)
         "SlotManager_CandyRush: m_canvas=Canvas+FreespinGuage_CandyRush+Slotback_Change_CandyRush+BonusGame_CandyRush",

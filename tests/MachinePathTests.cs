@@ -62,8 +62,8 @@ public class MachinePathTests
             Assert.Null(results.getNextSpin());
             long coin = server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)).Coin;
             Assert.Equal(coin, GlobalInfo.userinfo.coin);
-            // The path's spins paid (the server draws paying stops for them).
-            Assert.True(coin > 1000000 - results.getTotalBet(), "the path's wins were not counted");
+            // The path's spins paid (the server draws paying stops for them), against the bet of each spin pressed.
+            Assert.True(coin > 1000000 - results.getTotalBet() * Program.Taps.Count(t => t == "spin"), "the path's wins were not counted");
             return (seen, results.spinResultCount());
         }
         finally
@@ -140,6 +140,16 @@ public class MachinePathTests
     {
         RunPath("MYSTERYCUBE", "jackpotspin", new[] { "spin" },
             (() => Newest<Slotback_Change_MisticCube>()?.m_jackpotstart.activeSelf == true, () => Press("Slotback_Change_MisticCube.Button_Click")));
+    }
+
+    /// EGYPTIONTREASURE's treasure time (jackpot-spin mode, one spin a request): a full gauge enters it, its popup's
+    /// button starts its twelve spins, the gauge at 0 ends it.
+    [Fact]
+    public void TreasureTime_EntersOnAFullGaugeRunsItsTwelveSpinsAndExits()
+    {
+        RunPath("EGYPTIONTREASURE", "jackpotspin", Enumerable.Repeat("spin", 12).ToArray(),
+            (() => Newest<Jackpot_EgyptianTreasure>()?.goPopupIn.activeSelf == true, () => Press("Jackpot_EgyptianTreasure.Button_click")));
+        Assert.False(MachineStatus.bJackpotMode);
     }
 
     /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.

@@ -15,6 +15,8 @@ namespace GameServer
     {
         /// The last spin entered jackpot-spin mode: the next spin is answered as its spins.
         public bool JackpotSpinNext;
+        /// The treasure-time spins still to come (EGYPTIONTREASURE), one a request.
+        public int TreasureLeft;
     }
 
     public partial class Gds
@@ -70,11 +72,13 @@ namespace GameServer
         }
 
         /// The base spin's stops for a path: a cascade starts from a paying board (its winning symbols fall away);
-        /// another path from a board that pays nothing, so the path's own wins are what is counted.
-        uint[] PathStops(Machine m, string path, uint[] stops)
+        /// another path from a board that pays nothing, so the path's own wins are what is counted; a treasure-time spin pays.
+        uint[] PathStops(Machine m, string path, uint[] stops, User u)
         {
             m_pathBudget = 4 * m.Paylines.Count;
-            m_pathRnd = new Random((m.Id + path).Sum(c => c * 31));
+            m_pathRnd = new Random((m.Id + path).Sum(c => c * 31) + u.TreasureLeft);
+            // A treasure-time spin is one of the path's spins: it pays within the path's budget.
+            if (u.TreasureLeft > 0) return DrawStops(m) ?? stops;
             if (path == "cascade")
                 for (int tries = 0; tries < 20000; tries++)
                 {
@@ -112,6 +116,18 @@ namespace GameServer
                 }
                 long prize = perLine * m.Paylines.Count;
                 if (Messages.Set(res, "llJackpotPrize", prize)) win += prize;
+                return win;
+            }
+            // EGYPTIONTREASURE's treasure time: a full gauge (12) enters it; its twelve spins, one a request, count the gauge
+            // down to 0, its end (no treasure hit).
+            object treasure = FirstWith(res, "bIsTreasureTime");
+            if (treasure != null && (u.TreasureLeft > 0 || path == "jackpotspin"))
+            {
+                bool time = u.TreasureLeft > 0;
+                u.TreasureLeft = time ? u.TreasureLeft - 1 : 12;
+                Messages.Set(treasure, "bIsTreasureTime", time);
+                Messages.Set(treasure, "nCurTreasureCount", u.TreasureLeft);
+                u.JackpotSpinNext = u.TreasureLeft > 0;
                 return win;
             }
             // A pick game of cards (MEDUSA's bonus): three Medusas after a money card multiply its money ("pick"); three

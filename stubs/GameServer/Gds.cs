@@ -219,7 +219,7 @@ namespace GameServer
             if (ForcedStops.TryGetValue(m.Id, out uint[] forced)) stops = (uint[])forced.Clone();
             string path = Cheats(Messages.GetString(req, "strChatMsg"), m, u, stops);
             if (path == null) ForcedPaths.TryGetValue(m.Id, out path);
-            if (path != null) stops = PathStops(m, path, stops);
+            if (path != null || u.TreasureLeft > 0) stops = PathStops(m, path, stops, u);
             if (u.Coin < bet) return ErrNotEnoughCoins;
 
             var wins = m.Wins(stops, perLine);

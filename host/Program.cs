@@ -134,7 +134,11 @@ public static partial class Program
         "Guage_EgyptianTreasure: txtNumber=Text",
         // CANDYRUSH (its machine and symbol set: Cascading)
         "SlotManager_CandyRush: m_canvas=Canvas+FreespinGuage_CandyRush+Slotback_Change_CandyRush+BonusGame_CandyRush",
-        "BonusGame_CandyRush: m_spinobj[3]=Transform",
+        // its bonus wheels of three, four and five bonus symbols (a wheel, its arrows and its ten prizes' labels each)
+        "BonusGame_CandyRush: m_spinobj[3]=Transform m_slotlayer=Transform m_bglayer=RectTransform m_wheellayer=Transform"
+            + " m_b3spin[2]=Animator+FreeSpinWheel_CandyRush m_b3arrow[2]=Transform m_b3ntext[10]=Text m_b3ptext[10]=Text"
+            + " m_b4spin[2]=Animator+FreeSpinWheel_CandyRush m_b4arrow[2]=Transform m_b4ntext[10]=Text m_b4ptext[10]=Text"
+            + " m_b5spin[2]=Animator+FreeSpinWheel_CandyRush m_b5arrow[2]=Transform m_b5ntext[10]=Text m_b5ptext[10]=Text",
         // GOLDSCATTER
         "SlotManager_GoldScatter: m_canvas=Canvas+HitDisplayBoard_GoldScatter+FreeSpinEvent_GoldScatter",
         "HitDisplayBoard_GoldScatter: m_hitscatter[10]=HitBoardController_GoldScatter m_hitscatter_freespin[10]=HitBoardController_GoldScatter"

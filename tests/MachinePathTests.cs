@@ -95,6 +95,14 @@ public class MachinePathTests
             (() => Newest<Slotback_Change_Sabangshin>()?.m_bonuspopup.activeSelf == true, () => Press("Slotback_Change_Sabangshin.Button_Click")));
     }
 
+    /// A bonus wheel: CANDYRUSH's three bonus symbols, its popup's button, the wheel spun to its prize, the bonus result popup.
+    [Fact]
+    public void BonusWheel_SpinsToItsPrizeAfterThePopupsButtonAndReturnsToIdle()
+    {
+        Assert.Contains("PopupBonusResultBehaviour", RunPath("CANDYRUSH", "bonus", new[] { "PopupBonusResultBehaviour.onCloseButton" },
+            (() => Newest<Slotback_Change_CandyRush>()?.m_bonusgame_popup.activeSelf == true, () => Press("Slotback_Change_CandyRush.Button_Click"))).popups);
+    }
+
     [Fact]
     public void BonusCoinRound_PlaysOnItsButtonsAndReturnsToIdle()
     {

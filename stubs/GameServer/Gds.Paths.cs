@@ -27,6 +27,8 @@ namespace GameServer
         public readonly Dictionary<string, string> ForcedPaths = new Dictionary<string, string>();
         /// How many spins a free-spin, respin or bonus-spin path holds.
         public const int PathSpins = 3;
+        /// Machines whose bonus comes on a cascade's winning step (checked after the step's hits; the steps after it follow).
+        static readonly string[] BonusOnACascade = { "CANDYRUSH" };
         /// The client's symbol ids (SlotFramework.SymbolDefine).
         const int Wild = 101, Scatter = 201, Bonus = 401;
         /// Jackpot.Type.MINI.
@@ -79,7 +81,9 @@ namespace GameServer
             m_pathRnd = new Random((m.Id + path).Sum(c => c * 31) + u.TreasureLeft);
             // A treasure-time spin is one of the path's spins: it pays within the path's budget.
             if (u.TreasureLeft > 0) return DrawStops(m) ?? stops;
-            if (path == "cascade")
+            // (a bonus wheel's prize, one total bet, comes on top of its cascade)
+            if (path == "bonus" && BonusOnACascade.Contains(m.Id)) m_pathBudget -= m.Paylines.Count;
+            if (path == "cascade" || path == "bonus" && BonusOnACascade.Contains(m.Id))
                 for (int tries = 0; tries < 20000; tries++)
                 {
                     uint[] draw = Enumerable.Range(0, m.Reels).Select(_ => (uint)m_pathRnd.Next(m.StripLength)).ToArray();
@@ -196,6 +200,19 @@ namespace GameServer
                     }
                     break;
                 case "bonus":
+                    // A bonus wheel (CANDYRUSH): three bonus symbols on the cascade's first step, the wheel's eight prizes (in
+                    // total bets), the one won (one); the cascade's steps follow.
+                    object wheel = FirstWith(res, "clBonusGameInfo");
+                    if (wheel != null)
+                    {
+                        long bet = perLine * m.Paylines.Count;
+                        Messages.Set(wheel, "clBonusGameInfo.nBonusSymbolCount", 3);
+                        Messages.AddValue(wheel, "clBonusGameInfo.lstPrize", bet);
+                        object prizes = Messages.AddItem(wheel, "lstWheelBonusList");
+                        foreach (long times in new long[] { 1, 2, 3, 4, 5, 6, 8, 10 }) Messages.AddValue(prizes, "prizes", times * bet);
+                        win += bet;
+                        goto case "cascade";
+                    }
                     // Bonus spins: the answer's own list of them, each a respin of the bonus mode.
                     var (bonus, spins) = FindList(res, n => n.Contains("bonus"), 0);
                     if (bonus != null)

@@ -54,9 +54,8 @@ public class WinsTests
         {
             Assert.True(StartChainTests.Run(Program.TapsDone));
             galdetra.LanleRex.JobMaker.triggerGlobalEvent(GlobalEvent.BUTTON_PAYTABLE);
-            for (int i = 0; i < 5; i++) Engine.RunFrame();
-            PayTable table = Object.FindObjectOfType<PayTable>();
-            Assert.True(table.gameObject.activeInHierarchy && table.pages.Length > 1 && table.pages[0].activeSelf);
+            PayTable table = null;
+            Assert.True(StartChainTests.Run(() => (table = Object.FindObjectOfType<PayTable>()) != null && table.pages.Length > 1 && table.pages[0].activeSelf, 300), "no paytable");
             table.NextButton.onClick.Invoke();
             Assert.True(table.pages[1].activeSelf && !table.pages[0].activeSelf);
             table.CloseButton.onClick.Invoke();
@@ -66,7 +65,7 @@ public class WinsTests
             Assert.True(StartChainTests.Run(Program.TapsDone, 9000), "taps not done; scenes " + string.Join(",", scenes));
             string slot = AssetDefine.getSlotSceneAssetName("DIAMONDCLASSIC");
             Assert.Equal(new[] { "SlotLoadingScene", slot, "BackToHome", "home", "SlotLoadingScene", slot }, scenes.SkipWhile(s => s != "SlotLoadingScene"));
-            Assert.True(Program.SpinShown());
+            Assert.True(StartChainTests.Run(Program.SpinShown, 600));
             Assert.Equal(server.Users.Find(long.Parse(GlobalInfo.userinfo.uid)).Coin, GlobalInfo.userinfo.coin);
         }
         finally

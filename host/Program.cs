@@ -272,8 +272,9 @@ public static partial class Program
     /// The player's taps, pressed in turn once the game is settled (the previous tap's result shown):
     /// "slot" (a tap on the machine in the home's slot list), "spin" (the bottom bar's spin button), a GlobalEvent
     /// name (BUTTON_MAINSHOP...: raised as the game's buttons raise it), "Class.method" or "Class.method:a,b" (a
-    /// handler of the newest open object of that class, with its arguments) and "admin:<command>" (a line typed
-    /// into the admin console and sent). Without taps the player picks the machine and spins once.
+    /// handler of the newest open object of that class, with its arguments), "admin:<command>" (a line typed
+    /// into the admin console and sent) and "server:<member>=<value>" or "server:<Method>" (the server stand-in's
+    /// state: see SetServer; the leading ones are set before the start). Without taps the player picks the machine and spins once.
     public static readonly string[] DefaultTaps = { "slot", "spin" };
     public static System.Collections.Generic.List<string> Taps = new System.Collections.Generic.List<string>(DefaultTaps);
     /// The machine the player picks.
@@ -357,6 +358,7 @@ public static partial class Program
                 input.text = tap.Substring(6);
                 console.onSendButton();
             }
+            else if (tap.StartsWith("server:")) SetServer(tap.Substring(7));
             else if (typeof(galdetra.Slot.GlobalEvent).GetField(tap) != null) galdetra.LanleRex.JobMaker.triggerGlobalEvent(tap);
             else
             {
@@ -372,6 +374,31 @@ public static partial class Program
             }
         }
         catch (Exception e) { Console.WriteLine("[host] exception: " + (e is System.Reflection.TargetInvocationException ? e.InnerException : e)); }
+    }
+
+    /// The server stand-in the host started.
+    static GameServer.Server s_server;
+
+    /// A "server:" tap: "<member>=<value>" sets a property or field of the server stand-in ("ServiceStatus", "Gds.SaleSeason",
+    /// "user.LastLogin": the device's guest account, the one the guest login gets), the value read as JSON of the member's
+    /// type (a string as given; "now", "now-<seconds>" or "now+<seconds>" in it: a Unix time that far from now);
+    /// "<Method>" calls a method of the server or of its users ("ExpireSessions").
+    static void SetServer(string tap)
+    {
+        string[] kv = tap.Split(new[] { '=' }, 2), path = kv[0].Split('.');
+        if (kv.Length == 1) { object on = s_server.GetType().GetMethod(kv[0]) != null ? s_server : (object)s_server.Users; on.GetType().GetMethod(kv[0]).Invoke(on, null); return; }
+        long uid = SlotFramework.GlobalInfo.userinfo.lluid;   // once logged in, its account (a join would end the session)
+        object target = path[0] != "user" ? (object)s_server : uid == 0 ? s_server.Users.Join(SystemInfo.deviceUniqueIdentifier, "") : s_server.Users.Find(uid);
+        System.Reflection.MemberInfo m = null;
+        for (int i = path[0] == "user" ? 1 : 0; i < path.Length; i++)
+        {
+            if (m != null) target = m is System.Reflection.PropertyInfo p ? p.GetValue(target) : ((System.Reflection.FieldInfo)m).GetValue(target);
+            m = target.GetType().GetMember(path[i]).First();
+        }
+        Type type = m is System.Reflection.PropertyInfo pt ? pt.PropertyType : ((System.Reflection.FieldInfo)m).FieldType;
+        object value = type == typeof(string) ? kv[1] : Newtonsoft.Json.JsonConvert.DeserializeObject(System.Text.RegularExpressions.Regex.Replace(kv[1], @"\bnow([+-]\d+)?",
+            x => (DateTimeOffset.UtcNow.ToUnixTimeSeconds() + (x.Groups[1].Success ? long.Parse(x.Groups[1].Value) : 0)).ToString()), type);
+        if (m is System.Reflection.PropertyInfo prop) prop.SetValue(target, value); else ((System.Reflection.FieldInfo)m).SetValue(target, value);
     }
 
     /// The machine's spin results, once the slot scene runs.
@@ -397,7 +424,8 @@ public static partial class Program
         if (args.Length > 1) Machine = args[1];
         if (args.Length > 2) Taps = args.Skip(2).ToList();
         bool spinOnly = args.Length <= 2;
-        var server = new GameServer.Server(GameServer.Server.DefaultPort);
+        var server = s_server = new GameServer.Server(GameServer.Server.DefaultPort);
+        while (Taps.Count > 0 && Taps[0].StartsWith("server:")) { Press(Taps[0]); Taps.RemoveAt(0); }
         server.Log += Console.WriteLine;
         server.Start();
         RegisterScenes();

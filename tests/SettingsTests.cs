@@ -67,11 +67,13 @@ public class SettingsTests
     [Fact]
     public void BootPopups_MaintenanceRetriesTheCheck_ForcedUpdateBlocksAndOpensTheStore_RecommendedLaterGoesOn()
     {
-        GameServer.Server server = StartChainTests.StartChain(s => s.ServiceStatus = 1);
+        GameServer.Server server = StartChainTests.StartChain(s => { s.ServiceStatus = 1; s.MaintenanceEnd = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 5400; });
         try
         {
             PopupMaintenanceBehaviour maintenance = null;
             Assert.True(StartChainTests.Run(() => (maintenance = Object.FindObjectOfType<PopupMaintenanceBehaviour>()) != null, 600), "no maintenance popup");
+            // The time left that the server gives.
+            Assert.Matches("^01:(29:5.|30:00)$", Field<Text>(maintenance, "_TxtRemainTime").text);
             // Still under maintenance: the retry checks again and shows it again.
             maintenance.retryProceed();
             Assert.True(StartChainTests.Run(() => maintenance == null && Object.FindObjectOfType<PopupMaintenanceBehaviour>() != null, 600));

@@ -26,6 +26,8 @@ namespace GameServer
         public Gds Gds { get; }
         /// Service status the version check answers (0 = open; anything else shows the maintenance popup).
         public int ServiceStatus { get; set; }
+        /// When a maintenance ends (Unix seconds): the version check answers the seconds left until then.
+        public long MaintenanceEnd { get; set; }
         /// One line a request and its answer (the host writes them out).
         public event Action<string> Log;
 
@@ -152,7 +154,7 @@ namespace GameServer
                 ["baseGameServerUrl"] = Root + "gs/",
                 ["supportURL"] = Root + "web/support",
                 ["storeURL"] = Root + "web/store",
-                ["maintenanceRemainingTime"] = 0,
+                ["maintenanceRemainingTime"] = Math.Max(0, MaintenanceEnd - DateTimeOffset.UtcNow.ToUnixTimeSeconds()),
                 ["maintenanceMsg"] = ServiceStatus == 0 ? "" : "Maintenance in progress.",
                 ["mobileResourceUrl"] = Root + "res/",
                 ["mobileAssetBundleUrl"] = Root + "ab/",

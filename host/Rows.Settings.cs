@@ -14,6 +14,11 @@ public static partial class Program
         "PopupSettingsBehaviour: _ToggleBGM=Toggle _ToggleSFX=Toggle _TogglePush=Toggle _TxtUID=Text _TxtVersion=Text _TxtFBName=Text _FBPic=Image"
             + " _IssueType=Dropdown _Email=InputField _Details=InputField _BtnFanPage=Button+OpenURLButton _BtnTOS=Button+OpenURLButton"
             + " _BtnPrivacy=Button+OpenURLButton _BtnSignOut=Button",
+        // The support form's issue dropdown: the options in the order of the popup's issue list.
+        "Dropdown@_IssueType: m_Options={\"m_Options\":[" + string.Join(",", new[] { "-- Select Issue Type  --", "Connections/Freezing", "Account", "Payment", "Coins",
+            "Boosters", "Missions", "Lounge", "Vip", "Game Play", "Others" }.Select(o => "{\"m_Text\":\"" + o + "\"}")) + "]}",
+        // The update popup: the forced group holds its update button, the recommended group its update and Later buttons.
+        "PopupVersionBehaviour: ./GroupForce/_ButtonUpdateForce=Button ./GroupRecommend/_ButtonUpdateRecommend=Button ./GroupRecommend/_ButtonUpdateLater=Button",
         // The admin console: a root of the first scene kept across scenes; its panel holds the command module, whose
         // list is a vertical scroll view (Viewport/Content) of one item a row.
         "AdminPopup: .=DoNotDestory _rtAdminPopup=RectTransform+CommandModule _rtReelSettingPopup=RectTransform",

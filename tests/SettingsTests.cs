@@ -50,10 +50,8 @@ public class SettingsTests
             message.onOK();
             popup._Email.GetComponent<InputField>().text = "player@example.com";
             popup._Details.GetComponent<InputField>().text = "My coins did not arrive.";
-            var issue = popup._IssueType.GetComponent<Dropdown>();
             // The prefab's options, in the order the popup's issue list keeps.
-            issue.AddOptions(Field<List<string>>(popup, "m_lstIssue"));
-            issue.value = 4;
+            popup._IssueType.GetComponent<Dropdown>().value = 4;
             popup.onSendCSButton();
             Assert.True(StartChainTests.Run(() => MessagePopup("Your inquiry has been submitted successfully.\nOur support team will respond soon.") != null, 600));
             Dictionary<string, string> mail = server.SentMails.Single();
@@ -84,6 +82,8 @@ public class SettingsTests
             Object.FindObjectOfType<PopupMaintenanceBehaviour>().retryProceed();
             PopupVersionBehaviour update = null;
             Assert.True(StartChainTests.Run(() => (update = Object.FindObjectOfType<PopupVersionBehaviour>()) != null, 600), "no update popup");
+            // Only the forced group shows: no Later to press.
+            Assert.False(Field<Button>(update, "_ButtonUpdateLater").gameObject.activeInHierarchy);
             update.onButtonUpdate();
             Assert.Contains(server.Root + "web/store", Application.OpenedUrls);
             Assert.False(StartChainTests.Run(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == AssetDefine.SCENE_HOME, 300));
@@ -97,6 +97,7 @@ public class SettingsTests
         {
             PopupVersionBehaviour update = null;
             Assert.True(StartChainTests.Run(() => (update = Object.FindObjectOfType<PopupVersionBehaviour>()) != null, 600), "no update popup");
+            Assert.True(Field<Button>(update, "_ButtonUpdateLater").gameObject.activeInHierarchy);
             update.onButtonLater();
             Assert.True(StartChainTests.Run(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == AssetDefine.SCENE_HOME, 3000));
         }

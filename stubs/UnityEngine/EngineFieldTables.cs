@@ -43,7 +43,8 @@ namespace UnityEngine
         static readonly Dictionary<Type, List<KeyValuePair<string, Type[]>>> s_namedObjects = new Dictionary<Type, List<KeyValuePair<string, Type[]>>>();
 
         /// The host's table: next to a component of type `owner`, the object at `path` ("" for the component's own
-        /// object, else a child path such as "Viewport/Content", made if missing) holds these components.
+        /// object, else a child path such as "Viewport/Content", made if missing; a component field's object named below the
+        /// path's first name is moved there) holds these components.
         public static void RegisterNamedObject(Type owner, string path, params Type[] components)
         {
             if (!s_namedObjects.TryGetValue(owner, out var list)) s_namedObjects[owner] = list = new List<KeyValuePair<string, Type[]>>();
@@ -67,6 +68,9 @@ namespace UnityEngine
                     foreach (string part in entry.Key.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         Transform next = at.Find(part);
+                        // Below the first name, the object of a component field named so is moved there (a button inside its group).
+                        if (next == null && at != owner.transform && (t.GetField(part, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)?.GetValue(target) as Component)?.transform is Transform field)
+                        { next = field; next.SetParent(at, false); }
                         if (next == null) { next = new GameObject(part).transform; next.SetParent(at, false); }
                         at = next;
                     }

@@ -119,7 +119,6 @@ public static partial class Program
         "InGameLeague: _TxtRemain=Text _TxtRemainForNext=Text _TxtPrizePool=Text _TxtTotPlayer=Text _TxtMyRawPoint=Text _TxtResult=Text"
             + " _GrpMain=Animator _GrpMore=Animator _TxtDiaPercent=Text _ImgDiaProg=Image _TxtStarPercent=Text _ImgStarProg=Image"
             + " _GrpDia=JackpotDisplay _GrpStar=JackpotDisplay",
-        "AbilityUpTooltip: _LvlUpTooltip=LvlUpTooltip _BPUpTooltip=BPUpTooltip _VipUpTooltip=VIPUpTooltip",
         "SlotManager_DiamondClassic: m_canvas=Canvas+LEDEffect_DiamondClassic",
         "LEDEffect_DiamondClassic: _ReelCoilAni[3]=Animator _DiamondDecoAni=Animator",
         // DOUBLESHOT

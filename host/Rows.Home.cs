@@ -35,5 +35,14 @@ public static partial class Program
         "FMissionStep: _PosSlotItem=Image _RewardPopup=Button",
         "PopupVipTierUpBehaviour: _VipTier_obj[6]=RectTransform _nowBoomplier=Text _addBoomplier=Text _coingift1=Text _coingift2=Text",
         "DMissionItem: _TxtNo=Text _TxtMission=Text _TxtReward=Text _TxtProgress=Text _BtnReward=Button _ImgProgress=Image _BtnLink=Button",
+        // The slot's ability-up tooltips, shown in place of the level-up, boomplier-up and VIP-up popups during auto spin (each
+        // plays its animator in and out).
+        "AbilityUpTooltip: !_LvlUpTooltip=LvlUpTooltip+Animator !_BPUpTooltip=BPUpTooltip+Animator !_VipUpTooltip=VIPUpTooltip+Animator",
+        "LvlUpTooltip: _TxtLevel[1]=Text _TxtLevelMoney=Text _TxtMaxBet=Text _TxtLVMultiplier=Text _TxtVIPPoint=Text _BtnShare=Button"
+            + " _TxtToLevel=Text _TxtFromLevel=Text _GrpMultiple=Transform _Grp2Steps=Transform _GrpShare=Transform _Boom2x=Transform"
+            + " _Boom5x=Transform _Boom10x=Transform _GoRightDiv=RectTransform _GoBoard=RectTransform+SpriteChanger _GoUsingBooster[1]=Transform"
+            + " _GoShadowNormal=Transform _GoShadowLounge=Transform",
+        "BPUpTooltip: _TxtNowBP=Text _TxtIncBP=Text _GoPlusTooltip=Transform",
+        "VIPUpTooltip: _TxtTier=Text _TxtBonus=Text _GoTiers[7]=Transform _BtnShare=Button",
     };
 }

@@ -1,5 +1,6 @@
 // The home part's jobs from the start (guest login, then the player's taps): the gift box and collecting a gift,
-// the daily missions and a mission reward, the league popup and a closed league's prize, a level-up after a spin;
+// the daily missions and a mission reward, the league popup and a closed league's prize, a level-up after a spin,
+// an auto spin through a VIP tier-up (its tooltip);
 // and the error path of a gift id the user no longer holds.
 using System;
 using System.Collections.Generic;
@@ -159,6 +160,31 @@ public class HomeTests
             // Level 2's money (10,000 a level): on the server with the spin, on the top bar once the popup closes.
             Assert.True(StartChainTests.Run(() => GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 600));
             Assert.Equal(coinsAtPopup + 20000, GlobalInfo.userinfo.coin);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void AutoSpin_AVipTierUpShowsItsTooltip_TheSpinsGoOn_AndTheTopBarEndsOnTheServersCoins()
+    {
+        GameServer.User user = null;
+        // One VIP point short of tier 1 (SILVER): the first auto spin's point tiers up.
+        GameServer.Server server = StartChainTests.StartChain(s => { user = Guest(s); user.VipPoint = 19; });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "BottomUIBehaviour.onBtnAutoSpinCount", "BottomUIBehaviour.onBtnStartAutoSpin25" };
+            VIPUpTooltip tooltip = null;
+            long expAtTooltip = 0;
+            // The tooltip shows in place of the popup, and two more spins follow it.
+            Assert.True(StartChainTests.Run(() =>
+            {
+                if (tooltip == null && (tooltip = Object.FindObjectOfType<VIPUpTooltip>()) != null) expAtTooltip = user.Exp;
+                return tooltip != null && user.Exp >= expAtTooltip + 2 * Program.SpinResults().getTotalBet();
+            }));
+            Assert.Equal(new[] { "SILVER", "100,000" }, Texts(tooltip));
+            Object.FindObjectOfType<BottomUIBehaviour>().onBtnStopAutoSpin();
+            Assert.True(StartChainTests.Run(() => Program.FsmState(FSMDefine.MAIN_SLOT_FSM) == "WAIT_FOR_SPIN" && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 900));
             Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
         }
         finally { server.Stop(); }

@@ -301,7 +301,7 @@ public static partial class Program
     static void WatchPopups()
     {
         // A popup: a PopupXBehaviour of the game's popups (PopupBehaviour's and the framework's own).
-        var open = new System.Collections.Generic.HashSet<MonoBehaviour>(Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.GetType().Name.StartsWith("Popup") && b.GetType().Name.EndsWith("Behaviour")));
+        var open = new System.Collections.Generic.HashSet<MonoBehaviour>(Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.GetType().Name.StartsWith("Popup") && b.GetType().Name.EndsWith("Behaviour") || b is LvlUpTooltip || b is galdetra.Slot.BPUpTooltip || b is galdetra.Slot.VIPUpTooltip));
         string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
         bool changed = scene != s_lastScene || BestHTTP.HTTPRequest.Pending > 0 || Engine.QueuedForMainThread > 0;
         foreach (var p in open.Where(p => !s_popups.Contains(p)))

@@ -119,7 +119,6 @@ public static partial class Program
         "InGameLeague: _TxtRemain=Text _TxtRemainForNext=Text _TxtPrizePool=Text _TxtTotPlayer=Text _TxtMyRawPoint=Text _TxtResult=Text"
             + " _GrpMain=Animator _GrpMore=Animator _TxtDiaPercent=Text _ImgDiaProg=Image _TxtStarPercent=Text _ImgStarProg=Image"
             + " _GrpDia=JackpotDisplay _GrpStar=JackpotDisplay",
-        "AbilityUpTooltip: _LvlUpTooltip=LvlUpTooltip _BPUpTooltip=BPUpTooltip _VipUpTooltip=VIPUpTooltip",
         "SlotManager_DiamondClassic: m_canvas=Canvas+LEDEffect_DiamondClassic",
         "LEDEffect_DiamondClassic: _ReelCoilAni[3]=Animator _DiamondDecoAni=Animator",
         // DOUBLESHOT
@@ -304,7 +303,7 @@ public static partial class Program
     static void WatchPopups()
     {
         // A popup: a PopupXBehaviour of the game's popups (PopupBehaviour's and the framework's own).
-        var open = new System.Collections.Generic.HashSet<MonoBehaviour>(Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.GetType().Name.StartsWith("Popup") && b.GetType().Name.EndsWith("Behaviour")));
+        var open = new System.Collections.Generic.HashSet<MonoBehaviour>(Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.GetType().Name.StartsWith("Popup") && b.GetType().Name.EndsWith("Behaviour") || b is LvlUpTooltip || b is galdetra.Slot.BPUpTooltip || b is galdetra.Slot.VIPUpTooltip));
         string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
         bool changed = scene != s_lastScene || BestHTTP.HTTPRequest.Pending > 0 || Engine.QueuedForMainThread > 0;
         foreach (var p in open.Where(p => !s_popups.Contains(p)))

@@ -239,4 +239,21 @@ public class ShopTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void PiggyBank_ASpinPutsAPartOfItsBetIn_UpToItsMost_AndThePopupShowsItBuyable()
+    {
+        GameServer.Server server = Start(u => u.PiggyDeposit = GameServer.Gds.PiggyMax - 50, "slot", "spin", "BUTTON_GNB_PIGGY");
+        try
+        {
+            PopupPiggyBehaviour piggy = null;
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (piggy = Object.FindObjectOfType<PopupPiggyBehaviour>()) != null), "the piggy popup did not open");
+            // The spin's bet (a hundredth of it at tier 1) filled it to its most: the full piggy, its price.
+            Assert.Equal(GameServer.Gds.PiggyMax, ServerUser(server).PiggyDeposit);
+            Assert.Equal(GameServer.Gds.PiggyMax, GlobalInfo.userinfo.piggyNowDeposit);
+            Assert.Equal(CurrencyFormatter.formatNumber(GameServer.Gds.PiggyMax), piggy.m_coinGo[0].GetComponent<Text>().text);
+            Assert.Equal("$2.99", piggy.m_lightmoneyGo[0].GetComponent<Text>().text);
+        }
+        finally { server.Stop(); }
+    }
 }

@@ -174,6 +174,17 @@ namespace GameServer
             res.piggySaveRate = PiggySaveRate(u);
         }
 
+        /// Each spin puts a hundredth of its bet a piggy tier in the user's piggy bank, up to its most, and answers
+        /// the piggy (the client copies it on every spin).
+        partial void SpinShop(object req, object res, User u, Machine m, long bet, long win)
+        {
+            u.PiggyDeposit = Math.Min(PiggyMax, u.PiggyDeposit + bet * u.PiggyTier / 100);
+            Messages.Set(res, "userinfo.PG_Tier", u.PiggyTier);
+            Messages.Set(res, "userinfo.PG_NowDeposit", u.PiggyDeposit);
+            Messages.Set(res, "userinfo.PG_MaxDeposit", PiggyMax);
+            Messages.Set(res, "userinfo.PG_SaveRate", PiggySaveRate(u));
+        }
+
         /// MobilePurchase.php: the store's receipt ({"Store","TransactionID","Payload"}, the payload naming the
         /// store's product id) is checked against the product list and the form's product, credited once.
         public string Purchase(Dictionary<string, string> form)

@@ -56,7 +56,8 @@ namespace GameServer
         partial void LoginShop(Telsavex.Dar2.GDS.Login_Res res, User u);
         partial void LoginHome(Telsavex.Dar2.GDS.Login_Res res, User u);
         partial void LoginLobby(Telsavex.Dar2.GDS.Login_Res res, User u);
-        /// The home and lobby parts' additions to a spin's answer (missions, league points, level-up rewards; jackpots).
+        /// The shop, home and lobby parts' additions to a spin's answer (the piggy bank; missions, league points, level-up rewards; jackpots).
+        partial void SpinShop(object req, object res, User u, Machine m, long bet, long win);
         partial void SpinHome(object req, object res, User u, Machine m, long bet, long win);
         partial void SpinLobby(object req, object res, User u, Machine m, long bet, long win);
         /// The lobby part's answer to a request of an ended session (the notice poll answers it with a flag).
@@ -239,6 +240,7 @@ namespace GameServer
             Messages.Set(res, "userinfo.nowExp", u.Exp);
             Messages.Set(res, "userinfo.minLevelExp", u.MinLevelExp);
             Messages.Set(res, "userinfo.maxLevelExp", u.MaxLevelExp);
+            SpinShop(req, res, u, m, bet, win);
             SpinHome(req, res, u, m, bet, win);
             SpinLobby(req, res, u, m, bet, win);
             return 0;

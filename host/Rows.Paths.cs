@@ -56,5 +56,8 @@ public static partial class Program
         "SlotManager_WrathOfZeus: m_canvas=Canvas+Slotback_Change_WrathOfZeus+Guage_WrathOfZeus",
         "Slotback_Change_WrathOfZeus: m_bonusani=Animator m_btn1=Button m_btn2=Button m_btn3=Button m_money=Text m_popup_multi=Text m_popup_bonusmoney=Text",
         "Guage_WrathOfZeus: guageProg=RectTransform+Image txtNumber=Text",
+        // EGYPTIONTREASURE: its treasure game's reel of the ten treasures (a treasure hit spins it)
+        "Jackpot_EgyptianTreasure: ./TreasureReel=TreasureReel_EgyptianTreasure",
+        "TreasureReel_EgyptianTreasure: gameObjects[10]=Animator ItemWidth=200",
     };
 }

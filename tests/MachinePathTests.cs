@@ -168,4 +168,23 @@ public class MachinePathTests
     {
         Assert.True(RunPath(machine, path).spins > 1, "no spin followed the first");
     }
+
+    /// Treasure time's last spin hits a treasure: its treasure game plays and shows the treasure and its reward, which
+    /// the server pays too (RunPath: the coins agree).
+    [Fact]
+    public void TreasureTime_EndsInATreasureHit_WhoseGameShowsItsReward()
+    {
+        string name = null, money = null;
+        RunPath("EGYPTIONTREASURE", "jackpotspin", Enumerable.Repeat("spin", 12).ToArray(),
+            (() => Newest<Jackpot_EgyptianTreasure>()?.goPopupIn.activeSelf == true, () => Press("Jackpot_EgyptianTreasure.Button_click")),
+            (() => Newest<Jackpot_EgyptianTreasure>().goPopupResult.activeSelf, () =>
+            {
+                name = Newest<Jackpot_EgyptianTreasure>().goName.GetComponent<UnityEngine.UI.Text>().text;
+                money = Newest<Jackpot_EgyptianTreasure>().goMoney.GetComponent<UnityEngine.UI.Text>().text;
+            }));
+        SingleSpinResultInfo_EgyptianTreasure last = ((SpinResultMan_EgyptianTreasure)Program.SpinResults()).getCurrentSpin();
+        Assert.NotEqual(Telsavex.Dar2.SlotMachine.EgyptianTreasureKind.Type.NOT_HIT, last.eTreasureKind);
+        Assert.NotEqual("", name);
+        Assert.Equal(CurrencyFormatter.formatNumber(last.llTreasureReward), money);
+    }
 }

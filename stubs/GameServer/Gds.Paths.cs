@@ -123,7 +123,8 @@ namespace GameServer
                 return win;
             }
             // EGYPTIONTREASURE's treasure time: a full gauge (12) enters it; its twelve spins, one a request, count the gauge
-            // down to 0, its end (no treasure hit).
+            // down to 0, its end, whose spin hits a treasure: the bet's place among the machine's coin sizes names it
+            // (EgyptianTreasureKind: ANGLERFISH, the pot, at the least bet), and it pays that many bets per line (below a big win).
             object treasure = FirstWith(res, "bIsTreasureTime");
             if (treasure != null && (u.TreasureLeft > 0 || path == "jackpotspin"))
             {
@@ -132,6 +133,13 @@ namespace GameServer
                 Messages.Set(treasure, "bIsTreasureTime", time);
                 Messages.Set(treasure, "nCurTreasureCount", u.TreasureLeft);
                 u.JackpotSpinNext = u.TreasureLeft > 0;
+                if (time && u.TreasureLeft == 0)
+                {
+                    int kind = Array.IndexOf(m.CoinSizes, perLine) + 1;
+                    Messages.Set(treasure, "eTreasureKind", kind);
+                    Messages.Set(treasure, "llTreasureReward", kind * perLine);
+                    win += kind * perLine;
+                }
                 return win;
             }
             // A pick game of cards (MEDUSA's bonus): three Medusas after a money card multiply its money ("pick"); three

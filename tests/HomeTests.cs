@@ -114,7 +114,7 @@ public class HomeTests
         GameServer.Server server = StartChainTests.StartChain(s =>
         {
             user = Guest(s);
-            user.LeagueId = "LG1"; user.LeagueStart = now - 8 * 86400; user.LeagueEnd = now - 86400; user.LeaguePoints = 30000;
+            user.LeagueId = "LG1"; user.LeagueStart = now - 8 * 86400; user.LeagueEnd = now - 86400; user.LeaguePoints = 30000L * SlotDefine.LEAGUE_PT_DISPLAY_DIVIDER;
         });
         try
         {

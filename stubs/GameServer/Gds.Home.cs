@@ -40,8 +40,11 @@ namespace GameServer
         const long LeagueLength = 7 * 24 * 3600, VipPointBet = 10000;
         long m_nextMessageUid = 5000001;
         static readonly string[] Senders = { "MR. BOOMBOOM", "BOOMBOOM TEAM", "LUCKY BOOM" };
+        /// A league point in the client's unit (it shows the points over SlotDefine.LEAGUE_PT_DISPLAY_DIVIDER).
+        static readonly long LeaguePoint = galdetra.Slot.SlotDefine.LEAGUE_PT_DISPLAY_DIVIDER;
         /// The league's other players (uid, name, points) beside the user.
-        static readonly (long uid, string name, long point)[] Rivals = { (900001, "DIAMOND DAN", 120000), (900002, "LUCKY LUCY", 60000), (900003, "SPIN SAM", 20000), (900004, "BELL BETTY", 5000) };
+        static readonly (long uid, string name, long point)[] Rivals = { (900001, "DIAMOND DAN", 120000 * LeaguePoint), (900002, "LUCKY LUCY", 60000 * LeaguePoint),
+            (900003, "SPIN SAM", 20000 * LeaguePoint), (900004, "BELL BETTY", 5000 * LeaguePoint) };
 
         partial void RegisterHome()
         {
@@ -233,7 +236,7 @@ namespace GameServer
         /// The user's place among the league's players by points (1 = most).
         static int Rank(long points) { return 1 + Rivals.Count(r => r.point > points); }
 
-        static long PrizePool(User u) { return 1000000L + u.LeaguePoints * 10; }
+        static long PrizePool(User u) { return 1000000L + u.LeaguePoints / LeaguePoint * 10; }
 
         /// The prize of a rank: the pool's half, fifth and tenth for the first three, a little for the rest.
         static long Prize(long pool, int rank) { return rank == 1 ? pool / 2 : rank == 2 ? pool / 5 : rank == 3 ? pool / 10 : pool / 100; }
@@ -310,7 +313,7 @@ namespace GameServer
             res.leagueID = req.leagueID;
             res.totalUsers = Rivals.Length + 1;
             res.rank = Rank(points);
-            res.prizePool = 1000000L + points * 10;
+            res.prizePool = 1000000L + points / LeaguePoint * 10;
             res.reward.money = Prize(res.prizePool, res.rank);
             u.Coin += res.reward.money;
             return 0;
@@ -366,7 +369,7 @@ namespace GameServer
             }
 
             // League: a point a hundred coins bet.
-            long points = bet / 100;
+            long points = bet / 100 * LeaguePoint;
             u.LeaguePoints += points;
             LeagueStanding(Messages.Get(res, "userinfo"), u);
 

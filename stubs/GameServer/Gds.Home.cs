@@ -191,7 +191,7 @@ namespace GameServer
             res.type = req.type;
             res.bonusMoney = reward;
             res.levelBoomPlier = 1f;
-            res.vipBoomPlier = 1f;
+            res.vipBoomPlier = VipBoomPlier(u);
             return 0;
         }
 
@@ -387,7 +387,9 @@ namespace GameServer
             Messages.Set(reward, "VIPPtAdd", vipAdd);
             Messages.Set(reward, "LG_PtAdd", (int)points);
             Messages.Set(reward, "LVUpItemMultiplier", 1);
-            foreach (string bp in new[] { "wasLV_BP", "wasVip_BP", "nowLV_BP", "nowVip_BP" }) Messages.Set(reward, bp, 1f);
+            foreach (string bp in new[] { "wasLV_BP", "nowLV_BP" }) Messages.Set(reward, bp, 1f);
+            Messages.Set(reward, "wasVip_BP", VipBoomPlier(wasTier));
+            Messages.Set(reward, "nowVip_BP", VipBoomPlier(tier));
             Messages.Set(reward, "nowVIP", tier);
             Messages.Set(reward, "minVIPPt", VipTierMin(tier));
             Messages.Set(reward, "maxVIPPt", VipTierMax(tier));

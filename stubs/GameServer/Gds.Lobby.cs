@@ -278,7 +278,7 @@ namespace GameServer
         {
             int day = FiveDayDay(u);
             bool due = Enumerable.Range(0, day).Any(d => !u.FiveDayCollected[d]);
-            return new PromotionInfo { key = PromoFiveDay, val1 = day, val3 = due ? 1 : 0, waitTimeInSec = (int)Math.Max(0, u.FiveDayStart + 5 * 86400L - Now()), levelBoomPlier = 1f, vipBoomPlier = 1f };
+            return new PromotionInfo { key = PromoFiveDay, val1 = day, val3 = due ? 1 : 0, waitTimeInSec = (int)Math.Max(0, u.FiveDayStart + 5 * 86400L - Now()), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) };
         }
 
         int FiveDay(object request, object answer, User u)
@@ -315,7 +315,7 @@ namespace GameServer
             res.day4Received = u.FiveDayCollected[3] ? 1 : 0;
             res.day5Received = u.FiveDayCollected[4] ? 1 : 0;
             res.baseMoney = res.rewardMoney;
-            res.boomplier = 1f;
+            res.boomplier = VipBoomPlier(u);
             res.complete = u.FiveDayCollected.All(c => c);
             res.promotionInfo = FiveDayInfo(u);
             return 0;
@@ -338,13 +338,13 @@ namespace GameServer
             foreach (var link in req.eventParams.Where(p => p.eventkey == PromoFreeCoin))
             {
                 long coins = FreeCoinLinks.TryGetValue(link.param ?? "", out long c) && u.ClaimedLinks.Add(link.param) ? c : 0;
-                res.promotionInfoList.infoList.Add(new PromotionInfo { key = PromoFreeCoin, bonusMoney = coins, levelBoomPlier = 1f, vipBoomPlier = 1f });
+                res.promotionInfoList.infoList.Add(new PromotionInfo { key = PromoFreeCoin, bonusMoney = coins, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
                 u.Coin += coins;
             }
             if (asked(PromoFiveDay) && FiveDayDay(u) > 0) res.promotionInfoList.infoList.Add(FiveDayInfo(u));
             foreach (var bonus in u.LoginBonuses.Where(b => asked(b.Key)).ToList())
             {
-                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = bonus.Value, levelBoomPlier = 1f, vipBoomPlier = 1f });
+                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = bonus.Value, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
                 u.Coin += bonus.Value;
                 u.LoginBonuses.Remove(bonus.Key);
             }

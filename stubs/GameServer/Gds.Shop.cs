@@ -163,7 +163,7 @@ namespace GameServer
             res.gameUserMaster.vipTier = VipTier(u.VipPoint);
             res.minVIPTierPoint = VipTierMin(VipTier(u.VipPoint));
             res.maxVIPTierPoint = VipTierMax(VipTier(u.VipPoint));
-            res.vipBoomPlier = VipBoomPlier(VipTier(u.VipPoint));
+            res.vipBoomPlier = VipBoomPlier(u);
             if (SaleSeason != null)
                 res.seasons.Add(new Telsavex.Dar2.GDS.SeasonInfo { seasonID = SaleSeason, seasonStartTime = (int)(now - 3600), seasonEndTime = (int)(now + SaleSeconds), saleInfoPopup = 1 });
             FillDeal(res.dealInfo, u.Deal);
@@ -241,7 +241,8 @@ namespace GameServer
             };
         }
 
-        /// The VIP tier's boomplier (a tenth more a tier).
+        /// The VIP tier's boomplier (a tenth more a tier), and the user's (every answer that carries one sends it).
         static float VipBoomPlier(int tier) { return 1f + tier / 10f; }
+        static float VipBoomPlier(User u) { return VipBoomPlier(VipTier(u.VipPoint)); }
     }
 }

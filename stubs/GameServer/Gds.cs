@@ -130,7 +130,7 @@ namespace GameServer
                 Messages.Set(res, a + ".maxLevelExp", u.MaxLevelExp);
             }
             Messages.Set(res, "levelBoomPlier", 1f);
-            Messages.Set(res, "vipBoomPlier", 1f);
+            Messages.Set(res, "vipBoomPlier", VipBoomPlier(u));
             Messages.Set(res, "itemResults.currentDate", Now());
             Messages.Set(res, "currentUTCTime", Now());
             Messages.Set(res, "currentServerTime", Now());

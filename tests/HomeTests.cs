@@ -186,4 +186,52 @@ public class HomeTests
         }
         finally { server.Stop(); }
     }
+
+    [Fact]
+    public void DailyMissions_TheTimeBonusAndAGiftCollectedClearTheirMissions_WhoseRewardAndTheAllClearsAreCredited()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Assert.True(StartChainTests.Run(HomeWaiting), "no home");
+            // The other five missions reached today.
+            Telsavex.Dar2.SlotMachine.DailyMissionInfo d = ServerUser(server).Daily;
+            (d.spinNow, d.betNow, d.bigwinNow, d.vipBonusCollectNow, d.shopBonusCollectNow) = (d.spinGoal, d.betGoal, d.bigwinGoal, d.vipBonusCollectGoal, d.shopBonusCollectGoal);
+            Program.Taps = new List<string> { "TimeBonus.onButtonCollect", "BUTTON_GIFT", "GiftBoxListItem.onClickCollect", "PopupGiftBoxBehaviour.onCloseButton", "BUTTON_MISSION" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupDMissionBehaviour popup = Object.FindObjectOfType<PopupDMissionBehaviour>();
+            DMissionInfo daily = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().dailyMission;
+            Assert.Equal((1, 1), (daily.getNow(3), daily.getNow(6)));
+            Assert.True(daily.isTodayClear());
+
+            GameServer.User user = ServerUser(server);
+            long before = user.Coin;
+            popup._MissionItems[3].GetComponent<DMissionItem>().onClickReward();
+            Assert.True(StartChainTests.Run(() => daily.isReceived(3), 900), "the time bonus mission's reward was not received");
+            popup.onClickReward();
+            Assert.True(StartChainTests.Run(() => d.allClearReceived == 1 && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 900), "the all-clear was not received");
+            Assert.Equal(before + d.boomboomBonusCollectReward + d.allClearReward, user.Coin);
+            Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void League_ASpinsPoints_ShowInTheClientsUnit()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string> { "slot", "spin" };
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            // A point each 100 coins bet.
+            long points = Program.SpinResults().getTotalBet() / 100;
+            Program.Taps.AddRange(new[] { "BUTTON_BACK_TO_HOME", "BUTTON_LEAGUE" });
+            Assert.True(StartChainTests.Run(Program.TapsDone));
+            PopupLeagueInfoBehaviour league = Object.FindObjectOfType<PopupLeagueInfoBehaviour>();
+            Assert.NotNull(league);
+            Assert.Contains(string.Format("{0:n0} <size=13>PTS</size>", points), Texts(league));
+        }
+        finally { server.Stop(); }
+    }
 }

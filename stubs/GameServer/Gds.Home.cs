@@ -148,6 +148,7 @@ namespace GameServer
                 u.Inbox.Remove(g);
                 u.Coin += g.money;
                 u.GiftsToday++;
+                CountMission(u, MissionRequestType.MS_SOCIALBONUS);
                 res.messageUids.Add(g.messageUid);
                 res.addTotalMoney += g.money;
             }
@@ -193,6 +194,30 @@ namespace GameServer
             res.levelBoomPlier = 1f;
             res.vipBoomPlier = VipBoomPlier(u);
             return 0;
+        }
+
+        /// The all-clear once the seven daily missions are reached; whether it cleared now.
+        static bool ClearAll(DailyMissionInfo d)
+        {
+            bool allReached = d.spinNow >= d.spinGoal && d.betNow >= d.betGoal && d.bigwinNow >= d.bigwinGoal
+                && d.boomboomBonusCollectNow >= d.boomboomBonusCollectGoal && d.vipBonusCollectNow >= d.vipBonusCollectGoal
+                && d.shopBonusCollectNow >= d.shopBonusCollectGoal && d.socialGiftCollectNow >= d.socialGiftCollectGoal;
+            bool cleared = allReached && d.allClearNow == 0;
+            if (cleared) { d.allClearNow = 1; d.lastAllSuccessDate = Now(); }
+            return cleared;
+        }
+
+        /// A bonus or gift collected (where the server pays it) counts for its daily mission: the time bonus and its
+        /// special games (MS_BOOMBOOMBONUS), the VIP bonus, the shop bonus, a gift (MS_SOCIALBONUS).
+        void CountMission(User u, MissionRequestType type)
+        {
+            HomeState(u);
+            DailyMissionInfo d = u.Daily;
+            if (type == MissionRequestType.MS_BOOMBOOMBONUS) d.boomboomBonusCollectNow++;
+            if (type == MissionRequestType.MS_VIPBONUS) d.vipBonusCollectNow++;
+            if (type == MissionRequestType.MS_SHOPBONUS) d.shopBonusCollectNow++;
+            if (type == MissionRequestType.MS_SOCIALBONUS) d.socialGiftCollectNow++;
+            ClearAll(d);
         }
 
         /// The first-time missions' steps: five games, a step's quests (spins on its game, winning spins, big wins).
@@ -344,11 +369,7 @@ namespace GameServer
             d.spinNow++;
             d.betNow = (int)Math.Min(int.MaxValue, d.betNow + bet);
             if (win >= bet * 10) d.bigwinNow++;
-            bool allReached = d.spinNow >= d.spinGoal && d.betNow >= d.betGoal && d.bigwinNow >= d.bigwinGoal
-                && d.boomboomBonusCollectNow >= d.boomboomBonusCollectGoal && d.vipBonusCollectNow >= d.vipBonusCollectGoal
-                && d.shopBonusCollectNow >= d.shopBonusCollectGoal && d.socialGiftCollectNow >= d.socialGiftCollectGoal;
-            bool cleared = allReached && d.allClearNow == 0;
-            if (cleared) { d.allClearNow = 1; d.lastAllSuccessDate = Now(); }
+            bool cleared = ClearAll(d);
             Messages.Set(res, "userinfo.DMS_Spin", d.spinNow);
             Messages.Set(res, "userinfo.DMS_Bet", d.betNow);
             Messages.Set(res, "userinfo.DMS_BigWin", d.bigwinNow);

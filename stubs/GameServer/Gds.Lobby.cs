@@ -16,6 +16,8 @@ namespace GameServer
         /// The time bonus: its step (1..12: 4, 8 and 12 the special ones) and when it is ready (unix seconds; 0: at the first login).
         public int TimeBonusStep = 1;
         public long TimeBonusReadyAt;
+        /// When the VIP bonus and the shop bonus are next ready (promotion key to unix seconds; none: ready).
+        public readonly Dictionary<string, long> BonusReadyAt = new Dictionary<string, long>();
         /// The user's time items (the lounge pass "i_lounge_boom", the boosters "i_speed_boom", "i_toss_boom",
         /// "i_level_boom"): item id to expiry (unix seconds).
         public readonly Dictionary<string, long> Items = new Dictionary<string, long>();
@@ -45,6 +47,9 @@ namespace GameServer
         public const long WelcomeBackBonus = 30000;
         public const int TimeBonusWaitSec = 600;
         public const long TimeBonusMoney = 5000;
+        /// The VIP bonus (its coins a VIP tier and one more) and the shop bonus (its coins a level), each once a day.
+        public const long VipBonusMoney = 20000, ShopBonusMoney = 10000;
+        public const int BonusWaitSec = 86400;
         public const int JackpotType = 100;
         public const int ErrPromotionNotReady = 787210;
 
@@ -325,6 +330,7 @@ namespace GameServer
         static readonly float[] SpecialMultipliers = { 10f, 3.5f, 2.5f, 7f, 4f, 3.7f, 3f, 3.2f, 2f };
 
         const string PromoWelcomeBack = "BR_WELCOMEBACK", PromoTimeBonus = "BOOMBOOM_TIMEBONUS", PromoFacebookLink = "BR_FACEBOOK_LINK", PromoFreeCoin = "TOKEN_FREE_COIN";
+        const string PromoVipBonus = "VIP_FREEMONEY_BONUS", PromoShopBonus = "COIN_SHOP_BONUS";
 
         /// The user's running promotions (those the request's filter names, if it names any): the time bonus with
         /// its wait, and the login bonuses due, credited as they are handed out.
@@ -334,6 +340,7 @@ namespace GameServer
             var res = (GetPromotionInfoList_Res)answer;
             Func<string, bool> asked = key => req.targetEventFilter.Count == 0 || req.targetEventFilter.Contains(key);
             if (asked(PromoTimeBonus)) res.promotionInfoList.infoList.Add(TimeBonusInfo(u));
+            foreach (string key in new[] { PromoVipBonus, PromoShopBonus }.Where(asked)) res.promotionInfoList.infoList.Add(BonusInfo(u, key));
             // A free-coin link the request brings: its coins once per user (0 for a link unknown or claimed: the client's "outdated" message).
             foreach (var link in req.eventParams.Where(p => p.eventkey == PromoFreeCoin))
             {
@@ -359,16 +366,35 @@ namespace GameServer
         static PromotionInfo TimeBonusInfo(User u)
         {
             return new PromotionInfo { key = PromoTimeBonus, val1 = u.TimeBonusStep, val3 = TimeBonusWaitSec, waitTimeInSec = (int)Math.Max(0, u.TimeBonusReadyAt - Now()),
-                bonusMoney = TimeBonusMoney * u.Level, levelBoomPlier = 1f, vipBoomPlier = 1f, strVal = TimeBonusType(u.TimeBonusStep) };
+                bonusMoney = TimeBonusMoney * u.Level, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u), strVal = TimeBonusType(u.TimeBonusStep) };
         }
 
-        /// Collecting the time bonus once it is ready: its coins credited, the next step's wait started.
+        /// The VIP or the shop bonus: its coins and its wait.
+        static PromotionInfo BonusInfo(User u, string key)
+        {
+            long money = key == PromoVipBonus ? VipBonusMoney * (VipTier(u.VipPoint) + 1) : ShopBonusMoney * u.Level;
+            long ready = u.BonusReadyAt.TryGetValue(key, out long at) ? at : 0;
+            return new PromotionInfo { key = key, bonusMoney = money, waitTimeInSec = (int)Math.Max(0, ready - Now()), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) };
+        }
+
+        /// Collecting the time bonus once it is ready: its coins credited, the next step's wait started; the VIP or
+        /// the shop bonus once ready: its coins credited, its next wait started. Each counts for its daily mission.
         int AcceptPrize(object request, object answer, User u)
         {
             var req = (AcceptPromotionPrizeInfo_Req)request;
             var res = (AcceptPromotionPrizeInfo_Res)answer;
             res.promotionKey = req.promotionKey;
             res.extraInfo = req.extraInfo;
+            if (req.promotionKey == PromoVipBonus || req.promotionKey == PromoShopBonus)
+            {
+                res.resultPromotionInfo = BonusInfo(u, req.promotionKey);
+                if (res.resultPromotionInfo.waitTimeInSec > 0) return ErrPromotionNotReady;
+                u.Coin += res.resultPromotionInfo.bonusMoney;
+                u.BonusReadyAt[req.promotionKey] = Now() + BonusWaitSec;
+                res.nextDisplayPromotionInfo = BonusInfo(u, req.promotionKey);
+                CountMission(u, req.promotionKey == PromoVipBonus ? Telsavex.Dar2.SlotMachine.MissionRequestType.MS_VIPBONUS : Telsavex.Dar2.SlotMachine.MissionRequestType.MS_SHOPBONUS);
+                return 0;
+            }
             if (req.promotionKey != PromoTimeBonus || u.TimeBonusReadyAt > Now()) return ErrPromotionNotReady;
             res.resultPromotionInfo = TimeBonusInfo(u);
             res.resultPromotionInfo.waitTimeInSec = 0;
@@ -382,6 +408,7 @@ namespace GameServer
                 res.resultPromotionInfo.bonusMoney = (long)(res.resultPromotionInfo.bonusMoney * multiplier);
             }
             u.Coin += res.resultPromotionInfo.bonusMoney;
+            CountMission(u, Telsavex.Dar2.SlotMachine.MissionRequestType.MS_BOOMBOOMBONUS);
             u.TimeBonusStep = u.TimeBonusStep % 12 + 1;
             u.TimeBonusReadyAt = Now() + TimeBonusWaitSec;
             res.nextDisplayPromotionInfo = TimeBonusInfo(u);

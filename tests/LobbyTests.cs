@@ -192,7 +192,11 @@ public class LobbyTests
             // The wheel's coins reach the top bar as it closes; the mega wheel's offer follows (billing answers unpaid).
             Program.Taps.Add("PopupBonusnormalwheelBehaviour.onCloseButton");
             Assert.True(StartChainTests.Run(Program.TapsDone));
-            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupBonusmegawheelBehaviour>() != null, 300), "no mega wheel offer");
+            PopupBonusmegawheelBehaviour mega = null;
+            Assert.True(StartChainTests.Run(() => (mega = Object.FindObjectOfType<PopupBonusmegawheelBehaviour>()) != null, 300), "no mega wheel offer");
+            // The offer's product (the server's "megawheel"): its price and VIP points.
+            Assert.True(StartChainTests.Run(() => mega.m_megeballpriceGo.GetComponent<Text>().text == "$2.99", 60), "the offer has no product");
+            Assert.Equal("3", mega.m_firstvpGo.GetComponent<Text>().text);
             Program.Taps.Add("PopupBonusmegawheelBehaviour.onCloseButton");
             Assert.True(StartChainTests.Run(Program.TapsDone));
             Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + won, 1200));

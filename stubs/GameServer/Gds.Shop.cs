@@ -1,6 +1,7 @@
 // Part of the game-server stand-in: the coin shop, deals, piggy bank, VIP and purchases. The server's product
-// list (coin packs of DEFAULT_MAINSHOP and DEFAULT_MAINSHOP_HIGHROLLER, boosters, the piggy bank, deals) goes out
-// with the login; a store receipt posted to MobilePurchase.php is checked against that list and credited once.
+// list (coin packs of DEFAULT_MAINSHOP and DEFAULT_MAINSHOP_HIGHROLLER, boosters, the piggy bank, the mega wheel,
+// deals) goes out with the login; each spin fills the piggy bank; a store receipt posted to MobilePurchase.php is
+// checked against that list and credited once.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -89,6 +90,8 @@ namespace GameServer
             Booster("SPEED_BOOM", 7, 9.99), Booster("SPEED_BOOM", 3, 4.99), Booster("TOSS_BOOM", 7, 9.99), Booster("TOSS_BOOM", 3, 4.99),
             Booster("LEVEL_BOOM", 7, 9.99), Booster("LEVEL_BOOM", 3, 4.99),
             Piggy(1, 2.99), Piggy(2, 4.99), Piggy(3, 9.99),
+            // The mega wheel offered after the time bonus's wheel (type "megawheel", as the offer looks it up).
+            new Product { Id = "megawheel_1", StoreId = "com.boomboom.slots.megawheel_1", Shop = "MEGAWHEEL", Type = "megawheel", Price = 2.99, Vip = 3 },
             new Product { Id = "deal_1", StoreId = "com.boomboom.slots.deal_1", Shop = "DEALSHOP", Type = "deal", Price = 4.99, Coins = 2000000, Bonus = 200, Vip = 5 },
             new Product { Id = "deal_2", StoreId = "com.boomboom.slots.deal_2", Shop = "DEALSHOP", Type = "deal", Price = 9.99, Coins = 5000000, Bonus = 250, Vip = 10 },
             new Product { Id = "secret_1", StoreId = "com.boomboom.slots.secret_1", Shop = "SECRETDEAL", Type = "deal", Price = 2.99, Coins = 1500000, Bonus = 300, Vip = 3 },

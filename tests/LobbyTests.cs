@@ -293,4 +293,43 @@ public class LobbyTests
         }
         finally { server.Stop(); s_launchToken.SetValue(null, null); }
     }
+
+    [Fact]
+    public void Boomplier_AfterASpinsVipTierUp_IsTheNewTiers_InTheTierUpPopup()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => Guest(s).VipPoint = 19);
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "slot", "spin" };
+            PopupVipTierUpBehaviour popup = null;
+            Assert.True(StartChainTests.Run(() => (popup = Object.FindObjectOfType<PopupVipTierUpBehaviour>()) != null), "no VIP tier-up popup");
+            // Tier 1: a tenth more.
+            Assert.True(StartChainTests.Run(() => popup._nowBoomplier.GetComponent<Text>().text == "1.1", 60));
+            Assert.Equal("+0.1", popup._addBoomplier.GetComponent<Text>().text);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void ShareLink_CarriesTheServersToken_WhichTheFreeCoinLinkThenPaysOnce()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "BUTTON_GIFT", "PopupGiftBoxBehaviour.onClickPostInvite" };
+            string token = null;
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (token = server.Gds.FreeCoinLinks.Keys.FirstOrDefault()) != null), "no link token");
+            long coins = server.Gds.FreeCoinLinks[token], before = ServerUser(server).Coin;
+
+            // The link opens the game again (a push carrying it): its coins once.
+            var push = new OSNotification();
+            push.payload.additionalData = new System.Collections.Generic.Dictionary<string, object> { { "token", token } };
+            typeof(OneSignalDelegate).GetMethod("HandleNotificationReceived", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { push });
+            Program.Taps.Add("admin:restart");
+            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupFreeCoinBehaviour>() != null), "no free-coin popup");
+            Assert.Equal(before + coins, ServerUser(server).Coin);
+            Assert.Contains(token, ServerUser(server).ClaimedLinks);
+        }
+        finally { server.Stop(); s_launchToken.SetValue(null, null); }
+    }
 }

@@ -1,5 +1,6 @@
-// Part of the game-server stand-in: the lobby's messages (the login promotions and the time bonus, the lounge pass
-// and its deposit, the machines' jackpots, the notice poll), answered from the user's state in memory.
+// Part of the game-server stand-in: the lobby's messages (the login promotions, the time bonus, the VIP and shop bonuses,
+// the share's link token, the lounge pass and its deposit, the machines' jackpots, the notice poll), answered from the
+// user's state in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -86,6 +87,7 @@ namespace GameServer
             m_handlers["GDS::SpinLoungeJackpot_Req"] = SpinLoungeJackpot;
             m_handlers["GDS::GetFiveDayEvent_Req"] = FiveDay;
             m_handlers["GDS::GetFiveDayEventReward_Req"] = FiveDayReward;
+            m_handlers["GDS::GenerateLinkToken_Req"] = LinkToken;
             // Every answer that carries the user's items (the client replaces its items with them) holds the user's items.
             foreach (string msgid in Messages.ByName.Keys.Where(n => AnswerType(n)?.GetField("itemResults") != null && n != "GDS::Login_Req").ToList())
                 Chain(msgid, (req, res, u) => { AddItems(res, u); return 0; });
@@ -264,6 +266,19 @@ namespace GameServer
             if (skip && u.SkipAdsLeft <= 0) return ErrPromotionNotReady;
             res.type = req.type;
             res.ADToken = u.AdToken = Guid.NewGuid().ToString("N");
+            return 0;
+        }
+
+        /// A share's link token (its key: BR_FEED, BR_INVITE...): a free-coin link of FreeCoinLinks worth the sharer's time
+        /// bonus, which each user who opens it then claims once.
+        int LinkToken(object request, object answer, User u)
+        {
+            var req = (GenerateLinkToken_Req)request;
+            LinkTokenInfo info = ((GenerateLinkToken_Res)answer).tokenInfo;
+            info.linktoken = Guid.NewGuid().ToString("N");
+            info.type = info.bonusMainKey = req.bonusMainKey;
+            info.puid = u.Uid;
+            info.bonusMoney = FreeCoinLinks[info.linktoken] = TimeBonusMoney * u.Level;
             return 0;
         }
 

@@ -79,7 +79,8 @@ namespace GameServer
             object req = Messages.Load(reqType, (root["query"] as JObject ?? new JObject()).ToString());
             if (req == null) return Gateway(2691082, "bad query for " + msgid);
 
-            long uid = Messages.Has(req, "uid") ? Messages.GetLong(req, "uid") : Messages.GetLong(req, "userKey.uid");
+            // The user: uid, or puid (GenerateLinkToken), or userKey.uid.
+            long uid = Messages.Has(req, "uid") ? Messages.GetLong(req, "uid") : Messages.Has(req, "puid") ? Messages.GetLong(req, "puid") : Messages.GetLong(req, "userKey.uid");
             User user = m_users.Find(uid);
             int error = 0;
             string token = Messages.GetString(req, "token");

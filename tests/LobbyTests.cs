@@ -192,7 +192,11 @@ public class LobbyTests
             // The wheel's coins reach the top bar as it closes; the mega wheel's offer follows (billing answers unpaid).
             Program.Taps.Add("PopupBonusnormalwheelBehaviour.onCloseButton");
             Assert.True(StartChainTests.Run(Program.TapsDone));
-            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupBonusmegawheelBehaviour>() != null, 300), "no mega wheel offer");
+            PopupBonusmegawheelBehaviour mega = null;
+            Assert.True(StartChainTests.Run(() => (mega = Object.FindObjectOfType<PopupBonusmegawheelBehaviour>()) != null, 300), "no mega wheel offer");
+            // The offer's product (the server's "megawheel"): its price and VIP points.
+            Assert.True(StartChainTests.Run(() => mega.m_megeballpriceGo.GetComponent<Text>().text == "$2.99", 60), "the offer has no product");
+            Assert.Equal("3", mega.m_firstvpGo.GetComponent<Text>().text);
             Program.Taps.Add("PopupBonusmegawheelBehaviour.onCloseButton");
             Assert.True(StartChainTests.Run(Program.TapsDone));
             Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + won, 1200));
@@ -286,6 +290,45 @@ public class LobbyTests
             Program.Taps.Add("PopupFreeCoinBehaviour.onCloseButton");
             Assert.True(StartChainTests.Run(Program.TapsDone));
             Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + 25000, 1200));
+        }
+        finally { server.Stop(); s_launchToken.SetValue(null, null); }
+    }
+
+    [Fact]
+    public void Boomplier_AfterASpinsVipTierUp_IsTheNewTiers_InTheTierUpPopup()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => Guest(s).VipPoint = 19);
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "slot", "spin" };
+            PopupVipTierUpBehaviour popup = null;
+            Assert.True(StartChainTests.Run(() => (popup = Object.FindObjectOfType<PopupVipTierUpBehaviour>()) != null), "no VIP tier-up popup");
+            // Tier 1: a tenth more.
+            Assert.True(StartChainTests.Run(() => popup._nowBoomplier.GetComponent<Text>().text == "1.1", 60));
+            Assert.Equal("+0.1", popup._addBoomplier.GetComponent<Text>().text);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void ShareLink_CarriesTheServersToken_WhichTheFreeCoinLinkThenPaysOnce()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new System.Collections.Generic.List<string> { "BUTTON_GIFT", "PopupGiftBoxBehaviour.onClickPostInvite" };
+            string token = null;
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (token = server.Gds.FreeCoinLinks.Keys.FirstOrDefault()) != null), "no link token");
+            long coins = server.Gds.FreeCoinLinks[token], before = ServerUser(server).Coin;
+
+            // The link opens the game again (a push carrying it): its coins once.
+            var push = new OSNotification();
+            push.payload.additionalData = new System.Collections.Generic.Dictionary<string, object> { { "token", token } };
+            typeof(OneSignalDelegate).GetMethod("HandleNotificationReceived", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { push });
+            Program.Taps.Add("admin:restart");
+            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupFreeCoinBehaviour>() != null), "no free-coin popup");
+            Assert.Equal(before + coins, ServerUser(server).Coin);
+            Assert.Contains(token, ServerUser(server).ClaimedLinks);
         }
         finally { server.Stop(); s_launchToken.SetValue(null, null); }
     }

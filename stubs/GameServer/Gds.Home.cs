@@ -40,8 +40,11 @@ namespace GameServer
         const long LeagueLength = 7 * 24 * 3600, VipPointBet = 10000;
         long m_nextMessageUid = 5000001;
         static readonly string[] Senders = { "MR. BOOMBOOM", "BOOMBOOM TEAM", "LUCKY BOOM" };
+        /// A league point in the client's unit (it shows the points over SlotDefine.LEAGUE_PT_DISPLAY_DIVIDER).
+        static readonly long LeaguePoint = galdetra.Slot.SlotDefine.LEAGUE_PT_DISPLAY_DIVIDER;
         /// The league's other players (uid, name, points) beside the user.
-        static readonly (long uid, string name, long point)[] Rivals = { (900001, "DIAMOND DAN", 120000), (900002, "LUCKY LUCY", 60000), (900003, "SPIN SAM", 20000), (900004, "BELL BETTY", 5000) };
+        static readonly (long uid, string name, long point)[] Rivals = { (900001, "DIAMOND DAN", 120000 * LeaguePoint), (900002, "LUCKY LUCY", 60000 * LeaguePoint),
+            (900003, "SPIN SAM", 20000 * LeaguePoint), (900004, "BELL BETTY", 5000 * LeaguePoint) };
 
         partial void RegisterHome()
         {
@@ -145,6 +148,7 @@ namespace GameServer
                 u.Inbox.Remove(g);
                 u.Coin += g.money;
                 u.GiftsToday++;
+                CountMission(u, MissionRequestType.MS_SOCIALBONUS);
                 res.messageUids.Add(g.messageUid);
                 res.addTotalMoney += g.money;
             }
@@ -188,8 +192,32 @@ namespace GameServer
             res.type = req.type;
             res.bonusMoney = reward;
             res.levelBoomPlier = 1f;
-            res.vipBoomPlier = 1f;
+            res.vipBoomPlier = VipBoomPlier(u);
             return 0;
+        }
+
+        /// The all-clear once the seven daily missions are reached; whether it cleared now.
+        static bool ClearAll(DailyMissionInfo d)
+        {
+            bool allReached = d.spinNow >= d.spinGoal && d.betNow >= d.betGoal && d.bigwinNow >= d.bigwinGoal
+                && d.boomboomBonusCollectNow >= d.boomboomBonusCollectGoal && d.vipBonusCollectNow >= d.vipBonusCollectGoal
+                && d.shopBonusCollectNow >= d.shopBonusCollectGoal && d.socialGiftCollectNow >= d.socialGiftCollectGoal;
+            bool cleared = allReached && d.allClearNow == 0;
+            if (cleared) { d.allClearNow = 1; d.lastAllSuccessDate = Now(); }
+            return cleared;
+        }
+
+        /// A bonus or gift collected (where the server pays it) counts for its daily mission: the time bonus and its
+        /// special games (MS_BOOMBOOMBONUS), the VIP bonus, the shop bonus, a gift (MS_SOCIALBONUS).
+        void CountMission(User u, MissionRequestType type)
+        {
+            HomeState(u);
+            DailyMissionInfo d = u.Daily;
+            if (type == MissionRequestType.MS_BOOMBOOMBONUS) d.boomboomBonusCollectNow++;
+            if (type == MissionRequestType.MS_VIPBONUS) d.vipBonusCollectNow++;
+            if (type == MissionRequestType.MS_SHOPBONUS) d.shopBonusCollectNow++;
+            if (type == MissionRequestType.MS_SOCIALBONUS) d.socialGiftCollectNow++;
+            ClearAll(d);
         }
 
         /// The first-time missions' steps: five games, a step's quests (spins on its game, winning spins, big wins).
@@ -233,7 +261,7 @@ namespace GameServer
         /// The user's place among the league's players by points (1 = most).
         static int Rank(long points) { return 1 + Rivals.Count(r => r.point > points); }
 
-        static long PrizePool(User u) { return 1000000L + u.LeaguePoints * 10; }
+        static long PrizePool(User u) { return 1000000L + u.LeaguePoints / LeaguePoint * 10; }
 
         /// The prize of a rank: the pool's half, fifth and tenth for the first three, a little for the rest.
         static long Prize(long pool, int rank) { return rank == 1 ? pool / 2 : rank == 2 ? pool / 5 : rank == 3 ? pool / 10 : pool / 100; }
@@ -310,7 +338,7 @@ namespace GameServer
             res.leagueID = req.leagueID;
             res.totalUsers = Rivals.Length + 1;
             res.rank = Rank(points);
-            res.prizePool = 1000000L + points * 10;
+            res.prizePool = 1000000L + points / LeaguePoint * 10;
             res.reward.money = Prize(res.prizePool, res.rank);
             u.Coin += res.reward.money;
             return 0;
@@ -341,11 +369,7 @@ namespace GameServer
             d.spinNow++;
             d.betNow = (int)Math.Min(int.MaxValue, d.betNow + bet);
             if (win >= bet * 10) d.bigwinNow++;
-            bool allReached = d.spinNow >= d.spinGoal && d.betNow >= d.betGoal && d.bigwinNow >= d.bigwinGoal
-                && d.boomboomBonusCollectNow >= d.boomboomBonusCollectGoal && d.vipBonusCollectNow >= d.vipBonusCollectGoal
-                && d.shopBonusCollectNow >= d.shopBonusCollectGoal && d.socialGiftCollectNow >= d.socialGiftCollectGoal;
-            bool cleared = allReached && d.allClearNow == 0;
-            if (cleared) { d.allClearNow = 1; d.lastAllSuccessDate = Now(); }
+            bool cleared = ClearAll(d);
             Messages.Set(res, "userinfo.DMS_Spin", d.spinNow);
             Messages.Set(res, "userinfo.DMS_Bet", d.betNow);
             Messages.Set(res, "userinfo.DMS_BigWin", d.bigwinNow);
@@ -366,7 +390,7 @@ namespace GameServer
             }
 
             // League: a point a hundred coins bet.
-            long points = bet / 100;
+            long points = bet / 100 * LeaguePoint;
             u.LeaguePoints += points;
             LeagueStanding(Messages.Get(res, "userinfo"), u);
 
@@ -384,7 +408,9 @@ namespace GameServer
             Messages.Set(reward, "VIPPtAdd", vipAdd);
             Messages.Set(reward, "LG_PtAdd", (int)points);
             Messages.Set(reward, "LVUpItemMultiplier", 1);
-            foreach (string bp in new[] { "wasLV_BP", "wasVip_BP", "nowLV_BP", "nowVip_BP" }) Messages.Set(reward, bp, 1f);
+            foreach (string bp in new[] { "wasLV_BP", "nowLV_BP" }) Messages.Set(reward, bp, 1f);
+            Messages.Set(reward, "wasVip_BP", VipBoomPlier(wasTier));
+            Messages.Set(reward, "nowVip_BP", VipBoomPlier(tier));
             Messages.Set(reward, "nowVIP", tier);
             Messages.Set(reward, "minVIPPt", VipTierMin(tier));
             Messages.Set(reward, "maxVIPPt", VipTierMax(tier));

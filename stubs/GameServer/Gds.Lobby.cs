@@ -1,5 +1,6 @@
-// Part of the game-server stand-in: the lobby's messages (the login promotions and the time bonus, the lounge pass
-// and its deposit, the machines' jackpots, the notice poll), answered from the user's state in memory.
+// Part of the game-server stand-in: the lobby's messages (the login promotions, the time bonus, the VIP and shop bonuses,
+// the share's link token, the lounge pass and its deposit, the machines' jackpots, the notice poll), answered from the
+// user's state in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +17,8 @@ namespace GameServer
         /// The time bonus: its step (1..12: 4, 8 and 12 the special ones) and when it is ready (unix seconds; 0: at the first login).
         public int TimeBonusStep = 1;
         public long TimeBonusReadyAt;
+        /// When the VIP bonus and the shop bonus are next ready (promotion key to unix seconds; none: ready).
+        public readonly Dictionary<string, long> BonusReadyAt = new Dictionary<string, long>();
         /// The user's time items (the lounge pass "i_lounge_boom", the boosters "i_speed_boom", "i_toss_boom",
         /// "i_level_boom"): item id to expiry (unix seconds).
         public readonly Dictionary<string, long> Items = new Dictionary<string, long>();
@@ -45,6 +48,9 @@ namespace GameServer
         public const long WelcomeBackBonus = 30000;
         public const int TimeBonusWaitSec = 600;
         public const long TimeBonusMoney = 5000;
+        /// The VIP bonus (its coins a VIP tier and one more) and the shop bonus (its coins a level), each once a day.
+        public const long VipBonusMoney = 20000, ShopBonusMoney = 10000;
+        public const int BonusWaitSec = 86400;
         public const int JackpotType = 100;
         public const int ErrPromotionNotReady = 787210;
 
@@ -81,6 +87,7 @@ namespace GameServer
             m_handlers["GDS::SpinLoungeJackpot_Req"] = SpinLoungeJackpot;
             m_handlers["GDS::GetFiveDayEvent_Req"] = FiveDay;
             m_handlers["GDS::GetFiveDayEventReward_Req"] = FiveDayReward;
+            m_handlers["GDS::GenerateLinkToken_Req"] = LinkToken;
             // Every answer that carries the user's items (the client replaces its items with them) holds the user's items.
             foreach (string msgid in Messages.ByName.Keys.Where(n => AnswerType(n)?.GetField("itemResults") != null && n != "GDS::Login_Req").ToList())
                 Chain(msgid, (req, res, u) => { AddItems(res, u); return 0; });
@@ -262,6 +269,19 @@ namespace GameServer
             return 0;
         }
 
+        /// A share's link token (its key: BR_FEED, BR_INVITE...): a free-coin link of FreeCoinLinks worth the sharer's time
+        /// bonus, which each user who opens it then claims once.
+        int LinkToken(object request, object answer, User u)
+        {
+            var req = (GenerateLinkToken_Req)request;
+            LinkTokenInfo info = ((GenerateLinkToken_Res)answer).tokenInfo;
+            info.linktoken = Guid.NewGuid().ToString("N");
+            info.type = info.bonusMainKey = req.bonusMainKey;
+            info.puid = u.Uid;
+            info.bonusMoney = FreeCoinLinks[info.linktoken] = TimeBonusMoney * u.Level;
+            return 0;
+        }
+
         public const string PromoFiveDay = "FIVEDAY_EVENT";
         public const long FiveDayMoney = 20000;
 
@@ -278,7 +298,7 @@ namespace GameServer
         {
             int day = FiveDayDay(u);
             bool due = Enumerable.Range(0, day).Any(d => !u.FiveDayCollected[d]);
-            return new PromotionInfo { key = PromoFiveDay, val1 = day, val3 = due ? 1 : 0, waitTimeInSec = (int)Math.Max(0, u.FiveDayStart + 5 * 86400L - Now()), levelBoomPlier = 1f, vipBoomPlier = 1f };
+            return new PromotionInfo { key = PromoFiveDay, val1 = day, val3 = due ? 1 : 0, waitTimeInSec = (int)Math.Max(0, u.FiveDayStart + 5 * 86400L - Now()), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) };
         }
 
         int FiveDay(object request, object answer, User u)
@@ -315,7 +335,7 @@ namespace GameServer
             res.day4Received = u.FiveDayCollected[3] ? 1 : 0;
             res.day5Received = u.FiveDayCollected[4] ? 1 : 0;
             res.baseMoney = res.rewardMoney;
-            res.boomplier = 1f;
+            res.boomplier = VipBoomPlier(u);
             res.complete = u.FiveDayCollected.All(c => c);
             res.promotionInfo = FiveDayInfo(u);
             return 0;
@@ -325,6 +345,7 @@ namespace GameServer
         static readonly float[] SpecialMultipliers = { 10f, 3.5f, 2.5f, 7f, 4f, 3.7f, 3f, 3.2f, 2f };
 
         const string PromoWelcomeBack = "BR_WELCOMEBACK", PromoTimeBonus = "BOOMBOOM_TIMEBONUS", PromoFacebookLink = "BR_FACEBOOK_LINK", PromoFreeCoin = "TOKEN_FREE_COIN";
+        const string PromoVipBonus = "VIP_FREEMONEY_BONUS", PromoShopBonus = "COIN_SHOP_BONUS";
 
         /// The user's running promotions (those the request's filter names, if it names any): the time bonus with
         /// its wait, and the login bonuses due, credited as they are handed out.
@@ -334,17 +355,18 @@ namespace GameServer
             var res = (GetPromotionInfoList_Res)answer;
             Func<string, bool> asked = key => req.targetEventFilter.Count == 0 || req.targetEventFilter.Contains(key);
             if (asked(PromoTimeBonus)) res.promotionInfoList.infoList.Add(TimeBonusInfo(u));
+            foreach (string key in new[] { PromoVipBonus, PromoShopBonus }.Where(asked)) res.promotionInfoList.infoList.Add(BonusInfo(u, key));
             // A free-coin link the request brings: its coins once per user (0 for a link unknown or claimed: the client's "outdated" message).
             foreach (var link in req.eventParams.Where(p => p.eventkey == PromoFreeCoin))
             {
                 long coins = FreeCoinLinks.TryGetValue(link.param ?? "", out long c) && u.ClaimedLinks.Add(link.param) ? c : 0;
-                res.promotionInfoList.infoList.Add(new PromotionInfo { key = PromoFreeCoin, bonusMoney = coins, levelBoomPlier = 1f, vipBoomPlier = 1f });
+                res.promotionInfoList.infoList.Add(new PromotionInfo { key = PromoFreeCoin, bonusMoney = coins, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
                 u.Coin += coins;
             }
             if (asked(PromoFiveDay) && FiveDayDay(u) > 0) res.promotionInfoList.infoList.Add(FiveDayInfo(u));
             foreach (var bonus in u.LoginBonuses.Where(b => asked(b.Key)).ToList())
             {
-                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = bonus.Value, levelBoomPlier = 1f, vipBoomPlier = 1f });
+                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = bonus.Value, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
                 u.Coin += bonus.Value;
                 u.LoginBonuses.Remove(bonus.Key);
             }
@@ -359,16 +381,35 @@ namespace GameServer
         static PromotionInfo TimeBonusInfo(User u)
         {
             return new PromotionInfo { key = PromoTimeBonus, val1 = u.TimeBonusStep, val3 = TimeBonusWaitSec, waitTimeInSec = (int)Math.Max(0, u.TimeBonusReadyAt - Now()),
-                bonusMoney = TimeBonusMoney * u.Level, levelBoomPlier = 1f, vipBoomPlier = 1f, strVal = TimeBonusType(u.TimeBonusStep) };
+                bonusMoney = TimeBonusMoney * u.Level, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u), strVal = TimeBonusType(u.TimeBonusStep) };
         }
 
-        /// Collecting the time bonus once it is ready: its coins credited, the next step's wait started.
+        /// The VIP or the shop bonus: its coins and its wait.
+        static PromotionInfo BonusInfo(User u, string key)
+        {
+            long money = key == PromoVipBonus ? VipBonusMoney * (VipTier(u.VipPoint) + 1) : ShopBonusMoney * u.Level;
+            long ready = u.BonusReadyAt.TryGetValue(key, out long at) ? at : 0;
+            return new PromotionInfo { key = key, bonusMoney = money, waitTimeInSec = (int)Math.Max(0, ready - Now()), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) };
+        }
+
+        /// Collecting the time bonus once it is ready: its coins credited, the next step's wait started; the VIP or
+        /// the shop bonus once ready: its coins credited, its next wait started. Each counts for its daily mission.
         int AcceptPrize(object request, object answer, User u)
         {
             var req = (AcceptPromotionPrizeInfo_Req)request;
             var res = (AcceptPromotionPrizeInfo_Res)answer;
             res.promotionKey = req.promotionKey;
             res.extraInfo = req.extraInfo;
+            if (req.promotionKey == PromoVipBonus || req.promotionKey == PromoShopBonus)
+            {
+                res.resultPromotionInfo = BonusInfo(u, req.promotionKey);
+                if (res.resultPromotionInfo.waitTimeInSec > 0) return ErrPromotionNotReady;
+                u.Coin += res.resultPromotionInfo.bonusMoney;
+                u.BonusReadyAt[req.promotionKey] = Now() + BonusWaitSec;
+                res.nextDisplayPromotionInfo = BonusInfo(u, req.promotionKey);
+                CountMission(u, req.promotionKey == PromoVipBonus ? Telsavex.Dar2.SlotMachine.MissionRequestType.MS_VIPBONUS : Telsavex.Dar2.SlotMachine.MissionRequestType.MS_SHOPBONUS);
+                return 0;
+            }
             if (req.promotionKey != PromoTimeBonus || u.TimeBonusReadyAt > Now()) return ErrPromotionNotReady;
             res.resultPromotionInfo = TimeBonusInfo(u);
             res.resultPromotionInfo.waitTimeInSec = 0;
@@ -382,6 +423,7 @@ namespace GameServer
                 res.resultPromotionInfo.bonusMoney = (long)(res.resultPromotionInfo.bonusMoney * multiplier);
             }
             u.Coin += res.resultPromotionInfo.bonusMoney;
+            CountMission(u, Telsavex.Dar2.SlotMachine.MissionRequestType.MS_BOOMBOOMBONUS);
             u.TimeBonusStep = u.TimeBonusStep % 12 + 1;
             u.TimeBonusReadyAt = Now() + TimeBonusWaitSec;
             res.nextDisplayPromotionInfo = TimeBonusInfo(u);

@@ -1,6 +1,7 @@
 // Part of the game-server stand-in: the coin shop, deals, piggy bank, VIP and purchases. The server's product
-// list (coin packs of DEFAULT_MAINSHOP and DEFAULT_MAINSHOP_HIGHROLLER, boosters, the piggy bank, deals) goes out
-// with the login; a store receipt posted to MobilePurchase.php is checked against that list and credited once.
+// list (coin packs of DEFAULT_MAINSHOP and DEFAULT_MAINSHOP_HIGHROLLER, boosters, the piggy bank, the mega wheel,
+// deals) goes out with the login; each spin fills the piggy bank; a store receipt posted to MobilePurchase.php is
+// checked against that list and credited once.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -89,6 +90,8 @@ namespace GameServer
             Booster("SPEED_BOOM", 7, 9.99), Booster("SPEED_BOOM", 3, 4.99), Booster("TOSS_BOOM", 7, 9.99), Booster("TOSS_BOOM", 3, 4.99),
             Booster("LEVEL_BOOM", 7, 9.99), Booster("LEVEL_BOOM", 3, 4.99),
             Piggy(1, 2.99), Piggy(2, 4.99), Piggy(3, 9.99),
+            // The mega wheel offered after the time bonus's wheel (type "megawheel", as the offer looks it up).
+            new Product { Id = "megawheel_1", StoreId = "com.boomboom.slots.megawheel_1", Shop = "MEGAWHEEL", Type = "megawheel", Price = 2.99, Vip = 3 },
             new Product { Id = "deal_1", StoreId = "com.boomboom.slots.deal_1", Shop = "DEALSHOP", Type = "deal", Price = 4.99, Coins = 2000000, Bonus = 200, Vip = 5 },
             new Product { Id = "deal_2", StoreId = "com.boomboom.slots.deal_2", Shop = "DEALSHOP", Type = "deal", Price = 9.99, Coins = 5000000, Bonus = 250, Vip = 10 },
             new Product { Id = "secret_1", StoreId = "com.boomboom.slots.secret_1", Shop = "SECRETDEAL", Type = "deal", Price = 2.99, Coins = 1500000, Bonus = 300, Vip = 3 },
@@ -163,7 +166,7 @@ namespace GameServer
             res.gameUserMaster.vipTier = VipTier(u.VipPoint);
             res.minVIPTierPoint = VipTierMin(VipTier(u.VipPoint));
             res.maxVIPTierPoint = VipTierMax(VipTier(u.VipPoint));
-            res.vipBoomPlier = VipBoomPlier(VipTier(u.VipPoint));
+            res.vipBoomPlier = VipBoomPlier(u);
             if (SaleSeason != null)
                 res.seasons.Add(new Telsavex.Dar2.GDS.SeasonInfo { seasonID = SaleSeason, seasonStartTime = (int)(now - 3600), seasonEndTime = (int)(now + SaleSeconds), saleInfoPopup = 1 });
             FillDeal(res.dealInfo, u.Deal);
@@ -172,6 +175,17 @@ namespace GameServer
             res.piggyNowDeposit = u.PiggyDeposit;
             res.piggyMaxDeposit = PiggyMax;
             res.piggySaveRate = PiggySaveRate(u);
+        }
+
+        /// Each spin puts a hundredth of its bet a piggy tier in the user's piggy bank, up to its most, and answers
+        /// the piggy (the client copies it on every spin).
+        partial void SpinShop(object req, object res, User u, Machine m, long bet, long win)
+        {
+            u.PiggyDeposit = Math.Min(PiggyMax, u.PiggyDeposit + bet * u.PiggyTier / 100);
+            Messages.Set(res, "userinfo.PG_Tier", u.PiggyTier);
+            Messages.Set(res, "userinfo.PG_NowDeposit", u.PiggyDeposit);
+            Messages.Set(res, "userinfo.PG_MaxDeposit", PiggyMax);
+            Messages.Set(res, "userinfo.PG_SaveRate", PiggySaveRate(u));
         }
 
         /// MobilePurchase.php: the store's receipt ({"Store","TransactionID","Payload"}, the payload naming the
@@ -230,7 +244,8 @@ namespace GameServer
             };
         }
 
-        /// The VIP tier's boomplier (a tenth more a tier).
+        /// The VIP tier's boomplier (a tenth more a tier), and the user's (every answer that carries one sends it).
         static float VipBoomPlier(int tier) { return 1f + tier / 10f; }
+        static float VipBoomPlier(User u) { return VipBoomPlier(VipTier(u.VipPoint)); }
     }
 }

@@ -56,7 +56,8 @@ namespace GameServer
         partial void LoginShop(Telsavex.Dar2.GDS.Login_Res res, User u);
         partial void LoginHome(Telsavex.Dar2.GDS.Login_Res res, User u);
         partial void LoginLobby(Telsavex.Dar2.GDS.Login_Res res, User u);
-        /// The home and lobby parts' additions to a spin's answer (missions, league points, level-up rewards; jackpots).
+        /// The shop, home and lobby parts' additions to a spin's answer (the piggy bank; missions, league points, level-up rewards; jackpots).
+        partial void SpinShop(object req, object res, User u, Machine m, long bet, long win);
         partial void SpinHome(object req, object res, User u, Machine m, long bet, long win);
         partial void SpinLobby(object req, object res, User u, Machine m, long bet, long win);
         /// The lobby part's answer to a request of an ended session (the notice poll answers it with a flag).
@@ -78,7 +79,8 @@ namespace GameServer
             object req = Messages.Load(reqType, (root["query"] as JObject ?? new JObject()).ToString());
             if (req == null) return Gateway(2691082, "bad query for " + msgid);
 
-            long uid = Messages.Has(req, "uid") ? Messages.GetLong(req, "uid") : Messages.GetLong(req, "userKey.uid");
+            // The user: uid, or puid (GenerateLinkToken), or userKey.uid.
+            long uid = Messages.Has(req, "uid") ? Messages.GetLong(req, "uid") : Messages.Has(req, "puid") ? Messages.GetLong(req, "puid") : Messages.GetLong(req, "userKey.uid");
             User user = m_users.Find(uid);
             int error = 0;
             string token = Messages.GetString(req, "token");
@@ -129,7 +131,7 @@ namespace GameServer
                 Messages.Set(res, a + ".maxLevelExp", u.MaxLevelExp);
             }
             Messages.Set(res, "levelBoomPlier", 1f);
-            Messages.Set(res, "vipBoomPlier", 1f);
+            Messages.Set(res, "vipBoomPlier", VipBoomPlier(u));
             Messages.Set(res, "itemResults.currentDate", Now());
             Messages.Set(res, "currentUTCTime", Now());
             Messages.Set(res, "currentServerTime", Now());
@@ -239,6 +241,7 @@ namespace GameServer
             Messages.Set(res, "userinfo.nowExp", u.Exp);
             Messages.Set(res, "userinfo.minLevelExp", u.MinLevelExp);
             Messages.Set(res, "userinfo.maxLevelExp", u.MaxLevelExp);
+            SpinShop(req, res, u, m, bet, win);
             SpinHome(req, res, u, m, bet, win);
             SpinLobby(req, res, u, m, bet, win);
             return 0;

@@ -47,8 +47,8 @@ public class WinsTests
     {
         var scenes = new List<string>();
         System.Action<string> seen = scenes.Add;
-        Program.Taps = new List<string> { "slot" };
         GameServer.Server server = StartChainTests.StartChain(s => { });
+        Program.Taps = new List<string> { "slot" };
         Engine.SceneChanged += seen;
         try
         {
@@ -78,8 +78,8 @@ public class WinsTests
     [Fact]
     public void SpinWithTooFewCoins_TheServerRefusesIt_AndTheNotEnoughCoinsPopupReturnsToTheSlot()
     {
-        Program.Taps = new List<string> { "slot" };
         GameServer.Server server = StartChainTests.StartChain(s => { });
+        Program.Taps = new List<string> { "slot" };
         try
         {
             Assert.True(StartChainTests.Run(Program.TapsDone));

@@ -79,11 +79,28 @@ public class MachinePathTests
     [InlineData("PIGGYBLAST", "freespin", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
     [InlineData("GOLDSCATTER", "freespin", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
     [InlineData("DIAMONDCLASSIC", "jackpot", "PopupJackpotResultBehaviour", "PopupJackpotResultBehaviour.onCloseButton")]
-    // The wheel after the free spins' result multiplies their win.
-    [InlineData("MEGAXWHEEL", "wheel", "PopupFreeSpinResultBehaviour", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
     public void PathsWithAResultPopup_RunToTheirEndAndReturnToIdle(string machine, string path, string resultPopup, params string[] taps)
     {
         Assert.Contains(resultPopup, RunPath(machine, path, taps).popups);
+    }
+
+    /// MEGAXWHEEL's wheel after the free spins multiplies their win by the answer's multiplier (x2): the bottom bar
+    /// goes from the base win and the free spins' wins (as the wheel shows) to the base win and twice theirs (as the
+    /// free spins' result popup shows).
+    [Fact]
+    public void WheelAfterTheFreeSpins_DoublesTheirWinOnTheBottomBar()
+    {
+        long normal = 0, free = 0, total = 0;
+        SlotUI ui() { return galdetra.LanleRex.JobMaker.getFSM(FSMDefine.MAIN_SLOT_FSM).dataBox.findData<SlotUI>(); }
+        RunPath("MEGAXWHEEL", "wheel", new[] { "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton" },
+            (() => Newest<Slotback_Change_MegaXWheel>()?.m_wheel.activeSelf == true, () =>
+            {
+                normal = galdetra.LanleRex.JobMaker.getFSM(FSMDefine.MAIN_SLOT_FSM).dataBox.findData<SlotModel_MegaXWheel>().beforefreespin_money;
+                free = ui().getBottomWinMoney() - normal;
+            }),
+            (() => Newest<PopupFreeSpinResultBehaviour>() != null, () => total = ui().getBottomWinMoney()));
+        Assert.True(free > 0, "the free spins won nothing");
+        Assert.Equal(normal + 2 * free, total);
     }
 
     /// Bonus games: the bonus popup's button starts the bonus spins (SABANGSHIN); the coin round's start, stop and

@@ -5,7 +5,9 @@ using System.Linq;
 using galdetra.Test.Framwork;
 using SlotFramework;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
+using Object = UnityEngine.Object;
 
 public class JSBindingTests
 {
@@ -162,5 +164,32 @@ public class JSBindingTests
         // a null array from script becomes an empty one
         JSMgr.playSetField(typeof(PayLineData), "arrPayLineIndex", line, null);
         Assert.Empty(line.arrPayLineIndex);
+    }
+
+    /// The loading mini-game as scripts play it through its binding: a click before its start adds nothing; started
+    /// with a most, each click adds 1,000 or 5,000 to the reward it shows, the last up to the most; then clicks add nothing.
+    [Fact]
+    public void LoadingMiniGame_ClicksAddToTheShownRewardUpToTheMost()
+    {
+        Engine.Reset();
+        JSMgr.InitJSEngine();
+        foreach (string reels in new[] { "reelRoll", "reelGold", "reelSeven" }) Engine.RegisterFieldArray(typeof(LoadingMiniGame), reels, 3);
+        var game = (LoadingMiniGame)Object.Instantiate(Engine.Placeholder(typeof(LoadingMiniGame), "LoadingMiniGame"));
+        Engine.RunFrame();
+        Text shown = ((CountNumber)JSMgr.playGetField(typeof(LoadingMiniGame), "m_reward", game)).GetComponentInChildren<Text>(true);
+        long Click()
+        {
+            JSMgr.playMethod(typeof(LoadingMiniGame), "playClick", game, new object[0]);
+            for (int i = 0; i < 150; i++) Engine.RunFrame();
+            return long.Parse(shown.text, System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        Assert.Equal(0, Click());
+        JSMgr.playMethod(typeof(LoadingMiniGame), "startMiniGame", game, new object[] { 10000 });
+        var steps = new List<long>();
+        for (long was = 0, now; was < 10000 && steps.Count < 12; was = now) steps.Add((now = Click()) - was);
+        Assert.Equal(10000, steps.Sum());
+        Assert.All(steps.Take(steps.Count - 1), step => Assert.Contains(step, new long[] { 1000, 5000 }));
+        Assert.Equal(10000, Click());
     }
 }

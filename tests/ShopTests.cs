@@ -13,13 +13,19 @@ using static StartChainTests;
 public class ShopTests
 {
     /// A new process: the store connection that InAppPurchaser keeps in statics is not yet made.
+    static void NoStoreConnection()
+    {
+        foreach (string f in new[] { "storeController", "extensionProvider" })
+            typeof(InAppPurchaser).GetField(f, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+    }
+
+    /// The start chain in a new process.
     static GameServer.Server Start(params string[] taps) { return Start(u => { }, taps); }
 
     /// The same, the device's account set up on the server first.
     static GameServer.Server Start(Action<GameServer.User> account, params string[] taps)
     {
-        foreach (string f in new[] { "storeController", "extensionProvider" })
-            typeof(InAppPurchaser).GetField(f, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+        NoStoreConnection();
         GameServer.Server server = StartChainTests.StartChain(s => account(s.Users.Join(SystemInfo.deviceUniqueIdentifier, "")));
         Program.Taps = taps.ToList();
         return server;
@@ -85,7 +91,8 @@ public class ShopTests
             Assert.True(StartChainTests.Run(() => (done = Object.FindObjectOfType<PopupCoinBuyCompleteBehaviour>()) != null), "no buy-complete popup");
             GameServer.User user = ServerUser(server);
             long paid = user.Coin - 1000000;
-            Assert.Contains(GameServer.Gds.Products, p => p.Shop.StartsWith("DEFAULT_MAINSHOP") && p.Coins == paid);
+            // The coins of the pack the tap bought (the newest item), as its item shows them.
+            Assert.Equal(Object.FindObjectsOfType<BuyCoinItem>().Last()._TxtCoin[0].GetComponent<Text>().text, CurrencyFormatter.formatNumber(paid));
             Assert.Equal(CurrencyFormatter.formatNumber(paid), done._GoTxtCoin.GetComponent<Text>().text);
             Assert.Equal(user.VipPoint, GlobalInfo.userinfo.vipPoint);
 
@@ -114,8 +121,10 @@ public class ShopTests
         {
             PopupVipInfoBehaviour vip = null;
             Assert.True(StartChainTests.Run(() => Program.TapsDone() && (vip = Object.FindObjectOfType<PopupVipInfoBehaviour>()) != null), "the VIP popup did not open");
-            Assert.Equal(2, GameServer.Gds.VipTier(750));
+            // The login's tier (500 to 2,000 points: 2) picks the tier's image, its selection and its next-tier image.
+            Assert.Equal(2, GlobalInfo.userinfo.vipTier);
             Assert.Equal(new[] { false, false, true, false, false, false, false }, vip._Vipimg_list_obj.Select(g => g.activeSelf));
+            Assert.Equal(new[] { 2, 2 }, new[] { vip._Vipsel_list_obj, vip._Vipimg_s_list_obj }.Select(l => Array.FindIndex(l, g => g.activeSelf)));
             Assert.Equal("750 / 2,000", vip._gauge_num_obj.GetComponent<Text>().text);
         }
         finally { server.Stop(); }
@@ -197,24 +206,25 @@ public class ShopTests
         GameServer.Server server = Start("BUTTON_MAINSHOP", "BuyCoinItem.onClickBuy");
         server.Gds.ForcedErrors["MobilePurchase.php"] = 1;
         UnityEngine.Purchasing.UnityPurchasing.ApproveNextPurchaseForTest("GPA.0003");
-        PopupMsgBehaviour refused = null;
         try
         {
+            PopupMsgBehaviour refused = null;
             Assert.True(StartChainTests.Run(() => (refused = Object.FindObjectOfType<PopupMsgBehaviour>()) != null), "no refusal popup");
             Assert.Contains("Server Error : purchase refused", Texts(refused));
             Assert.Equal(1000000, ServerUser(server).Coin);
-        }
-        finally { server.Stop(); }
+            string bought = Object.FindObjectsOfType<BuyCoinItem>().Last()._TxtCoin[0].GetComponent<Text>().text;
 
-        // The next start: the store hands the unfinished purchase back; the lobby verifies it without a product id.
-        server = Start();
-        try
-        {
+            // The next start (the game's restart, with a new store connection): the store hands the unfinished
+            // purchase back; the lobby verifies it without a product id.
+            server.Gds.ForcedErrors.Remove("MobilePurchase.php");
+            refused.onOK();
+            NoStoreConnection();
+            Program.Taps.Add("admin:restart");
             PopupCoinBuyCompleteBehaviour done = null;
             Assert.True(StartChainTests.Run(() => (done = Object.FindObjectOfType<PopupCoinBuyCompleteBehaviour>()) != null), "the unfinished purchase was not verified");
             long paid = ServerUser(server).Coin - 1000000;
-            Assert.Contains(GameServer.Gds.Products, p => p.Shop.StartsWith("DEFAULT_MAINSHOP") && p.Coins == paid);
-            Assert.Equal(CurrencyFormatter.formatNumber(paid), done._GoTxtCoin.GetComponent<Text>().text);
+            Assert.Equal(bought, CurrencyFormatter.formatNumber(paid));
+            Assert.Equal(bought, done._GoTxtCoin.GetComponent<Text>().text);
         }
         finally { server.Stop(); }
     }

@@ -43,7 +43,7 @@ namespace UnityEngine
         /// The host's table: the root components that a scene of this name holds.
         public static void RegisterScene(string sceneName, params Type[] rootComponents) { s_scenes[sceneName] = rootComponents; }
 
-        /// Ends every object and clears the clock: a fresh player (used by tests between runs).
+        /// Ends every object and clears the clock and the store's purchases: a fresh player (used by tests between runs).
         public static void Reset()
         {
             Resources.Reset();
@@ -52,6 +52,7 @@ namespace UnityEngine
             Input.ResetInputAxes();
             Application.OpenedUrls.Clear();
             Application.HasQuit = false;
+            Purchasing.UnityPurchasing.Reset();
             // An object made while the others are destroyed (a singleton asked for in an OnDestroy) goes too.
             for (int pass = 0; pass < 3 && s_objects.Count > 0; pass++)
                 foreach (GameObject go in s_objects.ToArray()) if (go.transform.parent == null) DestroyNow(go);

@@ -151,6 +151,9 @@ namespace UnityEngine.Purchasing
             });
         }
 
+        /// A fresh player (the engine reset): no approvals and no unfinished purchases are left from the last.
+        internal static void Reset() { s_approved.Clear(); s_unfinished.Clear(); }
+
         /// A test's own approval: the next purchase is paid, with this transaction id.
         public static void ApproveNextPurchaseForTest(string transactionId)
         {

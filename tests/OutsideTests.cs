@@ -167,6 +167,8 @@ public class OutsideTests
         foreach (string f in new[] { "storeController", "extensionProvider" }) typeof(InAppPurchaser).GetField(f, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
         JobMaker.destroy();
         JobMaker.init();
+        // The controller starts in the first scene, beside the admin console that it enables.
+        Object.Instantiate(Engine.Placeholder(typeof(AdminPopup), "AdminPopup"));
         Controller.onControllerInit();
     }
 

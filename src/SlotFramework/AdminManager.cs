@@ -40,11 +40,7 @@ namespace SlotFramework
 
         public static string popLastCheat ()
         {
-            if (AdminPopup.instance != null)
-            {
-                return AdminPopup.instance.popLastCheat();
-            }
-            return null;
+            return AdminPopup.instance.popLastCheat();
         }
 
         /// <summary>
@@ -64,10 +60,7 @@ namespace SlotFramework
         /// <param name="bEnable"></param>
         public static void enableAdmin(bool bEnable)
         {
-            if (AdminPopup.instance != null)
-            {
-                AdminPopup.instance.enableAdminPopup(bEnable);
-            }
+            AdminPopup.instance.enableAdminPopup(bEnable);
         }
 
         // ReelControlvar 에 값을 입력, 이후 ReelStrip/ReelFall이 자동재생될 때 인자로서 작동함.
@@ -123,10 +116,7 @@ namespace SlotFramework
         /// </summary>
         public static void addChat(string chat, Color color)
         {
-            if (AdminPopup.instance != null)
-            {
-                AdminPopup.instance.addChat(chat, color);
-            }
+            AdminPopup.instance.addChat(chat, color);
         }
     }
 

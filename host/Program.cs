@@ -2,7 +2,8 @@
 // stand-in which root components each scene and prefab holds, loads the first scene (InitScene), plays the
 // player's taps (guest login, then the taps given: `host [frames] [machine] [tap ...]`, by default a slot and
 // its spin button) and runs frames until the last tap's result has shown (without taps: the spin's answer on
-// the top bar) (exit 0) or the frame limit is hit (exit 1), logging each scene change, request/answer and popup.
+// the top bar) (exit 0) or the frame limit is hit (exit 1), logging each scene change, request/answer, popup, admin
+// console line and the top bar's coins after each tap.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -272,47 +273,93 @@ public static partial class Program
     /// The player's taps, pressed in turn once the game is settled (the previous tap's result shown):
     /// "slot" (a tap on the machine in the home's slot list), "spin" (the bottom bar's spin button), a GlobalEvent
     /// name (BUTTON_MAINSHOP...: raised as the game's buttons raise it), "Class.method" or "Class.method:a,b" (a
-    /// handler of the newest open object of that class, with its arguments) and "admin:<command>" (a line typed
-    /// into the admin console and sent). Without taps the player picks the machine and spins once.
+    /// handler of the newest open object of that class, with its arguments; "Class.method@target" the handler of Class's
+    /// component on the target object, and a GameObject or Component argument a target too: see Pick) and
+    /// "admin:<command>" (a line typed into the admin console and sent). Without taps the player picks the machine and
+    /// spins once.
     public static readonly string[] DefaultTaps = { "slot", "spin" };
     public static System.Collections.Generic.List<string> Taps = new System.Collections.Generic.List<string>(DefaultTaps);
     /// The machine the player picks.
     public static string Machine = "DIAMONDCLASSIC";
-    static int s_next, s_quiet;
-    static bool s_spinPressed;
-    static string s_lastScene;
+    static int s_next, s_quiet, s_consoleLines, s_still;
+    static bool s_spinPressed, s_coinsDue, s_changed;
+    static string s_lastScene, s_lastCoins, s_view;
+    /// What the next tap's object showed last frame (see Open).
+    static GameObject[] s_shown = new GameObject[0];
     static readonly System.Collections.Generic.HashSet<MonoBehaviour> s_popups = new System.Collections.Generic.HashSet<MonoBehaviour>();
+    /// What each open popup showed last (its name and texts), logged again when it closes.
+    static readonly System.Collections.Generic.Dictionary<MonoBehaviour, string> s_texts = new System.Collections.Generic.Dictionary<MonoBehaviour, string>();
 
     /// A new player: nothing tapped yet.
-    public static void Reset() { s_next = s_quiet = 0; s_spinPressed = false; s_lastScene = null; s_popups.Clear(); Taps = new System.Collections.Generic.List<string>(DefaultTaps); }
+    public static void Reset()
+    {
+        s_next = s_quiet = s_consoleLines = s_still = 0; s_spinPressed = s_coinsDue = s_changed = false;
+        s_lastScene = s_lastCoins = s_view = null; s_shown = new GameObject[0]; s_popups.Clear(); s_texts.Clear(); Taps = new System.Collections.Generic.List<string>(DefaultTaps);
+    }
 
     /// Whether every tap is pressed and the game has settled since.
     public static bool TapsDone() { return s_next >= Taps.Count && Settled(); }
 
-    /// The player's part, once a frame: the guest login, then the taps in turn.
+    /// The player's part, once a frame: the guest login (unless the first tap, after those setting the server's state, is
+    /// a button of the choose-login popup, which is pressed instead), then the taps in turn; the top bar's coins once a tap
+    /// has settled.
     public static void Play()
     {
         var chooseLogin = Object.FindObjectOfType<galdetra.Slot.PopupChooseLoginBehaviour>();
-        if (chooseLogin != null) chooseLogin.onButtonGuest();
+        if (chooseLogin != null && Taps.SkipWhile(t => t.StartsWith("server:")).FirstOrDefault()?.StartsWith("PopupChooseLoginBehaviour.") != true) chooseLogin.onButtonGuest();
         WatchPopups();
+        // What the next tap's object shows: whether one of its objects has become active since the last tap, and for how many
+        // frames they (with their texts) have stayed the same.
+        GameObject[] shown = Shown(s_next < Taps.Count ? Taps[s_next] : null);
+        string view = string.Join(",", shown.Select(g => g.GetInstanceID() + g.GetComponent<UnityEngine.UI.Text>()?.text));
+        s_still = view == s_view ? s_still + 1 : 0;
+        s_changed |= shown.Except(s_shown).Any();
+        s_shown = shown;
+        s_view = view;
+        if (s_coinsDue && Settled() && galdetra.Slot.GNBBehaviour.s_gnb != null)
+        {
+            s_coinsDue = false;
+            Console.WriteLine("[host] coins: " + galdetra.Slot.GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
+        }
         if (s_next < Taps.Count && (Settled() || (s_quiet >= 90 && Open(Taps[s_next])))) Press(Taps[s_next++]);
     }
 
-    /// Logs each popup that opens (with the texts it shows) or closes; counts the frames with nothing changing.
+    /// Logs each popup that opens or closes (with the texts it shows) and each line the admin console shows; counts the
+    /// frames with nothing changing.
     static void WatchPopups()
     {
         // A popup: a PopupXBehaviour of the game's popups (PopupBehaviour's and the framework's own).
         var open = new System.Collections.Generic.HashSet<MonoBehaviour>(Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.GetType().Name.StartsWith("Popup") && b.GetType().Name.EndsWith("Behaviour")));
         string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
-        bool changed = scene != s_lastScene || BestHTTP.HTTPRequest.Pending > 0 || Engine.QueuedForMainThread > 0;
-        foreach (var p in open.Where(p => !s_popups.Contains(p)))
-            Console.WriteLine("[host] popup open: " + p.GetType().Name + " [" + string.Join(" | ", p.GetComponentsInChildren<UnityEngine.UI.Text>(true).Select(t => t.text).Where(t => !string.IsNullOrEmpty(t))) + "]");
-        foreach (var p in s_popups.Where(p => !open.Contains(p))) Console.WriteLine("[host] popup closed: " + (p == null ? "(destroyed)" : p.GetType().Name));
+        // The top bar's coins still counting count as a change.
+        string coins = galdetra.Slot.GNBBehaviour.s_gnb != null ? galdetra.Slot.GNBBehaviour.s_gnb.getUI_BankrollText().text : null;
+        bool changed = scene != s_lastScene || BestHTTP.HTTPRequest.Pending > 0 || Engine.QueuedForMainThread > 0 || coins != s_lastCoins;
+        Func<MonoBehaviour, string> shows = p => p.GetType().Name + " [" + string.Join(" | ", p.GetComponentsInChildren<UnityEngine.UI.Text>(true).Select(t => t.text).Where(t => !string.IsNullOrEmpty(t))) + "]";
+        foreach (var p in open.Where(p => !s_popups.Contains(p))) Console.WriteLine("[host] popup open: " + shows(p));
+        foreach (var p in s_popups.Where(p => !open.Contains(p))) Console.WriteLine("[host] popup closed: " + s_texts[p]);
         changed |= !open.SetEquals(s_popups);
         s_popups.Clear();
         s_popups.UnionWith(open);
+        s_texts.Clear();
+        foreach (var p in open) s_texts[p] = shows(p);
+        CommandModule console = AdminPopup.instance?.commandModule;
+        var lines = console == null ? new System.Collections.Generic.List<CommandList.CommandItem>()
+            : (System.Collections.Generic.List<CommandList.CommandItem>)Field(Field(console, "_commandList"), "m_lstCommands");
+        for (s_consoleLines = Math.Min(s_consoleLines, lines.Count); s_consoleLines < lines.Count; s_consoleLines++) Console.WriteLine("[host] admin: " + lines[s_consoleLines].strCommand);
         s_lastScene = scene;
+        s_lastCoins = coins;
         s_quiet = changed ? 0 : s_quiet + 1;
+    }
+
+    /// The value of an object's field (of any access, declared on its type or a base type).
+    static object Field(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            var f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+            if (f != null) return f.GetValue(o);
+        }
+        throw new ArgumentException("no field " + name + " on " + o.GetType().Name);
     }
 
     /// The name of an FSM's current state (null when no FSM of that name runs).
@@ -322,8 +369,8 @@ public static partial class Program
         return f == null ? null : typeof(galdetra.LanleRex.JMFSM).GetField("m_currentState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)?.ToString();
     }
 
-    /// Settled: a second with no scene change, request or popup change, and the home or the slot waiting for
-    /// the player (or a popup open for its button).
+    /// Settled: a second with no scene change, request, popup change or count of the top bar's coins, and the home or
+    /// the slot waiting for the player (or a popup open for its button).
     static bool Settled()
     {
         if (s_quiet < 30 || Time.timeSinceLevelLoad < 2f) return false;
@@ -332,12 +379,51 @@ public static partial class Program
         return home == "HOME_WAIT" || slot == "WAIT_FOR_SPIN";
     }
 
-    /// Whether a "Class.method" tap's object is open: after three quiet seconds its button is pressed though the slot
-    /// is not waiting for a spin (a game in the scene waiting for its own buttons).
-    static bool Open(string tap)
+    /// Whether a "Class.method" tap's object is open and shows what its handler answers: after three quiet seconds its
+    /// button is pressed though the slot is not waiting for a spin (a game in the scene waiting for its own buttons), once
+    /// an object that it shows has become active since the last tap (or the last tap pressed the same object: a game
+    /// taking its buttons in turn) and what it shows has then stayed the same for three seconds (an object always open,
+    /// such as the big-win display, shows its part only when the spin has ended, and waits for its tap once that part
+    /// stands still).
+    static bool Open(string tap) { return Receiver(tap) != null && s_changed && s_still >= 90; }
+
+    /// What a "Class.method" tap's object shows: the active ones of its own object and of the objects at its serialized
+    /// fields (single or in arrays and lists) with their children; none for a tap of another form or when it is not open.
+    static GameObject[] Shown(string tap)
     {
-        int dot = tap.Split(':')[0].LastIndexOf('.');
-        return !tap.StartsWith("admin:") && dot > 0 && Object.FindObjectsOfType(Find(tap.Substring(0, dot))).Length > 0;
+        Component c = tap == null ? null : Receiver(tap);
+        if (c == null) return new GameObject[0];
+        var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+        return c.GetType().GetFields(flags).Where(f => f.IsPublic || f.IsDefined(typeof(SerializeField), true))
+            .SelectMany(f => f.GetValue(c) is System.Collections.IList list ? list.Cast<object>() : new[] { f.GetValue(c) }).Select(GameObjectOf).Where(g => g != null)
+            .SelectMany(g => g.GetComponentsInChildren<Transform>(true)).Select(t => t.gameObject).Prepend(c.gameObject).Where(g => g.activeInHierarchy).ToArray();
+    }
+
+    static GameObject GameObjectOf(object o) { return o as GameObject ?? (o as Component)?.gameObject; }
+
+    /// The object a tap names: "Owner.field" or "Owner.field[i]" (the object at that serialized field of the newest open
+    /// Owner: an array's or list's i-th, or the i-th child of the field's object) or a GameObject's name (the newest open
+    /// of that name); null when no such Owner or object is open.
+    static GameObject Pick(string target)
+    {
+        string[] at = target.TrimEnd(']').Split('[');
+        int dot = at[0].LastIndexOf('.');
+        if (dot < 0) return Object.FindObjectsOfType<GameObject>().LastOrDefault(g => g.name == target);
+        Object owner = Object.FindObjectsOfType(Find(at[0].Substring(0, dot))).LastOrDefault();
+        if (owner == null) return null;
+        object value = Field(owner, at[0].Substring(dot + 1));
+        if (at.Length > 1) value = value is System.Collections.IList list ? list[int.Parse(at[1])] : GameObjectOf(value).transform.GetChild(int.Parse(at[1]));
+        return GameObjectOf(value);
+    }
+
+    /// The component that a "Class.method" tap presses: the newest open Class, or with "@target" Class's component on
+    /// the target (see Pick); null for a tap of another form or when none is open.
+    static Component Receiver(string tap)
+    {
+        string[] call = tap.Split(':')[0].Split('@');
+        if (tap.StartsWith("admin:") || call[0].IndexOf('.') <= 0) return null;
+        Type type = Find(call[0].Substring(0, call[0].LastIndexOf('.')));
+        return call.Length == 1 ? (Component)Object.FindObjectsOfType(type).LastOrDefault() : Pick(call[1])?.GetComponent(type);
     }
 
     /// Presses one tap (see Taps).
@@ -345,6 +431,10 @@ public static partial class Program
     {
         Console.WriteLine("[host] tap: " + tap);
         s_quiet = 0;
+        s_coinsDue = true;
+        string next = s_next < Taps.Count ? Taps[s_next] : null;
+        s_shown = Shown(next);
+        s_changed = next != null && Receiver(next) is Component c && c == Receiver(tap);
         try
         {
             if (tap == "slot") galdetra.Slot.SlotUtil.enterSlot(Machine);
@@ -361,14 +451,16 @@ public static partial class Program
             else
             {
                 string[] call = tap.Split(new[] { ':' }, 2);
-                int dot = call[0].LastIndexOf('.');
-                Type type = Find(call[0].Substring(0, dot));
-                Object target = Object.FindObjectsOfType(type).LastOrDefault();
+                string name = call[0].Split('@')[0];
+                int dot = name.LastIndexOf('.');
+                Type type = Find(name.Substring(0, dot));
+                Component target = Receiver(tap);
                 if (target == null) { Console.WriteLine("[host] nothing open of " + type.Name); return; }
                 System.Reflection.MethodInfo m = type.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
-                    .Where(x => x.Name == call[0].Substring(dot + 1)).OrderBy(x => x.GetParameters().Length).First();
+                    .Where(x => x.Name == name.Substring(dot + 1)).OrderBy(x => x.GetParameters().Length).First();
                 string[] values = call.Length > 1 ? call[1].Split(',') : new string[0];
-                m.Invoke(target, m.GetParameters().Select((p, i) => i < values.Length ? Convert.ChangeType(values[i], p.ParameterType) : p.DefaultValue).ToArray());
+                m.Invoke(target, m.GetParameters().Select((p, i) => i >= values.Length ? p.DefaultValue : p.ParameterType == typeof(GameObject) ? Pick(values[i])
+                    : typeof(Component).IsAssignableFrom(p.ParameterType) ? Pick(values[i]).GetComponent(p.ParameterType) : Convert.ChangeType(values[i], p.ParameterType)).ToArray());
             }
         }
         catch (Exception e) { Console.WriteLine("[host] exception: " + (e is System.Reflection.TargetInvocationException ? e.InnerException : e)); }

@@ -275,9 +275,9 @@ public static partial class Program
     /// name (BUTTON_MAINSHOP...: raised as the game's buttons raise it), "Class.method" or "Class.method:a,b" (a
     /// handler of the newest open object of that class, with its arguments; "Class.method@target" the handler of Class's
     /// component on the target object, and a GameObject or Component argument a target too: see Pick), "admin:<command>"
-    /// (a line typed into the admin console and sent) and "server:<member>=<value>" or "server:<Method>" (the server
-    /// stand-in's state: see SetServer; the leading ones are set before the start). Without taps the player picks the
-    /// machine and spins once.
+    /// (a line typed into the admin console and sent), "server:<member>=<value>" or "server:<Method>" (the server
+    /// stand-in's state: see SetServer) and "link:<url>" (the link that opens the app: read at boot); the leading
+    /// "server:" and "link:" taps are set before the start. Without taps the player picks the machine and spins once.
     public static readonly string[] DefaultTaps = { "slot", "spin" };
     public static System.Collections.Generic.List<string> Taps = new System.Collections.Generic.List<string>(DefaultTaps);
     /// The machine the player picks.
@@ -322,7 +322,8 @@ public static partial class Program
             s_coinsDue = false;
             Console.WriteLine("[host] coins: " + galdetra.Slot.GNBBehaviour.s_gnb.getCurrentBankrollDisplay());
         }
-        if (s_next < Taps.Count && (Settled() || (s_quiet >= 90 && Open(Taps[s_next])))) Press(Taps[s_next++]);
+        // A "Class.method" tap waits until its object is open.
+        if (s_next < Taps.Count && (Settled() || (s_quiet >= 90 && Open(Taps[s_next]))) && (!Calls(Taps[s_next]) || Receiver(Taps[s_next]) != null)) Press(Taps[s_next++]);
     }
 
     /// Logs each popup that opens or closes (with the texts it shows) and each line the admin console shows; counts the
@@ -423,10 +424,13 @@ public static partial class Program
     static Component Receiver(string tap)
     {
         string[] call = tap.Split(':')[0].Split('@');
-        if (tap.StartsWith("admin:") || call[0].IndexOf('.') <= 0) return null;
+        if (!Calls(tap)) return null;
         Type type = Find(call[0].Substring(0, call[0].LastIndexOf('.')));
         return call.Length == 1 ? (Component)Object.FindObjectsOfType(type).LastOrDefault() : Pick(call[1])?.GetComponent(type);
     }
+
+    /// Whether a tap is a "Class.method" tap.
+    static bool Calls(string tap) { return !tap.StartsWith("admin:") && tap.Split(':')[0].Split('@')[0].IndexOf('.') > 0; }
 
     /// Presses one tap (see Taps).
     static void Press(string tap)
@@ -450,6 +454,7 @@ public static partial class Program
                 console.onSendButton();
             }
             else if (tap.StartsWith("server:")) SetServer(tap.Substring(7));
+            else if (tap.StartsWith("link:")) Facebook.Unity.FB.OpenedByLink = tap.Substring(5);
             else if (typeof(galdetra.Slot.GlobalEvent).GetField(tap) != null) galdetra.LanleRex.JobMaker.triggerGlobalEvent(tap);
             else
             {
@@ -458,7 +463,6 @@ public static partial class Program
                 int dot = name.LastIndexOf('.');
                 Type type = Find(name.Substring(0, dot));
                 Component target = Receiver(tap);
-                if (target == null) { Console.WriteLine("[host] nothing open of " + type.Name); return; }
                 System.Reflection.MethodInfo m = type.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
                     .Where(x => x.Name == name.Substring(dot + 1)).OrderBy(x => x.GetParameters().Length).First();
                 string[] values = call.Length > 1 ? call[1].Split(',') : new string[0];
@@ -518,7 +522,7 @@ public static partial class Program
         if (args.Length > 2) Taps = args.Skip(2).ToList();
         bool spinOnly = args.Length <= 2;
         var server = s_server = new GameServer.Server(GameServer.Server.DefaultPort);
-        while (Taps.Count > 0 && Taps[0].StartsWith("server:")) { Press(Taps[0]); Taps.RemoveAt(0); }
+        while (Taps.Count > 0 && (Taps[0].StartsWith("server:") || Taps[0].StartsWith("link:"))) { Press(Taps[0]); Taps.RemoveAt(0); }
         server.Log += Console.WriteLine;
         server.Start();
         RegisterScenes();

@@ -1,7 +1,7 @@
 // Stand-in for the Facebook SDK for Unity (Facebook.Unity): a sign-in service, so nobody is logged in and
 // nothing leaves the machine. Init succeeds; LogInWith* answers cancelled (unless a test's own SignInForTest
-// call gave a session, which is then returned); API, AppRequest and ShareLink answer with an error; app
-// events are dropped. Every answer reaches its callback on the engine's main loop, as the SDK's do.
+// call gave a session, which is then returned); API, AppRequest and ShareLink answer with an error; the app
+// link is the one that opened the app (OpenedByLink, none by default); app events are dropped. Every answer reaches its callback on the engine's main loop, as the SDK's do.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -144,10 +144,13 @@ namespace Facebook.Unity
             Answer(callback, Result.Failed(Offline));
         }
 
-        /// No deep link opened the app: an empty link, no error.
+        /// The link that opened the app (the launcher's part, which the host plays: `link:<url>`); empty: none did.
+        public static string OpenedByLink = "";
+
+        /// The link that opened the app (an empty one if none did), no error.
         public static void GetAppLink(FacebookDelegate<IAppLinkResult> callback)
         {
-            Answer(callback, new Result { RawResult = "{}" });
+            Answer(callback, new Result { RawResult = "{}", Url = OpenedByLink });
         }
 
         public static void LogAppEvent(string logEvent, float? valueToSum = null, Dictionary<string, object> parameters = null) { }
@@ -160,7 +163,7 @@ namespace Facebook.Unity
         {
             public static void FetchDeferredAppLinkData(FacebookDelegate<IAppLinkResult> callback = null)
             {
-                Answer(callback, new Result { RawResult = "{}" });
+                Answer(callback, new Result { RawResult = "{}", Url = OpenedByLink });
             }
         }
     }

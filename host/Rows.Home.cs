@@ -44,5 +44,8 @@ public static partial class Program
             + " _GoShadowNormal=Transform _GoShadowLounge=Transform",
         "BPUpTooltip: _TxtNowBP=Text _TxtIncBP=Text _GoPlusTooltip=Transform",
         "VIPUpTooltip: _TxtTier=Text _TxtBonus=Text _GoTiers[7]=Transform _BtnShare=Button",
+        // The boomplier-up popup after a VIP tier-up's (its bonus and the boomplier it was and is).
+        "PopupBoomplierUpBehaviour: _TxtWasBonus=Text _TxtBonus=Text _TxtWasBP=Text _TxtNowBP1=Text _TxtNowBP2=Text _TxtBPUP=Text _InfoBox=Transform"
+            + " _LocalTouchHook=LocalTouchHook _GoAnimator=Animator",
     };
 }

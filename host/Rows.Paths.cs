@@ -7,6 +7,8 @@ public static partial class Program
         "PopupFreespinResult: PopupFreeSpinResultBehaviour MoneyIncrease",
         "PopupJackpotResult: PopupJackpotResultBehaviour MoneyIncrease Animator",
         "PopupBonusResult: PopupBonusResultBehaviour MoneyIncrease",
+        // A jackpot-spin mode's result when no jackpot was won in it: the same popup in its other art, one counter (the win).
+        "PopupJackpotModeResult2: PopupJackpotModeResultBehaviour MoneyIncrease",
         // The top bar holds the screen's touch blocker that result popups hook a tap on.
         "GNB: GNBBehaviour RawImage OneTouchHook",
     };

@@ -167,16 +167,6 @@ public class MachinePathTests
             (() => Newest<Slotback_Change_MisticCube>()?.m_jackpotstart.activeSelf == true, () => Press("Slotback_Change_MisticCube.Button_Click")));
     }
 
-    /// EGYPTIONTREASURE's treasure time (jackpot-spin mode, one spin a request): a full gauge enters it, its popup's
-    /// button starts its twelve spins, the gauge at 0 ends it.
-    [Fact]
-    public void TreasureTime_EntersOnAFullGaugeRunsItsTwelveSpinsAndExits()
-    {
-        RunPath("EGYPTIONTREASURE", "jackpotspin", Enumerable.Repeat("spin", 12).ToArray(),
-            (() => Newest<Jackpot_EgyptianTreasure>()?.goPopupIn.activeSelf == true, () => Press("Jackpot_EgyptianTreasure.Button_click")));
-        Assert.False(MachineStatus.bJackpotMode);
-    }
-
     /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.
     [Theory]
     [InlineData("MAGICLAMP", "respin")]
@@ -186,13 +176,14 @@ public class MachinePathTests
         Assert.True(RunPath(machine, path).spins > 1, "no spin followed the first");
     }
 
-    /// Treasure time's last spin hits a treasure: its treasure game plays and shows the treasure and its reward, which
-    /// the server pays too (RunPath: the coins agree).
+    /// EGYPTIONTREASURE's treasure time (jackpot-spin mode, one spin a request): a full gauge enters it, its popup's
+    /// button starts its twelve spins, the gauge at 0 ends it; its last spin hits a treasure: its treasure game plays and
+    /// shows the treasure and its reward, which the server pays too (RunPath: the coins agree), then the mode's result.
     [Fact]
-    public void TreasureTime_EndsInATreasureHit_WhoseGameShowsItsReward()
+    public void TreasureTime_RunsItsTwelveSpins_AndEndsInATreasureHit_WhoseGameShowsItsReward()
     {
         string name = null, money = null;
-        RunPath("EGYPTIONTREASURE", "jackpotspin", Enumerable.Repeat("spin", 12).ToArray(),
+        RunPath("EGYPTIONTREASURE", "jackpotspin", Enumerable.Repeat("spin", 12).Append("PopupJackpotModeResultBehaviour.onCloseButton").ToArray(),
             (() => Newest<Jackpot_EgyptianTreasure>()?.goPopupIn.activeSelf == true, () => Press("Jackpot_EgyptianTreasure.Button_click")),
             (() => Newest<Jackpot_EgyptianTreasure>().goPopupResult.activeSelf, () =>
             {
@@ -203,5 +194,6 @@ public class MachinePathTests
         Assert.NotEqual(Telsavex.Dar2.SlotMachine.EgyptianTreasureKind.Type.NOT_HIT, last.eTreasureKind);
         Assert.NotEqual("", name);
         Assert.Equal(CurrencyFormatter.formatNumber(last.llTreasureReward), money);
+        Assert.False(MachineStatus.bJackpotMode);
     }
 }

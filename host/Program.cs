@@ -301,13 +301,13 @@ public static partial class Program
     /// Whether every tap is pressed and the game has settled since.
     public static bool TapsDone() { return s_next >= Taps.Count && Settled(); }
 
-    /// The player's part, once a frame: the guest login (unless the first tap, after those setting the server's state, is
-    /// a button of the choose-login popup, which is pressed instead), then the taps in turn; the top bar's coins once a tap
+    /// The player's part, once a frame: the guest login (unless the first tap (Main has set the leading "server:" and
+    /// "link:" ones already) is a button of the choose-login popup, which is pressed instead), then the taps in turn; the top bar's coins once a tap
     /// has settled.
     public static void Play()
     {
         var chooseLogin = Object.FindObjectOfType<galdetra.Slot.PopupChooseLoginBehaviour>();
-        if (chooseLogin != null && Taps.SkipWhile(t => t.StartsWith("server:")).FirstOrDefault()?.StartsWith("PopupChooseLoginBehaviour.") != true) chooseLogin.onButtonGuest();
+        if (chooseLogin != null && Taps.FirstOrDefault()?.StartsWith("PopupChooseLoginBehaviour.") != true) chooseLogin.onButtonGuest();
         WatchPopups();
         // What the next tap's object shows: whether one of its objects has become active since the last tap, and for how many
         // frames they (with their texts) have stayed the same.

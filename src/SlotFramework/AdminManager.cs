@@ -31,11 +31,8 @@ namespace SlotFramework
         /// <returns></returns>
         public static string popCheatBuffer()
         {
-            if (AdminPopup.instance != null)
-            {
-                return AdminPopup.instance.popCheatBuffer();
-            }
-            return null;
+            // Calls AdminPopup.instance with no null check, unlike the methods further down.
+            return AdminPopup.instance.popCheatBuffer();
         }
 
         public static string popLastCheat ()

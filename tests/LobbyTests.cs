@@ -111,6 +111,7 @@ public class LobbyTests
             u.LoginCount = GameServer.Gds.PinToTopLogin - 1;
             u.Level = 2;
             u.Exp = u.MinLevelExp;
+            u.VipPoint = 20;
             u.Items["i_speed_boom"] = Now() - 60;
             s.Gds.SeasonEvent = GameServer.Bundles.Seasons[0];
             s.Gds.NewSlot = "MEDUSA";
@@ -120,8 +121,9 @@ public class LobbyTests
             Program.Taps = new System.Collections.Generic.List<string>();
             PopupWelcomeBackBehaviour welcome = null;
             Assert.True(StartChainTests.Run(() => (welcome = Object.FindObjectOfType<PopupWelcomeBackBehaviour>()) != null), "no welcome-back popup");
-            long bonus = GameServer.Gds.WelcomeBackBonus * 2;
-            Assert.Contains(welcome.GetComponentsInChildren<Text>(true), t => t.text == CurrencyFormatter.formatNumber(bonus));
+            // At VIP tier 1 the bonus is its base (30,000 a level) times the boomplier: 60,000 x 1.1.
+            long bonus = GameServer.Gds.WelcomeBackBonus * 2 * 11 / 10;
+            Assert.Equal(new[] { "60,000", "1.1", CurrencyFormatter.formatNumber(bonus) }, new[] { welcome._TxtBaseCoin, welcome._TxtBoomPlier1, welcome._TxtTotalCoins1 }.Select(g => g.GetComponent<Text>().text));
             Assert.Equal(1000000 + bonus, ServerUser(server).Coin);
 
             // Each popup in the chain's order, closed by the player.
@@ -213,6 +215,7 @@ public class LobbyTests
             GameServer.User u = Guest(s);
             u.FiveDayStart = Now() - 86400 - 60;
             u.FiveDayCollected[0] = true;
+            u.VipPoint = 20;
         });
         try
         {
@@ -220,11 +223,13 @@ public class LobbyTests
             PopupFDMBehaviour fdm = null;
             Assert.True(StartChainTests.Run(() => (fdm = Object.FindObjectOfType<PopupFDMBehaviour>()) != null), "no five-day popup");
             Assert.True(StartChainTests.Run(() => fdm.GetComponentsInChildren<Text>(true).Any(t => t.text == "TODAY"), 30), "today is not shown");
-            // Closing it collects today's coins; their popup follows.
-            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupFDMCollectBehaviour>() != null), "no collect popup");
+            // Closing it collects today's coins; their popup follows: at VIP tier 1 the day's 40,000 times the boomplier.
+            PopupFDMCollectBehaviour collect = null;
+            Assert.True(StartChainTests.Run(() => (collect = Object.FindObjectOfType<PopupFDMCollectBehaviour>()) != null), "no collect popup");
+            long day2 = 2 * GameServer.Gds.FiveDayMoney * 11 / 10;
+            Assert.Equal(new[] { "44,000", "40,000", "1.1" }, new[] { collect._TxtRewardCoin[0], collect._TxtBaseCoin, collect._TxtBP }.Select(g => g.GetComponent<Text>().text));
             Program.Taps.Add("PopupFDMCollectBehaviour.onCloseButton");
             Assert.True(StartChainTests.Run(Program.TapsDone));
-            long day2 = 2 * GameServer.Gds.FiveDayMoney;
             Assert.True(StartChainTests.Run(() => HomeWaits() && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == 1000000 + day2, 1200));
             Assert.Equal(1000000 + day2, ServerUser(server).Coin);
             Assert.True(ServerUser(server).FiveDayCollected[1]);

@@ -187,7 +187,7 @@ namespace GameServer
                 default: reward = 0; break;
             }
             if (reward == 0) return ErrMissionNotCleared;
-            reward *= Math.Max(1, d.rewardMultiple);
+            reward = Boosted(u, reward * Math.Max(1, d.rewardMultiple));
             u.Coin += reward;
             res.type = req.type;
             res.bonusMoney = reward;

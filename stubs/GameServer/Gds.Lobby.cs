@@ -325,7 +325,7 @@ namespace GameServer
             int day = FiveDayDay(u);
             if (req.collectDay < 1 || req.collectDay > day || u.FiveDayCollected[req.collectDay - 1]) return ErrPromotionNotReady;
             u.FiveDayCollected[req.collectDay - 1] = true;
-            res.rewardMoney = FiveDayMoney * req.collectDay;
+            res.rewardMoney = Boosted(u, FiveDayMoney * req.collectDay);
             u.Coin += res.rewardMoney;
             res.collectDay = req.collectDay;
             res.nowDay = day;
@@ -334,7 +334,7 @@ namespace GameServer
             res.day3Received = u.FiveDayCollected[2] ? 1 : 0;
             res.day4Received = u.FiveDayCollected[3] ? 1 : 0;
             res.day5Received = u.FiveDayCollected[4] ? 1 : 0;
-            res.baseMoney = res.rewardMoney;
+            res.baseMoney = FiveDayMoney * req.collectDay;
             res.boomplier = VipBoomPlier(u);
             res.complete = u.FiveDayCollected.All(c => c);
             res.promotionInfo = FiveDayInfo(u);
@@ -359,15 +359,15 @@ namespace GameServer
             // A free-coin link the request brings: its coins once per user (0 for a link unknown or claimed: the client's "outdated" message).
             foreach (var link in req.eventParams.Where(p => p.eventkey == PromoFreeCoin))
             {
-                long coins = FreeCoinLinks.TryGetValue(link.param ?? "", out long c) && u.ClaimedLinks.Add(link.param) ? c : 0;
+                long coins = FreeCoinLinks.TryGetValue(link.param ?? "", out long c) && u.ClaimedLinks.Add(link.param) ? Boosted(u, c) : 0;
                 res.promotionInfoList.infoList.Add(new PromotionInfo { key = PromoFreeCoin, bonusMoney = coins, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
                 u.Coin += coins;
             }
             if (asked(PromoFiveDay) && FiveDayDay(u) > 0) res.promotionInfoList.infoList.Add(FiveDayInfo(u));
             foreach (var bonus in u.LoginBonuses.Where(b => asked(b.Key)).ToList())
             {
-                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = bonus.Value, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
-                u.Coin += bonus.Value;
+                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = Boosted(u, bonus.Value), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
+                u.Coin += Boosted(u, bonus.Value);
                 u.LoginBonuses.Remove(bonus.Key);
             }
             return 0;
@@ -381,7 +381,7 @@ namespace GameServer
         static PromotionInfo TimeBonusInfo(User u)
         {
             return new PromotionInfo { key = PromoTimeBonus, val1 = u.TimeBonusStep, val3 = TimeBonusWaitSec, waitTimeInSec = (int)Math.Max(0, u.TimeBonusReadyAt - Now()),
-                bonusMoney = TimeBonusMoney * u.Level, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u), strVal = TimeBonusType(u.TimeBonusStep) };
+                bonusMoney = Boosted(u, TimeBonusMoney * u.Level), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u), strVal = TimeBonusType(u.TimeBonusStep) };
         }
 
         /// The VIP or the shop bonus: its coins and its wait.
@@ -389,7 +389,7 @@ namespace GameServer
         {
             long money = key == PromoVipBonus ? VipBonusMoney * (VipTier(u.VipPoint) + 1) : ShopBonusMoney * u.Level;
             long ready = u.BonusReadyAt.TryGetValue(key, out long at) ? at : 0;
-            return new PromotionInfo { key = key, bonusMoney = money, waitTimeInSec = (int)Math.Max(0, ready - Now()), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) };
+            return new PromotionInfo { key = key, bonusMoney = Boosted(u, money), waitTimeInSec = (int)Math.Max(0, ready - Now()), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) };
         }
 
         /// Collecting the time bonus once it is ready: its coins credited, the next step's wait started; the VIP or

@@ -50,12 +50,12 @@ namespace GameServer
         public sealed class Product
         {
             public string Id, StoreId, Shop, Type; public double Price; public long Coins; public int Bonus, Vip, Days;
-            public ProductMasterInfo Info(long now)
+            public ProductMasterInfo Info(long now, User u)
             {
                 return new ProductMasterInfo
                 {
                     productId = Id, marketPrdId = StoreId, productName = Id, type = Type, baseMoney = Price, money = Price,
-                    baseCnt = Coins * 100 / (100 + Bonus), bonusRate = Bonus, totCnt = Coins, rewardVipPoint = Vip, displayId = Shop,
+                    baseCnt = Coins * 100 / (100 + Bonus), bonusRate = Bonus, totCnt = Boosted(u, Coins), rewardVipPoint = Vip, displayId = Shop,
                     saleStart = (int)(now - 86400), saleEnd = (int)(now + 365L * 86400), logProductID = Id, category = Type,
                 };
             }
@@ -114,14 +114,14 @@ namespace GameServer
         partial void RegisterShop()
         {
             m_handlers["GDS::GetMyDealshopProductInfo_Req"] = DealShop;
-            m_handlers["GDS::GetSecretDealInfo_Req"] = (req, res, u) => { FillDeal(((Telsavex.Dar2.GDS.GetSecretDealInfo_Res)res).secretDeal, u.SecretDeal); return 0; };
+            m_handlers["GDS::GetSecretDealInfo_Req"] = (req, res, u) => { FillDeal(((Telsavex.Dar2.GDS.GetSecretDealInfo_Res)res).secretDeal, u.SecretDeal, u); return 0; };
             m_handlers["GDS::GetMainShopCloseDealOffer_Req"] = CloseDealOffer;
             // The boosters bought are among the user's time items (User.Items), which every answer that carries items holds.
         }
 
         /// A deal's answer: its kind, end (a deal without one starts now), products and those sold out; an ended deal
         /// (or one all sold) is sent as none.
-        static void FillDeal(_DealInfo info, Deal d)
+        static void FillDeal(_DealInfo info, Deal d, User u)
         {
             long now = Now();
             if (d.End == 0) d.End = now + DealSeconds;
@@ -129,7 +129,7 @@ namespace GameServer
             info.kind = d.Kind;
             info.expireUTCTime = d.End;
             info.regDate = d.End - DealSeconds;
-            info.dealProducts.infoList.AddRange(d.Products.Select(id => FindProduct(id).Info(now)));
+            info.dealProducts.infoList.AddRange(d.Products.Select(id => FindProduct(id).Info(now, u)));
             info.soldoutIds.AddRange(d.SoldOut);
         }
 
@@ -137,7 +137,7 @@ namespace GameServer
         int DealShop(object req, object answer, User u)
         {
             var info = new _DealInfo();
-            FillDeal(info, u.Deal);
+            FillDeal(info, u.Deal, u);
             ProductMasterInfo first = info.dealProducts.infoList.FirstOrDefault(p => !u.Deal.SoldOut.Contains(p.productId));
             if (first != null) ((Telsavex.Dar2.GDS.GetMyDealshopProductInfo_Res)answer).dealShopProductInfo = first;
             return 0;
@@ -152,14 +152,14 @@ namespace GameServer
                 if (FindProduct(req.productId) == null) return ErrNoProduct;
                 u.Deal = new Deal { Kind = DealGroupKind.DEAL, Products = { req.productId } };
             }
-            FillDeal(((Telsavex.Dar2.GDS.GetMainShopCloseDealOffer_Res)answer).dealInfo, u.Deal);
+            FillDeal(((Telsavex.Dar2.GDS.GetMainShopCloseDealOffer_Res)answer).dealInfo, u.Deal, u);
             return 0;
         }
 
         partial void LoginShop(Telsavex.Dar2.GDS.Login_Res res, User u)
         {
             long now = Now();
-            res.productList.infoList.AddRange(Products.Select(p => p.Info(now)));
+            res.productList.infoList.AddRange(Products.Select(p => p.Info(now, u)));
             res.purchaseCount = u.PurchaseCount;
             res.gameUserMaster.purchaseCount = u.PurchaseCount;
             res.gameUserMaster.vipPoint = u.VipPoint;
@@ -169,8 +169,8 @@ namespace GameServer
             res.vipBoomPlier = VipBoomPlier(u);
             if (SaleSeason != null)
                 res.seasons.Add(new Telsavex.Dar2.GDS.SeasonInfo { seasonID = SaleSeason, seasonStartTime = (int)(now - 3600), seasonEndTime = (int)(now + SaleSeconds), saleInfoPopup = 1 });
-            FillDeal(res.dealInfo, u.Deal);
-            FillDeal(res.secretDeal, u.SecretDeal);
+            FillDeal(res.dealInfo, u.Deal, u);
+            FillDeal(res.secretDeal, u.SecretDeal, u);
             res.piggyTier = u.PiggyTier;
             res.piggyNowDeposit = u.PiggyDeposit;
             res.piggyMaxDeposit = PiggyMax;
@@ -225,7 +225,7 @@ namespace GameServer
         JObject Credit(User u, Product p)
         {
             int wasTier = VipTier(u.VipPoint);
-            long coins = p.Coins;
+            long coins = Boosted(u, p.Coins);
             if (p.Shop == "PIGGY") { coins = u.PiggyDeposit; u.PiggyDeposit = 0; u.PiggyTier = Math.Min(u.PiggyTier + 1, 3); }
             u.Coin += coins;
             u.VipPoint += p.Vip;
@@ -247,5 +247,7 @@ namespace GameServer
         /// The VIP tier's boomplier (a tenth more a tier), and the user's (every answer that carries one sends it).
         static float VipBoomPlier(int tier) { return 1f + tier / 10f; }
         static float VipBoomPlier(User u) { return VipBoomPlier(VipTier(u.VipPoint)); }
+        /// Coins sent beside the user's boomplier (bonuses, packs): the base times it, in whole tenths as the boomplier.
+        static long Boosted(User u, long coins) { return coins * (10 + VipTier(u.VipPoint)) / 10; }
     }
 }

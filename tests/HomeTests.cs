@@ -76,6 +76,19 @@ public class HomeTests
     }
 
     [Fact]
+    public void NoticePoll_AtHome_BringsTheInboxsGiftCount()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string>();
+            // The home's poll asks for the count (the home's gift badge shows it): a new user's three gifts.
+            Assert.True(StartChainTests.Run(() => HomeWaiting() && galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().nGiftRemain == 3), "no gift count");
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
     public void DailyMissions_ASpinAddsProgress_AndTheClearedMissionsRewardIsCredited()
     {
         GameServer.Server server = StartChainTests.StartChain(s => { });

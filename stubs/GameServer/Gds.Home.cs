@@ -57,15 +57,15 @@ namespace GameServer
             m_handlers["GDS::GetLeagueHistory_Req"] = LeagueHistory;
             m_handlers["GDS::GetMyLeaguePrize_Req"] = LeaguePrize;
             // The notice poll is the lobby part's message; its answer's home fields are NotiHomeFields'.
-            m_handlers["GDS::GetNoti_Req"] = (req, res, u) => { NotiHomeFields((GetNoti_Res)res, u); return 0; };
+            m_handlers["GDS::GetNoti_Req"] = (req, res, u) => { NotiHomeFields((GetNoti_Req)req, (GetNoti_Res)res, u); return 0; };
         }
 
         /// The home part's fields of the notice answer: the gift count (when asked), the user's closed leagues
         /// (whose prize CollectLeagueRewardFSM then collects) and the running league's start and end.
-        void NotiHomeFields(GetNoti_Res res, User u)
+        void NotiHomeFields(GetNoti_Req req, GetNoti_Res res, User u)
         {
             HomeState(u);
-            if (res.requestGiftRemain) res.giftRemain = u.Inbox.Count(m => m.expireDate > Now());
+            if (req.requestGiftRemain) res.giftRemain = u.Inbox.Count(m => m.expireDate > Now());
             res.closedLeagues.Clear();
             res.closedLeagues.AddRange(u.ClosedLeagues.Keys);
             res.normalLGStartTime = u.LeagueStart;

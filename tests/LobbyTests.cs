@@ -311,25 +311,29 @@ public class LobbyTests
     }
 
     [Fact]
-    public void ShareLink_CarriesTheServersToken_WhichTheFreeCoinLinkThenPaysOnce()
+    public void ShareLink_PostsTheServersToken_WhoseFreeCoinLinkPaysOnce_ASecondOpeningShowsItOutdated()
     {
         GameServer.Server server = StartChainTests.StartChain(s => { });
+        string post = null;
+        Application.LogCallback log = (line, stack, type) => { if (line.StartsWith("Share Link URL = ")) post = line; };
+        Application.logMessageReceived += log;
         try
         {
-            Program.Taps = new System.Collections.Generic.List<string> { "BUTTON_GIFT", "PopupGiftBoxBehaviour.onClickPostInvite" };
-            string token = null;
-            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (token = server.Gds.FreeCoinLinks.Keys.FirstOrDefault()) != null), "no link token");
+            // With the game's debug log on (the admin console's unitydebug), the share logs its post, made from the client's link token.
+            Program.Taps = new System.Collections.Generic.List<string> { "admin:unitydebug", "BUTTON_GIFT", "PopupGiftBoxBehaviour.onClickPostInvite" };
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && post != null), "no share");
+            string token = server.Gds.FreeCoinLinks.Keys.Single();
+            Assert.Contains("object/invite.php?token=" + token + "&link=" + token + "&", post);
             long coins = server.Gds.FreeCoinLinks[token], before = ServerUser(server).Coin;
 
-            // The link opens the game again (a push carrying it): its coins once.
+            // The link opens the game (a push carrying it), then again: its coins once, then the code's "outdated" message.
             var push = new OSNotification();
             push.payload.additionalData = new System.Collections.Generic.Dictionary<string, object> { { "token", token } };
             typeof(OneSignalDelegate).GetMethod("HandleNotificationReceived", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { push });
-            Program.Taps.Add("admin:restart");
-            Assert.True(StartChainTests.Run(() => Object.FindObjectOfType<PopupFreeCoinBehaviour>() != null), "no free-coin popup");
-            Assert.Equal(before + coins, ServerUser(server).Coin);
-            Assert.Contains(token, ServerUser(server).ClaimedLinks);
+            Program.Taps.AddRange(new[] { "admin:restart", "PopupFreeCoinBehaviour.onCloseButton", "admin:restart" });
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && MessagePopup("Darn, the free coins are outdated or claimed.") != null), "no outdated message");
+            Assert.Equal((before + coins, before + coins), (ServerUser(server).Coin, GlobalInfo.userinfo.coin));
         }
-        finally { server.Stop(); s_launchToken.SetValue(null, null); }
+        finally { server.Stop(); s_launchToken.SetValue(null, null); Application.logMessageReceived -= log; }
     }
 }

@@ -227,29 +227,45 @@ public class HomeTests
     }
 
     [Fact]
-    public void DailyMissions_TheTimeBonusAndAGiftCollectedClearTheirMissions_WhoseRewardAndTheAllClearsAreCredited()
+    public void DailyMissions_TheBonusesAndAGiftCollectedClearTheirMissions_EachBonusOnceADay_AndTheAllClearIsCredited()
     {
         GameServer.Server server = StartChainTests.StartChain(s => { });
         try
         {
             Assert.True(StartChainTests.Run(HomeWaiting), "no home");
-            // The other five missions reached today.
-            Telsavex.Dar2.SlotMachine.DailyMissionInfo d = ServerUser(server).Daily;
-            (d.spinNow, d.betNow, d.bigwinNow, d.vipBonusCollectNow, d.shopBonusCollectNow) = (d.spinGoal, d.betGoal, d.bigwinGoal, d.vipBonusCollectGoal, d.shopBonusCollectGoal);
-            Program.Taps = new List<string> { "TimeBonus.onButtonCollect", "BUTTON_GIFT", "GiftBoxListItem.onClickCollect", "PopupGiftBoxBehaviour.onCloseButton", "BUTTON_MISSION" };
+            // The spin missions reached today.
+            GameServer.User user = ServerUser(server);
+            Telsavex.Dar2.SlotMachine.DailyMissionInfo d = user.Daily;
+            (d.spinNow, d.betNow, d.bigwinNow) = (d.spinGoal, d.betGoal, d.bigwinGoal);
+            Program.Taps = new List<string> { "TimeBonus.onButtonCollect", "BUTTON_GIFT", "GiftBoxListItem.onClickCollect", "PopupGiftBoxBehaviour.onCloseButton" };
+            // The VIP bonus and the shop bonus, each credited; collected again the same day, refused (the code's error popup).
+            foreach (var (open, collect, money, close) in new[] {
+                ("BUTTON_GNB_VIP", "PopupVipInfoBehaviour.onButtonShopBonus", GameServer.Gds.VipBonusMoney, new[] { "PopupVipInfoBehaviour.onCloseButton" }),
+                ("BUTTON_MAINSHOP", "PopupTabViewCoin.onClickShopBonus", GameServer.Gds.ShopBonusMoney, new[] { "PopupCoinShopBehaviour.onCloseButton", "PopupSingleDealBehaviour.onCloseButton" }) })
+            {
+                Program.Taps.Add(open);
+                Assert.True(StartChainTests.Run(Program.TapsDone));
+                long before = user.Coin;
+                Program.Taps.Add(collect);
+                Assert.True(StartChainTests.Run(Program.TapsDone));
+                Assert.Equal((before + money, before + money), (user.Coin, GlobalInfo.userinfo.coin));
+                Program.Taps.Add(collect);
+                Assert.True(StartChainTests.Run(() => Program.TapsDone() && MessagePopup("Server Error Code: " + GameServer.Gds.ErrPromotionNotReady) != null), collect + " was not refused");
+                Assert.Equal((before + money, before + money), (user.Coin, GlobalInfo.userinfo.coin));
+                Program.Taps.Add("PopupMsgBehaviour.onOK");
+                Program.Taps.AddRange(close);
+            }
+            Program.Taps.Add("BUTTON_MISSION");
             Assert.True(StartChainTests.Run(Program.TapsDone));
             PopupDMissionBehaviour popup = Object.FindObjectOfType<PopupDMissionBehaviour>();
             DMissionInfo daily = galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().dailyMission;
-            Assert.Equal((1, 1), (daily.getNow(3), daily.getNow(6)));
+            Assert.Equal(new long[] { 1, 1, 1, 1 }, new[] { 3, 4, 5, 6 }.Select(daily.getNow));
             Assert.True(daily.isTodayClear());
 
-            GameServer.User user = ServerUser(server);
-            long before = user.Coin;
-            popup._MissionItems[3].GetComponent<DMissionItem>().onClickReward();
-            Assert.True(StartChainTests.Run(() => daily.isReceived(3), 900), "the time bonus mission's reward was not received");
+            long beforeAllClear = user.Coin;
             popup.onClickReward();
             Assert.True(StartChainTests.Run(() => d.allClearReceived == 1 && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 900), "the all-clear was not received");
-            Assert.Equal(before + d.boomboomBonusCollectReward + d.allClearReward, user.Coin);
+            Assert.Equal(beforeAllClear + d.allClearReward, user.Coin);
             Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
         }
         finally { server.Stop(); }

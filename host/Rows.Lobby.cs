@@ -7,8 +7,8 @@ public static partial class Program
     // Each machine's new-slot popup ("PopupNewSlot_<id>"), besides these.
     static readonly string[] LobbyPrefabs = GameServer.Machine.All.Select(m => "PopupNewSlot_" + m.Id + ": PopupNewSlotBehaviour").Concat(new[]
     {
-        // The home's bottom bar and its time-bonus fuse.
-        "Home_Bottom: HomeBottom TimeBonus",
+        // The home's bottom bar, its time-bonus fuse and its gift button.
+        "Home_Bottom: HomeBottom TimeBonus HomeGiftAndFriendBtn",
         // The five-day event's collect popups (day 1, days 2-4, day 5) and its last popup.
         "PopupFDMCollect1: PopupFDMCollectBehaviour",
         "PopupFDMCollect2: PopupFDMCollectBehaviour",
@@ -26,6 +26,8 @@ public static partial class Program
     {
         "TimeBonus: goAniBomb=Animator goTextName=Text goTextName1=Text goTextName2=Text goTextName3=Text goSpeedEffect=Animator"
             + " m_textbox=BonusTextController m_Localtouch=LocalTouchHook+Image goBonusCountlist[3]=RectTransform goBonusIconlist[3]=RectTransform",
+        // The gift button's ribbon and its badge with the gift count (hidden at none).
+        "HomeGiftAndFriendBtn: _GoBonusRibbon=RectTransform _TxtGiftCount=Text !_GoGiftBadge=RectTransform",
         // The top bar's announcement banner (it hides itself when it wakes) and its lounge pass: its remaining time.
         "GNBBehaviour: ./AnnounceMsg=AnnounceMsg",
         "GNBLounge: _TxtRemainTime=Text+UIExtention.Gradient",

@@ -82,8 +82,10 @@ public class HomeTests
         try
         {
             Program.Taps = new List<string>();
-            // The home's poll asks for the count (the home's gift badge shows it): a new user's three gifts.
-            Assert.True(StartChainTests.Run(() => HomeWaiting() && galdetra.LanleRex.JobMaker.globalDataBox.getData<HomeModel>().nGiftRemain == 3), "no gift count");
+            // The home's poll asks for the count, which the gift button's badge shows: a new user's three gifts.
+            HomeGiftAndFriendBtn gifts = null;
+            Assert.True(StartChainTests.Run(() => HomeWaiting() && (gifts = Object.FindObjectOfType<HomeGiftAndFriendBtn>()) != null && gifts._GoGiftBadge.activeSelf, 1500), "no gift badge");
+            Assert.Equal("3", gifts._TxtGiftCount.GetComponent<Text>().text);
         }
         finally { server.Stop(); }
     }

@@ -96,8 +96,8 @@ public static partial class Program
 
     /// What the prefabs' and scenes' objects at serialized fields hold ("Owner: field=Component+Component ...",
     /// "field[n]=..." for an array of n such objects, "field=self" for a component of the owner's own object,
-    /// "field=1" (or "true", "\"text\"", "[...]", "{...}": JSON) for a serialized value, "Owner@object: field=..." for a value on
-    /// the object of that name only, "./Child=Component" for a child found by name, "." for the owner's own object,
+    /// "field=1" (or "true", "\"text\"", "[...]", "{...}": JSON) for a serialized value, "Owner@object: field=..." for a value or
+    /// a named object on the object of that name only, "./Child=Component" for a child found by name, "." for the owner's own object,
     /// "field/n=..." for n children of the field's object, "!field=..." for an object that starts inactive),
     /// as far as the game reads components off them.
     static readonly string[] FieldObjects =
@@ -246,7 +246,7 @@ public static partial class Program
             if (kv[1] == "self") { Engine.RegisterFieldSelf(Find(p[0]), kv[0]); continue; }
             // "field=1", "field=true", "field=\"text\"": a serialized value; "./Child/Path=Component+...": an object found by name ("." its own).
             if (kv[1] == "true" || kv[1] == "false" || "-0123456789\"[{".IndexOf(kv[1][0]) >= 0) { Engine.RegisterFieldValue(Find(at[0]), kv[0], kv[1], at.Length > 1 ? at[1] : null); continue; }
-            if (kv[0].StartsWith(".")) { Engine.RegisterNamedObject(Find(p[0]), kv[0].Substring(1).Trim('/'), held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0]); continue; }
+            if (kv[0].StartsWith(".")) { Engine.RegisterNamedObject(Find(at[0]), kv[0].Substring(1).Trim('/'), held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0], at.Length > 1 ? at[1] : null); continue; }
             int slash = kv[0].IndexOf('/');   // "name/count": the object at name holds that many children
             if (slash > 0) { Engine.RegisterFieldChildren(Find(p[0]), kv[0].Substring(0, slash), held ? int.Parse(kv[0].Substring(slash + 1)) : 0, Array.ConvertAll(kv[1].Split('+'), Find)); continue; }
             Type[] components = held ? Array.ConvertAll(kv[1].Split('+'), Find) : new Type[0];
@@ -261,6 +261,8 @@ public static partial class Program
     {
         "MEDUSA StoppableMachine: goStickySymbolsLayer=StickySymbolLayer_Medusa",
         "BLAZINGPHOENIX StoppableMachine: goStickySymbolsLayer=StickySymbolLayer_Phoenix",
+        // MYSTERYCUBE's jackpot machine (its jackpot spins' sticky symbols; each spin's end is counted as it is cleared)
+        "MYSTERYCUBE StoppableMachine: goStickySymbolsLayer=StickySymbolLayer_MisticCube",
     };
 
     static void RegisterSceneFields(string scene)

@@ -40,6 +40,11 @@ public static partial class Program
         "JPCoin_FortunePotDeluxe: Coinaniobj=Animator Coinimg[4]=Transform",
         // MYSTERYCUBE: the jackpot-spin mode's start popup (its two kinds)
         "Slotback_Change_MisticCube: m_popuptype[2]=Transform",
+        // MYSTERYCUBE: the seven jewels' gauges and lights (a jackpot spin's end empties one)
+        "Jewelry_Counter_MisticCube: m_jewelry_obj[7]=Image m_jewelry_light_obj[7]=Transform",
+        // A jackpot-spin mode's result when a jackpot was won in it: three counters (PopupJackpotModeResultAction counts the
+        // jackpots, the other wins and the total into them)
+        "PopupJackpotModeResultBehaviour@PopupJackpotModeResult: ./Jackpot=Text+MoneyIncrease ./Win=Text+MoneyIncrease ./Total=Text+MoneyIncrease",
         // NUDGEWILD, TUNDRAWOLF: the backdrops
         "SlotManager_NudgeWild: m_canvas=Canvas+Slotback_Change_NudgeWild",
         "SlotManager_TundraWolf: m_canvas=Canvas+Slotback_Change_TundraWolf",

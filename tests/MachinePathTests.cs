@@ -159,12 +159,18 @@ public class MachinePathTests
         Assert.Contains(taps.Last().Split('.')[0], RunPath("MEDUSA", path, taps, picks.ToArray()).popups);
     }
 
-    /// Jackpot-spin mode: MYSTERYCUBE's seven full jewels enter it, its start popup's button starts its spins.
+    /// Jackpot-spin mode: MYSTERYCUBE's seven full jewels enter it, its start popup's button starts its spins, one a
+    /// request, each answered as the mode's (its jackpot, one total bet, counted seven times); the seventh ends it: its
+    /// result popup, then the normal machine back.
     [Fact]
-    public void JackpotSpinMode_EntersOnTheJewelsRunsItsSpinsAndReturnsToIdle()
+    public void JackpotSpinMode_EntersOnTheJewelsRunsItsSevenSpinsAndEnds()
     {
-        RunPath("MYSTERYCUBE", "jackpotspin", new[] { "spin" },
-            (() => Newest<Slotback_Change_MisticCube>()?.m_jackpotstart.activeSelf == true, () => Press("Slotback_Change_MisticCube.Button_Click")));
+        var taps = Enumerable.Repeat("spin", SlotModel_MisticCube.MAX_JACKPOT_COUNT).Append("PopupJackpotModeResultBehaviour.onCloseButton").ToArray();
+        Assert.Contains("PopupJackpotModeResultBehaviour", RunPath("MYSTERYCUBE", "jackpotspin", taps,
+            (() => Newest<Slotback_Change_MisticCube>()?.m_jackpotstart.activeSelf == true, () => Press("Slotback_Change_MisticCube.Button_Click"))).popups);
+        SpinResultMan results = Program.SpinResults();
+        Assert.Equal(SlotModel_MisticCube.MAX_JACKPOT_COUNT * results.getTotalBet(), results.getJackpotSpinModeTotalJackpot());
+        Assert.False(MachineStatus.bJackpotMode);
     }
 
     /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.

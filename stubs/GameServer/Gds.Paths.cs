@@ -13,8 +13,8 @@ namespace GameServer
 {
     public partial class User
     {
-        /// The last spin entered jackpot-spin mode: the next spin is answered as its spins.
-        public bool JackpotSpinNext;
+        /// The spins still to come of the jackpot-spin mode that a spin entered, one a request.
+        public int JackpotSpinsLeft;
         /// The treasure-time spins still to come (EGYPTIONTREASURE), one a request.
         public int TreasureLeft;
     }
@@ -106,10 +106,10 @@ namespace GameServer
         long FillPath(object res, Machine m, string path, long perLine, uint[] stops, User u)
         {
             long win = 0;
-            // The jackpot-spin mode that the last spin entered: this spin is its spins.
-            if (u.JackpotSpinNext && Messages.Set(res, "bIsJackpotMode", true))
+            // The jackpot-spin mode that a spin entered: this spin is one of its spins.
+            if (u.JackpotSpinsLeft > 0 && Messages.Set(res, "bIsJackpotMode", true))
             {
-                u.JackpotSpinNext = false;
+                u.JackpotSpinsLeft--;
                 // Its spins and its jackpot (one total bet) stay below a big win.
                 m_pathBudget = 2 * m.Paylines.Count;
                 var (spins, list) = FindList(res, n => !Skipped(n), 0);
@@ -132,7 +132,7 @@ namespace GameServer
                 u.TreasureLeft = time ? u.TreasureLeft - 1 : 12;
                 Messages.Set(treasure, "bIsTreasureTime", time);
                 Messages.Set(treasure, "nCurTreasureCount", u.TreasureLeft);
-                u.JackpotSpinNext = u.TreasureLeft > 0;
+                u.JackpotSpinsLeft = u.TreasureLeft;
                 if (time && u.TreasureLeft == 0)
                 {
                     int kind = Array.IndexOf(m.CoinSizes, perLine) + 1;
@@ -160,11 +160,11 @@ namespace GameServer
             {
                 case "jackpotspin":
                     // The base result fills the seven jewels' counts (three each): the client enters jackpot-spin mode,
-                    // whose spins the user's next spin answers.
+                    // whose seven spins (the client's MAX_JACKPOT_COUNT) the user's next seven spins answer.
                     object jewels = FirstWith(res, "lstJewelryCount");
                     if (jewels == null) break;
                     for (int i = 0; i < 7; i++) Messages.Set(Messages.AddItem(jewels, "lstJewelryCount"), "llPrize", 3);
-                    u.JackpotSpinNext = true;
+                    u.JackpotSpinsLeft = 7;
                     break;
                 case "freespin":
                 case "wheel":

@@ -230,7 +230,7 @@ namespace GameServer
             // The base game's result: its stops, and its winning lines where it keeps them.
             if (!FillSpin(res, m, stops, wins, 0)) Console.Error.WriteLine("[server] " + res.GetType().Name + ": no stop positions to fill");
             // The path the cheat or the test asks for: its spins and their wins.
-            if (path != null || u.JackpotSpinNext) win += FillPath(res, m, path, perLine, stops, u);
+            if (path != null || u.JackpotSpinsLeft > 0) win += FillPath(res, m, path, perLine, stops, u);
             u.Coin = u.Coin - bet + win;
             u.AddExp(bet);
             Messages.Set(res, "userinfo.finalMoney", u.Coin);

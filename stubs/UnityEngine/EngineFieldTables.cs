@@ -44,10 +44,11 @@ namespace UnityEngine
 
         /// The host's table: next to a component of type `owner`, the object at `path` ("" for the component's own
         /// object, else a child path such as "Viewport/Content", made if missing; a component field's object named below the
-        /// path's first name is moved there) holds these components.
-        public static void RegisterNamedObject(Type owner, string path, params Type[] components)
+        /// path's first name is moved there) holds these components; next to one on the object named `objectName` only, when one is given.
+        public static void RegisterNamedObject(Type owner, string path, Type[] components, string objectName = null)
         {
             if (!s_namedObjects.TryGetValue(owner, out var list)) s_namedObjects[owner] = list = new List<KeyValuePair<string, Type[]>>();
+            path += objectName == null ? "" : "@" + objectName;
             list.RemoveAll(e => e.Key == path);
             list.Add(new KeyValuePair<string, Type[]>(path, components));
         }
@@ -64,8 +65,10 @@ namespace UnityEngine
                 if (!objects || owner == null || !s_namedObjects.TryGetValue(t, out var named)) continue;
                 foreach (var entry in named)
                 {
+                    string[] on = entry.Key.Split('@');
+                    if (on.Length > 1 && on[1] != owner.name) continue;
                     Transform at = owner.transform;
-                    foreach (string part in entry.Key.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (string part in on[0].Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         Transform next = at.Find(part);
                         // Below the first name, the object of a component field named so is moved there (a button inside its group).

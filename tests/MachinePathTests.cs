@@ -183,8 +183,9 @@ public class MachinePathTests
     }
 
     /// EGYPTIONTREASURE's treasure time (jackpot-spin mode, one spin a request): a full gauge enters it, its popup's
-    /// button starts its twelve spins, the gauge at 0 ends it; its last spin hits a treasure: its treasure game plays and
-    /// shows the treasure and its reward, which the server pays too (RunPath: the coins agree), then the mode's result.
+    /// button starts its twelve spins, the gauge at 0 ends it; its last spin hits a treasure (at the player's bet, the
+    /// fifth coin size, the Rosetta stone): its treasure game plays and shows its name and its reward, which the server
+    /// pays too (RunPath: the coins agree), then the mode's result.
     [Fact]
     public void TreasureTime_RunsItsTwelveSpins_AndEndsInATreasureHit_WhoseGameShowsItsReward()
     {
@@ -197,8 +198,8 @@ public class MachinePathTests
                 money = Newest<Jackpot_EgyptianTreasure>().goMoney.GetComponent<UnityEngine.UI.Text>().text;
             }));
         SingleSpinResultInfo_EgyptianTreasure last = ((SpinResultMan_EgyptianTreasure)Program.SpinResults()).getCurrentSpin();
-        Assert.NotEqual(Telsavex.Dar2.SlotMachine.EgyptianTreasureKind.Type.NOT_HIT, last.eTreasureKind);
-        Assert.NotEqual("", name);
+        Assert.Equal(Telsavex.Dar2.SlotMachine.EgyptianTreasureKind.Type.OCTOPUS, last.eTreasureKind);
+        Assert.Equal("ROSETTA STONE", name);
         Assert.Equal(CurrencyFormatter.formatNumber(last.llTreasureReward), money);
         Assert.False(MachineStatus.bJackpotMode);
     }

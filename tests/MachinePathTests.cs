@@ -159,12 +159,18 @@ public class MachinePathTests
         Assert.Contains(taps.Last().Split('.')[0], RunPath("MEDUSA", path, taps, picks.ToArray()).popups);
     }
 
-    /// Jackpot-spin mode: MYSTERYCUBE's seven full jewels enter it, its start popup's button starts its spins.
+    /// Jackpot-spin mode: MYSTERYCUBE's seven full jewels enter it, its start popup's button starts its spins, one a
+    /// request, each answered as the mode's (its jackpot, one total bet, counted seven times); the seventh ends it: its
+    /// result popup, then the normal machine back.
     [Fact]
-    public void JackpotSpinMode_EntersOnTheJewelsRunsItsSpinsAndReturnsToIdle()
+    public void JackpotSpinMode_EntersOnTheJewelsRunsItsSevenSpinsAndEnds()
     {
-        RunPath("MYSTERYCUBE", "jackpotspin", new[] { "spin" },
-            (() => Newest<Slotback_Change_MisticCube>()?.m_jackpotstart.activeSelf == true, () => Press("Slotback_Change_MisticCube.Button_Click")));
+        var taps = Enumerable.Repeat("spin", SlotModel_MisticCube.MAX_JACKPOT_COUNT).Append("PopupJackpotModeResultBehaviour.onCloseButton").ToArray();
+        Assert.Contains("PopupJackpotModeResultBehaviour", RunPath("MYSTERYCUBE", "jackpotspin", taps,
+            (() => Newest<Slotback_Change_MisticCube>()?.m_jackpotstart.activeSelf == true, () => Press("Slotback_Change_MisticCube.Button_Click"))).popups);
+        SpinResultMan results = Program.SpinResults();
+        Assert.Equal(SlotModel_MisticCube.MAX_JACKPOT_COUNT * results.getTotalBet(), results.getJackpotSpinModeTotalJackpot());
+        Assert.False(MachineStatus.bJackpotMode);
     }
 
     /// Respins and cascade steps: the base game's own spins that follow the first, played one after the other.
@@ -177,8 +183,9 @@ public class MachinePathTests
     }
 
     /// EGYPTIONTREASURE's treasure time (jackpot-spin mode, one spin a request): a full gauge enters it, its popup's
-    /// button starts its twelve spins, the gauge at 0 ends it; its last spin hits a treasure: its treasure game plays and
-    /// shows the treasure and its reward, which the server pays too (RunPath: the coins agree), then the mode's result.
+    /// button starts its twelve spins, the gauge at 0 ends it; its last spin hits a treasure (at the player's bet, the
+    /// fifth coin size, the Rosetta stone): its treasure game plays and shows its name and its reward, which the server
+    /// pays too (RunPath: the coins agree), then the mode's result.
     [Fact]
     public void TreasureTime_RunsItsTwelveSpins_AndEndsInATreasureHit_WhoseGameShowsItsReward()
     {
@@ -191,8 +198,8 @@ public class MachinePathTests
                 money = Newest<Jackpot_EgyptianTreasure>().goMoney.GetComponent<UnityEngine.UI.Text>().text;
             }));
         SingleSpinResultInfo_EgyptianTreasure last = ((SpinResultMan_EgyptianTreasure)Program.SpinResults()).getCurrentSpin();
-        Assert.NotEqual(Telsavex.Dar2.SlotMachine.EgyptianTreasureKind.Type.NOT_HIT, last.eTreasureKind);
-        Assert.NotEqual("", name);
+        Assert.Equal(Telsavex.Dar2.SlotMachine.EgyptianTreasureKind.Type.OCTOPUS, last.eTreasureKind);
+        Assert.Equal("ROSETTA STONE", name);
         Assert.Equal(CurrencyFormatter.formatNumber(last.llTreasureReward), money);
         Assert.False(MachineStatus.bJackpotMode);
     }

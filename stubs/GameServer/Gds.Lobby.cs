@@ -366,8 +366,9 @@ namespace GameServer
             if (asked(PromoFiveDay) && FiveDayDay(u) > 0) res.promotionInfoList.infoList.Add(FiveDayInfo(u));
             foreach (var bonus in u.LoginBonuses.Where(b => asked(b.Key)).ToList())
             {
-                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = Boosted(u, bonus.Value), levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
-                u.Coin += Boosted(u, bonus.Value);
+                long coins = Boosted(u, bonus.Value);
+                res.promotionInfoList.infoList.Add(new PromotionInfo { key = bonus.Key, bonusMoney = coins, levelBoomPlier = 1f, vipBoomPlier = VipBoomPlier(u) });
+                u.Coin += coins;
                 u.LoginBonuses.Remove(bonus.Key);
             }
             return 0;

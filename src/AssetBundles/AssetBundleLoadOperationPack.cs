@@ -49,8 +49,8 @@ namespace AssetBundles
                 }
             }
 
-            // True once every child has finished, and at once for an empty pack.
-            return bAllFinished;
+            // False once every child has finished, and at once for an empty pack.
+            return !bAllFinished;
 
         }
 

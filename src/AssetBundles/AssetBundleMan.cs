@@ -77,7 +77,7 @@ namespace AssetBundles
 		public void Update()
 		{
 			foreach (AssetBundleLoadOperation op in m_inProgress.ToArray())
-				if (op.Update() || op.IsDone()) m_inProgress.Remove(op);
+				if (!op.Update() || op.IsDone()) m_inProgress.Remove(op);
 		}
 
 		#region Manifest

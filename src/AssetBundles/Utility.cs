@@ -12,7 +12,8 @@ namespace AssetBundles
         /// </summary>
         public static string GetPlatformNameLowerCase()
         {
-            return GetPlatformName().ToLower();
+            string name = GetPlatformName();
+            return name == null ? null : name.ToLower();
         }
 
         /// <summary>

@@ -60,11 +60,11 @@ public class AssetBundles_AssetBundleMan_G
 
 
 	/// <summary>
-	/// Constructor callback: the script object already exists as the return value, so the native
-	/// instance is attached to that object id rather than returned.
+	/// Constructor callback: the script object already exists and arrives as the first argument, so
+	/// the native instance is attached to that object id rather than returned.
 	/// </summary>
 	static bool AssetBundleMan_AssetBundleMan(JSVCall vc, int argc) {
-		int jsObjID = JSApi.getObject((int)JSApi.SetType.Rval);
+		int jsObjID = JSApi.getObject((int)JSApi.GetType.Arg);
 		// Attaching the finalizer here ties the native object's lifetime to the script object's
 		// collection.
 		JSApi.attachFinalizerObject(jsObjID);
@@ -240,9 +240,8 @@ public class AssetBundles_AssetBundleMan_G
 		if(jsargc==0) {
 			AssetBundles.AssetBundleMan _this = (AssetBundles.AssetBundleMan)vc.csObj;
 			System.String result = _this.GetAssetBundleManifestHash();
-			// The string result goes through setObject, unlike other string returns, which use
-			// setStringS.
-			JSMgr.datax.setObject((int)JSApi.SetType.Rval, result);
+			// The string result goes through setStringS, like other string returns.
+			JSApi.setStringS((int)JSApi.SetType.Rval, (string)result);
 		}
 
 		return true;

@@ -17,18 +17,25 @@ public class ButtonLongClickBinder : MonoBehaviour, IPointerDownHandler, IPointe
 	public string        LongClickMethodName;
 	public float         ThresholdTime;
 	float                m_fDownTime;
+	bool                 m_bLongClicked;
 
 
 	public void OnPointerClick( PointerEventData eventData )
 	{
 		// Clearing the down time stops Update from also firing a long click for this press.
 		m_fDownTime = 0;
+		if (m_bLongClicked)
+		{
+			m_bLongClicked = false;
+			return;
+		}
 		onShortClick();
 	}
 
 	public void OnPointerDown( PointerEventData eventData )
 	{
 		m_fDownTime = Time.fixedTime;
+		m_bLongClicked = false;
 	}
 
 	public void OnPointerUp( PointerEventData ped )
@@ -48,6 +55,7 @@ public class ButtonLongClickBinder : MonoBehaviour, IPointerDownHandler, IPointe
 			{
 				// Cleared before the call so the long click fires once per press.
 				m_fDownTime = 0;
+				m_bLongClicked = true;
 				onLongClick();
 			}
 		}

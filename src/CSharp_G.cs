@@ -417,7 +417,7 @@ public class DG_Tweening_Core_TweenerCore7__7_G
             case 1: // DG.Tweening.Tweener ChangeEndValue (System.Object)
                 {
                     System.Object a1 = JSMgr.datax.getWhatever(0);
-                    object[] objs = new object[] { a1 };
+                    object[] objs = new object[] { a1, Type.Missing, Type.Missing };
                     JSMgr.datax.setObject(0, methodInfo.Invoke(vc.csObj, objs)); return true;
                 }
             // With argc 2, objs holds the end value followed by the float read with getSingle.
@@ -425,7 +425,7 @@ public class DG_Tweening_Core_TweenerCore7__7_G
                 {
                     System.Object a1 = JSMgr.datax.getWhatever(0);
                     System.Single a2 = JSApi.getSingle(0);
-                    object[] objs = new object[] { a1, a2 };
+                    object[] objs = new object[] { a1, a2, Type.Missing };
                     JSMgr.datax.setObject(0, methodInfo.Invoke(vc.csObj, objs)); return true;
                 }
             // With argc 3, the three values are read as object, float and bool, matching the
@@ -458,7 +458,7 @@ public class DG_Tweening_Core_TweenerCore7__7_G
             case 1: // DG.Tweening.Tweener ChangeStartValue (System.Object)
                 {
                     System.Object a1 = JSMgr.datax.getWhatever(0);
-                    object[] objs = new object[] { a1 };
+                    object[] objs = new object[] { a1, Type.Missing };
                     JSMgr.datax.setObject(0, methodInfo.Invoke(vc.csObj, objs)); return true;
                 }
             case 2: // DG.Tweening.Tweener ChangeStartValue (System.Object,System.Single)
@@ -490,7 +490,7 @@ public class DG_Tweening_Core_TweenerCore7__7_G
                     // parameters.
                     System.Object a1 = JSMgr.datax.getWhatever(0);
                     System.Object a2 = JSMgr.datax.getWhatever(0);
-                    object[] objs = new object[] { a1, a2 };
+                    object[] objs = new object[] { a1, a2, Type.Missing };
                     JSMgr.datax.setObject(0, methodInfo.Invoke(vc.csObj, objs)); return true;
                 }
             // With argc 3, the trailing float is read with getSingle and appended after the two

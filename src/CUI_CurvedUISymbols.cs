@@ -8,6 +8,7 @@ using SlotFramework;
 public class CUI_CurvedUISymbols : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
+		StartCoroutine (crtEnable ());
 	}
 
 

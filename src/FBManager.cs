@@ -849,7 +849,7 @@ public class FBManager : MonoBehaviour
             { "score", _llScore.ToString() },
             { "access_token", _strAccessToken }};
 
-        FB.API(string.Format("http://graph.facebook.com/v2.3/{0}/scores", _strUID),
+        FB.API(string.Format("https://graph.facebook.com/v2.3/{0}/scores", _strUID),
             Facebook.Unity.HttpMethod.POST,
             delegate (IGraphResult result)
             {
@@ -1048,9 +1048,9 @@ public class FBManager : MonoBehaviour
                 else
                     SlotFramework.D.LogError(strErrorLog);
 
-                // The token is replaced on any result that is not cancelled, even one with an
-                // error.
-                if (result.Cancelled == false)
+                // The token is replaced on any result that is not cancelled and carries a token,
+                // even one with an error.
+                if (result.Cancelled == false && result.AccessToken != null)
                 {
                     SlotFramework.D.Log("**************************************");
                     SlotFramework.D.Log("oldAccessToken : " + (string.IsNullOrEmpty(s_oInstance.m_strAccessToken) ? "(none)" : "(hidden)"));

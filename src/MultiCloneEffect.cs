@@ -81,7 +81,7 @@ public class MultiCloneEffect : MonoBehaviour, IMeshModifier
             // Copies go from the farthest (i = CloneCount - 1) to the nearest. With DistX 3 and
             // CloneCount 2, the x offsets are 6, then 3.
             tempDistX = distX * (i + 1);
-            tempDistY = distY * i;
+            tempDistY = distY * (i + 1);
             tempDistZ = distZ * (i + 1);
 
             // With StartAlpha 0.8 and DistAlpha 0.3, this gives 0.2 for i = 1 and 0.5 for i = 0.

@@ -78,9 +78,7 @@ namespace SlotFramework
 			for (int iClone = CloneCount - 1; iClone >= 0; --iClone)
 			{	
 				dx = distX * (iClone + 1);
-				// The y shift uses iClone rather than iClone + 1, so the nearest copy keeps no
-				// vertical offset.
-				dy = distY * iClone;
+				dy = distY * (iClone + 1);
 				dz = distZ * (iClone + 1);
 				// Alpha is clamped at 0. Example: start 0.8, step 0.3 gives 0.5, 0.2 and then 0
 				// for the third copy.

@@ -31,6 +31,11 @@ public class ReelSettingItem : MonoBehaviour {
 			_slider.minValue = fMin/fInterval;
 			_slider.maxValue = fMax/fInterval;
 		}
+		else
+		{
+			_slider.minValue = fMin;
+			_slider.maxValue = fMax;
+		}
 
 		_slider.onValueChanged.AddListener((float v) => {
 			// The label shows the scaled value, not the raw slider position.

@@ -39,8 +39,11 @@ public class ReelSettingItemT2 : MonoBehaviour {
 	{
 		get
 		{
-			// Text that is not a number makes Convert.ToSingle throw.
-			return Convert.ToSingle(_labelValue.text);
+			// Text that is not a number reads as the minimum.
+			float fValue;
+			if (!float.TryParse(_labelValue.text, out fValue))
+				fValue = m_fMin;
+			return fValue;
 		}
 		set
 		{

@@ -257,8 +257,9 @@ namespace SlotFramework
                 m_ani.Rebind();
             }
 
-            // AddListener runs on every PlayBigWin and no listener is ever removed here, so
-            // repeated plays on the same index add the handler again.
+            // The handler is removed before it is added, so repeated plays on the same index
+            // keep a single registration.
+            _ButtonDim[m_setindex].onClick.RemoveListener(onDimTouch);
             _ButtonDim[m_setindex].onClick.AddListener(onDimTouch);
         } // end function Set_PlayBigwinInfo
 

@@ -89,8 +89,11 @@ namespace SlotFramework
             if (m_maxScroll > 1)
             {
                 isScrolling = true;
-                // A previous repeater is not cleared here, so calling this twice with true can
-                // leave two timers running.
+                // A previous repeater is cleared first, so only one timer runs at a time.
+                if (m_repeater != null)
+                {
+                    m_repeater.clear();
+                }
                 m_repeater = new Repeater(m_delay, () => { Text_Scrolling(); });
             }
             else

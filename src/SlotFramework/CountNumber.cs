@@ -35,6 +35,7 @@ namespace SlotFramework
         }
         public void Set_Number(long to)
         {
+            StopAllCoroutines();
             m_number = to;
             m_numberForDisp = to;
             setTextNum(m_number);

@@ -70,7 +70,7 @@ namespace SlotFramework
             if (fRatio >= 0.8f) return 0;
             else if (fRatio >= 0.50f) return 1;
 
-            return 0;
+            return 1;
         }
 
         private float getPiggyDepositRatio()
@@ -167,10 +167,11 @@ namespace SlotFramework
         public long addCoin(long addCoin)
         {
             if (maxCoin > 0 && coin + addCoin > maxCoin) {
+                long overCoin = coin + addCoin - maxCoin;
                 coin = maxCoin;
                 // The return value is the amount over the cap, not the amount added: coin 900, cap
                 // 1000, adding 300 sets coin 1000 and returns 200.
-                return coin + addCoin - maxCoin;
+                return overCoin;
             }
             coin += addCoin;
             return addCoin;

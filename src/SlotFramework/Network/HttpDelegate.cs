@@ -67,8 +67,8 @@ namespace SlotFramework.Network
 				}
 			}
 
-			// The default form type depends on dataText, a response field, not on rawData.
-			if(!bContentTypeIn && !string.IsNullOrEmpty(req.dataText))
+			// The default form type applies when rawData is supplied.
+			if(!bContentTypeIn && req.rawData != null)
 			{
 				httpReq.SetHeader("Content-Type", "application/x-www-form-urlencoded");
 			}

@@ -121,6 +121,7 @@ namespace SlotFramework
 				int count = 0;
 				for (int j=0; j<s_lstDeleteReserved.Count; j++)
 				{
+					count = 0;
 					for (int i=s_lstHookInfo.Count-1; i>=0; --i)
 					{
 						if (s_lstHookInfo[i].m_action == s_lstDeleteReserved[j])

@@ -77,6 +77,7 @@ namespace SlotFramework
 
 
         private Vector2 m_basesize;
+        private bool m_basesizeSaved;
 
 
         /// <summary>
@@ -168,7 +169,11 @@ namespace SlotFramework
 
 
             // Saved so ClearPage can restore the board before CreatePage widens it again.
-            m_basesize = m_boardimg.GetComponent<RectTransform>().sizeDelta;
+            if (!m_basesizeSaved)
+            {
+                m_basesize = m_boardimg.GetComponent<RectTransform>().sizeDelta;
+                m_basesizeSaved = true;
+            }
 
 
             if (totalicon % m_pageperitem != 0)

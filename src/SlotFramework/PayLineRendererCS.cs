@@ -311,9 +311,9 @@ namespace SlotFramework {
 			{
 				var cellInfo = lstCellInfo[i];
 
-				// Key for dropping repeated cells; c * cols + r is unique only while r is below
-				// the column count.
-				var nHash = cellInfo.c * m_nColCount + cellInfo.r;
+				// Key for dropping repeated cells; c * rows + r is unique only while r is below
+				// the row count.
+				var nHash = cellInfo.c * m_nRowCount + cellInfo.r;
 				if (setAppeared.Contains(nHash))
 				{
 					continue;
@@ -344,7 +344,7 @@ namespace SlotFramework {
 			{
 				var cellInfo = lstCellInfo[i];
 
-				var nHash = cellInfo.c * m_nColCount + cellInfo.r;
+				var nHash = cellInfo.c * m_nRowCount + cellInfo.r;
 				if (setAppeared.Contains(nHash))
 				{
 					continue;
@@ -614,12 +614,12 @@ namespace SlotFramework {
 					}
 					if (c == m_nColCount - 1)
 					{	
-						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX, originY - (r + 1) * widthPerSymbol - lineOffset));
+						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX, originY - (r + 1) * heightPerSymbol - lineOffset));
 						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX, originY - r * heightPerSymbol + lineOffset));
 					}
 					if (r == m_nRowCount - 1)
 					{
-						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX + lineOffset, originY - (r + 1) * widthPerSymbol));
+						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX + lineOffset, originY - (r + 1) * heightPerSymbol));
 						pointArr.Add(new Vector2(c * widthPerSymbol + originX - lineOffset, originY - (r + 1) * heightPerSymbol));
 					}
 
@@ -628,20 +628,20 @@ namespace SlotFramework {
 					if (c - 1 >= 0 && !dbLstTable[r][c-1])
 					{
 						pointArr.Add(new Vector2(c * widthPerSymbol + originX, originY - r * heightPerSymbol + lineOffset));
-						pointArr.Add(new Vector2(c * widthPerSymbol + originX, originY - (r + 1) * widthPerSymbol - lineOffset));
+						pointArr.Add(new Vector2(c * widthPerSymbol + originX, originY - (r + 1) * heightPerSymbol - lineOffset));
 					}
 
 					// Up
 					if (r - 1 >= 0 && !dbLstTable[r-1][c])
 					{
 						pointArr.Add(new Vector2(c * widthPerSymbol + originX - lineOffset, originY - r * heightPerSymbol));
-						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX + lineOffset, originY - r * widthPerSymbol));
+						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX + lineOffset, originY - r * heightPerSymbol));
 					}
 
 					// Right
 					if (c + 1 < dbLstTable[r].Count && !dbLstTable[r][c+1])
 					{	
-						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX, originY - (r + 1) * widthPerSymbol - lineOffset));
+						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX, originY - (r + 1) * heightPerSymbol - lineOffset));
 						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX, originY - r * heightPerSymbol + lineOffset));
 
 					}
@@ -649,7 +649,7 @@ namespace SlotFramework {
 					//Down 
 					if (r + 1 < dbLstTable.Count && !dbLstTable[r+1][c])
 					{
-						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX + lineOffset, originY - (r + 1) * widthPerSymbol));
+						pointArr.Add(new Vector2((c + 1) * widthPerSymbol + originX + lineOffset, originY - (r + 1) * heightPerSymbol));
 						pointArr.Add(new Vector2(c * widthPerSymbol + originX - lineOffset, originY - (r + 1) * heightPerSymbol));
 					}
 				}

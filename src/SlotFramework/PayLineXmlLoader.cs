@@ -50,10 +50,10 @@ namespace SlotFramework
 				{
 					if( dotNode.Name == "dot" )
 					{
-						// Parsed with the current culture, so a comma decimal locale can misread
-						// values like 1.5.
-						var x = (float) Convert.ToDouble( dotNode.Attributes["x"].InnerText );
-						var y = (float) Convert.ToDouble( dotNode.Attributes["y"].InnerText);
+						// Parsed with the invariant culture, so values like 1.5 read the same in
+						// every locale.
+						var x = (float) Convert.ToDouble( dotNode.Attributes["x"].InnerText, System.Globalization.CultureInfo.InvariantCulture );
+						var y = (float) Convert.ToDouble( dotNode.Attributes["y"].InnerText, System.Globalization.CultureInfo.InvariantCulture);
 						var p = new Vector2(x, y);
 						m_dicPaylinePositions[paylineNumber].Add( p );
 					}

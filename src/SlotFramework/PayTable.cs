@@ -16,6 +16,7 @@ namespace SlotFramework
         [SerializeField] public Button PrevButton;
 
         private int nPageIndex = 0;
+        private bool bShown = false;
 
         private void Start()
         {
@@ -38,8 +39,8 @@ namespace SlotFramework
             }
 
             // Start runs only the first time the object is active, so listeners and the dim are
-            // set up once and the table then hides itself.
-            gameObject.SetActive(false);
+            // set up once and the table then hides itself unless it has already been opened.
+            gameObject.SetActive(bShown);
         }
 
         private void MakeDim()
@@ -117,6 +118,7 @@ namespace SlotFramework
         public void showPaytable(bool bShow)
         {
             // Every open returns to page 0, whatever page was shown when it was last closed.
+            bShown = bShow;
             gameObject.SetActive(bShow);
             if (bShow)
             {

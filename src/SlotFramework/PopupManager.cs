@@ -312,6 +312,7 @@ namespace SlotFramework
                 if (ani != null)
                 {
                     ani.Play("popup_out_clip", -1, 0);
+                    ani.Update(0f);
                     // This length is both the backdrop fade duration and the return value, so
                     // callers can wait for the close.
                     fAniLenggh = ani.GetCurrentAnimatorStateInfo(0).length;

@@ -68,6 +68,7 @@ namespace UnityEngine
             m_state = stateNameHash; m_initialized = true;
             if (!same || !float.IsNegativeInfinity(normalizedTime)) { m_stateStart = Now; m_stateOffset = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime; }
         }
+        public void Update(float deltaTime) { m_stateStart -= deltaTime; }
         public void Rebind() { m_params.Clear(); m_state = 0; m_stateStart = Now; m_stateOffset = 0; m_initialized = true; }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)

@@ -68,9 +68,8 @@ namespace SlotFramework
             // updates.
             if (m_nMax != m_nMin)
             {
-                // The fill divides by the span only, not value minus min, so it is exact only when
-                // the minimum is 0.
-                float fillAmount = (float)value / (float)(m_nMax - m_nMin);
+                // The fill measures the value from the minimum across the span.
+                float fillAmount = (float)(value - m_nMin) / (float)(m_nMax - m_nMin);
                 setGuage(fillAmount);
             }
             m_txtValue.text = string.Format("{0:n0}", value);
@@ -103,7 +102,7 @@ namespace SlotFramework
                 {
                     if (m_nMax != m_nMin)
                     {
-                        float fillAmount = f / (float)(m_nMax - m_nMin);
+                        float fillAmount = (f - m_nMin) / (float)(m_nMax - m_nMin);
                         setGuage(fillAmount);
                     }
 
@@ -113,7 +112,7 @@ namespace SlotFramework
                 {
                     if (m_nMax != m_nMin)
                     {
-                        float fillAmount = (float)value / (float)(m_nMax - m_nMin);
+                        float fillAmount = (float)(value - m_nMin) / (float)(m_nMax - m_nMin);
                         setGuage(fillAmount);
                     }
                     m_txtValue.text = string.Format("{0:n0}", value);

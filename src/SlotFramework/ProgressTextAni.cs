@@ -55,9 +55,8 @@ namespace SlotFramework
 			// A zero span leaves the fill unchanged but still sets the text.
 			if (m_nMax != m_nMin)
 			{
-				// Like the gauge, this divides by the span alone and is exact only when the
-				// minimum is 0.
-				float fillAmount = (float)value / (float)(m_nMax - m_nMin);
+				// Like the gauge, this measures the value from the minimum across the span.
+				float fillAmount = (float)(value - m_nMin) / (float)(m_nMax - m_nMin);
 				m_fillImage.fillAmount = fillAmount;
 			}
 			m_txtValue.text = string.Format("{0:n0}", value);
@@ -86,7 +85,7 @@ namespace SlotFramework
 				{
 					if (m_nMax != m_nMin)
 					{
-						float fillAmount = f / (float)(m_nMax - m_nMin);
+						float fillAmount = (f - m_nMin) / (float)(m_nMax - m_nMin);
 						m_fillImage.fillAmount = fillAmount;
 					}
 
@@ -96,7 +95,7 @@ namespace SlotFramework
 				{
 					if (m_nMax != m_nMin)
 					{
-						float fillAmount = (float)value / (float)(m_nMax - m_nMin);
+						float fillAmount = (float)(value - m_nMin) / (float)(m_nMax - m_nMin);
 						m_fillImage.fillAmount = fillAmount;
 					}
 					m_txtValue.text = string.Format("{0:n0}", value);

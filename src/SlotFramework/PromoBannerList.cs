@@ -164,6 +164,19 @@ namespace SlotFramework
 				}
 			}
 
+			for (int i = 0; i < m_lstExpectingBanners.Count; i++)
+			{
+				if (m_lstExpectingBanners[i].name == name)
+				{
+					m_lstExpectingBanners[i].priority = priority;
+					m_lstExpectingBanners[i].tStart = tStart;
+					m_lstExpectingBanners[i].tEnd = tEnd;
+					m_lstExpectingBanners[i].clickMainType = clickMainType;
+					m_lstExpectingBanners[i].clickSubType = clickSubType;
+					return false;
+				}
+			}
+
 			PromoBannerInfo bannerInfo = new PromoBannerInfo(name, tStart, tEnd);
 			bannerInfo.priority = priority;
 			bannerInfo.clickMainType = clickMainType;
@@ -314,7 +327,11 @@ namespace SlotFramework
 
 			for (int i = m_lstExpectingBanners.Count - 1; i >= 0; i--)
 			{
-				if (m_lstExpectingBanners[i].isInUse())
+				if (m_lstExpectingBanners[i].isExpired())
+				{
+					m_lstExpectingBanners.RemoveAt(i);
+				}
+				else if (m_lstExpectingBanners[i].isInUse())
 				{
 					createBanner(m_lstExpectingBanners[i]);
 					m_lstExpectingBanners.RemoveAt(i);
@@ -334,8 +351,7 @@ namespace SlotFramework
 				if (m_lstBanners[i].isExpired())
 				{
 					// An expired banner is put back in the waiting list; it will not reappear,
-					// because isExpired keeps it out of checkInsert only through isInUse, and it
-					// is kept only by this add.
+					// because checkInsert drops expired entries from the waiting list.
 					m_lstExpectingBanners.Add(m_lstBanners[i]);
 					m_lstBanners[i].Destroy();
 					m_lstBanners.RemoveAt(i);

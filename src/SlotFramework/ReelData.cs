@@ -204,7 +204,7 @@ namespace SlotFramework
 		{
 			// 아래서 부터..
 			int BasePos = StopPos + (nRowCount - 1);
-			if (BasePos != nNudgeSymbol)
+			if (getSymbolAtStopPos(BasePos) != nNudgeSymbol)
 			{
 				int nNearCount = 0;
 				for (int i = BasePos - 1; i > BasePos - 1 - (nRowCount - 1); --i)
@@ -219,7 +219,7 @@ namespace SlotFramework
 
 			// 위에서 부터..
 			BasePos = StopPos;
-			if (BasePos != nNudgeSymbol)
+			if (getSymbolAtStopPos(BasePos) != nNudgeSymbol)
 			{
 				int nNearCount = 0;
 				// Runs nRowCount - 2 times, one fewer than the lower-side loop above it.

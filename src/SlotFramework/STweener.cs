@@ -64,11 +64,12 @@ namespace SlotFramework
 
 		Tweener MoveTo()
 		{
-			if (gs_oParam.gs_vMoveFrom == null)
+			Vector3? vMoveFrom = gs_oParam.gs_vMoveFrom;
+			if (vMoveFrom == null)
 			{
 				bool bWorldSpace = gs_oParam.gs_bWorldSpace;
-				if (bWorldSpace)		gs_oParam.MoveFrom(m_oOwner.position);
-				else					gs_oParam.MoveFrom(m_oOwner.localPosition);
+				if (bWorldSpace)		vMoveFrom = m_oOwner.position;
+				else					vMoveFrom = m_oOwner.localPosition;
 			}
 			if (gs_oParam.gs_vMoveTo == null || gs_oParam.gs_fDuration == null) return null;
 
@@ -77,12 +78,12 @@ namespace SlotFramework
 			{
 				// The transform snaps to the from value at once, even while the delay is still
 				// running.
-				m_oOwner.position = gs_oParam.gs_vMoveFrom.Value;
+				m_oOwner.position = vMoveFrom.Value;
 				twnr = m_oOwner.DOMove(gs_oParam.gs_vMoveTo.Value, gs_oParam.gs_fDuration.Value).SetDelay(gs_oParam.gs_fDelay).SetAutoKill();
 			}
 			else
             {
-                m_oOwner.localPosition = gs_oParam.gs_vMoveFrom.Value;
+                m_oOwner.localPosition = vMoveFrom.Value;
 				twnr = m_oOwner.DOLocalMove(gs_oParam.gs_vMoveTo.Value, gs_oParam.gs_fDuration.Value).SetDelay(gs_oParam.gs_fDelay).SetAutoKill();
             }
 
@@ -91,10 +92,11 @@ namespace SlotFramework
 		}
 		Tweener ScaleTo()
 		{
-			if (gs_oParam.gs_vScaleFrom == null)	gs_oParam.ScaleFrom(m_oOwner);
+			Vector3? vScaleFrom = gs_oParam.gs_vScaleFrom;
+			if (vScaleFrom == null)	vScaleFrom = m_oOwner.localScale;
 			if (gs_oParam.gs_vScaleTo == null || gs_oParam.gs_fDuration == null) return null;
 
-            m_oOwner.localScale = gs_oParam.gs_vScaleFrom.Value;
+            m_oOwner.localScale = vScaleFrom.Value;
 			Tweener twnr = m_oOwner.DOScale(gs_oParam.gs_vScaleTo.Value, gs_oParam.gs_fDuration.Value).SetDelay(gs_oParam.gs_fDelay).SetAutoKill();
 			
 			AddEaseTypeOrAnimCurve(twnr);
@@ -102,10 +104,11 @@ namespace SlotFramework
 		}
 		Tweener RotateTo()
 		{
-			if (gs_oParam.gs_vRotateFrom == null)	gs_oParam.RotateFrom(m_oOwner);
+			Vector3? vRotateFrom = gs_oParam.gs_vRotateFrom;
+			if (vRotateFrom == null)	vRotateFrom = m_oOwner.localEulerAngles;
 			if (gs_oParam.gs_vRotateTo == null || gs_oParam.gs_fDuration == null) return null;
 
-            m_oOwner.localEulerAngles = gs_oParam.gs_vRotateFrom.Value;
+            m_oOwner.localEulerAngles = vRotateFrom.Value;
 			Tweener twnr = m_oOwner.DOLocalRotate(gs_oParam.gs_vRotateTo.Value, gs_oParam.gs_fDuration.Value).SetDelay(gs_oParam.gs_fDelay).SetAutoKill();
 			
 			AddEaseTypeOrAnimCurve(twnr);

@@ -48,6 +48,7 @@ namespace SlotFramework
 				RawImage blockImage = s_sceneFade.getBlockImage();
 				if (blockImage != null)
 				{
+					blockImage.DOKill();
 					blockImage.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
 					s_sceneFade.gameObject.SetActive(true);
 					blockImage.DOFade(1.0f, fDuration);

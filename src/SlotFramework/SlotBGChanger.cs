@@ -70,7 +70,10 @@ namespace SlotFramework
 					m_tweener = DOVirtual.Float(0, 1f, _ChangeDuration, (System.Single v) =>
 					{
 						setAlpha(newBG, v);
-						setAlpha(curBG, (1f - v));
+						if (curBG != null)
+						{
+							setAlpha(curBG, (1f - v));
+						}
 					})
 						.OnComplete(() =>
 						{

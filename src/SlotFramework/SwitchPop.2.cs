@@ -226,7 +226,7 @@ namespace SlotFramework
             }
         }
         /// <summary>
-        /// With bAni, entry 0 is animated in and the rest out whether enabled or not. Without it,
+        /// With bAni, enabled objects are animated in and the rest out. Without it,
         /// each object's visibility simply follows its enabled flag.
         /// </summary>
         void clear(bool bAni)
@@ -245,7 +245,7 @@ namespace SlotFramework
                 {
                     if (bAni)
                     {
-                        if (m_iCurIndex == i)
+                        if (m_lstSwitchInfo[i].bEnable)
                         {
                             aniOn(m_lstSwitchInfo[i].go);
                         }

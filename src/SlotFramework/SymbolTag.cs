@@ -252,9 +252,10 @@ namespace SlotFramework
         public void StopPlay(string strAnimKey)
         {
             // The key is not checked; whatever is currently playing is stopped, and its finish
-            // callback stays attached.
+            // callback is removed.
             if (m_currentAni != null)
             {
+                m_currentAni.SetActive(false).SetOnFinish(null);
                 placeAnimTransform(m_currentAni, false);
                 m_currentAni = null;
             }

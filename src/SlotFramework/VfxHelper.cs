@@ -10,7 +10,10 @@ namespace SlotFramework
 		/// does not replay from the middle.
 		/// </summary>
 		public static void Stop(GameObject obj) {
-			Stop(GetAnimator(obj));
+			Animator animator = GetAnimator(obj);
+			if (animator != null) {
+				Stop(animator);
+			}
 			obj.SetActive (false);
 		}
 		public static void Stop(Animator animator) {

@@ -182,7 +182,11 @@ namespace SlotFramework
             {
                 for (int i = 0; i < m_lstSymbols.Count; i++)
                 {
-                    m_symbolResource.releaseSymbolResource(m_lstSymbols[i].m_symbolTag);
+                    if (m_lstSymbols[i].m_symbolTag != null)
+                    {
+                        m_symbolResource.releaseSymbolResource(m_lstSymbols[i].m_symbolTag);
+                        m_lstSymbols[i].m_symbolTag = null;
+                    }
                 }
             }
 
@@ -355,7 +359,7 @@ namespace SlotFramework
                 {
                     // Rebuild the display object only when the visual differs. Otherwise only the
                     // parameters are copied, so the existing object is reused.
-                    if (!idSym.equalsForDisplay(m_lstSymbols[i].m_symbolData))
+                    if (!idSym.equalsForDisplay(m_lstSymbols[i].m_symbolData) || m_lstSymbols[i].m_symbolTag == null)
                     {
                         changeSymbolDisplayObject(m_lstSymbols[i], idSym);
                     }

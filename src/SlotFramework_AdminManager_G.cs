@@ -12,7 +12,7 @@ public class SlotFramework_AdminManager_G
 			SlotFramework.ADConfig ret = SlotFramework.AdminManager.config;
 			// Returns the shared config object; script writes to its fields then change the
 			// settings AdminManager uses.
-			JSMgr.datax.setObject((int)JSApi.GetType.Arg, ret);
+			JSMgr.datax.setObject((int)JSApi.SetType.Rval, ret);
 		}
 		else
 		{

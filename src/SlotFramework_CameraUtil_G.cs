@@ -18,7 +18,7 @@ public class SlotFramework_CameraUtil_G
 				UnityEngine.Vector3 pos = (UnityEngine.Vector3)JSMgr.datax.getObject((int)JSApi.SetType.Leftside);
 				var ret = SlotFramework.CameraUtil.WorldToCanvasPosition(canvas,camera,pos);
 				// The result is written back as the call's return value.
-				JSMgr.datax.setObject((int)JSApi.SetType.Leftside, ret);
+				JSMgr.datax.setObject((int)JSApi.SetType.Rval, ret);
 				return true;
 			}
 		}

@@ -31,7 +31,7 @@ public class SlotFramework_CoinAddEffect_G
 				// getAddCoin returns a 64-bit value; how large values map to script numbers
 				// depends on setInt64.
 				System.Int64 result = ((SlotFramework.CoinAddEffect)vc.csObj).getAddCoin();
-				JSApi.setInt64((int)JSApi.SetType.Leftside,result);
+				JSApi.setInt64((int)JSApi.SetType.Rval,result);
 				return true;
 			}
 		}

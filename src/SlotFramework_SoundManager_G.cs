@@ -455,9 +455,9 @@ public class SlotFramework_SoundManager_G
 				clip = (SlotFramework.CustomAudioClip)JSMgr.datax.getObject((int)JSApi.GetType.Arg);
 				System.Boolean ret;
 				ret = ((SlotFramework.SoundManager)vc.csObj).PlayFX(clip, false, false);
-				// The result is written through setObject, while the other boolean results in this
-				// file use setBooleanS.
-				JSMgr.datax.setObject((int)JSApi.SetType.Rval, ret);
+				// The result is written through setBooleanS, like the other boolean results in this
+				// file.
+				JSApi.setBooleanS((int)JSApi.SetType.Rval, ret);
 			}
 			break;
 			case 2:
@@ -468,7 +468,7 @@ public class SlotFramework_SoundManager_G
 				arg2 = JSApi.getBooleanS((int)JSApi.GetType.Arg);
 				System.Boolean ret;
 				ret = ((SlotFramework.SoundManager)vc.csObj).PlayFX(clip, arg2, false);
-				JSMgr.datax.setObject((int)JSApi.SetType.Rval, ret);
+				JSApi.setBooleanS((int)JSApi.SetType.Rval, ret);
 			}
 			break;
 			case 3:
@@ -481,7 +481,7 @@ public class SlotFramework_SoundManager_G
 				arg3 = JSApi.getBooleanS((int)JSApi.GetType.Arg);
 				System.Boolean ret;
 				ret = ((SlotFramework.SoundManager)vc.csObj).PlayFX(clip, arg2, arg3);
-				JSMgr.datax.setObject((int)JSApi.SetType.Rval, ret);
+				JSApi.setBooleanS((int)JSApi.SetType.Rval, ret);
 			}
 			break;
 		}

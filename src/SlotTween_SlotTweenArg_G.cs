@@ -297,8 +297,8 @@ public class SlotTween_SlotTweenArg_G
 	}
 
 	/// <summary>
-	/// Lists four parameter types although the cases below pass three or four values, so Invoke
-	/// only binds when the argument count matches the built method.
+	/// Lists four parameter types; when script passes three values, relative is sent as missing so
+	/// Invoke uses its declared default.
 	/// </summary>
 	public static MethodID methodID8 = new MethodID("Add", "T", TypeFlag.IsT, new string[]{"GameObject", "Single", "Single", "Single"}, new TypeFlag[4]);
 	static bool SlotTweenArg_AddT1__GameObject__Single__Single__Single(JSVCall vc, int argc)
@@ -317,7 +317,7 @@ public class SlotTween_SlotTweenArg_G
 				UnityEngine.GameObject target = (UnityEngine.GameObject)JSMgr.datax.getObject(((int)JSApi.GetType.Arg));
 				System.Single duration = JSApi.getSingle(((int)JSApi.GetType.Arg));
 				System.Single from = JSApi.getSingle(((int)JSApi.GetType.Arg));
-				object[] oArg = new object[]{target,duration,from};
+				object[] oArg = new object[]{target,duration,from,Type.Missing};
 				
 				var gen_result = mi.Invoke(null, oArg);
 				JSMgr.datax.setWhatever((int)JSApi.SetType.Rval, gen_result);

@@ -13,7 +13,11 @@ public class SpinWheel : MonoBehaviour
 
     public bool GoSpin
     {
-        set { this.spinning = value; }
+        set
+        {
+            if (value && !spinning) { SetSpinInfo(); }
+            this.spinning = value;
+        }
         get { return spinning; }
     }
     public int Setprizenum

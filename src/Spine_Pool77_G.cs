@@ -50,11 +50,11 @@ public class Spine_Pool77_G
 		switch(argc - 1)
 		{
 		case 0:
-			JSMgr.addJSCSRel(bindingID,type.Invoke(null, new object[]{}));
+			JSMgr.addJSCSRel(bindingID,type.Invoke(null, new object[]{Type.Missing, Type.Missing}));
 			return true;
 		case 1:
 			Int32 arg0 = (Int32)JSApi.getInt32(0);
-			JSMgr.addJSCSRel(bindingID,type.Invoke(null, new object[]{arg0}));
+			JSMgr.addJSCSRel(bindingID,type.Invoke(null, new object[]{arg0, Type.Missing}));
 			return true;
 		case 2:
 			Int32 arg1 = (Int32)JSApi.getInt32(0);

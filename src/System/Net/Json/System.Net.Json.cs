@@ -100,7 +100,7 @@ namespace System.Net.Json {
         public JsonObject this[int index] {
             get {
                 // An index outside 0..Count-1 returns null instead of throwing.
-                if (index < 0 || index >= jArray.Count) {
+                if (index < 0 || index >= Count) {
                     return null;
                 }
                 return Create(jArray[index]);

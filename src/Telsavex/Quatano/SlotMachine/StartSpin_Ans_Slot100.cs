@@ -136,7 +136,7 @@ namespace Telsavex.Dar2.SlotMachine
         {
             System.Net.Json.JsonObject Json_root = System.Net.Json.JsonObject.Parse(strJsonFormat);
             System.Net.Json.JsonCollection JC = Json_root as System.Net.Json.JsonCollection;
-            if (Json_root == null)
+            if (JC == null)
             {
                 return false;
             }

@@ -86,6 +86,7 @@ namespace UIExtention
         public void OnPointerDown(PointerEventData eventData)
         {
             OnEnterState(true);
+            m_bButtonDown = false;
 
             if(m_rtButton != null ){
                 m_bButtonEnter = RectTransformUtility.RectangleContainsScreenPoint( m_rtButton, Input.mousePosition, Camera.main );

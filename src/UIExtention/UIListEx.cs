@@ -350,6 +350,14 @@ namespace UIExtention
 			}
 
 			_bRecycledEver = false;
+			_lastPosition = -1;
+			_lastItemIndex = _containersList.Count - 1;
+			_itemsToRecycleBefore = 0;
+			_itemsToRecycleAfter = _containersList.Count - (_containersVisible);
+			if (_scrollOrientation == ScrollOrientation.VERTICAL)
+				_scrollRect.verticalNormalizedPosition = 1f;
+			else
+				_scrollRect.horizontalNormalizedPosition = 0f;
 			Recycle();
 		}
 
@@ -451,11 +459,11 @@ namespace UIExtention
 			{
 				// Forward scrolling steps only for whole rows passed, while backward scrolling
 				// rounds up, so it steps as soon as part of a row is crossed.
-				count = Mathf.FloorToInt(Mathf.Abs(GetContentPosition() - _lastPosition) / _itemSize);
+				count = Mathf.FloorToInt(Mathf.Abs(GetContentPosition() - _lastPosition) / (_itemSize + _spacing));
 			}
 			else
 			{
-				count = Mathf.CeilToInt(Mathf.Abs(GetContentPosition() - _lastPosition) / _itemSize);
+				count = Mathf.CeilToInt(Mathf.Abs(GetContentPosition() - _lastPosition) / (_itemSize + _spacing));
 			}
 			for (int i = 0; i < count; i++)
 			{

@@ -77,7 +77,7 @@ namespace galdetra.Slot {
                         }
                     }
                 }
-                iExtraCountForJackpotSymbol = pSticky.Length;
+                iExtraCountForJackpotSymbol = pSticky != null ? pSticky.Length : 0;
                 MachineStatus.bBonusMode = true;
                 mui.slotbackChange.Set_remainonoff(true);
                 SoundManager.PlayFX("reset", false, false);

@@ -47,7 +47,7 @@ namespace galdetra.Slot {
 			// Resets before reading, so startAngle is the parent's world Z.
 			transform.localEulerAngles = Vector3.zero;
 			startAngle = transform.eulerAngles.z;
-			maxAngle = maxAngle - startAngle;
+			maxAngle = maxAngle + startAngle;
 			wheelPosZ = 0f;
 
 			Tweener tween = DOVirtual.Float(0, maxAngle, playtime, v => {

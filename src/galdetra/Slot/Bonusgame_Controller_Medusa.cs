@@ -300,11 +300,12 @@ namespace galdetra.Slot
                         }
                         else
                         {
+                            long money = m_touthlist[m_touch_num];
                             DG.Tweening.DOVirtual.DelayedCall(1.5f, () => {
                                 // Money values are in hundredths of the total bet, with integer
                                 // division. For example, a value of 500 with a total bet of 1000
                                 // pays 5 × 1000 = 5000.
-                                long betCount = m_touthlist[m_touch_num] / 100;
+                                long betCount = money / 100;
                                 m_slotui.incAniBottomWinMoney(m_totalbet* betCount, 1, null);
                                 m_getmoney += m_totalbet * betCount;
                             });
@@ -317,6 +318,10 @@ namespace galdetra.Slot
                             Go_WinStatus();
                             m_ChkTouch = true;
                         });
+                    }
+                    else
+                    {
+                        m_ChkTouch = true;
                     }
                 }
             }

@@ -135,7 +135,10 @@ namespace galdetra.Slot
             if(leftSecond > 0){
                 
                 _TimeLeft.SetActive(true);
-                m_txtTimeLeft.text = UIHelper.timeHHMMSSOrDay(leftSecond) + " LEFT";
+                if (m_txtTimeLeft != null)
+                {
+                    m_txtTimeLeft.text = UIHelper.timeHHMMSSOrDay(leftSecond) + " LEFT";
+                }
             }else{
                 _TimeLeft.SetActive(false);
             }

@@ -165,6 +165,10 @@ namespace galdetra.Slot
             {
                 strName = "Super 9 Bells";
             }
+            else if (slotID == SlotGameID.NUDGEWILD)
+            {
+                strName = "Nudge Wild";
+            }
             else if (slotID == SlotGameID.RICHCATCH)
             {
                 strName = "Rich Catch";

@@ -35,8 +35,9 @@ namespace galdetra.Slot
         {
             this.expireDate = dealinfo.expireDate;
             // This copies getDealKind(), not the raw kind, so cloning an expired timed deal yields
-            // NONE. soldoutPrdId is not copied and dealProducts is shared by reference.
+            // NONE. soldoutPrdId is copied into a new list and dealProducts is shared by reference.
             this.kind = dealinfo.getDealKind();
+            this.soldoutPrdId = dealinfo.soldoutPrdId == null ? null : new List<string>(dealinfo.soldoutPrdId);
             this.progress = dealinfo.progress;
             this.dealProducts = dealinfo.dealProducts;
             this.regDate = dealinfo.regDate;
@@ -354,7 +355,7 @@ namespace galdetra.Slot
                 )
             {
                 // Timed deal kinds fill both the shop deal and the current deal. The current deal
-                // is a clone, so it gets no sold-out list.
+                // is a clone, so it gets its own copy of the sold-out list.
                 this.dealShopInfo = new DealInfo();
                 bool result = this.dealShopInfo.importDeal(_dealInfo);
                 this.dealNowInfo = dealShopInfo.clone();
@@ -624,9 +625,9 @@ namespace galdetra.Slot
 
             for (int i = 0; i < levelMaxBetInfo.Count; i++)
             {
-                // This finds the first row whose limit is strictly greater than the bet. A bet
-                // equal to a row's limit moves on to the next row. 0 means no row allows the bet.
-                if (bet < levelMaxBetInfo[i].maxTotalBet)
+                // This finds the first row whose limit is at least the bet. A bet equal to a
+                // row's limit is allowed by that row. 0 means no row allows the bet.
+                if (bet <= levelMaxBetInfo[i].maxTotalBet)
                 {
                     return levelMaxBetInfo[i].level;
                 }

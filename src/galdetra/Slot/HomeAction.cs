@@ -369,8 +369,8 @@ namespace galdetra.Slot
         {
             long nBankrollMoney = dataBox.getData<BonusData>().receivedPromoInfo.bonusMoney;
 
-            // findData can return null here, and then btn stays null and the else branch calls
-            // incBankroll on a null ui.
+            // findData can return null here; then btn stays null and the bonus goes straight to
+            // the user info, as CommonUI.incBankroll does without a GNB.
             CommonUI ui = dataBox.findData<CommonUI>();
             PopupCoinShopBehaviour btn = null;
             if (ui != null)
@@ -380,9 +380,13 @@ namespace galdetra.Slot
                 Vector3 POS = btn.getShopBonusPos();
                 ui.incBankrollEffect(nBankrollMoney, (Vector2)POS);
             }
-            else
+            else if (ui != null)
             {
                 ui.incBankroll(nBankrollMoney, true);
+            }
+            else
+            {
+                GlobalInfo.userinfo.addCoin(nBankrollMoney);
             }
         }
     }

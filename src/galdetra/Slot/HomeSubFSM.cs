@@ -153,9 +153,9 @@ namespace galdetra.Slot
 			TB_WAIT_RES.addAction<WaitResponseAction>(true)
 					   .addAction<PacketFSM<PacketAcceptPromoPrizeAction>>(PromotionModel.PROMO_TIMEBONUS, m_expectingGame)
 					   .onEvent(ErrorEvent.PACKET_FAIL, TB_EXIT).onFinish(TB_MISSION);
-			// Unlike the other bonus flows, a failed mission refresh here skips the prize popup
-			// and the timer refresh.
-			TB_MISSION.addAction<PacketFSM<PacketGetMissionAction>>().onEvent(ErrorEvent.PACKET_FAIL, TB_EXIT).onFinish(TB_NET_SUCCESS);
+			// Like the other bonus flows, a failed mission refresh here still shows the prize popup
+			// and refreshes the timer.
+			TB_MISSION.addAction<PacketFSM<PacketGetMissionAction>>().onEvent(ErrorEvent.PACKET_FAIL, TB_NET_SUCCESS).onFinish(TB_NET_SUCCESS);
 			// The wait indicator is removed before the prize popup so the popup can take input;
 			// TB_EXIT removes it again.
 			TB_NET_SUCCESS.addAction<WaitResponseAction>(false)

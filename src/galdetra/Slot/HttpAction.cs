@@ -67,6 +67,14 @@ namespace galdetra.Slot
         public void setHeader(Dictionary<string, string> headers)
         {
             this.headers = headers;
+
+            if (headers == null)
+                return;
+
+            foreach (KeyValuePair<string, string> header in headers)
+            {
+                httpReqRes.addHeader(header.Key, header.Value);
+            }
         }
 
         public void addHeader(string key, string value)

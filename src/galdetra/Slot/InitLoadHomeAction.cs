@@ -63,10 +63,6 @@ namespace galdetra.Slot
 					FBManager.GetAppLink((string appLinkUrl)=> { onAppLinkComplete(appLinkUrl); });
 				}
 			}
-
-			// Runs on every path, so onFinish and finish can run more than once for the same
-			// action.
-			onFinish();
 		}
 
 		void onFinish()

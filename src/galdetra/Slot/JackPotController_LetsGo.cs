@@ -553,7 +553,8 @@ namespace galdetra.Slot
             {
                 oneDice = true;
             }
-            else if (checkStopDiff - nTotalDice >= 2 && emptyPositions.IndexOf(move_position) > -1)
+            else if (checkStopDiff - nTotalDice >= 2 && emptyPositions.IndexOf(move_position) > -1
+                && (stopPositions[nCurrentPositionIndex] > 0 || move_position > nCurrentPosition || stopPositions[nCurrentPositionIndex + 1] - move_position >= 2))
             {
                 oneDice = true;
             }

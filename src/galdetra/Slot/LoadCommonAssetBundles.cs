@@ -187,9 +187,8 @@ namespace galdetra.Slot
 		public void loadLeague()
 		{
 			SlotUI slotUI = dataBox.getData<SlotUI>();
-			// This checks loungeJackpot, not league, so no league panel is built while a lounge
-			// jackpot exists.
-			if (slotUI.loungeJackpot == null)
+			// Guards against a second league panel when one is already built.
+			if (slotUI.league == null)
 			{
 				SlotSetting slotSetting = dataBox.getData<SlotSetting>();
 				GameObject prefInGameLeague = slotSetting.getLoadedPrefab(AssetDefine.PREFAB_INGAME_LEAGUE);

@@ -22,7 +22,7 @@ namespace galdetra.Slot
             for (int i = 0; i < m_nReelCount; ++i)
             {
                 nreelNudgeCount[i] = m_reelsDataForSpin.nudgeCount(i, SymbolDefine.WILD1, m_stopPosForSpin, m_nVerticalSymbolShowCnt);
-                nreelNudgeCountAll += nreelNudgeCount[i];
+                nreelNudgeCountAll += Math.Abs(nreelNudgeCount[i]);
             }
 
             if (nreelNudgeCountAll != 0)

@@ -86,7 +86,6 @@ namespace galdetra.Slot
                     {
                         slotMachine.setInitialJacpotPercent(initialPercent);
                     }
-                    slotMachine.setInitialJacpotPercent(initialPercent);
                     slotMachine.setJackpotMoney(subInfo.jackpotType, subInfo.reserveMoney);
                 }
             }

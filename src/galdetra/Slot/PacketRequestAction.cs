@@ -129,9 +129,9 @@ namespace galdetra.Slot
                 {
                     int errCode = 0;
                     jsonCheckFBLoginAction.TryGetValue("errorno", out errCode);
-                    // This branch also runs when both "errormsg" and "msginfo" are absent, and
-                    // then indexes "errormsg".
-                    string strErrMsg = jsonCheckFBLoginAction["errormsg"].as_String();
+                    // This branch also runs when both "errormsg" and "msginfo" are absent; the
+                    // message is then empty.
+                    string strErrMsg = jsonCheckFBLoginAction["errormsg"] != null ? jsonCheckFBLoginAction["errormsg"].as_String() : string.Empty;
 
                     // Only errno 2691080 is shown as a network error with the server's text. Every
                     // other gateway error gets a generic message.

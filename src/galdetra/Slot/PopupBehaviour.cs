@@ -184,11 +184,14 @@ namespace galdetra.Slot
                 m_fClosingTime = PopupManager.closePopup(this.gameObject);
             }
 
-            // Needs m_sceneDataBox; unlike OnDestroy, there is no null check here.
-            CommonUI common = m_sceneDataBox.getData<CommonUI>();
-            if (common.gnb != null)
+            // Like OnDestroy, popups without a data box skip the coin box reset.
+            if (m_sceneDataBox != null)
             {
-                common.gnb.makeCoinBoxFloating(this.gameObject, false, false);
+                CommonUI common = m_sceneDataBox.getData<CommonUI>();
+                if (common.gnb != null)
+                {
+                    common.gnb.makeCoinBoxFloating(this.gameObject, false, false);
+                }
             }
 
             // The callback runs after the manager close call, so it sees the popup already on its

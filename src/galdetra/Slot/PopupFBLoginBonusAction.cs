@@ -27,6 +27,7 @@ namespace galdetra.Slot
                 {
                     CommonUI commonUI = dataBox.getData<CommonUI>();
                     commonUI.gnb.incBankroll(m_llBonusMoney, false);
+                    promotionModel.removePromoInfo(PromotionModel.PROMO_FBLOGIN);
                     finish(); // 보안
                 }
                 else

@@ -41,10 +41,10 @@ namespace galdetra.Slot
 
                 SoundManager.PlayFX("endpopup");
 
-                // findData may return null, but SetGetJackPot is called before the null check
-                // below.
+                // findData may return null, so SetGetJackPot is only called when a slot UI
+                // is registered.
                 SlotUI slotUI = dataBox.findData<SlotUI>();
-                slotUI.SetGetJackPot(true, m_jackpotMoney);
+                if (slotUI != null) slotUI.SetGetJackPot(true, m_jackpotMoney);
 
                 if (slotUI != null && slotUI.bottomUI.isAutoSpin())
                 {

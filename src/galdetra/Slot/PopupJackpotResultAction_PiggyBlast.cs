@@ -20,10 +20,11 @@ namespace galdetra.Slot
 			{
 				beh.setJackpot(m_jackpotMoney, m_eJackpotType);
 
-				// findData may return null, but slotUI is used before the null check below.
+				// findData may return null.
 				SlotUI slotUI = dataBox.findData<SlotUI>();
 
-				slotUI.SetGetJackPot(true, m_jackpotMoney);
+				if (slotUI != null)
+					slotUI.SetGetJackPot(true, m_jackpotMoney);
 
 				// On auto spin the popup closes by itself after six seconds.
 				if(slotUI != null && slotUI.bottomUI.isAutoSpin())

@@ -39,7 +39,7 @@ namespace galdetra.Slot {
 				popup.setGrandJackpot(m_jackpotMoney, m_eJackpotType);
 				
 				SlotUI ui = dataBox.findData<SlotUI>();
-                ui.SetGetJackPot(true, m_jackpotMoney);
+                if (ui != null) ui.SetGetJackPot(true, m_jackpotMoney);
 				// In auto spin the popup closes itself after 10 s, so play does not wait for a
 				// tap.
 				if (ui != null && ui.bottomUI.isAutoSpin())

@@ -193,9 +193,9 @@ namespace galdetra.Slot
 		/// </summary>
 		public void setLeagueInfo(bool bLoungeLeague, Telsavex.Dar2.SlotMachine._LeagueInfo leagueInfo, bool bSwitchEffect)
 		{
-			this.m_leagueInfo = leagueInfo;
-			if (this.m_leagueInfo != null)
+			if (leagueInfo != null)
 			{
+				this.m_leagueInfo = leagueInfo;
 				if (bSwitchEffect && bLoungeLeague != this.m_bLoungeLeague)
 				{
 					if (this.m_bLoungeLeague)

@@ -114,7 +114,7 @@ namespace galdetra.Slot
 				SlotUI slotUI = dataBox.findData<SlotUI>();
 				// With auto-spin running, the pop-up closes itself after 5 seconds so that
 				// auto-spin can continue.
-				if( slotUI != null && slotUI.bottomUI.isAutoSpin())
+				if( slotUI != null && slotUI.bottomUI != null && slotUI.bottomUI.isAutoSpin())
 				{
 					m_levelupPopup.closePopupInSec(5f);
 				}

@@ -39,7 +39,7 @@ namespace galdetra.Slot
 	    /// </summary>
 	    protected override void onEnter()
 	    {
-
+			base.onEnter();
 			finish();
 	    }
 	}

@@ -22,6 +22,7 @@ namespace galdetra.Slot
 		bool m_bPlaying;
 
 		Tween m_twnSoundAwesome;
+		Tween m_twnCountUp;
 
 		public override void OnCreate()
 		{
@@ -97,8 +98,8 @@ namespace galdetra.Slot
 				m_increse.setSuffix( "c" );
 
 				// The count-up waits 11 s after the pick and runs for 3.5 s. This delayed call is
-				// not kept, so destroy does not kill it.
-				DOVirtual.DelayedCall(11.0f, ()=>{
+				// kept so that destroy kills it.
+				m_twnCountUp = DOVirtual.DelayedCall(11.0f, ()=>{
 					SoundManager.PlayFX( "fx_tossboom_calculate", true );
 					m_increse.start( 0, m_winMoney, 3.5f, onCompletePlay );
 				});
@@ -156,6 +157,12 @@ namespace galdetra.Slot
 
 		protected override void onPopupDestroy()
 		{
+			if( null != m_twnCountUp )
+			{
+				m_twnCountUp.Kill();
+				m_twnCountUp = null;
+			}
+
 			if( null != m_twnSoundAwesome )
 			{
 				m_twnSoundAwesome.Kill();

@@ -29,8 +29,8 @@ namespace galdetra.Slot
                 List < _SpecialSymbolInfo > specialInfo =  spinResult.payLineResult.lstSpecialSymbolInfo;
                 if (specialInfo != null && specialInfo.Count > 0)
                 {
-                    // Fewer than five scatters, or another special symbol first, never reaches
-                    // finish() in this branch, so the action does not end.
+                    // Fewer than five scatters, or another special symbol first, finishes
+                    // the action at once.
                     if(specialInfo[0].nSymbolId == SymbolDefine.SCATTER && specialInfo[0].nCount >= 5)
                     {
                         Vector2 autoSpinpos = m_ui.bottomUI.getAutoSpinTxtLocalPos();
@@ -46,6 +46,10 @@ namespace galdetra.Slot
                                 finish();
                             }, true);
                         });
+                    }
+                    else
+                    {
+                        finish();
                     }
                 }
                 else

@@ -59,6 +59,11 @@ namespace galdetra.Slot
             }
             
             this.buildUpPaylineWininfo();
+            if (this.m_lstPayResult.Count == 0)
+            {
+                this.finish();
+                return;
+            }
             this.showNextPaylineResult();
         }
 

@@ -70,6 +70,9 @@ namespace galdetra.Slot
 
         public void SetItem(string slotid, int slotProperty)
         {
+            if (m_slotid != slotid)
+                detachDownloader();
+
             m_slotid = slotid;
             m_slotProperty = slotProperty;
 

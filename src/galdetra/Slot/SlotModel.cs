@@ -276,9 +276,9 @@ namespace galdetra.Slot
         // 이 찾은 값으로 triggering 한다.
         public long getMaxTotalBetByLevel(int level)
         {
-            // The level maximum is looked up for the user's current level from GlobalInfo.
+            // The level maximum is looked up for the given level.
             HomeModel homeModel = JobMaker.globalDataBox.getData<HomeModel>();
-            long nextLevelMaxCoin = homeModel.getMaxBetByLevel(GlobalInfo.userinfo.level);
+            long nextLevelMaxCoin = homeModel.getMaxBetByLevel(level);
             return getMaxAvailableTotalBet(nextLevelMaxCoin);
         } 
 
@@ -415,7 +415,8 @@ namespace galdetra.Slot
 
         public virtual bool isJackpotGameMode()
         {
-            return spinResultMan.getCurrentSpin().isJackpot();
+            SingleSpinResultInfo resultInfo = spinResultMan.getCurrentSpin();
+            return null != resultInfo && resultInfo.isJackpot();
         }
 
         public virtual bool enterJackpotSpinMode()

@@ -20,7 +20,7 @@ namespace galdetra.Slot
         }
 
         /// <summary>
-        /// For each normal spin, all free-spin results are queued right after it. nRespinCount is
+        /// All free-spin results are queued once, right after the last normal spin. nRespinCount is
         /// each result's index inside its group, so index 0 means a fresh spin and any later index
         /// means a respin.
         /// </summary>
@@ -35,9 +35,9 @@ namespace galdetra.Slot
 				normalSpin.nRespinCount = j;
                 addSingleSpinResult(normalSpin);
 				
-                // When several normal spins arrive, the free-spin results are added again after
-                // every one of them.
-                if(spinAnsResult.freespinResult != null)
+                // When several normal spins arrive, the free-spin results are added only once,
+                // after the last of them.
+                if(spinAnsResult.freespinResult != null && j == spinAnsResult.normalSpinResult.spinResult.Count - 1)
 				{
                     for (int i = 0; i < spinAnsResult.freespinResult.Count; i++)
                     {

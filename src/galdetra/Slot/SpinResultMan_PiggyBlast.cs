@@ -25,10 +25,9 @@ namespace galdetra.Slot
 				
 				addSingleSpinResult( newResult );
 
-				// The free spin block is inside the normal loop, so all free spin results are
-				// added again after every normal result. Each free spin result also adds its
-				// jackpot prize as extra win money.
-				if(spinAnsResult.freespinResult != null){
+				// The free spin results are added only once, after the last normal result. Each
+				// free spin result also adds its jackpot prize as extra win money.
+				if(spinAnsResult.freespinResult != null && i == spinAnsResult.normalSpinResult.spinResult.Count - 1){
 					for (int j = 0; j < spinAnsResult.freespinResult.Count; j++) {
 						for( int k = 0; k < spinAnsResult.freespinResult[j].spinResult.Count; k++){
 							SingleSpinResultInfo_PiggyBlast ffresult = new SingleSpinResultInfo_PiggyBlast();

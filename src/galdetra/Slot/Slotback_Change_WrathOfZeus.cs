@@ -37,6 +37,8 @@ namespace galdetra.Slot
         private SlotUI_WrathOfZeus mui;
         private int m_multi;
         private long m_bonusmoney;
+        private Tween m_bonus2Call;
+        private Tween m_bonus4Call;
         // 멤버 변수들 -----------------------------------------------<<
 
         // 시작 ---------------------------------------------------------------->>
@@ -112,7 +114,7 @@ namespace galdetra.Slot
 
             SoundManager.PlayFX("bonus1", false);
             // The looping bonus2 track starts 1.5 seconds in, after the one-shot bonus1 sting.
-            DOVirtual.DelayedCall(1.5f, () =>
+            m_bonus2Call = DOVirtual.DelayedCall(1.5f, () =>
             {
                 SoundManager.PlayFX("bonus2", true);
             });
@@ -128,9 +130,10 @@ namespace galdetra.Slot
 
             // bonus2 is looping and must be stopped here, or it keeps playing under the spin
             // sound.
+            if (m_bonus2Call != null) m_bonus2Call.Kill();
             SoundManager.StopFX("bonus2");
             SoundManager.PlayFX("bonus3", false);
-            DOVirtual.DelayedCall(1.0f, () =>
+            m_bonus4Call = DOVirtual.DelayedCall(1.0f, () =>
             {
                 SoundManager.PlayFX("bonus4", true);
             });
@@ -139,6 +142,7 @@ namespace galdetra.Slot
         public void Button_Stop()
         {
             // bonus4 loops from Button_Start and has to be stopped before the hit sound plays.
+            if (m_bonus4Call != null) m_bonus4Call.Kill();
             SoundManager.StopFX("bonus4");
             SoundManager.PlayFX("bonus5", false);
             UIHelper.enableButton(m_button2, false);

@@ -58,6 +58,7 @@ namespace galdetra.Slot
         public void Set_FreeSpin_CollectBack(bool onoff, System.Action SetEnd = null)
         {
              m_free_collect_back.SetActive(onoff);
+             SetEnd?.Invoke();
         }
 
 

@@ -73,6 +73,7 @@ public class SlotmachineGameInfo
         lstJackpotBetInfo = gameInfoRes.jackpotMinBetInfo;
         
         //payline
+        payLinesData = new PayLinesData();
         for(int i = 0; i < gameInfoRes.lstPayLineData.Count; i++)
         {
             _PayLineData rowPayline = gameInfoRes.lstPayLineData[i];

@@ -35,11 +35,13 @@ namespace galdetra.Slot
 
             if (spin.payLineResult.lstSpecialSymbolInfo != null && spin.payLineResult.lstSpecialSymbolInfo.Count > 0)
             {
+                bool hasScatter = false;
                 for (int i = 0; i < spin.payLineResult.lstSpecialSymbolInfo.Count; i++)
                 {
                     int index = i;
                     if (spin.payLineResult.lstSpecialSymbolInfo[i].nSymbolId == SlotFramework.SymbolDefine.SCATTER1)
                     {
+                        hasScatter = true;
                         // Each scatter 1 entry calls finish after 0.5 seconds; index is copied so
                         // each closure reads its own entry.
                         DOVirtual.DelayedCall(0.5f, () =>
@@ -55,6 +57,9 @@ namespace galdetra.Slot
                         }, true);
                     }
                 }
+
+                if (!hasScatter)
+                    finish();
             }
             else
                 finish();

@@ -80,7 +80,7 @@ namespace galdetra.Slot {
 
                 // The remaining extra-spin count starts at the number of free-spin blocks and
                 // drops as each is queued, for example 3 gives 2, 1, 0.
-                m_nExtraSpinRemainCount = lstResults[i].clFreeSpinResult.Count;
+                m_nExtraSpinRemainCount = lstResults[i].clFreeSpinResult != null ? lstResults[i].clFreeSpinResult.Count : 0;
                 addSingleSpinResult_MisticCube(singleSpinResultInfo);
 
                 // Free-spin results are queued straight after the normal step that holds them, so

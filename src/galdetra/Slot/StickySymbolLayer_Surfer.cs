@@ -21,6 +21,7 @@ namespace galdetra.Slot
 		int m_beforecnt;
 		Symbol m_before_symbol;
 		System.Action m_onEffectComplete;
+		int m_pendingSpread;
 		List<BeforeSymbolInfo> m_beforeposition = new List<BeforeSymbolInfo>();
 		public StickySymbolLayer_Surfer()
 		{
@@ -108,6 +109,8 @@ namespace galdetra.Slot
 			}
 
 			SoundManager.PlayFX("extend");
+			bool started = false;
+			m_pendingSpread = 0;
 			for (int i = 0; i < wild_symbols.Count; ++i)
 			{
 				int c = wild_symbols[i].c;
@@ -127,6 +130,7 @@ namespace galdetra.Slot
 				// Only the last copied symbol is kept; GetBeforePositon rebuilds every saved cell
 				// from this one symbol's data.
 				m_before_symbol = o_symbol;
+				started = true;
 				SymbolTag st = m_symbolResMan.allocSymbolResource(o_symbol.symbolData);				
 
 				st.transform.SetParent(transform);
@@ -199,6 +203,10 @@ namespace galdetra.Slot
 					}
 				}
 			}
+			if(started == false && complete != null)
+			{
+				complete();
+			}
 		}	
 
 		/// <summary>
@@ -242,18 +250,22 @@ namespace galdetra.Slot
 				{
 					// Box indices are not range checked here; callers choose flags so the
 					// neighbour lies inside the grid.
+					removeStickySymbol(c, r+1);
 					m_boxStickySymbols.Set(c, r+1, st);
 				}
 				else if(t == 1)
 				{
+					removeStickySymbol(c, r-1);
 					m_boxStickySymbols.Set(c, r-1, st);
 				}
 				else if(t == 2)
 				{
+					removeStickySymbol(c-1, r);
 					m_boxStickySymbols.Set(c-1, r, st);
 				}
 				else if(t == 3)
 				{
+					removeStickySymbol(c+1, r);
 					m_boxStickySymbols.Set(c+1, r, st);
 				}
 				Symbol n_symbol = st.GetComponent<Symbol>();
@@ -313,11 +325,17 @@ namespace galdetra.Slot
 				}
 				else if(t == 3)
 				{
+					m_pendingSpread++;
 					m_startpos = st.transform.localPosition.x;
 					m_endpos = st.transform.localPosition.x + 143f;
 					Tweener tweener = DOVirtual.Float(m_startpos, m_endpos ,2f, (float v) => {
 						st.transform.localPosition = new Vector3(v, st.transform.localPosition.y, st.transform.localPosition.z);
 					}).OnComplete(()=>{
+						m_pendingSpread--;
+						if(m_pendingSpread > 0)
+						{
+							return;
+						}
 						if(isfullhit == true)
 						{
 							SetAni("hit");							

@@ -187,6 +187,7 @@ namespace galdetra.Slot
             {
                 // Outside free spins the image color is reset to white so a gray dimmed state does
                 // not carry over to the next use.
+                this.m_p1img.SetActive(true);
                 this.m_p1ani.SetActive(false);
                 m_p1stoneinani.SetActive(false);
                 m_p1stoneoutani.SetActive(false);

@@ -165,6 +165,7 @@ namespace galdetra.Slot
         /// </summary>
         public void WildStopAllPlay()
         {
+            m_pimg.SetActive(true);
             m_pwildimg.SetActive(false);
             m_pshootedani.SetActive(false);
             m_ptranswildani.SetActive(false);

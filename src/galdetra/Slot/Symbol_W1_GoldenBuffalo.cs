@@ -61,11 +61,11 @@ namespace galdetra.Slot
         {
             m_multitype = multitype;
             if (multitype == 1)
-                VfxHelper.Play(m_animator, false, 1, null, "GB_W_HIT_01_PLAY");
+                VfxHelper.Play(m_animator, false, 1, onPlayFinish, "GB_W_HIT_01_PLAY");
             else if(multitype == 2)
-                VfxHelper.Play(m_animator, false, 1, null, "GB_W_HIT_02_PLAY");
+                VfxHelper.Play(m_animator, false, 1, onPlayFinish, "GB_W_HIT_02_PLAY");
             else if (multitype == 3)
-                VfxHelper.Play(m_animator, false, 1, null, "GB_W_HIT_03_PLAY");
+                VfxHelper.Play(m_animator, false, 1, onPlayFinish, "GB_W_HIT_03_PLAY");
 
             return true;
         }

@@ -44,7 +44,7 @@ namespace galdetra.Slot
 
             SingleSpinResultInfo result = m_model.spinResultMan.getCurrentSpin();
 
-            if (result.payLineResult != null && result.payLineResult.lstWinningInfo != null)
+            if (result != null && result.payLineResult != null && result.payLineResult.lstWinningInfo != null)
             {
                 List<Telsavex.Dar2.SlotMachine._WinningInfo> lstWinningInfo = result.payLineResult.lstWinningInfo;
 

@@ -14,11 +14,10 @@ namespace galdetra.Slot
         protected SlotMachine m_machine2 = null;
 
         /// <summary>
-        /// fDuration is not stored here, so m_fDuration keeps whatever value the base class gives
-        /// it.
+        /// fDuration is stored in m_fDuration, which sets the finish delay and hit loop count.
         /// </summary>
         public TotalPayLineResultAction_TripleWild(float fDuration) {
-
+            m_fDuration = fDuration;
         }
 
         protected override void onEnter()

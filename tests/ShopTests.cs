@@ -157,6 +157,21 @@ public class ShopTests
     }
 
     [Fact]
+    public void PiggyPopup_NearlyEmpty_ShowsTheLowPiggy_NotTheFullOne()
+    {
+        GameServer.Server server = Start(u => u.PiggyDeposit = 500000, "BUTTON_GNB_PIGGY");
+        try
+        {
+            PopupPiggyBehaviour piggy = null;
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && (piggy = Object.FindObjectOfType<PopupPiggyBehaviour>()) != null), "the piggy popup did not open");
+            // A tenth full: below half, so step 1 (under 80%), not the full piggy of step 0.
+            Assert.True(piggy.m_mainaniGo[1].activeSelf && !piggy.m_mainaniGo[0].activeSelf);
+            Assert.Equal("500,000", piggy.m_coinGo[1].GetComponent<Text>().text);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
     public void DealShop_Opens_WithTheServersDeal()
     {
         GameServer.Server server = Start(u => u.Deal.Products[0] = "deal_2", "BUTTON_DEALSHOP");

@@ -159,6 +159,19 @@ public class MachinePathTests
         Assert.Contains(taps.Last().Split('.')[0], RunPath("MEDUSA", path, taps, picks.ToArray()).popups);
     }
 
+    /// A card already turned over and pressed again turns nothing: the cards after it still turn and the game ends.
+    [Fact]
+    public void CardPickGame_ATurnedCardPressedAgain_LeavesTheOtherCardsToPick()
+    {
+        int frames = 0;
+        System.Func<Bonusgame_Controller_Medusa> game = () => Newest<Bonusgame_Controller_Medusa>();
+        System.Action<UnityEngine.GameObject, int> press = (list, i) => list.GetComponentsInChildren<UnityEngine.UI.Button>()[i].onClick.Invoke();
+        var picks = new[] { 0, 0, 1, 2, 3 }.Select(i => ((System.Func<bool>)(() => game()?.m_selectcard_frame.activeSelf == true && ++frames % 60 == 0),
+            (System.Action)(() => press(game().m_cardlist, i))))
+            .Append((() => game().m_Medusawin_frame[0].activeSelf, () => press(game().m_symbollist, 0)));
+        Assert.Contains("PopupBonusResultBehaviour", RunPath("MEDUSA", "pick", new[] { "PopupBonusResultBehaviour.onCloseButton" }, picks.ToArray()).popups);
+    }
+
     /// Jackpot-spin mode: MYSTERYCUBE's seven full jewels enter it, its start popup's button starts its spins, one a
     /// request, each answered as the mode's (its jackpot, one total bet, counted seven times); the seventh ends it: its
     /// result popup, then the normal machine back.

@@ -7,7 +7,7 @@ namespace Telsavex.Dar2.Odin.UserManager
 		ItemLogDB = 3,
 		LogDB = 4,
 		UserDB = 5,
-		USER = 5, // the Quatano half's name for UserDB
+		USER = 5, // OdinObject's name for UserDB
 	}
 }
 

@@ -29,8 +29,8 @@ namespace galdetra.Slot
 
 
         /// <summary>
-        /// Not one of Unity's built-in message names, so Unity does not call it by itself; the text
-        /// references are only set once this runs.
+        /// Caches the text references; the remaining-time animation is held off until the deal
+        /// becomes imminent.
         /// </summary>
         void Awake()
         {

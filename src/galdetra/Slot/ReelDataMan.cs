@@ -120,8 +120,8 @@ namespace galdetra.Slot
                 {
                     bool bIsBlockComplete = true;
 
-                    // The run check reads up to j + BlockCount - 1 without wrapping, so a
-                    // candidate run near the end of the strip indexes past Count.
+                    // The run check reads up to j + BlockCount - 1; the strip's indexer wraps,
+                    // so a run near the end of the strip goes on at its start.
                     for (int t = j + 1; t < j + BlockCount; t++)
                     {
                         if ((int)reelDataList[t] != nSymbolID)

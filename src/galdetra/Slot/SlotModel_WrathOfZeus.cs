@@ -91,8 +91,8 @@ namespace galdetra.Slot
                         {
                             int col = spinInfo.lstMultipliers[i].nCol;
                             int reelStopPos = spinInfo.reelStopPos[col];
-                            // This index has no wraparound, so a stop near the end of a strip with
-                            // a nonzero row can run past the reel's length.
+                            // This index can run past the reel's length near the end of a strip;
+                            // the reel's indexer wraps it.
                             int screenRow = reelStopPos + spinInfo.lstMultipliers[i].nRow;
                             
                             returnReels[col][screenRow].nParam1 = spinInfo.lstMultipliers[i].freespinCount;

@@ -118,10 +118,10 @@ namespace galdetra.Slot
 			this.m_reward = new LeagueReward[this._GrpReward.Length];
 			for (int i = 0; i < this._GrpReward.Length; i++)
 			{
-				ScriptAgent component = this._GrpReward[i].GetComponent<ScriptAgent>();
-				if (component != null)
+				ScriptAgent scriptAgent = this._GrpReward[i].GetComponent<ScriptAgent>();
+				if (scriptAgent != null)
 				{
-					component.InitAndDestroy();
+					scriptAgent.InitAndDestroy();
 				}
 				this.m_reward[i] = this._GrpReward[i].GetComponent<LeagueReward>();
 			}
@@ -233,14 +233,14 @@ namespace galdetra.Slot
 			this._GrpBGLoungeLegue.SetActive(bLoungeLeague);
 			this._ImgCoverBGBoomBoomLeague.SetActive(!bLoungeLeague);
 			this._ImgCoverBGLoungeLegue.SetActive(bLoungeLeague);
-			Text component = this._TxtBtnSwitch.GetComponent<Text>();
+			Text txtBtnSwitch = this._TxtBtnSwitch.GetComponent<Text>();
 			if (bLoungeLeague)
 			{
-				component.text = "BOOMBOOM LEAGUE";
+				txtBtnSwitch.text = "BOOMBOOM LEAGUE";
 			}
 			else
 			{
-				component.text = "LOUNGE LEAGUE";
+				txtBtnSwitch.text = "LOUNGE LEAGUE";
 			}
 		}
 
@@ -353,28 +353,28 @@ namespace galdetra.Slot
 		/// </summary>
 		private string getUserInfoStr(Telsavex.Dar2.SlotMachine._LeagueUserInfo userInfo, int totPlayer)
 		{
-			string text = string.Empty;
+			string userInfoStr = string.Empty;
 			if (userInfo.rank <= 0)
 			{
 				return "NO RANK";
 			}
 			if (userInfo.rank == 1)
 			{
-				text += "1st";
+				userInfoStr += "1st";
 			}
 			else if (userInfo.rank == 2)
 			{
-				text += "2nd";
+				userInfoStr += "2nd";
 			}
 			else if (userInfo.rank == 3)
 			{
-				text += "3rd";
+				userInfoStr += "3rd";
 			}
 			else if (totPlayer > 0)
 			{
-				text = string.Format("TOP {0:0.#}%", (float)userInfo.rank / (float)totPlayer * 100f);
+				userInfoStr = string.Format("TOP {0:0.#}%", (float)userInfo.rank / (float)totPlayer * 100f);
 			}
-			return text + "\nRANK: #" + userInfo.rank;
+			return userInfoStr + "\nRANK: #" + userInfo.rank;
 		}
 
 		/// <summary>
@@ -403,45 +403,45 @@ namespace galdetra.Slot
 		/// </summary>
 		protected virtual bool onTimeCountDown()
 		{
-			long num = this.m_leagueInfo.startUTCTime - TimeUtil.getServerTimeStamp();
-			if (num < 0L)
+			long remainSec = this.m_leagueInfo.startUTCTime - TimeUtil.getServerTimeStamp();
+			if (remainSec < 0L)
 			{
-				long num2 = this.m_leagueInfo.endUTCTime - TimeUtil.getServerTimeStamp();
-				if (num2 >= 0L)
+				long endRemainSec = this.m_leagueInfo.endUTCTime - TimeUtil.getServerTimeStamp();
+				if (endRemainSec >= 0L)
 				{
 					this._GrpCoverForNextLeague.SetActive(false);
 					this._GrpBody.SetActive(true);
-					this.m_txtReaminSec.text = "ENDS IN  <color=#10D4CEFF>" + UIHelper.timeHHMMSSOrDay((int)num2) + "</color>";
+					this.m_txtReaminSec.text = "ENDS IN  <color=#10D4CEFF>" + UIHelper.timeHHMMSSOrDay((int)endRemainSec) + "</color>";
 					return false;
 				}
-				num = this.m_leagueInfo.nextLeagueStartTime - TimeUtil.getServerTimeStamp();
+				remainSec = this.m_leagueInfo.nextLeagueStartTime - TimeUtil.getServerTimeStamp();
 			}
 			this._GrpCoverForNextLeague.SetActive(true);
 			this._GrpBody.SetActive(false);
-			this.m_txtReaminSec.text = "BEGINS IN  <color=#10D4CEFF>" + UIHelper.timeHHMMSSOrDay((int)num) + "</color>";
-			string text = "THE NEXT LEAGUE IS IN PREPARATION";
+			this.m_txtReaminSec.text = "BEGINS IN  <color=#10D4CEFF>" + UIHelper.timeHHMMSSOrDay((int)remainSec) + "</color>";
+			string prepareMsg = "THE NEXT LEAGUE IS IN PREPARATION";
 			// The number of dots changes each second and repeats every 4 seconds, e.g. 7 seconds
 			// left gives 3, which shows no dots.
-			long num3 = num % 4L;
-			if (num3 >= 0L && num3 <= 3L)
+			long dotStep = remainSec % 4L;
+			if (dotStep >= 0L && dotStep <= 3L)
 			{
-				switch ((int)num3)
+				switch ((int)dotStep)
 				{
 				case 0:
-					this.m_txtPrepareForNext.text = text + "...";
+					this.m_txtPrepareForNext.text = prepareMsg + "...";
 					break;
 				case 1:
-					this.m_txtPrepareForNext.text = text + "..";
+					this.m_txtPrepareForNext.text = prepareMsg + "..";
 					break;
 				case 2:
-					this.m_txtPrepareForNext.text = text + ".";
+					this.m_txtPrepareForNext.text = prepareMsg + ".";
 					break;
 				case 3:
-					this.m_txtPrepareForNext.text = text;
+					this.m_txtPrepareForNext.text = prepareMsg;
 					break;
 				}
 			}
-			return num <= 0L;
+			return remainSec <= 0L;
 		}
 
 		private void refreshAll()
@@ -495,15 +495,14 @@ namespace galdetra.Slot
 			{
 				return null;
 			}
-			GameObject gameObject = PrefabUtil.Instantiate(this._PrefabPicFrame, tfmParent);
-			LeaguePicFrame component = gameObject.GetComponent<LeaguePicFrame>();
-			if (component != null)
+			LeaguePicFrame picFrame = PrefabUtil.Instantiate(this._PrefabPicFrame, tfmParent).GetComponent<LeaguePicFrame>();
+			if (picFrame != null)
 			{
-				component.setClickCallback(new Action<LeaguePicFrame>(this.onClickedPic));
-				component.setUserInfo(userInfo, color);
-				component.setInitialScale(fScale);
+				picFrame.setClickCallback(new Action<LeaguePicFrame>(this.onClickedPic));
+				picFrame.setUserInfo(userInfo, color);
+				picFrame.setInitialScale(fScale);
 			}
-			return component;
+			return picFrame;
 		}
 
 		public void onClickedPic(LeaguePicFrame picFrame)
@@ -517,34 +516,34 @@ namespace galdetra.Slot
 				{
 					this._TxtUserInfoRank[i].GetComponent<Text>().text = userInfoStr;
 				}
-				string text = string.Format("{0:n0} <size=12>PTS</size>", userInfo.point / SlotDefine.LEAGUE_PT_DISPLAY_DIVIDER);
+				string pointStr = string.Format("{0:n0} <size=12>PTS</size>", userInfo.point / SlotDefine.LEAGUE_PT_DISPLAY_DIVIDER);
 				for (int j = 0; j < this._TxtUserInfoPoint.Length; j++)
 				{
-					this._TxtUserInfoPoint[j].GetComponent<Text>().text = text;
+					this._TxtUserInfoPoint[j].GetComponent<Text>().text = pointStr;
 				}
 				// The frame position is put into the panel parent's space so the bubble can be
 				// placed next to the picture.
 				Vector3 position = picFrame.transform.TransformPoint(Vector3.zero);
-				Vector3 vector = this._GrpUserInfoPanel.transform.parent.InverseTransformPoint(position);
-				RectTransform component = picFrame.transform.parent as RectTransform;
+				Vector3 localPos = this._GrpUserInfoPanel.transform.parent.InverseTransformPoint(position);
+				RectTransform rtSlot = picFrame.transform.parent as RectTransform;
 				// Frames to the right of x = 290 get the bubble on their left, shifted 30 units;
 				// all others get it on their right.
-				bool flag = component.anchoredPosition.x > 290f;
-				this._GoUserInfoLeft.SetActive(flag);
-				this._GoUserInfoRight.SetActive(!flag);
-				float d = (float)((!flag) ? 30 : -30);
-				Vector3 vector2 = vector + new Vector3(d, 0f, 0f);
-				GameObject obj = (!flag) ? this._GoUserInfoRight : this._GoUserInfoLeft;
-				this._GrpUserInfoPanel.transform.localPosition = new Vector3(vector2.x, vector2.y, 0f);
+				bool bLeft = rtSlot.anchoredPosition.x > 290f;
+				this._GoUserInfoLeft.SetActive(bLeft);
+				this._GoUserInfoRight.SetActive(!bLeft);
+				float offsetX = (float)((!bLeft) ? 30 : -30);
+				Vector3 panelPos = localPos + new Vector3(offsetX, 0f, 0f);
+				GameObject goInfoBox = (!bLeft) ? this._GoUserInfoRight : this._GoUserInfoLeft;
+				this._GrpUserInfoPanel.transform.localPosition = new Vector3(panelPos.x, panelPos.y, 0f);
 				// Moves the tapped slot to the last sibling so it draws above its neighbours.
-				component.SetSiblingIndex(component.parent.childCount - 1);
+				rtSlot.SetSiblingIndex(rtSlot.parent.childCount - 1);
 				if (this.m_twnInfoBox != null)
 				{
 					this.m_twnInfoBox.Kill(false);
 					this.m_twnInfoBox = null;
 				}
-				obj.transform.localScale = Vector3.zero;
-				this.m_twnInfoBox = obj.transform.DOScale(1f, 0.2f).SetEase(Ease.OutBack);
+				goInfoBox.transform.localScale = Vector3.zero;
+				this.m_twnInfoBox = goInfoBox.transform.DOScale(1f, 0.2f).SetEase(Ease.OutBack);
 				// Any later touch hides the bubble.
 				PopupManager.hookTouchAnywhere(new Action(this.clearUserInfoPanel));
 			}

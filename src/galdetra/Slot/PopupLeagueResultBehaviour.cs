@@ -66,15 +66,15 @@ namespace galdetra.Slot
 		public void setRewardData(CollectLeagueRewardData data)
 		{
 			this.setLoungeLeague(data.bLoungeLeague);
-			bool flag = data.rank == 1;
-			this._GrpWinner.SetActive(flag);
-			this._GrpNotWiiner.SetActive(!flag);
-			bool flag2 = false;
-			if (!flag)
+			bool bWinner = data.rank == 1;
+			this._GrpWinner.SetActive(bWinner);
+			this._GrpNotWiiner.SetActive(!bWinner);
+			bool bNotRanked = false;
+			if (!bWinner)
 			{
 				if (data.rank <= 0)
 				{
-					flag2 = true;
+					bNotRanked = true;
 				}
 				else if (data.rank == 2)
 				{
@@ -104,14 +104,14 @@ namespace galdetra.Slot
 					else
 					{
 						this.m_txtMyRank.text = string.Empty;
-						flag2 = true;
+						bNotRanked = true;
 					}
 				}
 			}
-			bool flag3 = flag || !flag2;
-			this._GrpRanked.SetActive(flag3);
-			this._GrpNotRanked.SetActive(!flag3);
-			if (flag3)
+			bool bRanked = bWinner || !bNotRanked;
+			this._GrpRanked.SetActive(bRanked);
+			this._GrpNotRanked.SetActive(!bRanked);
+			if (bRanked)
 			{
 				this.m_txtButton.text = "COLLECT";
 			}
@@ -119,8 +119,8 @@ namespace galdetra.Slot
 			{
 				this.m_txtButton.text = "OK";
 			}
-			this.enableShare(flag3);
-			if (flag3)
+			this.enableShare(bRanked);
+			if (bRanked)
 			{
 				this.m_txtCoin.text = CurrencyFormatter.formatNumber(data.getRewardCoin(), false);
 				int rewardLPAddHr = data.getRewardLPAddHr();

@@ -87,26 +87,26 @@ namespace galdetra.Slot
 
         protected override bool onResponseJson(JsonCollection root)
 		{
-			int num = 0;
-			string str = string.Empty;
-			root.TryGetValue("errorCode", out num);
-			root.TryGetValue("errorMsg", out str);
+			int errorCode = 0;
+			string errorMsg = string.Empty;
+			root.TryGetValue("errorCode", out errorCode);
+			root.TryGetValue("errorMsg", out errorMsg);
 			// Error 140 shows a restart popup but does not return, so parsing continues and still
 			// needs uid and token to succeed.
-			if (num == 140)
+			if (errorCode == 140)
 			{
-				EventStatus eventStatu = new EventStatus()
+				EventStatus eventStatus = new EventStatus()
 				{
 					eMsgType = MsgPopupType.OOPS,
 					lastEventStatus = "Your session has expired.\nPlease restart.",
 					strOKButton = "RESTART",
 					actionOK = () => Controller.restartGame()
 				};
-				triggerEventWithStatus(eventStatu);
+				triggerEventWithStatus(eventStatus);
 			}
-			else if (num != 0)
+			else if (errorCode != 0)
 			{
-				triggerEventWithStatus(MsgPopupType.ERROR, string.Concat("Server Error : ", str));
+				triggerEventWithStatus(MsgPopupType.ERROR, string.Concat("Server Error : ", errorMsg));
 				return false;
 			}
 			// The uid and access token are mandatory; without either the join fails with an error
@@ -121,8 +121,8 @@ namespace galdetra.Slot
 				triggerEventWithStatus(MsgPopupType.ERROR, "Server Error : did not get value of OdinAccessToken");
 				return false;
 			}
-			int num1 = 0;
-			root.TryGetValue("gdprTarget", out num1);
+			int gdprTarget = 0;
+			root.TryGetValue("gdprTarget", out gdprTarget);
 			// Promo fields are cleared first so values from an earlier join never survive when the
 			// server omits them.
 			GlobalInfo.promoscr_home_name = string.Empty;
@@ -135,7 +135,7 @@ namespace galdetra.Slot
 			root.TryGetValue("promoscr_bth_endtime", out GlobalInfo.promoscr_bth_endtime);
 			// A non-zero gdprTarget raises the agreement popup event; the method still returns
 			// true afterwards.
-			if (num1 != 0)
+			if (gdprTarget != 0)
 			{
 				triggerEvent(PHPJoinAction.EVENT_POPUP_GDPR_AGREE);
 			}

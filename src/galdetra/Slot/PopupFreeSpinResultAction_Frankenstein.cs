@@ -63,19 +63,19 @@ namespace galdetra.Slot
 			int[] money2 = new int[] { 2, 5, 6, 8, 11, 12, 14 };
 			int[] money3 = new int[] { 3, 7, 13 };
 
-			int num2 = -1;
+			int wheelIndex = -1;
 
 			switch (num)
 			{
-				case 1: num2 = money1[UnityEngine.Random.Range(0, 4)]; break;
-				case 2: num2 = money2[UnityEngine.Random.Range(0, 7)]; break;
-				case 3: num2 = money3[UnityEngine.Random.Range(0, 3)]; break;
-				case 4: num2 = 9; break;
-				case 8: num2 = 0; break;
+				case 1: wheelIndex = money1[UnityEngine.Random.Range(0, 4)]; break;
+				case 2: wheelIndex = money2[UnityEngine.Random.Range(0, 7)]; break;
+				case 3: wheelIndex = money3[UnityEngine.Random.Range(0, 3)]; break;
+				case 4: wheelIndex = 9; break;
+				case 8: wheelIndex = 0; break;
                 default: break;
 			}
 
-			return num2;
+			return wheelIndex;
 		}
 	}
 }

@@ -56,8 +56,8 @@ namespace galdetra.Slot
 		{
 			// This resets the controller's own rotation, while the tweens turn the axis.
 			base.transform.localEulerAngles = Vector3.zero;
-			float num = 0f;
-			float totalAngle = 360 * rotationCnt + wedgeIndex * this.m_fAngleWedge + num;
+			float angleOffset = 0f;
+			float totalAngle = 360 * rotationCnt + wedgeIndex * this.m_fAngleWedge + angleOffset;
 			float duration = 360 * rotationCnt / 220f;
 			RectTransform rt = this._GoWheelAxis.GetComponent<RectTransform>();
 			// 4.909091 seconds is 1080 / 220, so the first phase runs at the same base rate of 220
@@ -72,8 +72,7 @@ namespace galdetra.Slot
 					}
 				}).SetEase(Ease.OutCubic);
 			}).SetEase(Ease.InCubic);
-			RectTransform component = this._GoWinEff.GetComponent<RectTransform>();
-			component.localEulerAngles = new Vector3(0f, 0f, num);
+			this._GoWinEff.GetComponent<RectTransform>().localEulerAngles = new Vector3(0f, 0f, angleOffset);
 		}
 
 		protected AnimationCurve aniCurve()

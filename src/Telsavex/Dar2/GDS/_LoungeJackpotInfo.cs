@@ -70,47 +70,47 @@ namespace Telsavex.Dar2.GDS
 			Json_root.Add("symbol3Reserve", this.symbol3Reserve.ToString());
 			Json_root.Add("symbol2Reserve", this.symbol2Reserve.ToString());
 			Json_root.Add("symbol1Reserve", this.symbol1Reserve.ToString());
-			JsonCollection jsonCollection = new JsonCollection();
+			JsonCollection Json_winner = new JsonCollection();
 			// A winner that fails to save aborts the whole save, so ToString then yields "{}" and
 			// not a partial object.
-			if (!this.winner.SaveJSON(jsonCollection))
+			if (!this.winner.SaveJSON(Json_winner))
 			{
 				return false;
 			}
-			Json_root.Add("winner", jsonCollection);
-			JsonArray jsonArray = new JsonArray();
+			Json_root.Add("winner", Json_winner);
+			JsonArray Json_wheel1 = new JsonArray();
 			for (int i = 0; i < this.wheel1.Count; i++)
 			{
-				JsonCollection jsonCollection2 = new JsonCollection();
-				if (!this.wheel1[i].SaveJSON(jsonCollection2))
+				JsonCollection Json_wedge = new JsonCollection();
+				if (!this.wheel1[i].SaveJSON(Json_wedge))
 				{
 					return false;
 				}
-				jsonArray.Add(jsonCollection2);
+				Json_wheel1.Add(Json_wedge);
 			}
-			Json_root.Add("wheel1", jsonArray);
-			JsonArray jsonArray2 = new JsonArray();
+			Json_root.Add("wheel1", Json_wheel1);
+			JsonArray Json_wheel2 = new JsonArray();
 			for (int j = 0; j < this.wheel2.Count; j++)
 			{
-				JsonCollection jsonCollection3 = new JsonCollection();
-				if (!this.wheel2[j].SaveJSON(jsonCollection3))
+				JsonCollection Json_wedge = new JsonCollection();
+				if (!this.wheel2[j].SaveJSON(Json_wedge))
 				{
 					return false;
 				}
-				jsonArray2.Add(jsonCollection3);
+				Json_wheel2.Add(Json_wedge);
 			}
-			Json_root.Add("wheel2", jsonArray2);
-			JsonArray jsonArray3 = new JsonArray();
+			Json_root.Add("wheel2", Json_wheel2);
+			JsonArray Json_wheel3 = new JsonArray();
 			for (int k = 0; k < this.wheel3.Count; k++)
 			{
-				JsonCollection jsonCollection4 = new JsonCollection();
-				if (!this.wheel3[k].SaveJSON(jsonCollection4))
+				JsonCollection Json_wedge = new JsonCollection();
+				if (!this.wheel3[k].SaveJSON(Json_wedge))
 				{
 					return false;
 				}
-				jsonArray3.Add(jsonCollection4);
+				Json_wheel3.Add(Json_wedge);
 			}
-			Json_root.Add("wheel3", jsonArray3);
+			Json_root.Add("wheel3", Json_wheel3);
 			return true;
 		}
 		public bool LoadJSON(string strJsonFormat)
@@ -127,14 +127,14 @@ namespace Telsavex.Dar2.GDS
 		/// </summary>
 		public bool LoadJSON(JsonCollection Json_root)
 		{
-			int num = 0;
+			int typeInt = 0;
 			// type, and the three reserves after it, are required; a missing one returns false
 			// with the earlier fields already overwritten.
-			if (!Json_root.TryGetValue("type", out num))
+			if (!Json_root.TryGetValue("type", out typeInt))
 			{
 				return false;
 			}
-			this.type = (LoungeJackpotType)num;
+			this.type = (LoungeJackpotType)typeInt;
 			if (!Json_root.TryGetValue("symbol3Reserve", out this.symbol3Reserve))
 			{
 				return false;
@@ -154,46 +154,46 @@ namespace Telsavex.Dar2.GDS
 			}
 			// A missing wheel array is skipped and leaves that list as it was; a wedge that fails
 			// to load stops loading at once.
-			JsonArray array = Json_root.getArray("wheel1");
-			if (array != null)
+			JsonArray Json_wheel1 = Json_root.getArray("wheel1");
+			if (Json_wheel1 != null)
 			{
-				int count = array.Count;
+				int count = Json_wheel1.Count;
 				for (int i = 0; i < count; i++)
 				{
-					_WedgeInfo _WedgeInfo = new _WedgeInfo();
-					if (!_WedgeInfo.LoadJSON((JsonCollection)array[i]))
+					_WedgeInfo wedgeInfo = new _WedgeInfo();
+					if (!wedgeInfo.LoadJSON((JsonCollection)Json_wheel1[i]))
 					{
 						return false;
 					}
-					this.wheel1.Add(_WedgeInfo);
+					this.wheel1.Add(wedgeInfo);
 				}
 			}
-			JsonArray array2 = Json_root.getArray("wheel2");
-			if (array2 != null)
+			JsonArray Json_wheel2 = Json_root.getArray("wheel2");
+			if (Json_wheel2 != null)
 			{
-				int count2 = array2.Count;
-				for (int j = 0; j < count2; j++)
+				int count = Json_wheel2.Count;
+				for (int j = 0; j < count; j++)
 				{
-					_WedgeInfo _WedgeInfo2 = new _WedgeInfo();
-					if (!_WedgeInfo2.LoadJSON((JsonCollection)array2[j]))
+					_WedgeInfo wedgeInfo = new _WedgeInfo();
+					if (!wedgeInfo.LoadJSON((JsonCollection)Json_wheel2[j]))
 					{
 						return false;
 					}
-					this.wheel2.Add(_WedgeInfo2);
+					this.wheel2.Add(wedgeInfo);
 				}
 			}
-			JsonArray array3 = Json_root.getArray("wheel3");
-			if (array3 != null)
+			JsonArray Json_wheel3 = Json_root.getArray("wheel3");
+			if (Json_wheel3 != null)
 			{
-				int count3 = array3.Count;
-				for (int k = 0; k < count3; k++)
+				int count = Json_wheel3.Count;
+				for (int k = 0; k < count; k++)
 				{
-					_WedgeInfo _WedgeInfo3 = new _WedgeInfo();
-					if (!_WedgeInfo3.LoadJSON((JsonCollection)array3[k]))
+					_WedgeInfo wedgeInfo = new _WedgeInfo();
+					if (!wedgeInfo.LoadJSON((JsonCollection)Json_wheel3[k]))
 					{
 						return false;
 					}
-					this.wheel3.Add(_WedgeInfo3);
+					this.wheel3.Add(wedgeInfo);
 				}
 			}
 			return true;

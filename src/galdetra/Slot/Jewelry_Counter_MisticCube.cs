@@ -93,11 +93,11 @@ namespace galdetra.Slot
 			{
 				m_jewelry_cnt[idx] = Get_JewelryIdfromCount(id);
 
-				float num = (float)m_jewelry_cnt[idx] / (float)m_MaxCount;
+				float fillAmount = (float)m_jewelry_cnt[idx] / (float)m_MaxCount;
 				
 
 				
-				m_jewelry_obj[idx].GetComponent<Image>().fillAmount = num;
+				m_jewelry_obj[idx].GetComponent<Image>().fillAmount = fillAmount;
 
 				m_jewelry_light_obj[idx].SetActive(true);
 

@@ -10,11 +10,11 @@ namespace galdetra.Slot
 	{
 		protected override void onEnter()
 		{
-			int[] array = new int[]
+			int[] symbols = new int[]
 			{
 				SymbolDefine.SCATTER1
 			};
-			int[] array2 = new int[]
+			int[] reels = new int[]
 			{
 				1,
 				1,
@@ -23,7 +23,7 @@ namespace galdetra.Slot
 				1
 			};
 			SlotModel slotModel = dataBox.getData<SlotModel>();
-			slotModel.expectation.addConditionData(array, array2, 2, 3, Expectation.ConditionType.ANYWHERE, 0);
+			slotModel.expectation.addConditionData(symbols, reels, 2, 3, Expectation.ConditionType.ANYWHERE, 0);
 			finish();
 		}
 	}

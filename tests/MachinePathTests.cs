@@ -144,7 +144,8 @@ public class MachinePathTests
     }
 
     /// A pick game of cards: MEDUSA's cards picked until three Medusas, then a multiplier picked (the cards' money
-    /// multiplied); three Pegasuses instead give the free spins that follow.
+    /// multiplied); three Pegasuses instead give the free spins that follow. The first card, pressed again once turned,
+    /// turns nothing and leaves the others to pick.
     [Theory]
     [InlineData("pick", "PopupBonusResultBehaviour.onCloseButton")]
     [InlineData("freespin", "PopupFreeSpinModeEnterBehaviour.onCloseButton", "PopupFreeSpinResultBehaviour.onCloseButton")]
@@ -153,23 +154,10 @@ public class MachinePathTests
         int frames = 0;
         System.Func<Bonusgame_Controller_Medusa> game = () => Newest<Bonusgame_Controller_Medusa>();
         System.Action<UnityEngine.GameObject, int> press = (list, i) => list.GetComponentsInChildren<UnityEngine.UI.Button>()[i].onClick.Invoke();
-        var picks = Enumerable.Range(0, 4).Select(i => ((System.Func<bool>)(() => game()?.m_selectcard_frame.activeSelf == true && ++frames % 60 == 0),
+        var picks = new[] { 0, 0, 1, 2, 3 }.Select(i => ((System.Func<bool>)(() => game()?.m_selectcard_frame.activeSelf == true && ++frames % 60 == 0),
             (System.Action)(() => press(game().m_cardlist, i))));
         if (path == "pick") picks = picks.Append((() => game().m_Medusawin_frame[0].activeSelf, () => press(game().m_symbollist, 0)));
         Assert.Contains(taps.Last().Split('.')[0], RunPath("MEDUSA", path, taps, picks.ToArray()).popups);
-    }
-
-    /// A card already turned over and pressed again turns nothing: the cards after it still turn and the game ends.
-    [Fact]
-    public void CardPickGame_ATurnedCardPressedAgain_LeavesTheOtherCardsToPick()
-    {
-        int frames = 0;
-        System.Func<Bonusgame_Controller_Medusa> game = () => Newest<Bonusgame_Controller_Medusa>();
-        System.Action<UnityEngine.GameObject, int> press = (list, i) => list.GetComponentsInChildren<UnityEngine.UI.Button>()[i].onClick.Invoke();
-        var picks = new[] { 0, 0, 1, 2, 3 }.Select(i => ((System.Func<bool>)(() => game()?.m_selectcard_frame.activeSelf == true && ++frames % 60 == 0),
-            (System.Action)(() => press(game().m_cardlist, i))))
-            .Append((() => game().m_Medusawin_frame[0].activeSelf, () => press(game().m_symbollist, 0)));
-        Assert.Contains("PopupBonusResultBehaviour", RunPath("MEDUSA", "pick", new[] { "PopupBonusResultBehaviour.onCloseButton" }, picks.ToArray()).popups);
     }
 
     /// Jackpot-spin mode: MYSTERYCUBE's seven full jewels enter it, its start popup's button starts its spins, one a

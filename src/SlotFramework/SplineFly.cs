@@ -163,8 +163,8 @@ namespace SlotFramework
                 step(Mathf.Max(0, Mathf.Min(1, m_elapsed / m_fDuration)));
                 if (m_elapsed >= m_fDuration)
                 {
-                    // The callback runs before m_bEnable is cleared, so a callback that starts a
-                    // new flight is switched off straight away.
+                    // m_bEnable is cleared before the callback, so a callback may start a new
+                    // flight.
                     _onComplete();
                 }
             }
@@ -217,9 +217,9 @@ namespace SlotFramework
 
         void _onComplete()
         {
+            m_bEnable = false;
             if (m_onCompelete != null)
                 m_onCompelete.Invoke();
-            m_bEnable = false;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ public class SlotFramework_CommonSoundRes_G
 	//  SlotFramework.CommonSoundRes
 	static bool CommonSoundRes_CommonSoundRes(JSVCall vc, int argc)
 	{
-		int __jsObjID = JSApi.getObject((int)JSApi.SetType.Leftside);
+		int __jsObjID = JSApi.getObject((int)JSApi.GetType.Arg);
 
 		JSApi.attachFinalizerObject(__jsObjID);
 		argc--;

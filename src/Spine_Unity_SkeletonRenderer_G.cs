@@ -100,7 +100,7 @@ bool value= JSApi.getBooleanS((int)JSApi.GetType.Arg);
 	  // array skips the loop.
 	  for(int i0=0;tva0!=null&&i0<tva0.Length; i0++)
 	  {
-    JSApi.setStringS((int) JSApi.SetType.Temp, tva0[i0]);
+    JSApi.setStringS((int) JSApi.SetType.SaveAndTempTrace, tva0[i0]);
             JSApi.moveSaveID2Arr(i0);
 	  }
 			// The length given here must match the number of elements moved above. A null array

@@ -1,6 +1,6 @@
 // The home part's jobs from the start (guest login, then the player's taps): the gift box and collecting a gift,
 // the daily missions and a mission reward, the league popup and a closed league's prize, a level-up after a spin,
-// an auto spin through a VIP tier-up (its tooltip);
+// an auto spin through a VIP tier-up (its tooltip), the home's VIP button;
 // and the error path of a gift id the user no longer holds.
 using System;
 using System.Collections.Generic;
@@ -269,6 +269,18 @@ public class HomeTests
             Assert.True(StartChainTests.Run(() => d.allClearReceived == 1 && GNBBehaviour.s_gnb.getCurrentBankrollDisplay() == user.Coin, 900), "the all-clear was not received");
             Assert.Equal(beforeAllClear + d.allClearReward, user.Coin);
             Assert.Equal(user.Coin, GlobalInfo.userinfo.coin);
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void HomeVipButton_OpensTheVipInfo()
+    {
+        GameServer.Server server = StartChainTests.StartChain(s => { });
+        try
+        {
+            Program.Taps = new List<string> { "HomeNormalManager.onBtnVIP" };
+            Assert.True(StartChainTests.Run(() => Program.TapsDone() && Object.FindObjectOfType<PopupVipInfoBehaviour>() != null), "the VIP popup did not open");
         }
         finally { server.Stop(); }
     }

@@ -1013,7 +1013,7 @@ namespace galdetra.Slot
 
         public void onBtnVIP()
         {
-            JobMaker.triggerGlobalEvent(GlobalEvent.BUTTON_SPIN);
+            JobMaker.triggerGlobalEvent(GlobalEvent.BUTTON_VIP);
         }
 
         protected override bool parseCommand(string strCmd)

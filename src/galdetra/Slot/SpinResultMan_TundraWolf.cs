@@ -29,9 +29,8 @@ namespace galdetra.Slot
                 info.nRespinCount = i;
                 this.addSingleSpinResult(info);
 
-                // All free-spin results are queued again after each normal result, so with several
-                // normal results they repeat.
-                if (spinAnsResult.freespinResult != null)
+                // The free-spin results are queued once, after the last normal result.
+                if (spinAnsResult.freespinResult != null && i == spinAnsResult.normalSpinResult.spinResult.Count - 1)
                 {
                     for (int fs = 0; fs < spinAnsResult.freespinResult.Count; fs++)
                     {

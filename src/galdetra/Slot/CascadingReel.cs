@@ -130,9 +130,9 @@ namespace galdetra.Slot {
         }
 
         public override void setReelDataWithStopPos(ReelData arrReelData, int iStopPos, bool bUpdateDisplay = false) {
-            // Starts at the row count past the stop position; each new symbol reads downward from
-            // there.
-            m_iStopPositionData = iStopPos + m_nRowSymbolCount; // stop position in data
+            // Starts at the last row past the stop position, as playSpin does; each new symbol
+            // reads downward from there.
+            m_iStopPositionData = iStopPos + (m_nRowSymbolCount - 1); // stop position in data
             setReelData(arrReelData, bUpdateDisplay);
         }
 

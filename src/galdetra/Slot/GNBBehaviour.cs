@@ -173,9 +173,9 @@ namespace galdetra.Slot
 
             if (bEffecting == true)
             {
-                // While effects run, the counter is handed the new total rather than the increment
-                // that incBankrollEffect later passes to the same call.
-                countNumber.Increase_Number(nTotalCoins);
+                // While effects run, the counter is handed the increment, as incBankrollEffect's
+                // landings do.
+                countNumber.Increase_Number(coins);
             }
             else
             {

@@ -90,7 +90,7 @@ namespace galdetra.Slot
 
         public void setDate(string date)
         {
-            if(_TxtDate != null)
+            if(m_txtDate != null)
             {
                 m_txtDate.text = date;
             }

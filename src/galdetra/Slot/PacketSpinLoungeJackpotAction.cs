@@ -33,8 +33,8 @@ namespace galdetra.Slot
 			SpinLoungeJackpot_Res packet = new SpinLoungeJackpot_Res ();
 			packet.LoadJSON(resJsonObj);
 
-			// The deposits are copied without an errorcode check, so a failed reply still
-			// overwrites them.
+			// Only a reply with errorcode 0 reaches here (PacketRequestAction.onResponseJson), so
+			// the deposits are copied as they come.
 			HomeModel model = globalDataBox.getData<HomeModel> ();
 			model.ljInfo.DiaDeposit = packet.nowDiaDeposit;
 			model.ljInfo.StarDeposit = packet.nowStarDeposit;

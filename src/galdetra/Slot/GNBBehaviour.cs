@@ -167,7 +167,7 @@ namespace galdetra.Slot
         /// </summary>
         public void incBankroll(long coins, bool bShowAni = true)
         {
-            long nTotalCoins = GlobalInfo.userinfo.addCoin(coins);
+            GlobalInfo.userinfo.addCoin(coins);
 
             bool bEffecting = (m_nEffectCnt > 0);
 
